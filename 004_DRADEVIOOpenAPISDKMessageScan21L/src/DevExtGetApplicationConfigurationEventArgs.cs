@@ -1,0 +1,17 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.MessageScan2_1Library
+{
+    /// <summary>Contains the arguments for <see cref="MessageScan2_1Service.GetApplicationConfigurationEvent"/> event.</summary>
+    public class DevExtGetApplicationConfigurationEventArgs : EventArgs
+    {
+        /// <summary>Gets the user information account of the user to acquire the information for.</summary>
+        public string Account
+        {
+            // The setter is private, so handlers read the account but cannot change it; it stays
+            // null unless set internally.
+            private set;
+            get;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+namespace DRADEVIO.OpenAPISDK.MessageScan2_1Library
+{
+    /// <summary>Contains the arguments for <see cref="MessageScan2_1Service.GetControlDataEvent" /> event.</summary>
+    public class DevExtGetControlDataEventArgs : EventArgs
+    {
+
+    }
+}

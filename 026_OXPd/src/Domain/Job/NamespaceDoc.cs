@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+
+namespace OXPd.Domain.Job
+{
+        /// <summary>
+        /// Empty type used only as a holder for namespace documentation.
+        /// </summary>
+        [CompilerGenerated]
+        class NamespaceDoc
+        {
+        }
+}

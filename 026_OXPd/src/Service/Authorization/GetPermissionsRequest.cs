@@ -1,0 +1,24 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ServiceModel;
+
+namespace OXPd.Service.Authorization {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [MessageContractAttribute(WrapperName="GetPermissions", WrapperNamespace="http://www.hp.com/schemas/imaging/OXPd/service/authorization/2013/03/01", IsWrapped=true)]
+    public class GetPermissionsRequest {
+        
+        [MessageBodyMemberAttribute(Namespace="http://www.hp.com/schemas/imaging/OXPd/service/authorization/2013/03/01", Order=0)]
+        public string languageCode;
+        
+        public GetPermissionsRequest() {
+        }
+        
+        public GetPermissionsRequest(string languageCode) {
+            this.languageCode = languageCode;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Evritro.Mps.SecurePrinters
+{
+	public enum AssetType
+	{
+		Printer,
+		Sentry
+	}
+}

@@ -1,0 +1,10 @@
+namespace Evritro.Mps.SecurePrinters
+{
+	public enum EventType
+	{
+		Created,
+		Updated,
+		Deleted,
+		AdminCredentialsUpdated
+	}
+}

@@ -1,0 +1,8 @@
+namespace Evritro.Mps.SecurePrinters
+{
+    public enum Status
+    {
+        OK,
+        Error
+    }
+}

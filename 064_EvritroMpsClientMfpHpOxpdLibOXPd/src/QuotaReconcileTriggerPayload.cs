@@ -1,0 +1,9 @@
+namespace Evritro.MpsClientMfpHpOxpdLib.OXPd.Service.CallbackOperation
+{
+    /// <summary>
+    /// Marker payload with no fields beyond the server context.
+    /// </summary>
+    public  class QuotaReconcileTriggerPayload : BaseTriggerPayload
+    {
+    }
+}

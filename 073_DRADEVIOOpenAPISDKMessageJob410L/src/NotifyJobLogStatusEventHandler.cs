@@ -1,0 +1,10 @@
+using IF.DeviceCommunicationSetting.DevExtNotifyJobLogStatusEventArgsNS;
+
+namespace DRADEVIO.OpenAPISDK.MessageJob4_10Library {
+    /// <summary>
+    /// デバイスがメッセージ送信時のイベント
+    /// </summary>
+    /// <param name="sender">イベント発生位置のインスタンス</param>
+    /// <param name="e">送信メッセージの情報</param>
+    public delegate void NotifyJobLogStatusEventHandler(object sender, DevExtNotifyJobLogStatusEventArgs e);
+}

@@ -1,0 +1,27 @@
+using System;
+namespace DRADEVIO.OpenAPISDK.MessageOtherA3_5Library.IF.DeviceCommunicationSettingNS
+{
+    /// <summary>
+    /// Information used for SSL protocol type.
+    /// </summary>
+    [Flags]
+    public enum SslProtocolType
+    {
+        /// <summary>
+        /// SSL 3.0
+        /// </summary>
+        Ssl3 = 1,
+        /// <summary>
+        /// TLS 1.0
+        /// </summary>
+        Tls = 2,
+        /// <summary>
+        /// TLS 1.1
+        /// </summary>
+        Tls11 = 4,
+        /// <summary>
+        /// TLS 1.2
+        /// </summary>
+        Tls12 = 8
+    }
+}

@@ -1,0 +1,159 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Reflection;
+using DRADEVIO.OpenAPISDK.CommonLibrary;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
+using DRADEVIO.OpenAPISDK.MessageScan3_1Library;
+using AppReqExtGetDeviceInfo = DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppReqExtGetDeviceInfoNS.AppReqExtGetDeviceInfo;
+using AppResExtGetDeviceInfo = DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo;
+using SequenceStatusInfo = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo;
+using MessageStatusInfo = DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.StatusInfoNS.StatusInfo;
+
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
+{
+    /// <summary>
+    /// Adapts the version 3.1 device message calls to the SequenceManager operations, turning each
+    /// message status into a single SequenceStatusInfo.
+    /// </summary>
+    class Sequence : SequenceManager
+    {
+        MainControlManager m_Main;
+
+        public Sequence(MainControlManager main)
+        {
+            m_Main = main;
+        }
+        
+
+        #region statusinfo
+        /// <summary>
+        /// Copies error details only when the message status is present, its TotalStatus is not "1"
+        /// and it has a StatusErrorInfo list; otherwise sequenceStatusInfo keeps the "1" its caller
+        /// set.
+        /// </summary>
+        private void AddErrorInfo(MessageStatusInfo messageStatusInfo, ref SequenceStatusInfo sequenceStatusInfo)
+        {
+            SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
+            
+            if (null != messageStatusInfo)
+            {
+                if ("1" != messageStatusInfo.TotalStatus)
+                {
+                    if (null != messageStatusInfo.ErrorInfoList)
+                    {
+                        if (null != messageStatusInfo.ErrorInfoList.StatusErrorInfo)
+                        {
+                            // TotalStatus is overwritten only here, so a non-"1" status with no
+                            // StatusErrorInfo list still reads as success to the callers.
+                            sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+
+                            // Errors are appended to any list already present rather than
+                            // replacing it.
+                            if (null == sequenceStatusInfo.ErrorInfoList)
+                            {
+                                sequenceStatusInfo.ErrorInfoList = new SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                            }
+                            foreach (var messageObj in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
+                            {
+                                object fromValue = messageObj;
+                                object toValue = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                                Convert.CopyValue cnv = new SequenceScanLibrary.MessageScan.V3_1.Convert.CopyValue();
+                                // An entry that fails to convert is dropped without notice, so the
+                                // list can hold fewer entries than the device reported.
+                                if (cnv.AToB(fromValue, ref toValue))
+                                {
+                                    // The converted copy is cloned before it is added, so the list
+                                    // does not hold the object that the converter filled.
+                                    var sequenceObj = ((SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)toValue).Clone();
+                                    sequenceStatusInfo.ErrorInfoList.Add(sequenceObj);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        #endregion statusinfo
+
+
+
+        #region GetDeviceInfo
+
+        /// <summary>
+        /// deviceInfo is assigned only when the combined status stays "1"; on failure the caller's
+        /// value is left unchanged.
+        /// </summary>
+        public override SequenceStatusInfo GetDeviceInfo(ref SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        {
+            SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
+
+            AppReqExtGetDeviceInfo req = new AppReqExtGetDeviceInfo();
+            // FunctionVersionはコンフィグから
+            req.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
+
+            AppResExtGetDeviceInfo res = new AppResExtGetDeviceInfo();
+            SequenceStatusInfo sequenceStatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            // Set to "1" before the call because AddErrorInfo changes it only when the device
+            // reports errors.
+            sequenceStatusInfo.TotalStatus = "1";
+            AddErrorInfo(m_Main.AppReqExtGetDeviceInfo(req, ref res), ref sequenceStatusInfo);
+            // The response is converted only on success, since a failed call may leave res partly
+            // filled.
+            if (sequenceStatusInfo.TotalStatus.Equals("1"))
+            {
+                //成功したらResSdkIFへ変換する
+                deviceInfo = Convert.DeviceInfoParameter.ToResSdkIF(res);
+            }
+            return sequenceStatusInfo;
+        }
+        #endregion GetDeviceInfo
+
+
+        #region Confirm
+
+        /// <summary>
+        /// Same flow as GetDeviceInfo: resConfirm is replaced only when the status is still "1".
+        /// </summary>
+        public override SequenceStatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        {
+            SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
+
+            var req = Convert.ConfirmParameter.ToReqMessage(reqConfirm);
+            // FunctionVersionはコンフィグから
+            req.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
+
+            var res = new MessageScan3_1Library.IF.AppResExtConfirmNS.AppResExtConfirm();
+            SequenceStatusInfo sequenceStatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            sequenceStatusInfo.TotalStatus = "1";
+            AddErrorInfo(m_Main.AppReqExtConfirm(req, ref res), ref sequenceStatusInfo);
+            if (sequenceStatusInfo.TotalStatus.Equals("1"))
+            {
+                resConfirm = Convert.ConfirmParameter.ToResSdkIF(res);
+            }
+            return sequenceStatusInfo;
+        }
+        #endregion Confirm
+
+
+        #region ChangeScreen
+
+        /// <summary>
+        /// No response is passed back to the caller; only the combined status is returned.
+        /// </summary>
+        public override SequenceStatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        {
+            SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
+
+            var req = Convert.ChangeScreenParameter.ToReqMessage(reqChangeScreen);
+            // FunctionVersionはコンフィグから
+            req.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
+
+            var res = new MessageScan3_1Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen();
+            SequenceStatusInfo sequenceStatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            sequenceStatusInfo.TotalStatus = "1";
+            AddErrorInfo(m_Main.AppReqExtChangeScreen(req, ref res), ref sequenceStatusInfo);
+            return sequenceStatusInfo;
+        }
+        #endregion ChangeScreen
+
+    }
+}

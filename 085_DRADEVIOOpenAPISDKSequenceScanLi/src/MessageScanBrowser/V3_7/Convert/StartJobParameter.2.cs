@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Convert
+{
+    /// <summary>
+    /// プロパティ変換クラス
+    /// </summary>
+    internal class StartJobParameter
+    {
+
+        #region [SDK IF から 自クラス IF へ変換]
+
+        /// <summary>
+        /// SDK IF　から　自クラスIF
+        /// </summary>
+        /// <param name="input">入力</param>
+        /// <returns>出力値</returns>
+        public static DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtStartJobNS.AppReqExtStartJob ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS.ReqStartJob input)
+        {
+            // Only the application registration and the job control reach the device message for a
+            // job start.
+            string[,] mapKeysPairs =
+                        {
+            {"AppReqExtStartJob.ApplicationRegistration", "ReqStartJob.ApplicationRegistration"},
+            {"AppReqExtStartJob.JobControl", "ReqStartJob.JobControl"},
+
+                        };
+
+
+            //変数初期化処理
+            DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtStartJobNS.AppReqExtStartJob output = new OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtStartJobNS.AppReqExtStartJob();
+            //変換処理
+
+            DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Convert.CopyValue copy = new CopyValue();
+
+            // The true flag marks the request direction, from the SDK request into the device
+            // message.
+            copy.CopyTo(true, mapKeysPairs, input, output);
+
+            //返却
+            return output;
+        }
+
+        #endregion
+
+    }
+}

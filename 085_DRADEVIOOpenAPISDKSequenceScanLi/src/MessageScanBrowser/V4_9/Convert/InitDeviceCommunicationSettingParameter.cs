@@ -1,0 +1,37 @@
+using DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DeviceCommunicationSettingNS;
+using ML = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting;
+
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
+{
+    /// <summary>
+    /// Builds this version's communication-setting message from the workflow setting.
+    /// </summary>
+    class InitDeviceCommunicationSettingParameter 
+    {
+        public static DeviceCommunicationSetting ToMessage(ML input)
+        {
+            // The path strings come from property-name constants on each side instead of literals,
+            // so this table uses CopyTo2.
+            string[,] commonRefObject = {
+                { DeviceCommunicationSettingPropertyNames.SendSetting, ML.DeviceCommunicationSettingPropertyNames.SendSetting },
+                { DeviceCommunicationSettingPropertyNames.ReceiveSetting, ML.DeviceCommunicationSettingPropertyNames.ReceiveSetting },
+                { DeviceCommunicationSettingPropertyNames.FunctionVersionSetting, ML.DeviceCommunicationSettingPropertyNames.FunctionVersionSetting }
+            };
+            DeviceCommunicationSetting output = new DeviceCommunicationSetting();
+            new CopyValue().CopyTo2(true, commonRefObject, input, output);
+            // The SSL protocol type is set by hand after the general copy. If input.SendSetting is
+            // not null, this assumes output.SendSetting was filled in by the copy.
+            if (input.SendSetting != null)
+            {
+                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+            }
+            // The same rule applies to the receive setting. When the input part is null, nothing
+            // is assigned and the copy step alone decides output.ReceiveSetting.
+            if (input.ReceiveSetting != null)
+            {
+                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+            }
+            return output;
+        }
+    }
+}

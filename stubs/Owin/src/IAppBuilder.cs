@@ -1,0 +1,15 @@
+// Stand-in for the Owin package: the app builder interface that OWIN startups configure.
+using System;
+using System.Collections.Generic;
+
+namespace Owin
+{
+    public interface IAppBuilder
+    {
+        IDictionary<string, object> Properties { get; }
+
+        IAppBuilder Use(object middleware, params object[] args);
+
+        object Build(Type returnType);
+    }
+}

@@ -20,6 +20,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Commons.Implementation
             var xmlWriterSettings = new XmlWriterSettings { OmitXmlDeclaration = true };
             var xmlWriter = XmlWriter.Create(stringWriter, xmlWriterSettings);
             xmlSerializer.Serialize(xmlWriter, configuration);
+            xmlWriter.Flush();
             var Xml = stringWriter.ToString();
             // Overwrites the whole file at the path, or creates it if it does not exist.
             File.WriteAllText(path, Xml);

@@ -18,5 +18,7 @@ public enum Binding {
     
     /// <remarks/>
     Soap12,
+
+    TLS,
 }
 }

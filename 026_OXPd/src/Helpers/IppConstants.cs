@@ -65,8 +65,22 @@ namespace OXPd.Helpers
             /// The enum's byte type fixes each tag to one byte, which matches the single tag byte
             /// written by GetBytes.
             /// </summary>
-            IPP_TAG_EXTENSION = 0x7f
+            IPP_TAG_EXTENSION = 0x7f,
+            GROUP_TAG_IPP_OPERATION_ATTR = IPP_TAG_OPERATION,
+            GROUP_TAG_JOB_ATTR = IPP_TAG_JOB,
+            GROUP_TAG_PRINTER_ATTR = IPP_TAG_PRINTER,
+            TAG_INTEGER = IPP_TAG_INTEGER,
+            TAG_BOOLEAN = IPP_TAG_BOOLEAN,
+            TAG_ENUM = IPP_TAG_ENUM,
+            TAG_NAME_WO_LANG = IPP_TAG_NAME,
+            TAG_KEYWORD = IPP_TAG_KEYWORD,
+            TAG_URI = IPP_TAG_URI,
+            TAG_CHARSET = IPP_TAG_CHARSET,
+            TAG_LANG = IPP_TAG_LANGUAGE,
+            TAG_MIMETYPE = IPP_TAG_MIMETYPE
         }
+
+        public const byte IPP_END_OF_ATTRIBUTES = (byte)IppTag.IPP_TAG_END;
 
         /// <summary>
         /// IPP operation.

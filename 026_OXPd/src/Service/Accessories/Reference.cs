@@ -34,6 +34,12 @@ namespace OXPd.Service.Accessories {
 
         /// <remarks/>
         ContextRevoked,
+
+        CardReaderAttached,
+
+        CardReaderAttachedError,
+
+        CardReaderRemoved,
     }
 
     /// <remarks/>
@@ -51,6 +57,8 @@ namespace OXPd.Service.Accessories {
 
         /// <remarks/>
         Feature,
+
+        OutputReport,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

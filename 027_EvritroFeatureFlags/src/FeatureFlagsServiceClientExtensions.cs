@@ -79,7 +79,7 @@ public static class FeatureFlagsServiceClientExtensions
             Models.ValueTypeObject.Double => new(value.Double),
             Models.ValueTypeObject.String => new(value.String!),
             Models.ValueTypeObject.DateTime => new(value.DateTime),
-            Models.ValueTypeObject.List => new(value.List!.Select(FromValue)),
+            Models.ValueTypeObject.List => new(value.List!.Select(FromValue).ToList()),
             Models.ValueTypeObject.Structure => new(
                 new OpenFeature.Model.Structure(value.Structure!.ToDictionary(kvp => kvp.Key, kvp => kvp.Value.FromValue()))),
             null => new(),

@@ -9,6 +9,7 @@ namespace Mps.Client.Mfp.Service.Commons
         protected override void Load(ContainerBuilder builder)
         {
             builder.RegisterType<GlobalErrorHandlerBehavior>().As<IGlobalErrorHandlerBehavior>().SingleInstance();
+            builder.RegisterType<AttestationTokenValidationBehavior>().As<IAttestationTokenValidationBehavior>().SingleInstance();
         }
     }
 }

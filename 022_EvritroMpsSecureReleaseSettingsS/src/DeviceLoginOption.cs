@@ -1,0 +1,5 @@
+namespace Evritro.Mps.SecureReleaseSettingsService;
+
+public enum DeviceLoginOption
+{
+}

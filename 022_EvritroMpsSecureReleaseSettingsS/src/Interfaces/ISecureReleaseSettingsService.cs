@@ -1,0 +1,5 @@
+namespace Evritro.Mps.SecureReleaseSettingsService.Interfaces;
+
+public interface ISecureReleaseSettingsService : ISettings, IDeviceProfile, IHealth
+{
+}

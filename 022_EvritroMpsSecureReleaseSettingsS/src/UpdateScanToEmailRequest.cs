@@ -1,0 +1,3 @@
+namespace Evritro.Mps.SecureReleaseSettingsService;
+
+public record UpdateScanToEmailRequest;

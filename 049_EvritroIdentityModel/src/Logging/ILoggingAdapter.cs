@@ -1,0 +1,11 @@
+using System;
+
+namespace Evritro.IdentityModel.Logging
+{
+    public interface ILoggingAdapter
+    {
+        void LogError(Exception exception, string message);
+        void LogInformation(string message);
+        void LogWarning(string message);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Evritro.IdentityModel.Validation
+{
+    public interface IEmailAddressValidator
+    {
+        bool IsValid(string emailAddress);
+    }
+}

@@ -1,3 +1,4 @@
+// Stand-in for the icon artwork, which the first commit does not hold: draws a plain brand-coloured tile.
 using System;
 using System.IO;
 

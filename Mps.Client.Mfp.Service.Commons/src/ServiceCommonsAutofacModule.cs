@@ -1,6 +1,8 @@
 using Autofac;
 using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Mps.Client.Mfp.Service.Commons.Web.Implementation;
+using Mps.Client.Mfp.Service.Commons.Web.Interfaces;
 
 namespace Mps.Client.Mfp.Service.Commons
 {
@@ -10,6 +12,14 @@ namespace Mps.Client.Mfp.Service.Commons
         {
             builder.RegisterType<GlobalErrorHandlerBehavior>().As<IGlobalErrorHandlerBehavior>().SingleInstance();
             builder.RegisterType<AttestationTokenValidationBehavior>().As<IAttestationTokenValidationBehavior>().SingleInstance();
+
+            // Message handlers get a new instance each: a handler can sit in one pipeline only.
+            builder.RegisterType<WebApiVersionHandler>().As<IWebApiVersionHandler>();
+            builder.RegisterType<WebApiThrottlingHandler>().As<IWebApiThrottlingHandler>();
+            builder.RegisterType<WebApiThrottleLogger>().As<IWebApiThrottleLogger>().SingleInstance();
+            builder.RegisterType<WebApiAttestationTokenHandler>().As<IWebApiAttestationTokenHandler>();
+            builder.RegisterType<ConditionalWebApiAttestationTokenHandler>().As<IConditionalWebApiAttestationTokenHandler>();
+            builder.RegisterType<OwinWebApiIpAddressResolver>().As<IOwinWebApiIpAddressResolver>().SingleInstance();
         }
     }
 }

@@ -8,6 +8,7 @@ using Autofac.Integration.WebApi;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using ElteLix.Mps.Client.Mfp.Web.Commons.Implementation;
 using ElteLix.Mps.Client.Mfp.Web.Commons.Interface;
+using ElteLix.Mps.Client.Mfp.Web.Commons.Middleware;
 using Microsoft.Owin.Cors;
 using Owin;
 
@@ -58,6 +59,9 @@ namespace Mps.Client.Mfp.Service.Commons.Implementation
 
             app.UseAutofacLifetimeScopeInjector(container);
             app.UseCors(CorsOptions.AllowAll);
+            if (container.TryResolve<OwinCompression>(out var compression))
+                app.Use(compression);
+            app.Use(new Web.Implementation.OwinWebApiIpAddressResolver.CurrentRequestHandler());
             app.UseAutofacWebApi(Config);
             app.UseWebApi(Config);
         }

@@ -3,6 +3,8 @@ using Autofac;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Implementations;
+using Evritro.MpsClientMfpClientAuthCommon.Interface;
+using Evritro.MpsClientMfpClientAuthCommon.Implementation;
 using OXPd.Service.StatisticsAgent;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics.Interface;
@@ -28,6 +30,8 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics
                 c.Resolve<Evritro.Mfp.Services.Lib.Hp.Interfaces.ServerContext.IServerContextIdSerializer>(),
                 c.Resolve<ICustomerContextHelper>(),
                 c.Resolve<ISiteServiceCache>())).As<IStatisticsAgentService>().InstancePerDependency();
+
+            builder.RegisterType<StatisticsServiceHostInitializer>().As<IServiceHostInitializer>().SingleInstance();
         }
     }
 }

@@ -14,7 +14,7 @@ using Evritro.MpsClientMfpLibCommons.Commons.Interface;
 using Evritro.Rest;
 using ElteLix.Mps.Client.Mfp;
 using ElteLix.Mps.Client.Mfp.Types;
-using static ElteLix.Mps.Client.Mfp.Constants;
+using ElteLix.Mps.Client.Mfp.Constants;
 
 namespace Evritro.MpsClientMfpClientAuthCommon
 {

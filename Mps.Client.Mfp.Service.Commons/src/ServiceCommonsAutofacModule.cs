@@ -20,6 +20,10 @@ namespace Mps.Client.Mfp.Service.Commons
             builder.RegisterType<WebApiAttestationTokenHandler>().As<IWebApiAttestationTokenHandler>();
             builder.RegisterType<ConditionalWebApiAttestationTokenHandler>().As<IConditionalWebApiAttestationTokenHandler>();
             builder.RegisterType<OwinWebApiIpAddressResolver>().As<IOwinWebApiIpAddressResolver>().SingleInstance();
+
+            builder.RegisterType<SiteServiceCache>().As<ISiteServiceCache>().SingleInstance();
+            builder.RegisterType<CustomerContextHelper>().As<ICustomerContextHelper>()
+                .As<Evritro.MpsClientMfpLibCommons.Commons.Interface.ICustomerContextHelper>().SingleInstance();
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
+using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using ElteLix.Mps.Client.Mfp.Constants;

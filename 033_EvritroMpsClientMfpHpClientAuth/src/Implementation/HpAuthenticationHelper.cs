@@ -13,6 +13,7 @@ using Microsoft.Extensions.Logging;
 using ElteLix.Mps.Client.Mfp;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Rest;
+using Constants = ElteLix.Mps.Client.Mfp.Constants;
 
 namespace Evritro.MpsClientMfpHpClientAuth.Implementation
 {

@@ -9,7 +9,7 @@ using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using Evritro.MpsClientMfpLibCommons.Commons.Interface;
 using Evritro.Rest;
 using ElteLix.Mps.Client.Mfp.Types;
-using static ElteLix.Mps.Client.Mfp.Constants;
+using ElteLix.Mps.Client.Mfp.Constants;
 
 namespace Evritro.MpsClientMfpClientAuthCommon.Implementation
 {

@@ -1,0 +1,6 @@
+namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Interface
+{
+    public interface IAFaxOutInfo
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Evritro.Core.CustomerContext.Interfaces
+{
+    public interface ICustomer
+    {
+        string Id { get; }
+    }
+}

@@ -1,5 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.Common.Message;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF;
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library

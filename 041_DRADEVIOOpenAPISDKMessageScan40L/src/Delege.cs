@@ -1,5 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.ReceiveMessage;
 
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library

@@ -21,7 +21,6 @@ using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.DevResExtNotifyScreenDataNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.DevRptExtDisconnectNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.DevRptExtJobStatusNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.DevRptExtNotifyCloseScreenNS;
-using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.FunctionVersionSettingNS;
 using System;
 using ReceiveMessageLibrary = DRADEVIO.OpenAPISDK.ReceiveMessageLibrary;
 using ReceiveMessageLibrary2 = DRADEVIO.OpenAPISDK.ReceiveMessageLibrary.IF;

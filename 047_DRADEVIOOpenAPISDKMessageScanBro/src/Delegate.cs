@@ -1,4 +1,3 @@
-using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.EventArgsNS;
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library
 {

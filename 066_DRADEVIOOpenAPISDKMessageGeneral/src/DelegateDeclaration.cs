@@ -1,5 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.DeviceInformation0_0.Const;
 
 namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_0Library
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 
 using DRADEVIO.OpenAPISDK.CommonLibrary;
-using DRADEVIO.OpenAPISDK.BaseLibrary;
 using DRADEVIO.OpenAPISDK.ReceiveMessageLibrary;
 
 

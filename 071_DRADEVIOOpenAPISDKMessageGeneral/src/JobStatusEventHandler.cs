@@ -1,4 +1,3 @@
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.DevResExtStatusNS;
 using System;
 
 namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library

@@ -6,9 +6,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library
 
     using DRADEVIO.OpenAPISDK;
     using DRADEVIO.OpenAPISDK.ReceiveMessageLibrary;
-    using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.HandleMessage;
-    using DRADEVIO.OpenAPISDK.ReceiveMessageLibrary.HandleMessage;
-    using DRADEVIO.OpenAPISDK.ReceiveMessageLibrary.XMLMessage4_9;
 
 
     #region エベントクラス

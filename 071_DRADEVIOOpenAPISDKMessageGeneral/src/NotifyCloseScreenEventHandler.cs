@@ -1,4 +1,3 @@
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.DevResExtNotifyCloseScreenNS;
 using System;
 
 namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library

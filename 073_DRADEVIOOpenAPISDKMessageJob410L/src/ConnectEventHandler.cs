@@ -1,4 +1,3 @@
-using IF.DeviceCommunicationSetting.DevExtConnectEventArgsNS;
 
 namespace DRADEVIO.OpenAPISDK.MessageJob4_10Library {
     /// <summary>

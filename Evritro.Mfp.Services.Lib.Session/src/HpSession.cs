@@ -1,54 +1,23 @@
-using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
-using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
-using Newtonsoft.Json;
 
 namespace Evritro.Mfp.Services.Lib.Session
 {
-    /// <summary>
-    /// HP view of a device session. The HP values live in the wrapped session's AdditionalInfo, so
-    /// what is set here is saved with that session.
-    /// </summary>
-    public class HpSession : ISession
+    public class HpSession : VendorSession
     {
-        private const string CardReaderAttachedMessageIdKey = "Hp.CardReaderAttachedMessageId";
-        private const string CardReaderAttachedEventKey = "Hp.CardReaderAttachedEvent";
-        private const string AccessoryContextIdKey = "Hp.AccessoryContextId";
-        private const string AuthenticationContextIdKey = "Hp.AuthenticationContextId";
-        private const string IsUnlockedKey = "Hp.IsUnlocked";
-        private const string ServerContextIdKey = "Hp.ServerContextId";
-        private const string UserMetaDataInformationKey = "Hp.UserMetaDataInformation";
+        private const string CardReaderAttachedMessageIdKey = "CardReaderAttachedMessageId";
+        private const string CardReaderAttachedEventKey = "CardReaderAttachedEvent";
+        private const string AccessoryContextIdKey = "AccessoryContextId";
+        private const string AuthenticationContextIdKey = "AuthenticationContextId";
+        private const string ServerContextIdKey = "ServerContextId";
 
-        private readonly ISession _session;
-
-        private HpSession(ISession session)
+        private HpSession(ISession session) : base(session)
         {
-            _session = session;
         }
 
         public static HpSession Convert(ISession session)
         {
-            if (session == null)
-            {
-                throw new ArgumentNullException(nameof(session));
-            }
-
             return session as HpSession ?? new HpSession(session);
-        }
-
-        public IDeviceInformation Device => _session.Device;
-
-        public IUserInformation User => _session.User;
-
-        public Dictionary<string, string> AdditionalInfo => _session.AdditionalInfo;
-
-        public Guid CustomerId => _session.CustomerId;
-
-        public void UpdateFromCredentials(SppCredentials credentials)
-        {
-            _session.UpdateFromCredentials(credentials);
         }
 
         public string CardReaderAttachedMessageId
@@ -78,45 +47,19 @@ namespace Evritro.Mfp.Services.Lib.Session
             set => SetValue(AuthenticationContextIdKey, value);
         }
 
-        public bool IsUnlocked
-        {
-            get => bool.TryParse(GetValue(IsUnlockedKey), out var isUnlocked) && isUnlocked;
-            set => SetValue(IsUnlockedKey, value.ToString());
-        }
-
         public string ServerContextId
         {
             get => GetValue(ServerContextIdKey);
             set => SetValue(ServerContextIdKey, value);
         }
 
+        /// <summary>
+        /// Null when the session holds none.
+        /// </summary>
         public ConcurrentDictionary<string, ConcurrentDictionary<string, string>> UserMetaDataInformation
         {
-            get
-            {
-                var json = GetValue(UserMetaDataInformationKey);
-                return json == null
-                    ? null
-                    : JsonConvert.DeserializeObject<ConcurrentDictionary<string, ConcurrentDictionary<string, string>>>(json);
-            }
-            set => SetValue(UserMetaDataInformationKey, value == null ? null : JsonConvert.SerializeObject(value));
-        }
-
-        private string GetValue(string key)
-        {
-            return AdditionalInfo.TryGetValue(key, out var value) ? value : null;
-        }
-
-        private void SetValue(string key, string value)
-        {
-            if (value == null)
-            {
-                AdditionalInfo.Remove(key);
-            }
-            else
-            {
-                AdditionalInfo[key] = value;
-            }
+            get => GetUserMetaDataInformation();
+            set => SetUserMetaDataInformation(value);
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
-using DRADEVIO.OpenAPISDK.Common.Xml;
-using DRADEVIO.OpenAPISDK.CommonLibrary.IF.SerializeHelper;
 
 namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.DevReqExtNotifyGetApplicationInfoNS
 {

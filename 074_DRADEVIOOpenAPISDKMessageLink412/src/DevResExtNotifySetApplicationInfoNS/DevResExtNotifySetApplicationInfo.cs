@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
-using DRADEVIO.OpenAPISDK.SDKCommonLibrary;
 using DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.Common.ResultNS;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
-using DRADEVIO.OpenAPISDK.SDKCommonLibrary;
 
 namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.ResultStatusNS
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
-using DRADEVIO.OpenAPISDK.SDKCommonLibrary;
 using DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.Common.ResultNS;
 using DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.Common.FaultNS;
 

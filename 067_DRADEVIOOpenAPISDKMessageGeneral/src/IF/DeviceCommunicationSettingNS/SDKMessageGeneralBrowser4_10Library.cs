@@ -1,20 +1,6 @@
 using System;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.BO;
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResAuthenticateNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResCloseScreenNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResConfirmStartJobNS;
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DeviceCommunicationSettingNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResGetDataNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResGetScreenNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResJobStatusNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResNotifyCloseScreenNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResNotifyFunctionLimitationNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResStartJobNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.CMN;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.TRM;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.CMN.FuncLimitationSettingNS;
-using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.JobNS;
 
 // About SslProtocolType
 namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DeviceCommunicationSettingNS

@@ -1,6 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.CommonLibrary.DataEntity;
-using DRADEVIO.OpenAPISDK.MessageLink4_12Library.Data;
 
 namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library
 {

@@ -1,0 +1,21 @@
+using DRADEVIO.OpenAPISDK.ReceiveMessageLibrary;
+
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library
+{
+    /// <summary>
+    /// One received message: its name, whether it is a request or a report, and its handler.
+    /// </summary>
+    internal struct DevReqEventData
+    {
+        public string MessageName;
+        public MessageInfo.enumMessageType MessageType;
+        public object EventHandlerObject;
+
+        public DevReqEventData(string messageName, MessageInfo.enumMessageType messageType, object eventHandlerObject)
+        {
+            MessageName = messageName;
+            MessageType = messageType;
+            EventHandlerObject = eventHandlerObject;
+        }
+    }
+}

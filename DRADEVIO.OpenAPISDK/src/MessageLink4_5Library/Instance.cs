@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.MessageLink4_5Library
+{
+    /// <summary>
+    /// Creates this library's message objects by type name for the converters.
+    /// </summary>
+    public class Instance : CommonLibrary.MessageInstance
+    {
+    }
+}

@@ -21,6 +21,7 @@ namespace Evritro.Mps.SecurePrinters
 
 			public string Code { get; }
 
+			[Newtonsoft.Json.JsonConstructor]
 			public Error(Guid assetId, string code)
 			{
 				AssetId = assetId;

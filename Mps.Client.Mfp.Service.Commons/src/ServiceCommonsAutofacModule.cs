@@ -24,6 +24,8 @@ namespace Mps.Client.Mfp.Service.Commons
             builder.RegisterType<SiteServiceCache>().As<ISiteServiceCache>().SingleInstance();
             builder.RegisterType<CustomerContextHelper>().As<ICustomerContextHelper>()
                 .As<Evritro.MpsClientMfpLibCommons.Commons.Interface.ICustomerContextHelper>().SingleInstance();
+            builder.RegisterType<SppSettingsService>().As<ISppSettingsService>().As<ISecureReleaseSettingsChangedEventObserver>()
+                .As<IDeviceProfileChangedEventObserver>().As<IAdminCredentialChangedEventObserver>().SingleInstance();
         }
     }
 }

@@ -1,13 +1,26 @@
 using System.Collections.Specialized;
 using Autofac;
+using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
+using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
+using ElteLix.Mps.Client.Mfp.Hp.Statistics;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using Evritro.IdentityModel;
+using Evritro.IdentityModel.Validation;
+using Evritro.Mps.SecurePrinters;
+using Evritro.Mps.SecureReleaseSettingsService;
+using Evritro.Mps.SecureReleaseSettingsService.Interfaces;
+using Flurl.Http;
+using IdentityModel.Client;
 using Mps.Client.Mfp.Service.Commons;
+using Mps.Client.Mfp.Service.Commons.Implementation;
+using Mps.Client.Mfp.SignalRHost;
 
 namespace Mps.Client.Mfp.Host
 {
     /// <summary>
-    /// Builds the one container of the service: the host's settings and logs, and every part's module.
+    /// Builds the one container of the service: the host's settings and logs, the identity service
+    /// that checks the devices' tokens, and every part's module.
     /// </summary>
     public static class Composition
     {
@@ -18,7 +31,19 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
 
+            builder.Register(c => new DiscoveryCache(settings.IdentityServiceAddress)).As<IDiscoveryCache>().SingleInstance();
+            builder.RegisterType<IdentityTokenValidator>().As<IIdentityTokenValidator>().SingleInstance();
+            builder.RegisterType<AccessTokenAuthenticator>().As<IAccessTokenAuthenticator>().SingleInstance();
+            builder.RegisterType<BasicAuthHeaderParser>().As<IBasicAuthHeaderParser>().SingleInstance();
+            builder.RegisterType<AssetTokenValidator>().As<IAssetTokenValidator>().SingleInstance();
+
+            builder.Register(c => new SppSecureReleaseSettingsClient(new FlurlClient(settings.SecureReleaseSettingsServiceAddress)))
+                .AsSelf().As<ISecureReleaseSettingsService>().SingleInstance();
+            builder.Register(c => new SecurePrinterService(new FlurlClient(settings.SecurePrintersServiceAddress))).As<ISecurePrinters>().SingleInstance();
+
             builder.RegisterModule<ServiceCommonsAutofacModule>();
+            builder.RegisterModule<SignalRHostAutoFacModule>();
+            builder.RegisterModule<StatisticsAutofacModule>();
 
             return builder.Build();
         }

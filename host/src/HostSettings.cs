@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Specialized;
+using System.Globalization;
+using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using Evritro.Mfp.Services.Lib.Session.Interfaces;
+using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
+using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 
 namespace Mps.Client.Mfp.Host
@@ -8,29 +13,97 @@ namespace Mps.Client.Mfp.Host
     /// <summary>
     /// The service's settings, read from the appSettings of the program's configuration file.
     /// </summary>
-    public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings
+    public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
+        ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
+        IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment
     {
         private readonly NameValueCollection _settings;
 
         public HostSettings(NameValueCollection settings)
         {
             _settings = settings;
+            ClusterName = Get("SessionCacheClusterName", "");
+            Database = GetInt("SessionCacheDatabase");
+            Port = GetInt("SessionCachePort");
+            Address = Get("SessionCacheAddress");
+            Token = Get("SessionCacheToken", "");
+            UseSsl = GetBool("SessionCacheUseSsl");
         }
 
         public string BaseUrl => Get("BaseUrl");
 
         public string LogPath => Get("LogPath");
 
-        public bool VerboseLogging => bool.Parse(Get("VerboseLogging"));
+        public bool VerboseLogging => GetBool("VerboseLogging");
+
+        public string IdentityServiceAddress => Get("IdentityServiceAddress");
+
+        public string SecureReleaseSettingsServiceAddress => Get("SecureReleaseSettingsServiceAddress");
+
+        public string SecurePrintersServiceAddress => Get("SecurePrintersServiceAddress");
 
         public AttestationTokenValidationRequirement PreCheckAssetTokenValidationRequirement()
         {
             return (AttestationTokenValidationRequirement)Enum.Parse(typeof(AttestationTokenValidationRequirement), Get("AttestationTokenValidation"), true);
         }
 
-        private string Get(string key)
+        public string HostName => Environment.MachineName;
+
+        public string AssemblyVersion => typeof(HostSettings).Assembly.GetName().Version.ToString();
+
+        public string AssemblyMajorVersion => typeof(HostSettings).Assembly.GetName().Version.Major.ToString(CultureInfo.InvariantCulture);
+
+        public bool UseCloudAuthentication => GetBool("UseCloudAuthentication");
+
+        public bool IsCloudBasedSiteService => GetBool("IsCloudBasedSiteService");
+
+        public bool SecurePrintFailoverForced => GetBool("SecurePrintFailoverForced");
+
+        public bool ThrottlingEnabled => GetBool("ThrottlingEnabled");
+
+        public int ThrottlingMaxRequests => GetInt("ThrottlingMaxRequests");
+
+        public int ThrottlingPeriodInSeconds => GetInt("ThrottlingPeriodInSeconds");
+
+        public bool EnableDebug => GetBool("EnableDebug");
+
+        public bool EnableMocks => GetBool("EnableMocks");
+
+        public bool UseRedisBackplane => GetBool("UseRedisBackplane");
+
+        public string BackplaneConnectionString => Get("BackplaneConnectionString", "");
+
+        public string BackplaneEventKey => Get("BackplaneEventKey", "");
+
+        public string SharedSignalrKey => Get("SharedSignalrKey", "");
+
+        public string Gatewayurl => Get("GatewayUrl", "");
+
+        public int? GatewayLongPollingTimeout => string.IsNullOrEmpty(Get("GatewayLongPollingTimeout", "")) ? (int?)null : GetInt("GatewayLongPollingTimeout");
+
+        public string StatisticsServiceAddress => Get("StatisticsServiceAddress");
+
+        public bool WriteHpStatisticsLogFiles => GetBool("WriteHpStatisticsLogFiles");
+
+        public string ClusterName { get; set; }
+
+        public int Database { get; set; }
+
+        public int Port { get; set; }
+
+        public string Address { get; set; }
+
+        public string Token { get; set; }
+
+        public bool UseSsl { get; set; }
+
+        private string Get(string key, string defaultValue = null)
         {
-            return _settings[key] ?? throw new InvalidOperationException($"The setting '{key}' is missing from the configuration file.");
+            return _settings[key] ?? defaultValue ?? throw new InvalidOperationException($"The setting '{key}' is missing from the configuration file.");
         }
+
+        private bool GetBool(string key) => bool.Parse(Get(key));
+
+        private int GetInt(string key) => int.Parse(Get(key), CultureInfo.InvariantCulture);
     }
 }

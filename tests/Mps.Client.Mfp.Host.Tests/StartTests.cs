@@ -1,7 +1,6 @@
-using System.Collections.Generic;
-using System.Linq;
-using Autofac;
-using ElteLix.Mps.Client.Mfp.Interfaces;
+using System;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Mps.Client.Mfp.Host.Tests
@@ -9,15 +8,19 @@ namespace Mps.Client.Mfp.Host.Tests
     public class StartTests
     {
         [Fact]
-        public void Start_BuildsTheContainerAndStartsAndStopsTheHostedUnits()
+        public async Task Start_OpensTheHostedUnitsAndStopClosesThem()
         {
-            var container = Composition.BuildContainer(TestHost.Settings());
-            var webApps = container.Resolve<IEnumerable<ISelfHostedWebApp>>().ToList();
+            var settings = TestHost.Settings();
+            var statistics = settings["StatisticsServiceAddress"];
 
-            using (var runner = new ServiceRunner(container))
+            using (var runner = new ServiceRunner(Composition.BuildContainer(settings)))
+            using (var client = new HttpClient())
             {
                 runner.Start();
+                await client.GetAsync(statistics);
+
                 runner.Stop();
+                await Assert.ThrowsAsync<HttpRequestException>(() => client.GetAsync(statistics));
             }
         }
     }

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Specialized;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Xml.Linq;
 
 namespace Mps.Client.Mfp.Host.Tests
 {
@@ -11,14 +14,15 @@ namespace Mps.Client.Mfp.Host.Tests
     {
         public static NameValueCollection Settings()
         {
-            var port = FreePort();
-            return new NameValueCollection
-            {
-                { "BaseUrl", $"http://127.0.0.1:{port}/" },
-                { "LogPath", "logs" },
-                { "VerboseLogging", "true" },
-                { "AttestationTokenValidation", "None" }
-            };
+            var settings = new NameValueCollection();
+            var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "host.App.config");
+            foreach (var setting in XDocument.Load(file).Root.Element("appSettings").Elements("add"))
+                settings[(string)setting.Attribute("key")] = (string)setting.Attribute("value");
+
+            settings["BaseUrl"] = $"http://127.0.0.1:{FreePort()}/";
+            settings["StatisticsServiceAddress"] = $"http://127.0.0.1:{FreePort()}/hp/statistics/";
+            settings["VerboseLogging"] = "true";
+            return settings;
         }
 
         public static int FreePort()

@@ -12,6 +12,7 @@ using Evritro.Mps.SecureReleaseSettingsService;
 using Evritro.Mps.SecureReleaseSettingsService.Interfaces;
 using Flurl.Http;
 using IdentityModel.Client;
+using Mps.Client.Mfp.Obrefen.Accounting;
 using Mps.Client.Mfp.Service.Commons;
 using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.SignalRHost;
@@ -44,6 +45,7 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ServiceCommonsAutofacModule>();
             builder.RegisterModule<SignalRHostAutoFacModule>();
             builder.RegisterModule<StatisticsAutofacModule>();
+            builder.RegisterModule<ObrefenConvAuthAutofacModule>();
 
             return builder.Build();
         }

@@ -5,6 +5,7 @@ using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
+using Mps.Client.Mfp.Obrefen.Utils.Interface;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 
@@ -15,7 +16,7 @@ namespace Mps.Client.Mfp.Host
     /// </summary>
     public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
-        IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment
+        IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -84,6 +85,8 @@ namespace Mps.Client.Mfp.Host
         public string StatisticsServiceAddress => Get("StatisticsServiceAddress");
 
         public bool WriteHpStatisticsLogFiles => GetBool("WriteHpStatisticsLogFiles");
+
+        public string AccountingServiceAddress => Get("AccountingServiceAddress");
 
         public string ClusterName { get; set; }
 

@@ -4,6 +4,10 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Xml.Linq;
+using Xunit;
+
+// The tests open listeners on free ports of this machine: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Mps.Client.Mfp.Host.Tests
 {
@@ -21,6 +25,7 @@ namespace Mps.Client.Mfp.Host.Tests
 
             settings["BaseUrl"] = $"http://127.0.0.1:{FreePort()}/";
             settings["StatisticsServiceAddress"] = $"http://127.0.0.1:{FreePort()}/hp/statistics/";
+            settings["AccountingServiceAddress"] = $"http://127.0.0.1:{FreePort()}/accounting/";
             settings["VerboseLogging"] = "true";
             return settings;
         }

@@ -3,6 +3,7 @@ using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.Toshiba.Notification.Interface;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using ElteLix.Mps.Client.Mfp.Constants;
+using LogMessageVendorId = ElteLix.Mps.Client.Mfp.Constants.Vendor;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using System;
 using System.ServiceModel;

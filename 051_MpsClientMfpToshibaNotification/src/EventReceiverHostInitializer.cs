@@ -4,6 +4,7 @@ using System.ServiceModel;
 using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Toshiba.Deployment.Interface;
+using Mps.Client.Mfp.Toshiba.Notification.Implementation;
 using Toshiba.Sdk.EventService;
 
 namespace Mps.Client.Mfp.Toshiba.Notification
@@ -27,6 +28,12 @@ namespace Mps.Client.Mfp.Toshiba.Notification
         protected override ServiceHost CreateServiceHost()
         {
             return _serviceHost(typeof(EventReceiver), _uri(_serviceAddress));
+        }
+
+        protected override void AddBehaviors(ServiceHost serviceHost)
+        {
+            base.AddBehaviors(serviceHost);
+            serviceHost.Description.Behaviors.Add(new ViaFromToHeaderBehavior());
         }
 
         protected override void TraceOpen()

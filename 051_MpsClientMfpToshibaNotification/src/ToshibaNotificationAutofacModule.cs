@@ -9,6 +9,7 @@ using Mps.Client.Mfp.Toshiba.Notification.Interface;
 using System.ServiceModel;
 using Mps.Client.Mfp.Toshiba.Common.Implementation;
 using Mps.Client.Mfp.Toshiba.Common.Interfaces;
+using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Toshiba.Sdk.EventService;
 
 namespace Mps.Client.Mfp.Toshiba.Notification
@@ -40,6 +41,7 @@ namespace Mps.Client.Mfp.Toshiba.Notification
             builder.RegisterType<ToshibaJobAccountingHelper>().As<IToshibaJobAccountingHelper>();
             builder.RegisterType<ToshibaJobEventFactory>().As<IToshibaJobEventFactory>();
             builder.RegisterType<ToshibaCredentialManagement>().As<IToshibaCredentialManagement>();
+            builder.RegisterType<EventReceiverHostInitializer>().As<IServiceHostInitializer>().SingleInstance();
         }
     }
 }

@@ -16,6 +16,8 @@ using Mps.Client.Mfp.Obrefen.Accounting;
 using Mps.Client.Mfp.Service.Commons;
 using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.SignalRHost;
+using Mps.Client.Mfp.Toshiba.Common;
+using Mps.Client.Mfp.Toshiba.Notification;
 
 namespace Mps.Client.Mfp.Host
 {
@@ -46,6 +48,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<SignalRHostAutoFacModule>();
             builder.RegisterModule<StatisticsAutofacModule>();
             builder.RegisterModule<ObrefenConvAuthAutofacModule>();
+            builder.RegisterModule<ToshibaCommonAutofacModule>();
+            builder.RegisterModule<ToshibaNotificationAutofacModule>();
 
             return builder.Build();
         }

@@ -8,6 +8,7 @@ using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
 using Mps.Client.Mfp.Obrefen.Utils.Interface;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Mps.Client.Mfp.Toshiba.Deployment.Interface;
 
 namespace Mps.Client.Mfp.Host
 {
@@ -16,7 +17,8 @@ namespace Mps.Client.Mfp.Host
     /// </summary>
     public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
-        IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment
+        IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
+        IToshibaEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -87,6 +89,8 @@ namespace Mps.Client.Mfp.Host
         public bool WriteHpStatisticsLogFiles => GetBool("WriteHpStatisticsLogFiles");
 
         public string AccountingServiceAddress => Get("AccountingServiceAddress");
+
+        public string EventServiceAddress => Get("ToshibaEventServiceAddress");
 
         public string ClusterName { get; set; }
 

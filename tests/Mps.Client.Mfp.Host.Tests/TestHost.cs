@@ -26,6 +26,7 @@ namespace Mps.Client.Mfp.Host.Tests
             settings["BaseUrl"] = $"http://127.0.0.1:{FreePort()}/";
             settings["StatisticsServiceAddress"] = $"http://127.0.0.1:{FreePort()}/hp/statistics/";
             settings["AccountingServiceAddress"] = $"http://127.0.0.1:{FreePort()}/accounting/";
+            settings["ToshibaEventServiceAddress"] = $"http://127.0.0.1:{FreePort()}/toshiba/";
             settings["VerboseLogging"] = "true";
             return settings;
         }

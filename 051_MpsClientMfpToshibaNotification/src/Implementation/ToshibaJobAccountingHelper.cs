@@ -3,6 +3,7 @@ using Mps.Client.Mfp.Toshiba.JobTracking.Implementation;
 using Mps.Client.Mfp.Toshiba.JobTracking.Interfaces;
 using Mps.Client.Mfp.Toshiba.Notification.Interface;
 using ElteLix.Mps.Client.Mfp.Constants;
+using LogMessageVendorId = ElteLix.Mps.Client.Mfp.Constants.Vendor;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using System;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;

@@ -6,6 +6,7 @@ using Mps.Client.Mfp.Toshiba.Common.Interfaces;
 using Evritro.Mfp.Services.Lib.Session;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.Mps.SecurePullPrint.iMFP.DataService.Models;
+using SecurePrinterAdminCredentials = Evritro.Mps.SecurePrinters.AdminCredentials;
 using ElteLix.Mps.Client.Mfp.Constants;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using Toshiba.Sdk.Interfaces;

@@ -1,0 +1,10 @@
+namespace Mps.Client.Mfp.Toshiba.Deployment.Interface
+{
+    public interface IToshibaEnvironment
+    {
+        /// <summary>
+        /// The base address, ending in '/', under which the printers' event receiver listens.
+        /// </summary>
+        string EventServiceAddress { get; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces
+{
+    /// <summary>
+    /// Partial, so that settings other users read are declared in files of their own.
+    /// </summary>
+    public partial interface ITemporaryFileStorageEnvironment
+    {
+        /// <summary>
+        /// True: scanned pages go encrypted to temporary files before delivery; false: they are
+        /// delivered from memory.
+        /// </summary>
+        bool? UseTemporaryFileStorage { get; }
+    }
+}

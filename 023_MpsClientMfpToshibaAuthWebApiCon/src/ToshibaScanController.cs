@@ -442,7 +442,7 @@ namespace Mps.Client.Mfp.Toshiba.Auth.WebApi.Controllers
             var response = new Mps.Client.Mfp.SecureJobIndexerProxy.Responses.Responses();
             if (vendorSpecificProvider != null)
             {
-                var (SessionId, emailAddress) = await vendorSpecificProvider.GetVendorSpecificHandler().GetValidUserSessionDataAsync(scanConfig.Credentials.EmailAddress, assetId);
+                var (SessionId, emailAddress) = await vendorSpecificProvider.GetVendorSpecificHandler().GetValidUserSessionDataAsync(scanConfig.Credentials.EmailAddress, Guid.Parse(assetId));
 
                 var scannedResponse = new Mps.Client.Mfp.Service.Commons.ScanToEmail.DTOs.ScannedResponse()
                 {
@@ -457,7 +457,7 @@ namespace Mps.Client.Mfp.Toshiba.Auth.WebApi.Controllers
                     credentials = scanConfig.Credentials,
                     fileStreamList = fileStreamList
                 };
-                response = await _scannedDataService.ProcessScannedData(scannedResponse, assetId, SessionId, emailAddress, null);
+                response = await _scannedDataService.ProcessScannedData(scannedResponse, Guid.Parse(assetId), SessionId, emailAddress, null);
             }
             else
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Web.Http;
 using Autofac;
+using Microsoft.Owin.Hosting;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using ElteLix.Mps.Client.Mfp.Web.Commons.Interface;
 
@@ -31,6 +32,22 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi
             _startup.container = scope;
         }
 
+        public void Start()
+        {
+            Console.WriteLine("Service is starting at {0}", _url);
+
+            var options = new StartOptions
+            {
+                Urls = { _url },
+                ServerFactory = "Microsoft.Owin.Host.HttpListener"
+            };
+
+            _server = WebApp.Start(options, _startup.Configuration);
+
+            // This removes an Entlib listener that throws an exception
+            System.Diagnostics.Trace.Listeners.Remove("HostingTraceListener");
+        }
+
         public void Shutdown()
         {
             Console.WriteLine("ServiceHost shutting down");
@@ -39,7 +56,6 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi
         public void Stop()
         {
             Console.WriteLine("Server shutting down");
-            // Throws a NullReferenceException if _server was never assigned.
             _server.Dispose();
             Console.WriteLine("ServiceHost stopped");
         }

@@ -113,14 +113,21 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi
             builder.RegisterType<ServerContextIdSerializer>()
                 .As<IServerContextIdSerializer>();
 
-            builder.RegisterType<CustomerContextHelper>()
-                .As<ICustomerContextHelper>();
+            builder.RegisterType<Evritro.MpsClientMfpLibCommons.Commons.Implementation.CustomerContextHelper>()
+                .As<Evritro.MpsClientMfpLibCommons.Commons.Interface.ICustomerContextHelper>();
 
-            builder.RegisterType<DeviceRequestHeaderParser>()
-                .As<IDeviceRequestHeaderParser>();
+            builder.RegisterType<Evritro.MpsClientMfpClientAuthCommon.Implementation.DeviceRequestHeaderParser>()
+                .As<Evritro.MpsClientMfpClientAuthCommon.Interface.IDeviceRequestHeaderParser>();
 
             builder.RegisterType<AwaRedirecter>()
                 .As<IAwaRedirecter>();
+
+            // The controllers take the service-commons parser and redirecter.
+            builder.RegisterType<Mps.Client.Mfp.Service.Commons.Implementation.DeviceRequestHeaderParser>()
+                .As<Mps.Client.Mfp.Service.Commons.Interfaces.IDeviceRequestHeaderParser>();
+
+            builder.RegisterType<Mps.Client.Mfp.Service.Commons.Web.Implementation.AwaRedirecter>()
+                .As<Mps.Client.Mfp.Service.Commons.Web.Interfaces.IAwaRedirecter>();
 
             // Uses the fully qualified Standard types so the name does not clash with the
             // AuthorizationHeaderParser registered above.

@@ -1,6 +1,7 @@
 using System;
 using Autofac;
 using System.Web.Http;
+using Microsoft.Owin.Hosting;
 using ElteLix.Mps.Client.Mfp.Web.Commons.Interface;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
@@ -41,6 +42,25 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi
             scope.Resolve<RicohAuthApplicationScopeHolder>().SetApplicationScope(scope);
         }
 
+        /// <summary>
+        /// Starts the service
+        /// </summary>
+        public void Start()
+        {
+            Console.WriteLine("Service is starting at {0}", _url);
+
+            var options = new StartOptions
+            {
+                Urls = { _url },
+                ServerFactory = "Microsoft.Owin.Host.HttpListener"
+            };
+
+            _server = WebApp.Start(options, _startup.Configuration);
+
+            // This removes an Entlib listener that throws an exception
+            System.Diagnostics.Trace.Listeners.Remove("HostingTraceListener");
+        }
+
         public void Shutdown()
         {
             Console.WriteLine("ServiceHost shutting down");
@@ -49,7 +69,6 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi
         public void Stop()
         {
             Console.WriteLine("Server shutting down");
-            // _server is not assigned in this class, so Stop throws if nothing has set it.
             _server.Dispose();
             Console.WriteLine("ServiceHost stopped");
         }

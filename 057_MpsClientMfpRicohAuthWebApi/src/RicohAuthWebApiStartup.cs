@@ -1,6 +1,5 @@
 using System.Net.Http;
 using Mps.Client.Mfp.Service.Commons.Implementation;
-using Evritro.Rest.ClientRuntime;
 using System.Collections.Generic;
 
 namespace Mps.Client.Mfp.Ricoh.Auth.WebApi

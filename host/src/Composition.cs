@@ -12,8 +12,12 @@ using Evritro.Mps.SecureReleaseSettingsService;
 using Evritro.Mps.SecureReleaseSettingsService.Interfaces;
 using Flurl.Http;
 using IdentityModel.Client;
+using Evritro.Mps.Client.Mfp.Ricoh.Client.Auth;
+using Mps.Client.Mfp.Hp.Auth.WebApi;
+using Mps.Client.Mfp.MessageQueue;
 using Mps.Client.Mfp.Obrefen.Accounting;
 using Mps.Client.Mfp.Service.Commons;
+using Mps.Client.Mfp.Ricoh.Auth.WebApi;
 using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.SignalRHost;
 using Mps.Client.Mfp.Toshiba.Common;
@@ -46,10 +50,14 @@ namespace Mps.Client.Mfp.Host
 
             builder.RegisterModule<ServiceCommonsAutofacModule>();
             builder.RegisterModule<SignalRHostAutoFacModule>();
+            builder.RegisterModule<HpAuthWebApiAutoFacModule>();
+            builder.RegisterModule<RicohClientAuthAutofacModule>();
+            builder.RegisterModule<RicohAuthWebApiAutoFacModule>();
             builder.RegisterModule<StatisticsAutofacModule>();
             builder.RegisterModule<ObrefenConvAuthAutofacModule>();
             builder.RegisterModule<ToshibaCommonAutofacModule>();
             builder.RegisterModule<ToshibaNotificationAutofacModule>();
+            builder.RegisterModule<MessageQueueAutofacModule>();
 
             return builder.Build();
         }

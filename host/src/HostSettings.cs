@@ -8,6 +8,7 @@ using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
 using Mps.Client.Mfp.Obrefen.Utils.Interface;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using Mps.Client.Mfp.Toshiba.Deployment.Interface;
 
 namespace Mps.Client.Mfp.Host
@@ -18,7 +19,7 @@ namespace Mps.Client.Mfp.Host
     public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
-        IToshibaEnvironment
+        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -31,6 +32,7 @@ namespace Mps.Client.Mfp.Host
             Address = Get("SessionCacheAddress");
             Token = Get("SessionCacheToken", "");
             UseSsl = GetBool("SessionCacheUseSsl");
+            AuthSessionAddress = Get("AuthSessionAddress", "");
         }
 
         public string BaseUrl => Get("BaseUrl");
@@ -91,6 +93,22 @@ namespace Mps.Client.Mfp.Host
         public string AccountingServiceAddress => Get("AccountingServiceAddress");
 
         public string EventServiceAddress => Get("ToshibaEventServiceAddress");
+
+        public string AuthenticationWebAddress { get; set; }
+
+        public string AuthSessionAddress { get; set; }
+
+        public string AuthenticationServiceAddress => Get("AuthenticationServiceAddress", "");
+
+        public string AuthorizationServiceAddress => Get("AuthorizationServiceAddress", "");
+
+        public bool UsePermissionsStore => GetBool("UsePermissionsStore");
+
+        public string DeviceAuthenticationBaseAddress => Get("DeviceAuthenticationBaseAddress", "");
+
+        public bool? UseTemporaryFileStorage => GetBool("UseTemporaryFileStorage");
+
+        public bool IsStreamingEncryptionEnabled => GetBool("IsStreamingEncryptionEnabled");
 
         public string ClusterName { get; set; }
 

@@ -65,7 +65,7 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
                 IServerContextId serverContextId = null;
                 // When deserialization fails the error is only logged, and serverContextId stays
                 // null. The next line then throws, and the catch below turns that into a 500.
-                if (!_serverContextIdSerializer.TryDeserialize(ipqfsData?.ServerContextId, ref serverContextId))
+                if (!_serverContextIdSerializer.TryDeserialize(ipqfsData?.ServerContextId, out serverContextId))
                 {
                     _logger.Runtime.LogError(Vendor.HP, MethodNameDefault + " - Error Unable to deserialize server context id: " + ipqfsData?.ServerContextId);
                 }

@@ -4,11 +4,8 @@ using Mps.Client.Mfp.Service.Commons;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Web.Implementation;
 using Mps.Client.Mfp.Service.Commons.Web.Interfaces;
-using Mps.Client.Mfp.SecureJobIndexerProxy.Implementation.Auth;
-using Mps.Client.Mfp.SecureJobIndexerProxy.Implementation.Models;
 using Evritro.Core.CustomerContext.Interfaces;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
-using Evritro.Mfp.Services.Lib.Session.Models.Auth;
 using Evritro.Rest;
 using ElteLix.Mps.Client.Mfp.Constants;
 using ElteLix.Mps.Client.Mfp.DataTypes;
@@ -143,13 +140,13 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Controllers
                                     session = await _sessionService.CreateAuthenticatedSessionAsync(awaRedirectData, customerId,
                                         assetId,
                                         new SppDetails() { AssetId = assetId, Credentials = sppCredentials },
-                                        new AccessToken(new SessionAuthenticationResponse()
+                                        new SessionAuthenticationResponse()
                                         {
                                             authorization = new authorizationToken()
                                             {
                                                 id_token = token
                                             }
-                                        }));
+                                        }.ToAccessToken());
                                 }
                             }
                             catch (Exception e)

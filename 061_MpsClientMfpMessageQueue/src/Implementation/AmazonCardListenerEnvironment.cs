@@ -48,7 +48,7 @@ namespace Mps.Client.Mfp.MessageQueue.Implementation
             try
             {
                 var configBuilder = new ConfigurationBuilder();
-                var configuration = configBuilder.AddYamlFile("App_data" + "\\" + "cardlistener.config.yml").Build();
+                var configuration = configBuilder.AddYamlFile("App_data" + System.IO.Path.DirectorySeparatorChar + "cardlistener.config.yml").Build();
 
                 AwsEnvironmentName = configuration.GetSection("AwsEnvironment")["EnvironmentName"];
                 AwsEnvironmentType = configuration.GetSection("AwsEnvironment")["EnvironmentType"];

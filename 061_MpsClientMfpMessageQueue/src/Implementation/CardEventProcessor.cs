@@ -14,6 +14,7 @@ using ElteLix.Mps.Client.Mfp.Types;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Evritro.Mfp.Services.Lib.Session;
 using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
+using Evritro.MpsClientMfpClientAuthCommon.Interface;
 
 namespace Mps.Client.Mfp.MessageQueue.Implementation
 {
@@ -411,7 +412,7 @@ namespace Mps.Client.Mfp.MessageQueue.Implementation
             {
                 var response = await _sppJobsService.ReleaseAllJobsAsync(accessToken, new ReleaseAllJobsRequest { AssetId = assetId });
                 var batchRelease = response.Jobs;
-                return batchRelease.All(j => j.ReleaseStatus != JobReleaseStatus.Success);
+                return batchRelease.All(j => j.ReleaseStatus == JobReleaseStatus.Success);
             }
             catch (Exception e)
             {

@@ -1,0 +1,14 @@
+using System;
+using Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation;
+
+namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Interfaces
+{
+    public interface IBeaconConversionHelper
+    {
+        RicohCopyJob TranslateToBeaconCopyJob(Guid assetId, RicohJobEvent jobEvent);
+
+        RicohScanJob TranslateToBeaconScanJob(Guid assetId, RicohJobEvent jobEvent);
+
+        RicohFaxSendJob TranslateToBeaconFaxSendJob(Guid assetId, RicohJobEvent jobEvent);
+    }
+}

@@ -1,0 +1,6 @@
+namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Interfaces
+{
+    public interface ICopyJob
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Interfaces
+{
+    public interface IRicohWebEnvironment
+    {
+        string WebAddress { get; }
+    }
+}

@@ -1,0 +1,8 @@
+using mps.client.mfp.deployment.common.Interface;
+
+namespace Mps.Client.Mfp.HpWorkpath.Deployment.Interface
+{
+    public interface IHpWorkpathDeviceSetupDetails : IDeviceSetupDetails
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElteLix.Mfp.Utils.Oxpd.Enum
+{
+	public enum DeviceType
+	{
+		Unknown,
+		SingleFunctionPrinter,
+		MultiFunctionPrinter
+	}
+}

@@ -1,0 +1,7 @@
+namespace ElteLix.Mfp.Utils.Oxpd.Implementation
+{
+	public class ApplicationServer
+	{
+		public string Address { get; set; }
+	}
+}

@@ -98,6 +98,8 @@ namespace DRADEVIO.OpenAPISDK.MessageJob1_0Library.IF.DevRptExtNotifyJobLogStatu
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
+        public string JobLogStatus { get; set; }
+        public string LogFileInfo { get; set; }
     }
 }
 
@@ -140,6 +142,7 @@ namespace DRADEVIO.OpenAPISDK.MessageJob1_0Library.IF.DeviceCommunicationSetting
         public SendSetting SendSetting { get; set; }
         public ReceiveSetting ReceiveSetting { get; set; }
         public FunctionVersionSetting FunctionVersionSetting { get; set; }
+        public Common.DeviceLoginSettingNS.DeviceLoginSetting DeviceLoginSetting { get; set; }
     }
 }
 

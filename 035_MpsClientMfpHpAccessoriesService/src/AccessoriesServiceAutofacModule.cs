@@ -49,6 +49,9 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService
 			builder.RegisterType<Mfp24SupportedCards>().As<IMfp24SupportedCards>().SingleInstance();
 			builder.RegisterType<Mfp24CardReaderHelper>()
 				.As<IMfp24CardReaderHelper>();
+			builder.RegisterType<Mps.Client.Mfp.Service.Commons.Implementation.CustomerContextIdProvider>().As<ICustomerIdProvider>()
+				.SingleInstance().IfNotRegistered(typeof(ICustomerIdProvider));
+			builder.RegisterType<AccessoriesServiceHostInitializer>().As<IServiceHostInitializer>().SingleInstance();
 		}
 	}
 }

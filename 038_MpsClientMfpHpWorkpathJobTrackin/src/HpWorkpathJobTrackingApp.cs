@@ -1,4 +1,5 @@
 using Autofac;
+using Microsoft.Owin.Hosting;
 using Mps.Client.Mfp.HpWorkpath.JobTracking.Implementation;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
@@ -41,6 +42,25 @@ namespace Mps.Client.Mfp.HpWorkpath.JobTracking
                 // The lifetime scope is handed to the startup so controllers resolve from the host
                 // container.
                 _startup.container = scope;
+            }
+        }
+
+        public void Start()
+        {
+            if (_isEnabled)
+            {
+                Console.WriteLine("Service is starting at {0}", _url);
+
+                var options = new StartOptions
+                {
+                    Urls = { _url },
+                    ServerFactory = "Microsoft.Owin.Host.HttpListener"
+                };
+
+                _server = WebApp.Start(options, _startup.Configuration);
+
+                // This removes an Entlib listener that throws an exception
+                System.Diagnostics.Trace.Listeners.Remove("HostingTraceListener");
             }
         }
 

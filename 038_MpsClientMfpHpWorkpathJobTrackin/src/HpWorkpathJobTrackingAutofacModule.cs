@@ -26,7 +26,7 @@ namespace Mps.Client.Mfp.HpWorkpath.JobTracking
     /// Registers controllers, the handler pipeline, startup, hosting options and job-record helpers
     /// for the tracking service.
     /// </summary>
-    public class HpWorkpathJobTrackingAutofacModule : Module
+    public class HpWorkpathJobTrackingAutofacModule : Autofac.Module
     {
         private const string AuthSessionRoute = "/hpWorkpath/tracking/jobData";
 

@@ -98,6 +98,8 @@ namespace DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF.DevRptExtNotifyJobLogStat
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
+        public string JobLogStatus { get; set; }
+        public string LogFileInfo { get; set; }
     }
 }
 
@@ -140,6 +142,7 @@ namespace DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF.DeviceCommunicationSettin
         public SendSetting SendSetting { get; set; }
         public ReceiveSetting ReceiveSetting { get; set; }
         public FunctionVersionSetting FunctionVersionSetting { get; set; }
+        public Common.DeviceLoginSettingNS.DeviceLoginSetting DeviceLoginSetting { get; set; }
     }
 }
 

@@ -100,6 +100,7 @@ namespace DRADEVIO.OpenAPISDK.MessageOtherA1_0Library.IF.DeviceCommunicationSett
         public SendSetting SendSetting { get; set; }
         public ReceiveSetting ReceiveSetting { get; set; }
         public FunctionVersionSetting FunctionVersionSetting { get; set; }
+        public Common.DeviceLoginSettingNS.DeviceLoginSetting DeviceLoginSetting { get; set; }
     }
 }
 

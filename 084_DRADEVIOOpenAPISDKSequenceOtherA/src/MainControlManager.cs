@@ -281,7 +281,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary {
             dcSetting.SendSetting.Timeout = 5000;
             dcSetting.SendSetting.Port = 50001;
             dcSetting.SendSetting.Ssl = false;
-            dcSetting.SendSetting.OpenAPIVersion = new OpenAPIVersion();
+            dcSetting.SendSetting.OpenAPIVersion = new SequenceOtherALibrary.IF.DeviceCommunicationSettingNS.OpenAPIVersion();
             dcSetting.SendSetting.OpenAPIVersion.ProtocolVersion = new SequenceOtherALibrary.IF.DeviceCommunicationSettingNS.ProtocolVersion();
             dcSetting.SendSetting.OpenAPIVersion.ProtocolVersion.Major = "101";
             dcSetting.SendSetting.OpenAPIVersion.ProtocolVersion.Minor = "0";

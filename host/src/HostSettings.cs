@@ -64,6 +64,8 @@ namespace Mps.Client.Mfp.Host
 
         public bool SecurePrintFailoverForced => GetBool("SecurePrintFailoverForced");
 
+        public bool? HpAccessoriesLocalCardSwipeImprovement => GetBool("HpAccessoriesLocalCardSwipeImprovement");
+
         public bool ThrottlingEnabled => GetBool("ThrottlingEnabled");
 
         public int ThrottlingMaxRequests => GetInt("ThrottlingMaxRequests");

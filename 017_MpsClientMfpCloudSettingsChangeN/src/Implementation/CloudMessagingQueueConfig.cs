@@ -31,7 +31,7 @@ namespace Mps.Client.Mfp.CloudSettingsChangeNotificationObserver.Implementation
             try
             {
                 // The path is relative, so it resolves against the process working directory.
-                var yaml = @"App_Data\rabbitmq.config.yml";
+                var yaml = "App_Data" + System.IO.Path.DirectorySeparatorChar + "rabbitmq.config.yml";
                 // Adds the file to the shared singleton builder, so any earlier sources on it are
                 // included in the build too.
                 _configuration = _configurationBuilder.AddYamlFile(yaml).Build();
@@ -45,7 +45,7 @@ namespace Mps.Client.Mfp.CloudSettingsChangeNotificationObserver.Implementation
             }
             catch (Exception e)
             {
-                _logger.Runtime.LogError(Constants.Vendor.MPS, e, "An error occurred while attempting to read RabbitMQ configuration.");
+                _logger.Runtime.LogError(ElteLix.Mps.Client.Mfp.Constants.Vendor.MPS, e, "An error occurred while attempting to read RabbitMQ configuration.");
                 // Logs, then rethrows, so a bad or missing file stops config resolution rather
                 // than leaving RabbitMq null.
                 throw;

@@ -65,7 +65,7 @@ namespace Mps.Client.Mfp.CloudSettingsChangeNotificationObserver.Implementation
         {
             // Only AdminCredentialChange goes to the credential observer; every other event type
             // counts as a printer change.
-            if (eventData.EventType == EventType.AdminCredentialChange)
+            if (eventData.EventType == EventType.AdminCredentialsUpdated)
                 return _adminCredentialChangedEventObserver.OnAdminCredentialChangedEvent(eventData.CustomerGuid);
 
             return _securePrinterChangedEventObserver.OnSecurePrinterChangedEvent(eventData.CustomerGuid);
@@ -85,17 +85,17 @@ namespace Mps.Client.Mfp.CloudSettingsChangeNotificationObserver.Implementation
             {
                 try
                 {
-                    _logProvider.Runtime.Log(Constants.Vendor.MPS, $"Initializing {eventName} subscription");
+                    _logProvider.Runtime.Log(ElteLix.Mps.Client.Mfp.Constants.Vendor.MPS, $"Initializing {eventName} subscription");
                     // The handler's task is not awaited, so its exceptions are not seen here and
                     // never trigger a retry.
                     _eventBus.SubscribeForBroadcast<T>(serviceName, eventData => { handleEvent(eventData); });
-                    _logProvider.Runtime.Log(Constants.Vendor.MPS, $"Initialized {eventName} subscription successfully");
+                    _logProvider.Runtime.Log(ElteLix.Mps.Client.Mfp.Constants.Vendor.MPS, $"Initialized {eventName} subscription successfully");
                     break;
                 }
                 catch (Exception e)
                 {
                     var retrySeconds = 60;
-                    _logProvider.Runtime.LogError(Constants.Vendor.MPS, e, $"Failed to subscribe to {eventName}; will retry in {retrySeconds} seconds.");
+                    _logProvider.Runtime.LogError(ElteLix.Mps.Client.Mfp.Constants.Vendor.MPS, e, $"Failed to subscribe to {eventName}; will retry in {retrySeconds} seconds.");
                     // Waits without a cancellation token, so Stop cannot cut the wait short.
                     await Task.Delay(TimeSpan.FromSeconds(retrySeconds));
                 }

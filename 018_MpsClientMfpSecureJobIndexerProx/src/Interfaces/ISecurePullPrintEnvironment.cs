@@ -19,5 +19,7 @@ namespace Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces
         /// Printers must fall back to secure printing whatever the customer's setting.
         /// </summary>
         bool SecurePrintFailoverForced { get; }
+
+        bool? HpAccessoriesLocalCardSwipeImprovement { get; }
     }
 }

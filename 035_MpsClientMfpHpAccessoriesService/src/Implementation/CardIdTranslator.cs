@@ -1,6 +1,8 @@
 using Mps.Client.Mfp.Hp.AccessoriesService.Implementation.Common_Card_Reader_Classes;
 using Mps.Client.Mfp.Hp.AccessoriesService.Interfaces;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
+using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Evritro.Mps.SecureReleaseSettingsService;
 using Newtonsoft.Json;
 using Evritro.Mps.SecurePullPrint.iMFP.DataService.Models;
 using ElteLix.Mps.Client.Mfp.Constants;

@@ -31,7 +31,7 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
 
         private readonly ICardReaderInitializationTransmitter _cardReaderInitializationTransmitter;
 
-        private Func<string, CardReaderEvent, Dictionary<string, object>> _cardReaderInitializedHandlerCallback;
+        private Action<string, Guid, Guid> _cardReaderInitializedHandlerCallback;
 
         private readonly string _accessoriesServiceUri;
 
@@ -92,9 +92,19 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
         /// A later registration replaces the earlier callback. Only one handler is kept, and null
         /// is stored as given.
         /// </summary>
-        public void RegisterCardReaderInitializedHandlerCallback(Func<string, CardReaderEvent, Dictionary<string, object>> callback)
+        public void RegisterCardReaderInitializedHandlerCallback(Action<string, Guid, Guid> callback)
         {
             _cardReaderInitializedHandlerCallback = callback;
+        }
+
+        public void InitializeCardReader(string messageId, CardReaderEvent cardReaderEvent)
+        {
+            PrepareCardReaderInitializationParameters(new CardEventPushMessage(cardReaderEvent, messageId));
+        }
+
+        public void HandleInitializedCardReader(string messageId, Guid customerId, Guid assetId)
+        {
+            _cardReaderInitializedHandlerCallback?.Invoke(messageId, customerId, assetId);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System;
 using System.Text;
 using ElteLix.Mps.Client.Mfp;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using Constants = ElteLix.Mps.Client.Mfp.Constants;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Hp.AccessoriesService.Interfaces;
 

@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V1_0.Convert
             {
                 // SslProtocolType is set by hand after the table copy, since no table row covers
                 // it.
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageOtherA1_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             return output;
         }

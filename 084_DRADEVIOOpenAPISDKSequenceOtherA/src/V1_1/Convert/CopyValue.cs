@@ -3,7 +3,6 @@ using DRADEVIO.OpenAPISDK.MessageOtherA1_1Library;
 using DRADEVIO.OpenAPISDK.SequenceOtherALibrary;
 using System.Reflection;
 using System.Collections;
-using DRADEVIO.OpenAPISDK.MessageOtherA1_1Library.Define;
 
 namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V1_1.Convert
 {

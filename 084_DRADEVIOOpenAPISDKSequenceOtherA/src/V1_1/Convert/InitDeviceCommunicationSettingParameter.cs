@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V1_1.Convert
 			if (input.SendSetting != null)
 			{
 				// SendSetting.SslProtocolType
-				output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+				output.SendSetting.SslProtocolType = (MessageOtherA1_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
 			}
 
 			return output;

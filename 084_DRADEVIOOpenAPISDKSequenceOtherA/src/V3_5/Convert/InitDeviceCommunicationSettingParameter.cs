@@ -45,7 +45,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V3_5.Convert
             {
                 // This assumes CopyTo has already created Output.SendSetting whenever
                 // input.SendSetting is non-null. Otherwise this line would dereference null.
-                Output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType; //SslProtocolTypeのコピー
+                Output.SendSetting.SslProtocolType = (MessageOtherA3_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType; //SslProtocolTypeのコピー
             }
 
             return Output;

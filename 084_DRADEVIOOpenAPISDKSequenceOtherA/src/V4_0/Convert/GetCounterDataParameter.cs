@@ -11,7 +11,6 @@ using DRADEVIO.OpenAPISDK.SequenceOtherALibrary.IF.ReqGetCounterDataNS;
 using DRADEVIO.OpenAPISDK.SequenceOtherALibrary.IF.ResGetCounterDataNS;
 using DRADEVIO.OpenAPISDK.SequenceOtherALibrary.IF.StatusInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceOtherALibrary;
-using DRADEVIO.OpenAPISDK.SequenceOtherALibrary.IF.TheSignedFormNS;
 
 
 /// <summary>

@@ -39,7 +39,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V4_0.Convert
             // CopyTo then created it.
             if (input.SendSetting != null)
             {
-                ret.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                ret.SendSetting.SslProtocolType = (MessageOtherA4_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             return (ret);
         }

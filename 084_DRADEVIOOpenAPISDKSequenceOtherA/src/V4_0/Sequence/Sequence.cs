@@ -21,7 +21,6 @@ using DRADEVIO.OpenAPISDK.MessageOtherA4_0Library.IF.AppResExtLoginNS;
 using DRADEVIO.OpenAPISDK.MessageOtherA4_0Library.IF.AppReqExtLogoutNS;
 using DRADEVIO.OpenAPISDK.MessageOtherA4_0Library.IF.AppResExtLogoutNS;
 using DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V4_0.Convert;
-using DRADEVIO.OpenAPISDK.SequenceOtherALibrary.IF.TheSignedFormNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V4_0.Sequence
 {
@@ -33,7 +32,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V4_0.Sequence
         /// <summary>
         /// メインコントロールマネージャへの参照
         /// </summary>
-        MainControlManager m_Main;
+        MessageOtherA4_0Library.MainControlManager m_Main;
 
         /// <summary>
         /// AppReqLogin
@@ -45,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V4_0.Sequence
         /// </summary>
         /// <param name="main">メインコントロールマネージャへの参照</param>
         /// <param name="loginParam">ログインパラメータ</param>
-        public Sequence(MainControlManager main, IF.Common.DeviceLoginSettingNS.DeviceLoginSetting loginParam)
+        public Sequence(MessageOtherA4_0Library.MainControlManager main, IF.Common.DeviceLoginSettingNS.DeviceLoginSetting loginParam)
         {
             // Login settings are copied into a prepared message once, here; changes to loginParam
             // after construction are not seen.

@@ -31,14 +31,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V1_0.Convert
             // is non-null.
             if ( input.SendSetting != null )
             {
-                result.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                result.SendSetting.SslProtocolType = (MessageJob1_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             // Same rule for the receive side: result.ReceiveSetting must already exist once the
             // input has one.
             if ( input.ReceiveSetting != null )
             {
-                result.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                result.ReceiveSetting.SslProtocolType = (MessageJob1_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return result;

@@ -45,13 +45,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_5.Convert
             {
                 // Only SslProtocolType is copied from SendSetting; this assumes msg.SendSetting
                 // already exists after construction, and it is skipped when the input has none.
-                msg.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                msg.SendSetting.SslProtocolType = (MessageJob3_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if (null != input.ReceiveSetting)
             {
                 // Same rule for ReceiveSetting: only SslProtocolType carries over, and only when
                 // the input has a ReceiveSetting.
-                msg.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                msg.ReceiveSetting.SslProtocolType = (MessageJob3_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
             return msg;
         }

@@ -1,9 +1,7 @@
 using DRADEVIO.OpenAPISDK.MessageJob3_5Library;
-using DRADEVIO.OpenAPISDK.MessageJob3_5Library.IF.DevExtNotifyJobLogStatusNS;
-using DRADEVIO.OpenAPISDK.MessageJob3_5Library.IF.DevResExtNotifyJobLogStatusNS;
 using DRADEVIO.OpenAPISDK.MessageJob3_5Library.IF.Common.ResultNS;
 using DRADEVIO.OpenAPISDK.MessageJob3_5Library.IF.DevResExtConnectNS;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Exception;
+using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_5.Convert;
 
@@ -57,12 +55,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_5.Receive
             // 登録を行うことで、JobLogStatusNotify受信時にOnAction
             // にてイベント送信することができる
             m_Main.EventNotifyJobLogStatus +=
-                new NotifyJobLogStatusEventHandler(OnEventNotifyJobLogStatus);
+                new MessageJob3_5Library.NotifyJobLogStatusEventHandler(OnEventNotifyJobLogStatus);
 
             // Handlers are added on every start; each start needs one stop, or the event is
             // delivered more than once.
             m_Main.EventConnect +=
-                new ConnectEventHandler(OnEventConnect);
+                new MessageJob3_5Library.ConnectEventHandler(OnEventConnect);
         }
 
         /// <summary>
@@ -86,12 +84,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_5.Receive
 
             // JobLogStatusNotifyを受けるためのイベントを解除
             m_Main.EventNotifyJobLogStatus -=
-                new NotifyJobLogStatusEventHandler(OnEventNotifyJobLogStatus);
+                new MessageJob3_5Library.NotifyJobLogStatusEventHandler(OnEventNotifyJobLogStatus);
 
             // Removing with a new delegate works because delegates for the same target and method
             // compare equal.
             m_Main.EventConnect -=
-                new ConnectEventHandler(OnEventConnect);
+                new MessageJob3_5Library.ConnectEventHandler(OnEventConnect);
         }
 
         /// <summary>

@@ -46,13 +46,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_6.Convert
             // is expected to have copied.
             if (input.SendSetting != null)
             {
-                message.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                message.SendSetting.SslProtocolType = (MessageJob3_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // The same rule applies to the receive side. A null ReceiveSetting leaves the
             // message's receive setting as CopyTo left it.
             if (input.ReceiveSetting != null)
             {
-                message.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                message.ReceiveSetting.SslProtocolType = (MessageJob3_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return message;

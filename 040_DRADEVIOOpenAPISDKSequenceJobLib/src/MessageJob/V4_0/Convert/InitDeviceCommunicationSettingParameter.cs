@@ -51,13 +51,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_0.Convert
                 // SslProtocolType is assigned by hand after the table copy, and the null checks on
                 // the input decide whether it runs. If the copy left output.SendSetting null while
                 // input.SendSetting is set, this line would throw NullReferenceException.
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageJob4_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // The receive side gets the same explicit SslProtocolType overwrite, guarded by a null
             // check on the input.
             if (input.ReceiveSetting != null)
             {
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageJob4_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             // 応答パラメータを返す

@@ -1,4 +1,6 @@
 using DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF;
+using AppReqExtGetLogFileNS = DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF.AppReqExtGetLogFileNS;
+using AppResExtGetLogFileNS = DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF.AppResExtGetLogFileNS;
 using System;
 
 namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Convert

@@ -1,4 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF;
+using CommonLibrarySettingNS = DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF.CommonLibrarySettingNS;
 using System;
 
 namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Convert

@@ -1,4 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF;
+using DeviceCommunicationSettingNS = DRADEVIO.OpenAPISDK.MessageJob4_10Library.IF.DeviceCommunicationSettingNS;
 using System;
 
 namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Convert
@@ -35,11 +36,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Convert
             // copy having created it whenever the input one is non-null.
             if(input.SendSetting != null)
             {
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageJob4_10Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if(input.ReceiveSetting != null)
             {
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageJob4_10Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return output;

@@ -22,6 +22,7 @@ namespace ElteLix.Mps.Client.Mfp.CloudConnector
 			builder.RegisterType<JsonRpcLoggingAdapter>().As<IJsonRpcLoggingAdapter>().SingleInstance();
 			builder.RegisterType<MessageDispatcher>().As<IMessageDispatcher>().SingleInstance();
 			builder.RegisterType<CloudConnector>().As<ICloudConnector>().SingleInstance();
+			builder.RegisterType<CloudConnectorService>().As<ElteLix.Mps.Client.Mfp.Interfaces.IChildService>().SingleInstance();
 
 			// Factory defers resolving the connector until it is called, letting components that
 			// depend on it be built before it is created.

@@ -14,6 +14,10 @@ using Newtonsoft.Json;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using Evritro.Mps.Secure.Printer.Provisioning.ClientModels;
 using Evritro.Mps.Secure.Printer.Provisioning.ClientModels.Software;
+using InstallRequest = Evritro.Mps.Secure.Printer.Provisioning.ClientModels.Software.InstallRequest;
+using InstallResponse = Evritro.Mps.Secure.Printer.Provisioning.ClientModels.InstallResponse;
+using UninstallRequest = Evritro.Mps.Secure.Printer.Provisioning.ClientModels.Software.UninstallRequest;
+using UninstallResponse = Evritro.Mps.Secure.Printer.Provisioning.ClientModels.UninstallResponse;
 
 namespace ElteLix.Mps.Client.Mfp.CloudConnector.Implementation
 {
@@ -330,7 +334,7 @@ namespace ElteLix.Mps.Client.Mfp.CloudConnector.Implementation
         private void DispatchPing(PingRequest request, Dictionary<string, string> data)
         {
             var result = MakeResult(System.Net.HttpStatusCode.BadRequest, "GeneralInstallError");
-            PingResponse.Failure(request, result, new ResponseData() { Device = request.Data as SecurePrinter });// preset failure in case something goes wrong
+            var response = PingResponse.Failure(request, result, new ResponseData() { Device = request.Data as SecurePrinter });// preset failure in case something goes wrong
 
             // call mfp prerequisites
             try
@@ -339,11 +343,20 @@ namespace ElteLix.Mps.Client.Mfp.CloudConnector.Implementation
                 _deploySvc.PreRequisites(data, out var checkPrerequisitesResult);
 
                 _log.Deployment.Log(Constants.Vendor.None, "[MessageDispatcher.DispatchPing] Ping request successful");
-                PingResponse.Success(request, new ResponseData() { Device = request.Data as SecurePrinter });
+                response = PingResponse.Success(request, new ResponseData() { Device = request.Data as SecurePrinter });
             }
             catch (Exception ex)
             {
                 _log.Deployment.LogError(Constants.Vendor.None, ex, "Exception caught in [MessageDispatcher.DispatchPing] while processing async Ping request");
+            }
+
+            try
+            {
+                _sppDeploymentService.SecurePrinterProvisioningResponse(request.Callback, response);
+            }
+            catch (Exception ex)
+            {
+                _log.Deployment.LogError(Constants.Vendor.None, ex, "Exception caught in [MessageDispatcher.DispatchPing] while sending async Ping response");
             }
         }
 

@@ -1,0 +1,6 @@
+namespace Mps.Client.Mfp.HpWorkpath.JobTracking.Interfaces
+{
+    public interface ICopyJob
+    {
+    }
+}

@@ -37,6 +37,22 @@ namespace Mps.Client.Mfp.HpWorkpath.Auth.WebApi
 			_startup.container = scope;
 		}
 
+		public void Start()
+		{
+			Console.WriteLine("Service is starting at {0}", _url);
+
+			var options = new StartOptions
+			{
+				Urls = { _url },
+				ServerFactory = "Microsoft.Owin.Host.HttpListener"
+			};
+
+			_server = WebApp.Start(options, _startup.Configuration);
+
+			// This removes an Entlib listener that throws an exception
+			System.Diagnostics.Trace.Listeners.Remove("HostingTraceListener");
+		}
+
 		public void Shutdown()
 		{
 			Console.WriteLine("ServiceHost shutting down");

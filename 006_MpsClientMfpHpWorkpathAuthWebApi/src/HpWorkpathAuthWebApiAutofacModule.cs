@@ -21,7 +21,7 @@ using Autofac.Core;
 
 namespace Mps.Client.Mfp.HpWorkpath.Auth.WebApi
 {
-	public class HpWorkpathAuthWebApiAutofacModule : Module
+	public class HpWorkpathAuthWebApiAutofacModule : Autofac.Module
 	{
 		/// <summary>
 		/// Wires controllers, the handler pipeline, startup and the session services for the
@@ -45,13 +45,13 @@ namespace Mps.Client.Mfp.HpWorkpath.Auth.WebApi
 				// Handlers run in list order: version check first, then throttling, then
 				// attestation token checks.
 				var handlers = new List<DelegatingHandler>();
-				handlers.Add(ctx.Resolve<IWebApiVersionHandler>());
+				handlers.Add((DelegatingHandler)ctx.Resolve<IWebApiVersionHandler>());
 
 				// The throttling handler is left out of the pipeline entirely when throttling is
 				// switched off, rather than being added and disabled.
 				if (ctx.Resolve<IThrottlingEnvironment>().ThrottlingEnabled)
 				{
-					handlers.Add(ctx.Resolve<IHpWorkpathAuthWebApiThrottlingHandler>());
+					handlers.Add((DelegatingHandler)ctx.Resolve<IHpWorkpathAuthWebApiThrottlingHandler>());
 				}
 
 				var assetTokenValidationSettings = ctx.Resolve<IAttestationTokenValidationSettings>();
@@ -60,11 +60,11 @@ namespace Mps.Client.Mfp.HpWorkpath.Auth.WebApi
 				// conditional handler; any other value adds no token handler.
 				if (preCheckAttestationValidation == AttestationTokenValidationRequirement.Mandatory)
 				{
-					handlers.Add(ctx.Resolve<IWebApiAttestationTokenHandler>());
+					handlers.Add((DelegatingHandler)ctx.Resolve<IWebApiAttestationTokenHandler>());
 				}
 				else if (preCheckAttestationValidation == AttestationTokenValidationRequirement.Conditional)
 				{
-					handlers.Add(ctx.Resolve<IConditionalWebApiAttestationTokenHandler>());
+					handlers.Add((DelegatingHandler)ctx.Resolve<IConditionalWebApiAttestationTokenHandler>());
 				}
 				return new HpWorkpathAuthWebApiStartup(handlers);
 			})

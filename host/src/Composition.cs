@@ -14,6 +14,7 @@ using Flurl.Http;
 using IdentityModel.Client;
 using Evritro.Mps.Client.Mfp.Ricoh.Client.Auth;
 using Mps.Client.Mfp.Hp.Auth.WebApi;
+using Mps.Client.Mfp.HpWorkpath.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.JobTracking;
 using Mps.Client.Mfp.MessageQueue;
 using Mps.Client.Mfp.Obrefen.Accounting;
@@ -52,6 +53,7 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ServiceCommonsAutofacModule>();
             builder.RegisterModule<SignalRHostAutoFacModule>();
             builder.RegisterModule<HpWorkpathJobTrackingAutofacModule>();
+            builder.RegisterModule<HpWorkpathAuthWebApiAutofacModule>();
             builder.RegisterModule<HpAuthWebApiAutoFacModule>();
             builder.RegisterModule<RicohClientAuthAutofacModule>();
             builder.RegisterModule<RicohAuthWebApiAutoFacModule>();

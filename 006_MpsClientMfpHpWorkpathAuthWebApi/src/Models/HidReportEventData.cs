@@ -1,5 +1,4 @@
 using OXPd.Service.Accessories;
-using ElteLix.Mps.Client.Mfp.Web.Commons.Models;
 
 namespace Mps.Client.Mfp.HpWorkpath.Auth.WebApi.Models
 {

@@ -12,6 +12,7 @@ using Evritro.Mps.SecureReleaseSettingsService;
 using Evritro.Mps.SecureReleaseSettingsService.Interfaces;
 using Flurl.Http;
 using IdentityModel.Client;
+using Microsoft.Extensions.Logging;
 using Evritro.Mps.Client.Mfp.Ricoh.Client.Auth;
 using Mps.Client.Mfp.Hp.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.Auth.WebApi;
@@ -39,6 +40,8 @@ namespace Mps.Client.Mfp.Host
             var builder = new ContainerBuilder();
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
+            builder.RegisterType<LogProviderLogger>().As<ILogger>().SingleInstance();
+            builder.RegisterGeneric(typeof(LogProviderLogger<>)).As(typeof(ILogger<>)).SingleInstance();
 
             builder.Register(c => new DiscoveryCache(settings.IdentityServiceAddress)).As<IDiscoveryCache>().SingleInstance();
             builder.RegisterType<IdentityTokenValidator>().As<IIdentityTokenValidator>().SingleInstance();

@@ -9,6 +9,8 @@ using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.CommonLibrarySettingNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using SPM = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.SDKServicePointManager;
+using SslProtocolType = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS.SslProtocolType;
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 
 #endregion
 
@@ -277,7 +279,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
 			this.m_ListenSetting.ReceiveSetting.CertificateFilePath = SPM.Server.CertificateFilePath;
 			this.m_ListenSetting.ReceiveSetting.ClientCertificateRequired = SPM.Server.ClientCertificateRequired;
 			this.m_ListenSetting.ReceiveSetting.UseProxy = SPM.Server.UseProxy;
-			this.m_ListenSetting.ReceiveSetting.SslProtocolType = SPM.Server.SslProtocolType;
+			this.m_ListenSetting.ReceiveSetting.SslProtocolType = (SslProtocolType)SPM.Server.SslProtocolType;
 
 			//Function情報設定
 			this.m_ListenSetting.FunctionVersionSetting = new FunctionVersionSetting();

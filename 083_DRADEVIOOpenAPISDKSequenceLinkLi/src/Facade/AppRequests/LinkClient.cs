@@ -19,6 +19,9 @@ using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.DeviceDescriptionSettingNS;
 using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.DeviceDescriptionNS;
 using DRADEVIO.OpenAPISDK.SequenceCommonLibrary;
 using System.Reflection;
+using SslProtocolType = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS.SslProtocolType;
+using ProtocolVersion = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS.ProtocolVersion;
+using ImplementVersion = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS.ImplementVersion;
 
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
@@ -297,7 +300,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
             {
                 CertificateFile = String.Empty;
             }
-            SslProtocolType = protocol.SslProtocolType;
+            SslProtocolType = (SslProtocolType)protocol.SslProtocolType;
         }
 
         /// <summary>
@@ -355,7 +358,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
             m_RequestSetting.ReceiveSetting.KeepAliveTimeout = SDKServicePointManager.Server.KeepAliveTimeout;
             m_RequestSetting.ReceiveSetting.CertificateFilePath = SDKServicePointManager.Server.CertificateFilePath;
             m_RequestSetting.ReceiveSetting.ClientCertificateRequired = SDKServicePointManager.Server.ClientCertificateRequired;
-            m_RequestSetting.ReceiveSetting.SslProtocolType = SDKServicePointManager.Server.SslProtocolType;
+            m_RequestSetting.ReceiveSetting.SslProtocolType = (SslProtocolType)SDKServicePointManager.Server.SslProtocolType;
 
             m_OpenAPIAuthentication.LoginName = SDKServicePointManager.OpenAPIAuthentication.LoginName;
             m_OpenAPIAuthentication.Password = SDKServicePointManager.OpenAPIAuthentication.Password;
@@ -365,7 +368,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
             m_RequestSetting.SendSetting.Ssl = SDKServicePointManager.Client.Ssl;
             m_RequestSetting.SendSetting.CertificateFile = SDKServicePointManager.Client.CertificateFile;
             m_RequestSetting.SendSetting.Timeout = SDKServicePointManager.Client.RequestTimeout;
-            m_RequestSetting.SendSetting.SslProtocolType = SDKServicePointManager.Client.SslProtocolType;
+            m_RequestSetting.SendSetting.SslProtocolType = (SslProtocolType)SDKServicePointManager.Client.SslProtocolType;
 
             m_OpenAPIVersion.Major = SDKServicePointManager.OpenAPIVersion.Major;
             m_OpenAPIVersion.Minor = SDKServicePointManager.OpenAPIVersion.Minor;

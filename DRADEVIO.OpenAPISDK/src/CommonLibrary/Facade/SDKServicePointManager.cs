@@ -13,14 +13,14 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         private static readonly ClientSetting s_Client = new ClientSetting();
         private static readonly ServerSetting s_Server = new ServerSetting();
         private static readonly LogSetting s_Log = new LogSetting();
-        private static readonly OpenAPIAuthentication s_OpenAPIAuthentication = new OpenAPIAuthentication();
-        private static readonly OpenAPIVersion s_OpenAPIVersion = new OpenAPIVersion { Major = 101, Minor = 0 };
+        private static readonly OpenAPIAuthenticationSetting s_OpenAPIAuthentication = new OpenAPIAuthenticationSetting();
+        private static readonly OpenAPIVersionSetting s_OpenAPIVersion = new OpenAPIVersionSetting { Major = 101, Minor = 0 };
 
         public static ClientSetting Client { get { return s_Client; } }
         public static ServerSetting Server { get { return s_Server; } }
         public static LogSetting Log { get { return s_Log; } }
-        public static OpenAPIAuthentication OpenAPIAuthentication { get { return s_OpenAPIAuthentication; } }
-        public static OpenAPIVersion OpenAPIVersion { get { return s_OpenAPIVersion; } }
+        public static OpenAPIAuthenticationSetting OpenAPIAuthentication { get { return s_OpenAPIAuthentication; } }
+        public static OpenAPIVersionSetting OpenAPIVersion { get { return s_OpenAPIVersion; } }
     }
 
     /// <summary>
@@ -103,13 +103,13 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         Tls12 = 0x08
     }
 
-    public class OpenAPIAuthentication
+    public class OpenAPIAuthenticationSetting
     {
         public string LoginName { get; set; }
         public string Password { get; set; }
     }
 
-    public class OpenAPIVersion
+    public class OpenAPIVersionSetting
     {
         public int Major { get; set; }
         public int Minor { get; set; }

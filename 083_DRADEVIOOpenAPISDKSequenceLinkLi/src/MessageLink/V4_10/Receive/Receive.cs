@@ -17,9 +17,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_10.Receive
     /// </summary>
     internal class Receive : DevReqManager
     {
-        private MainControlManager m_Main;
+        private MessageLink4_10Library.MainControlManager m_Main;
 
-        public Receive(MainControlManager main)
+        public Receive(MessageLink4_10Library.MainControlManager main)
         {
             m_Main = main;
         }

@@ -9,9 +9,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_10.Sequence
 {
     internal class Sequence : SequenceManager
     {
-        private MainControlManager m_Main;
+        private MessageLink4_10Library.MainControlManager m_Main;
 
-        public Sequence(MainControlManager main)
+        public Sequence(MessageLink4_10Library.MainControlManager main)
         {
             m_Main = main;
         }

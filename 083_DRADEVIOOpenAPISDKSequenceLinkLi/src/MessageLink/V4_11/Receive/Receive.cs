@@ -125,7 +125,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Receive
 			// with its answer; any exception becomes a Nack response instead of propagating to the
 			// device layer.
 			CommonLibrary.Logging.SDKTrace.Trace(string.Format("Call {0}.{1} Method", this.GetType().Name, MethodBase.GetCurrentMethod().Name), m_MFPLogInfo);
-			MessageLink.GetApplicationInfoEventArgs ev = new SequenceLinkLibrary.MessageLink.GetApplicationInfoEventArgs();
+			GetApplicationInfoEventArgs ev = new GetApplicationInfoEventArgs();
 			ev.IPAddress = e.IPAddress;
 
 			// The version sent by the device is copied into a new object, so the application sees
@@ -175,7 +175,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Receive
 		{
 			// Same flow as OnEventGetApplicationInfo, for NotifyGetApplicationInfo requests.
 			CommonLibrary.Logging.SDKTrace.Trace(string.Format("Call {0}.{1} Method", this.GetType().Name, MethodBase.GetCurrentMethod().Name), m_MFPLogInfo);
-			MessageLink.NotifyGetApplicationInfoEventArgs ev = new SequenceLinkLibrary.MessageLink.NotifyGetApplicationInfoEventArgs();
+			NotifyGetApplicationInfoEventArgs ev = new NotifyGetApplicationInfoEventArgs();
 			ev.IPAddress = e.IPAddress;
 
 			ev.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
@@ -221,7 +221,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Receive
 		{
 			// Same flow as OnEventGetApplicationInfo, for NotifySetApplicationInfo requests.
 			CommonLibrary.Logging.SDKTrace.Trace(string.Format("Call {0}.{1} Method", this.GetType().Name, MethodBase.GetCurrentMethod().Name), m_MFPLogInfo);
-			MessageLink.NotifySetApplicationInfoEventArgs ev = new SequenceLinkLibrary.MessageLink.NotifySetApplicationInfoEventArgs();
+			NotifySetApplicationInfoEventArgs ev = new NotifySetApplicationInfoEventArgs();
 			ev.IPAddress = e.IPAddress;
 
 			ev.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
@@ -265,7 +265,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Receive
 		{
 			// A report needs no response, so an application exception is only logged and nothing
 			// is returned to the device.
-			MessageLink.NotifyCompleteSetApplicationInfoEventArgs ev = new SequenceLinkLibrary.MessageLink.NotifyCompleteSetApplicationInfoEventArgs();
+			NotifyCompleteSetApplicationInfoEventArgs ev = new NotifyCompleteSetApplicationInfoEventArgs();
 			ev.IPAddress = e.IPAddress;
 
 			ev.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();

@@ -31,13 +31,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_12.Convert
 			// SendSettingにSslProtocolTypeを追加
 			if (input.SendSetting != null)
 			{
-				output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+				output.SendSetting.SslProtocolType = (MessageLink4_12Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
 			}
 
 			// ReceiveSettingにSslProtocolTypeを追加
 			if (input.ReceiveSetting != null)
 			{
-				output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+				output.ReceiveSetting.SslProtocolType = (MessageLink4_12Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
 			}
 			
 			return output;

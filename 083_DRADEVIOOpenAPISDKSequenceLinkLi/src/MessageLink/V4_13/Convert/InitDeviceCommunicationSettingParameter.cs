@@ -46,12 +46,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_13.Convert
             {
                 // Assumes the copy created objRet.SendSetting whenever the input one is non-null;
                 // if the copy left it null this throws NullReferenceException.
-                objRet.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                objRet.SendSetting.SslProtocolType = (MessageLink4_13Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if ( input.ReceiveSetting != null )
             {
                 // Same assumption as above for ReceiveSetting.
-                objRet.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                objRet.ReceiveSetting.SslProtocolType = (MessageLink4_13Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
 			//--------------------------------

@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Receive
         /// <summary>
         /// MainControlManagerクラスのインスタンス
         /// </summary>
-        private MainControlManager m_Main = null;
+        private MessageLink4_5Library.MainControlManager m_Main = null;
         #endregion
 
         #region constructor
@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Receive
         /// コンストラクタ
         /// </summary>
         /// <param name="main">MainControlManager</param>
-        public Receive(MainControlManager main)
+        public Receive(MessageLink4_5Library.MainControlManager main)
         {
             m_Main = main;
         }
@@ -54,11 +54,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Receive
             // Every handler attached here must be detached in StopReceiveEventControl; each start
             // without a matching stop adds another subscription, so one event would then run its
             // handler more than once.
-            m_Main.EventGetApplicationInfo += new GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
-            m_Main.EventNotifyGetApplicationInfo += new NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
-            m_Main.EventNotifySetApplicationInfo += new NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
+            m_Main.EventGetApplicationInfo += new MessageLink4_5Library.GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
+            m_Main.EventNotifyGetApplicationInfo += new MessageLink4_5Library.NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
+            m_Main.EventNotifySetApplicationInfo += new MessageLink4_5Library.NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
 
-            m_Main.EventNotifyCompleteSetApplicationInfo += new NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.EventNotifyCompleteSetApplicationInfo += new MessageLink4_5Library.NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
         }
 
         /// <summary>
@@ -79,11 +79,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Receive
 
             // Removing a new delegate works because delegate equality compares target and method,
             // so it matches the one added on start.
-            m_Main.EventGetApplicationInfo -= new GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
-            m_Main.EventNotifyGetApplicationInfo -= new NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
-            m_Main.EventNotifySetApplicationInfo -= new NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
+            m_Main.EventGetApplicationInfo -= new MessageLink4_5Library.GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
+            m_Main.EventNotifyGetApplicationInfo -= new MessageLink4_5Library.NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
+            m_Main.EventNotifySetApplicationInfo -= new MessageLink4_5Library.NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
 
-            m_Main.EventNotifyCompleteSetApplicationInfo -= new NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.EventNotifyCompleteSetApplicationInfo -= new MessageLink4_5Library.NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
         }
         #endregion
 

@@ -19,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence
     /// </summary>
     internal class Sequence : SequenceManager
     {
-        private MainControlManager m_Main = null;
+        private MessageLink4_5Library.MainControlManager m_Main = null;
 
         #region
 
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence
         /// コンストラクタ
         /// </summary>
         /// <param name="main">MainControlManager</param>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageLink4_5Library.MainControlManager main)
         {
             m_Main = main;
         }

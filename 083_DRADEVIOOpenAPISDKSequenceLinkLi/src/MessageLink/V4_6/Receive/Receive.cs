@@ -20,10 +20,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Receive
     /// </summary>
     internal class Receive : DevReqManager
     {
-        private MainControlManager m_Main;
+        private MessageLink4_6Library.MainControlManager m_Main;
 
 
-        public Receive(MainControlManager main)
+        public Receive(MessageLink4_6Library.MainControlManager main)
         {
             m_Main = main;
         }
@@ -36,10 +36,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Receive
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
             m_Main.StartReceiveEventControl(isCreateCache);
-            m_Main.EventGetApplicationInfo += new GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
-            m_Main.EventNotifyGetApplicationInfo += new NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
-            m_Main.EventNotifySetApplicationInfo += new NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
-            m_Main.EventNotifyCompleteSetApplicationInfo += new NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.EventGetApplicationInfo += new MessageLink4_6Library.GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
+            m_Main.EventNotifyGetApplicationInfo += new MessageLink4_6Library.NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
+            m_Main.EventNotifySetApplicationInfo += new MessageLink4_6Library.NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
+            m_Main.EventNotifyCompleteSetApplicationInfo += new MessageLink4_6Library.NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
 
         }
 
@@ -54,10 +54,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Receive
             m_Main.StopReceiveEventControl();
             // Removing works with a new delegate because delegate equality compares the target and
             // method.
-            m_Main.EventGetApplicationInfo -= new GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
-            m_Main.EventNotifyGetApplicationInfo -= new NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
-            m_Main.EventNotifySetApplicationInfo -= new NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
-            m_Main.EventNotifyCompleteSetApplicationInfo -= new NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.EventGetApplicationInfo -= new MessageLink4_6Library.GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
+            m_Main.EventNotifyGetApplicationInfo -= new MessageLink4_6Library.NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
+            m_Main.EventNotifySetApplicationInfo -= new MessageLink4_6Library.NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
+            m_Main.EventNotifyCompleteSetApplicationInfo -= new MessageLink4_6Library.NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
         }
 
         private void OnEventGetApplicationInfo(object sender, DevExtGetApplicationInfoEventArgs e)

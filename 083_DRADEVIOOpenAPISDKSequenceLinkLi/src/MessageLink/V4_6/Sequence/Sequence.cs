@@ -5,7 +5,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Sequence
     /// <summary>
     /// 実シーケンスへのリンクを行うクラス
     /// </summary>
-    internal class Sequence : SequenceLinkLibrary.Sequence.SequenceManager
+    internal class Sequence : SequenceLinkLibrary.SequenceManager
     {
         /// <summary>
         /// MainControlManagerクラス

@@ -269,7 +269,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_8.Convert
                 // name, and any other source gets a message-layer instance.
                 if (0 <= typeName.IndexOf("DRADEVIO.OpenAPISDK.MessageLink4_8Library"))
                 {
-                    Convert.Instance instance = new Instance();
+                    Instance instance = new Instance();
                     return instance.Create(ConvertFullName(typeName));
                 }
                 else
@@ -304,12 +304,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_8.Convert
             }
             if (0 <= obj.GetType().FullName.IndexOf("DRADEVIO.OpenAPISDK.SequenceLinkLibrary"))
             {
-                Convert.Instance instance = new Instance();
+                Instance instance = new Instance();
                 return instance.Separate(obj);
             }
             else
             {
-                Convert.Instance instance = new Instance();
+                Instance instance = new Instance();
                 return instance.Separate(obj);
 
             }

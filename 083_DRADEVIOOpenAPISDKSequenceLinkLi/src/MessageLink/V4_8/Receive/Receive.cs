@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_8.Receive
         /// <summary>
         /// Manager control class
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageLink4_8Library.MainControlManager m_Main;
         #endregion Field<<Private>>
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_8.Receive
         /// </summary>
         /// <param name="main">Manager control class</param>
         public Receive(
-            MainControlManager main)
+            MessageLink4_8Library.MainControlManager main)
         {
             m_Main = main;
         }

@@ -19,13 +19,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_9.Receive
         #region メンバー変数
         
         /// <summary> 連携言語間制御クラスのインスタンス </summary>
-        private MainControlManager m_Main;
+        private MessageLink4_9Library.MainControlManager m_Main;
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="main"></param>
-        public Receive(MainControlManager main)
+        public Receive(MessageLink4_9Library.MainControlManager main)
         {
             m_Main = main;
         }
@@ -47,12 +47,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_9.Receive
             m_Main.StartReceiveEventControl(isCreateCache);
 
             // イベントの登録
-            m_Main.EventGetApplicationInfo += new GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
+            m_Main.EventGetApplicationInfo += new MessageLink4_9Library.GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
             // Handlers are added every time this runs. Calling it twice without Stop subscribes
             // each handler twice, so each callback would reach the application twice.
-            m_Main.EventNotifyGetApplicationInfo += new NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
-            m_Main.EventNotifySetApplicationInfo += new NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
-            m_Main.EventNotifyCompleteSetApplicationInfo += new NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.EventNotifyGetApplicationInfo += new MessageLink4_9Library.NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
+            m_Main.EventNotifySetApplicationInfo += new MessageLink4_9Library.NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
+            m_Main.EventNotifyCompleteSetApplicationInfo += new MessageLink4_9Library.NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
         }
 
         /// <summary>
@@ -77,12 +77,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_9.Receive
             m_Main.StopReceiveEventControl();
 
             // イベント登録を解除する
-            m_Main.EventGetApplicationInfo -= new GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
+            m_Main.EventGetApplicationInfo -= new MessageLink4_9Library.GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
             // Removing a newly created delegate works because delegates compare equal by target
             // and method, so this removes the instance added at start.
-            m_Main.EventNotifyGetApplicationInfo -= new NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
-            m_Main.EventNotifySetApplicationInfo -= new NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
-            m_Main.EventNotifyCompleteSetApplicationInfo -= new NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.EventNotifyGetApplicationInfo -= new MessageLink4_9Library.NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
+            m_Main.EventNotifySetApplicationInfo -= new MessageLink4_9Library.NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
+            m_Main.EventNotifyCompleteSetApplicationInfo -= new MessageLink4_9Library.NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
         }
 
         #endregion

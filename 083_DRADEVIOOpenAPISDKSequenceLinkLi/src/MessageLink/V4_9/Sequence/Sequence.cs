@@ -22,13 +22,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_9.Sequence
         #region メンバー変数
         
         /// <summary> 連携言語間制御クラスのインスタンス </summary>
-        private MainControlManager m_Main;
+        private MessageLink4_9Library.MainControlManager m_Main;
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="main"></param>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageLink4_9Library.MainControlManager main)
         {
             // The same MainControlManager drives both sending requests and receiving callbacks for
             // this protocol version.

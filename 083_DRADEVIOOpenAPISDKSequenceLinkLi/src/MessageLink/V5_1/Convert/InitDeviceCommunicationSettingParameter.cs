@@ -30,11 +30,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_1.Convert
             {
                 // Assumes the copy above created SendSetting whenever the input had one; if not,
                 // this throws.
-                retObj.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                retObj.SendSetting.SslProtocolType = (MessageLink5_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if (input.ReceiveSetting != null)
             {
-                retObj.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                retObj.ReceiveSetting.SslProtocolType = (MessageLink5_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
             return retObj;
         }

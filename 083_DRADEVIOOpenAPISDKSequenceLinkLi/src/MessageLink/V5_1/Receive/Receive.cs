@@ -15,9 +15,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_1.Receive
         /// Set once by the constructor; every handler reads the device's function version and
         /// settings through it.
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageLink5_1Library.MainControlManager m_Main;
 
-        public Receive(MainControlManager main) : base() { m_Main = main; }
+        public Receive(MessageLink5_1Library.MainControlManager main) : base() { m_Main = main; }
 
         public override void StartReceiveEventControl(bool isCreateCache)
         {
@@ -28,13 +28,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_1.Receive
             m_Main.StartReceiveEventControl(isCreateCache);
 
             ///Set the event handler for Request.
-            m_Main.EventGetApplicationInfo += new GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
+            m_Main.EventGetApplicationInfo += new MessageLink5_1Library.GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
             // Handlers are added after reception has started, so an event raised between these two
             // steps is not forwarded.
-            m_Main.EventNotifyGetApplicationInfo += new NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
-            m_Main.EventNotifySetApplicationInfo += new NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
+            m_Main.EventNotifyGetApplicationInfo += new MessageLink5_1Library.NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
+            m_Main.EventNotifySetApplicationInfo += new MessageLink5_1Library.NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
             ///Set the event handler for Report.
-            m_Main.EventNotifyCompleteSetApplicationInfo += new NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.EventNotifyCompleteSetApplicationInfo += new MessageLink5_1Library.NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
         }
 
         /// <summary>
@@ -55,13 +55,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_1.Receive
             m_Main.StopReceiveEventControl();
 
             ///Remove the event handler for Request.
-            m_Main.EventGetApplicationInfo -= new GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
+            m_Main.EventGetApplicationInfo -= new MessageLink5_1Library.GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
             // Removing with a new delegate of the same target and method detaches the one added at
             // start; calling stop twice leaves nothing attached.
-            m_Main.EventNotifyGetApplicationInfo -= new NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
-            m_Main.EventNotifySetApplicationInfo -= new NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
+            m_Main.EventNotifyGetApplicationInfo -= new MessageLink5_1Library.NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
+            m_Main.EventNotifySetApplicationInfo -= new MessageLink5_1Library.NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
             ///Remove the event handler for Report.
-            m_Main.EventNotifyCompleteSetApplicationInfo -= new NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.EventNotifyCompleteSetApplicationInfo -= new MessageLink5_1Library.NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
         }
 
         /// <summary>

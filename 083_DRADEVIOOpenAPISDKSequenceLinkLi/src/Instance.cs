@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary
+{
+    /// <summary>
+    /// Creates this library's IF objects by type name for the converters.
+    /// </summary>
+    public class Instance : CommonLibrary.MessageInstance
+    {
+    }
+}

@@ -8,7 +8,7 @@ using System.Linq;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using System.Collections.Concurrent;
-using Mps.Client.Mfp.Hp.Auth.WebApi.Implementation;
+using Evritro.MpsClientMfpHpClientAuth.Implementation;
 using Mps.Client.Mfp.Hp.Auth.WebApi.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Web.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;

@@ -74,6 +74,28 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
         }
 
         /// <summary>
+        /// The printer's scan upload, served at api/scan/scanned-data: streamed to encrypted disk
+        /// when streaming encryption is enabled, else read into memory (the legacy flow).
+        /// </summary>
+        [HttpPost]
+        [Route("scanned-data")]
+        public async Task<HttpResponseMessage> ScannedDataAsync()
+        {
+            var assetId = Guid.Parse(Request.Headers.GetValues("X-Evritro-AssetId").First());
+            var customerId = await _customerIdResolver.CustomerIdFromAssetIdAsync(assetId);
+
+            if (_tempFileEnvironment.IsStreamingEncryptionEnabled)
+            {
+                await ProcessWithStreamingEncryption(assetId, customerId);
+            }
+            else
+            {
+                await ProcessLegacyInMemory(assetId);
+            }
+            return Request.CreateResponse(HttpStatusCode.Accepted);
+        }
+
+        /// <summary>
         /// New streaming encryption flow - TRUE disk streaming with encryption
         /// Streams directly to disk with encryption (no buffering, no double-encryption)
         /// </summary>

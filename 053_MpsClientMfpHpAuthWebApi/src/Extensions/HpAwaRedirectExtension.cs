@@ -1,6 +1,6 @@
 using System;
 using System.Net.Http;
-using Mps.Client.Mfp.Hp.Auth.WebApi.Interfaces;
+using Evritro.MpsClientMfpHpClientAuth.Interface;
 using Mps.Client.Mfp.Service.Commons.Web.Implementation;
 using Mps.Client.Mfp.Service.Commons.Web.Interfaces;
 

@@ -146,6 +146,9 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi
                 ))
                 .As<ISppAuthenticationService>();
 
+            builder.RegisterType<HpUserMetadataHandler>().AsSelf();
+            builder.RegisterType<HpUserMetadataProvider>().As<IVendorSpecificUserMetadataProvider>().SingleInstance();
+
             // Streaming Helper 
             builder.RegisterType<MultipartScanFileStreamingHelper>()
                 .As<IMultipartScanFileStreamingHelper>()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Evritro.Mps.Secure.Printer.Provisioning.ClientModels;
@@ -56,5 +57,17 @@ namespace Evritro.Mps.SecurePullPrint.iMFP
         Task<PrinterCredentialsResponse> GetCredentialsAsync(string token, Guid assetId, string manufacturer, CancellationToken cancellationToken = default);
 
         Task SetPreferredCredentialAsync(string token, Guid assetId, string credentialId, CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// The pages the user of the token may still produce, by count kind, paper size, sides and
+        /// job attribute; a negative count means no limit.
+        /// </summary>
+        Task<Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, int>>>>> GetCopyCountAsync(string token, CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// Hands scanned pages, with where to deliver them, to the service, which delivers them for
+        /// the user of the token.
+        /// </summary>
+        Task UploadScannedDataAsync<T>(string token, Guid assetId, T scannedData, CancellationToken cancellationToken = default);
     }
 }

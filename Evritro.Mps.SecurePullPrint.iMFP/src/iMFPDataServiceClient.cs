@@ -104,6 +104,12 @@ namespace Evritro.Mps.SecurePullPrint.iMFP
         public Task SetPreferredCredentialAsync(string token, Guid assetId, string credentialId, CancellationToken cancellationToken = default) =>
             SendRawAsync(HttpMethod.Post, token, $"api/printers/{assetId}/credentials/{Uri.EscapeDataString(credentialId ?? string.Empty)}/preferred", null, cancellationToken);
 
+        public Task<Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, int>>>>> GetCopyCountAsync(string token, CancellationToken cancellationToken = default) =>
+            SendAsync<Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, int>>>>>(HttpMethod.Get, token, "api/users/me/copy-count", null, cancellationToken);
+
+        public Task UploadScannedDataAsync<T>(string token, Guid assetId, T scannedData, CancellationToken cancellationToken = default) =>
+            SendRawAsync(HttpMethod.Post, token, $"api/scanned-data?assetId={assetId}", scannedData, cancellationToken);
+
         private async Task<T> SendAsync<T>(HttpMethod method, string token, string relativeUri, object body, CancellationToken cancellationToken, [CallerMemberName] string operation = null)
         {
             var content = await SendRawAsync(method, token, relativeUri, body, cancellationToken, operation).ConfigureAwait(false);

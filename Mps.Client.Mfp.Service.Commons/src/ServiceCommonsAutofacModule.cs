@@ -26,6 +26,15 @@ namespace Mps.Client.Mfp.Service.Commons
                 .As<Evritro.MpsClientMfpLibCommons.Commons.Interface.ICustomerContextHelper>().SingleInstance();
             builder.RegisterType<SppSettingsService>().As<ISppSettingsService>().As<ISecureReleaseSettingsChangedEventObserver>()
                 .As<IDeviceProfileChangedEventObserver>().As<IAdminCredentialChangedEventObserver>().SingleInstance();
+
+            // Sign-in: customers, the service's own token, user metadata, texts; credentials are filled per request.
+            builder.RegisterType<CustomerContextIdProvider>().As<ICustomerIdProvider>().SingleInstance();
+            builder.RegisterType<CustomerIdResolver>().As<ICustomerIdResolver>().SingleInstance();
+            builder.RegisterType<CustomerKeyProvider>().As<ICustomerKeyProvider>().SingleInstance();
+            builder.RegisterType<ServiceClientTokenProvider>().As<ElteLix.Mps.Client.Mfp.Interfaces.IServiceClientTokenProvider>().SingleInstance();
+            builder.RegisterType<UserMetadataCacheHandler>().As<IUserMetadataCacheHandler>().SingleInstance();
+            builder.RegisterType<StringLocalizer>().As<IStringLocalizer>().SingleInstance();
+            builder.RegisterType<ElteLix.Mps.Client.Mfp.Types.SppCredentials>().AsSelf();
         }
     }
 }

@@ -1,13 +1,17 @@
+using System;
 using System.Collections.Specialized;
+using System.IO;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
+using ElteLix.Mps.Client.Mfp.Commons;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using Evritro.IdentityModel;
 using Evritro.IdentityModel.Validation;
 using Evritro.Mps.SecurePrinters;
+using Evritro.Mps.SecurePullPrint.iMFP;
 using Evritro.Mps.SecureReleaseSettingsService;
 using Evritro.Mps.SecureReleaseSettingsService.Interfaces;
 using Flurl.Http;
@@ -21,7 +25,9 @@ using Mps.Client.Mfp.MessageQueue;
 using Mps.Client.Mfp.Obrefen.Accounting;
 using Mps.Client.Mfp.Service.Commons;
 using Mps.Client.Mfp.Ricoh.Auth.WebApi;
+using Mps.Client.Mfp.SecureJobIndexerProxy;
 using Mps.Client.Mfp.Service.Commons.Implementation;
+using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.SignalRHost;
 using Mps.Client.Mfp.Toshiba.Common;
 using Mps.Client.Mfp.Toshiba.Notification;
@@ -45,6 +51,20 @@ namespace Mps.Client.Mfp.Host
 
             builder.Register(c => new DiscoveryCache(settings.IdentityServiceAddress)).As<IDiscoveryCache>().SingleInstance();
             builder.RegisterType<IdentityTokenValidator>().As<IIdentityTokenValidator>().SingleInstance();
+            builder.RegisterType<TokenResponseValidator>().As<ITokenResponseValidator>().SingleInstance();
+            builder.Register(c => new ClientIdentity(settings.ClientCustomerId, settings.ClientMachineId, settings.ClientKeyFile)).As<IClientIdentity>().SingleInstance();
+            builder.Register(c => new ClientCredentialStorage(() => new AuthenticationClientCredentials { ClientId = settings.ClientId, ClientSecret = settings.ClientSecret }))
+                .As<IClientCredentialStorage>().As<IResetClientCredentials>().As<IAuthenticationClientCredentialsProvider>().SingleInstance();
+            builder.Register(c => new CloudAuthenticationClientOptions
+            {
+                DiscoveryCache = (DiscoveryCache)c.Resolve<IDiscoveryCache>(),
+                ClientCredentialsProvider = c.Resolve<IAuthenticationClientCredentialsProvider>(),
+                KeyProvider = new CloudAuthenticationKeyProvider(),
+                // The devices' sign-in with user name and password uses the password grant.
+                SupportedAuthenticationFlows = new CloudAuthenticationClientOptions().SupportedAuthenticationFlows | SupportedAuthenticationFlows.UsernameAndPassword
+            }).SingleInstance();
+            builder.Register(c => new iMFPDataServiceClient(new Uri(settings.PrintDataServiceAddress))).As<IiMFPDataServiceClient>().SingleInstance();
+            builder.Register(c => new LocalEnvironmentAgent(Path.Combine(Path.GetDirectoryName(settings.ClientKeyFile), "fqdn.txt"))).As<ILocalEnvironmentAgent>().SingleInstance();
             builder.RegisterType<AccessTokenAuthenticator>().As<IAccessTokenAuthenticator>().SingleInstance();
             builder.RegisterType<BasicAuthHeaderParser>().As<IBasicAuthHeaderParser>().SingleInstance();
             builder.RegisterType<AssetTokenValidator>().As<IAssetTokenValidator>().SingleInstance();
@@ -54,6 +74,7 @@ namespace Mps.Client.Mfp.Host
             builder.Register(c => new SecurePrinterService(new FlurlClient(settings.SecurePrintersServiceAddress))).As<ISecurePrinters>().SingleInstance();
 
             builder.RegisterModule<ServiceCommonsAutofacModule>();
+            builder.RegisterModule<SecureJobIndexerProxyAutofacModule>();
             builder.RegisterModule<SignalRHostAutoFacModule>();
             builder.RegisterModule<HpWorkpathJobTrackingAutofacModule>();
             builder.RegisterModule<HpWorkpathAuthWebApiAutofacModule>();

@@ -47,6 +47,18 @@ namespace Mps.Client.Mfp.Host
 
         public string SecurePrintersServiceAddress => Get("SecurePrintersServiceAddress");
 
+        public string PrintDataServiceAddress => Get("PrintDataServiceAddress");
+
+        public Guid ClientCustomerId => Guid.Parse(Get("ClientCustomerId"));
+
+        public Guid ClientMachineId => Guid.Parse(Get("ClientMachineId"));
+
+        public string ClientId => Get("ClientId");
+
+        public string ClientSecret => Get("ClientSecret");
+
+        public string ClientKeyFile => Get("ClientKeyFile");
+
         public AttestationTokenValidationRequirement PreCheckAssetTokenValidationRequirement()
         {
             return (AttestationTokenValidationRequirement)Enum.Parse(typeof(AttestationTokenValidationRequirement), Get("AttestationTokenValidation"), true);

@@ -26,6 +26,7 @@ namespace Mps.Client.Mfp.Service.Commons
                 .As<Evritro.MpsClientMfpLibCommons.Commons.Interface.ICustomerContextHelper>().SingleInstance();
             builder.RegisterType<SppSettingsService>().As<ISppSettingsService>().As<ISecureReleaseSettingsChangedEventObserver>()
                 .As<IDeviceProfileChangedEventObserver>().As<IAdminCredentialChangedEventObserver>().SingleInstance();
+            builder.RegisterType<FeatureFlaggingHelper>().As<IFeatureFlaggingHelper>().SingleInstance();
         }
     }
 }

@@ -5,6 +5,7 @@ using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using Evritro.FeatureFlags;
 using Evritro.IdentityModel;
 using Evritro.IdentityModel.Validation;
 using Evritro.Mps.SecurePrinters;
@@ -13,6 +14,9 @@ using Evritro.Mps.SecureReleaseSettingsService.Interfaces;
 using Flurl.Http;
 using IdentityModel.Client;
 using Microsoft.Extensions.Logging;
+using Microsoft.Kiota.Abstractions.Authentication;
+using Microsoft.Kiota.Http.HttpClientLibrary;
+using OpenFeature;
 using Evritro.Mps.Client.Mfp.Ricoh.Client.Auth;
 using Mps.Client.Mfp.Hp.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.Auth.WebApi;
@@ -52,6 +56,9 @@ namespace Mps.Client.Mfp.Host
             builder.Register(c => new SppSecureReleaseSettingsClient(new FlurlClient(settings.SecureReleaseSettingsServiceAddress)))
                 .AsSelf().As<ISecureReleaseSettingsService>().SingleInstance();
             builder.Register(c => new SecurePrinterService(new FlurlClient(settings.SecurePrintersServiceAddress))).As<ISecurePrinters>().SingleInstance();
+            builder.Register(c => new FeatureFlagsServiceClient(new HttpClientRequestAdapter(new AnonymousAuthenticationProvider()), settings.FeatureFlagsServiceAddress))
+                .AsSelf().SingleInstance();
+            builder.RegisterType<Provider>().As<FeatureProvider>().SingleInstance();
 
             builder.RegisterModule<ServiceCommonsAutofacModule>();
             builder.RegisterModule<SignalRHostAutoFacModule>();

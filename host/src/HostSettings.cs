@@ -47,6 +47,8 @@ namespace Mps.Client.Mfp.Host
 
         public string SecurePrintersServiceAddress => Get("SecurePrintersServiceAddress");
 
+        public string FeatureFlagsServiceAddress => Get("FeatureFlagsServiceAddress");
+
         public AttestationTokenValidationRequirement PreCheckAssetTokenValidationRequirement()
         {
             return (AttestationTokenValidationRequirement)Enum.Parse(typeof(AttestationTokenValidationRequirement), Get("AttestationTokenValidation"), true);

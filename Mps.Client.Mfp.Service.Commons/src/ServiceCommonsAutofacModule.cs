@@ -35,6 +35,7 @@ namespace Mps.Client.Mfp.Service.Commons
             builder.RegisterType<UserMetadataCacheHandler>().As<IUserMetadataCacheHandler>().SingleInstance();
             builder.RegisterType<StringLocalizer>().As<IStringLocalizer>().SingleInstance();
             builder.RegisterType<ElteLix.Mps.Client.Mfp.Types.SppCredentials>().AsSelf();
+            builder.RegisterType<FeatureFlaggingHelper>().As<IFeatureFlaggingHelper>().SingleInstance();
         }
     }
 }

@@ -58,6 +58,7 @@ namespace Mps.Client.Mfp.Host
         public string ClientSecret => Get("ClientSecret");
 
         public string ClientKeyFile => Get("ClientKeyFile");
+        public string FeatureFlagsServiceAddress => Get("FeatureFlagsServiceAddress");
 
         public AttestationTokenValidationRequirement PreCheckAssetTokenValidationRequirement()
         {

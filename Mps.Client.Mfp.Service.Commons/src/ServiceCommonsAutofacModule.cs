@@ -1,6 +1,10 @@
 using Autofac;
 using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Mps.Client.Mfp.Service.Commons.ScanToEmail.Implementation;
+using Mps.Client.Mfp.Service.Commons.ScanToEmail.Interfaces;
+using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Implementation;
+using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Web.Implementation;
 using Mps.Client.Mfp.Service.Commons.Web.Interfaces;
 
@@ -26,6 +30,10 @@ namespace Mps.Client.Mfp.Service.Commons
                 .As<Evritro.MpsClientMfpLibCommons.Commons.Interface.ICustomerContextHelper>().SingleInstance();
             builder.RegisterType<SppSettingsService>().As<ISppSettingsService>().As<ISecureReleaseSettingsChangedEventObserver>()
                 .As<IDeviceProfileChangedEventObserver>().As<IAdminCredentialChangedEventObserver>().SingleInstance();
+
+            builder.RegisterType<TemporaryFileStorageService>().As<ITemporaryFileStorageService>();
+            builder.RegisterType<ScanProcessingMetrics>().As<IScanProcessingMetrics>().SingleInstance();
+            builder.RegisterType<NotificationEmailHandler>().As<INotificationEmailHandler>();
         }
     }
 }

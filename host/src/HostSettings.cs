@@ -112,6 +112,8 @@ namespace Mps.Client.Mfp.Host
 
         public bool IsStreamingEncryptionEnabled => GetBool("IsStreamingEncryptionEnabled");
 
+        public string TemporaryFileStoragePath => Get("TemporaryFileStoragePath");
+
         public string ClusterName { get; set; }
 
         public int Database { get; set; }

@@ -1,9 +1,16 @@
+using System;
+using System.Threading.Tasks;
+
 namespace Mps.Client.Mfp.Service.Commons.Interfaces
 {
     /// <summary>
-    /// The keys of customers. No member is called yet.
+    /// The keys of customers.
     /// </summary>
     public interface ICustomerKeyProvider
     {
+        /// <summary>
+        /// The customer's secret key, which the customer's temporary scan files are encrypted with.
+        /// </summary>
+        Task<string> GetCustomerKeyAsync(Guid customerId);
     }
 }

@@ -10,5 +10,10 @@ namespace Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces
         /// delivered from memory.
         /// </summary>
         bool? UseTemporaryFileStorage { get; }
+
+        /// <summary>
+        /// The folder that holds the temporary files, a subfolder per customer and job.
+        /// </summary>
+        string TemporaryFileStoragePath { get; }
     }
 }

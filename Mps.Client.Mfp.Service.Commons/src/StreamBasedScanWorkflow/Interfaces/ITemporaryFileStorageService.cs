@@ -14,6 +14,11 @@ namespace Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces
         /// </summary>
         Task<string> SaveStreamAsync(Stream stream, string jobId, string fileExtension, Guid customerId, Guid assetId);
 
+        /// <summary>
+        /// Opens a file that <see cref="SaveStreamAsync"/> wrote for the customer, decrypting it as it is read.
+        /// </summary>
+        Task<Stream> OpenReadAsync(string filePath, Guid customerId);
+
         void CleanupJob(string jobId, Guid customerId);
 
         /// <summary>

@@ -13,6 +13,14 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         SequenceLink = Link
     }
 
+    /// <summary>
+    /// Error code that an application's answer to a device request carries on failure.
+    /// </summary>
+    public enum ErrorCodeType
+    {
+        Unknown = 0
+    }
+
     public class FunctionVersion
     {
         public ApplicationType ApplicationType { get; set; }

@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
     /// name as SOAPAction; an OpenAPI login is sent as HTTP basic authentication. The answer is
     /// returned as a status in the shape of the message libraries' StatusInfo: TotalStatus "1" when
     /// the device accepted the request, otherwise "2" with one StatusErrorInfo holding the
-    /// device's Result (NACK) or its SOAP Fault. Failures of the connection itself are thrown as
+    /// device's Result (NACK, StatusID "1") or its SOAP Fault (StatusID "2"). Failures of the connection itself are thrown as
     /// SDK exceptions.
     /// </summary>
     public class MessageSender
@@ -25,6 +25,9 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
         public const string STATUS_OK = "1";
         public const string STATUS_NG = "2";
         public const string RESULT_OK = "1";
+        // StatusErrorInfo.StatusID: the sequence libraries read "1" as a NACK and anything else as a fault.
+        public const string STATUS_ID_NACK = "1";
+        public const string STATUS_ID_FAULT = "2";
 
         public MessageSender(string ipAddress)
         {
@@ -62,7 +65,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
             if (answer.LocalName == "Fault")
             {
                 SDKTrace.Fatal(string.Format("{0}: fault {1}", messageName, answer.InnerText), MFPLogInfo);
-                return Status<TStatus>(messageName, "<Fault>" + Children(answer) + "</Fault>");
+                return Status<TStatus>(messageName, STATUS_ID_FAULT, "<Fault>" + Children(answer) + "</Fault>");
             }
             response = (TRes)new TRes().XmlDeserialize(PlainXml(answer));
             XmlElement result = answer["Result"];
@@ -70,16 +73,16 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
             if (resultInfo != null && resultInfo.InnerText != RESULT_OK)
             {
                 SDKTrace.Fatal(string.Format("{0}: NACK {1}", messageName, result.InnerText), MFPLogInfo);
-                return Status<TStatus>(messageName, "<Result>" + Children(result) + "</Result>");
+                return Status<TStatus>(messageName, STATUS_ID_NACK, "<Result>" + Children(result) + "</Result>");
             }
             return (TStatus)new TStatus().XmlDeserialize("<StatusInfo><TotalStatus>" + STATUS_OK + "</TotalStatus></StatusInfo>");
         }
 
-        private static TStatus Status<TStatus>(string processName, string error) where TStatus : DataModelsBase, new()
+        private static TStatus Status<TStatus>(string processName, string statusId, string error) where TStatus : DataModelsBase, new()
         {
             return (TStatus)new TStatus().XmlDeserialize(string.Format(
-                "<StatusInfo><TotalStatus>{0}</TotalStatus><ErrorInfoList><StatusErrorInfo><ProcessName>{1}</ProcessName>{2}</StatusErrorInfo></ErrorInfoList></StatusInfo>",
-                STATUS_NG, System.Security.SecurityElement.Escape(processName), error));
+                "<StatusInfo><TotalStatus>{0}</TotalStatus><ErrorInfoList><StatusErrorInfo><ProcessName>{2}</ProcessName><StatusID>{1}</StatusID>{3}</StatusErrorInfo></ErrorInfoList></StatusInfo>",
+                STATUS_NG, statusId, System.Security.SecurityElement.Escape(processName), error));
         }
 
         /// <summary>

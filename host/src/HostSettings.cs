@@ -5,6 +5,7 @@ using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
+using Mps.Client.Mfp.MessageQueue.Interfaces;
 using Mps.Client.Mfp.Obrefen.Utils.Interface;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
@@ -19,7 +20,8 @@ namespace Mps.Client.Mfp.Host
     public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
-        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment
+        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment,
+        ICardEventQueueEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -111,6 +113,10 @@ namespace Mps.Client.Mfp.Host
         public bool? UseTemporaryFileStorage => GetBool("UseTemporaryFileStorage");
 
         public bool IsStreamingEncryptionEnabled => GetBool("IsStreamingEncryptionEnabled");
+
+        public string CardEventQueue => Get("CardEventQueue");
+
+        public string SqsServiceUrl => Get("SqsServiceUrl", "");
 
         public string ClusterName { get; set; }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Rest;
@@ -28,6 +29,24 @@ namespace Mps.Client.Mfp.SignalRHost.Implementation
         {
             IClientProxy device = Clients.Group(assetId.ToString());
             device.Invoke(Constants.SignalRClientMethods.ProcessCardSwipe, credentials, accessToken);
+        }
+
+        public void TransmitCardReaderInitialization(Guid assetId, Dictionary<string, object> cardReaderInitializationParameters)
+        {
+            IClientProxy device = Clients.Group(assetId.ToString());
+            device.Invoke(Constants.SignalRClientMethods.InitializeCardReader, cardReaderInitializationParameters);
+        }
+
+        public void TransmitQrSignIn(Guid assetId, Guid customerId, string deviceCode)
+        {
+            IClientProxy device = Clients.Group(assetId.ToString());
+            device.Invoke(Constants.SignalRClientMethods.ProcessQrSignIn, customerId, deviceCode);
+        }
+
+        public void TransmitQrSignInError(Guid assetId, object displayPayload)
+        {
+            IClientProxy device = Clients.Group(assetId.ToString());
+            device.Invoke(Constants.SignalRClientMethods.ProcessQrSignInError, displayPayload);
         }
 
         public void TransmitApplicationVersion(Guid deviceId)

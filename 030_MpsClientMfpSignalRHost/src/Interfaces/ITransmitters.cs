@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Rest;
 
@@ -30,15 +31,27 @@ namespace Mps.Client.Mfp.SignalRHost.Interfaces
         void TransmitSecurePrintFailoverForcedAll(bool securePrintFailoverForced);
     }
 
+    /// <summary>
+    /// Sends a device the parameters with which it initializes its attached card reader.
+    /// </summary>
     public interface ICardReaderInitializationTransmitter
     {
+        void TransmitCardReaderInitialization(Guid assetId, Dictionary<string, object> cardReaderInitializationParameters);
     }
 
+    /// <summary>
+    /// Tells a device that the QR sign-in of its device code was approved.
+    /// </summary>
     public interface IQrSignInTransmitter
     {
+        void TransmitQrSignIn(Guid assetId, Guid customerId, string deviceCode);
     }
 
+    /// <summary>
+    /// Shows a device why its QR sign-in failed (title, body, severity and error code).
+    /// </summary>
     public interface IQrSignInErrorTransmitter
     {
+        void TransmitQrSignInError(Guid assetId, object displayPayload);
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Amazon;
+using Amazon.Runtime;
 using Amazon.SQS;
 using Amazon.SQS.Model;
 using Mps.Client.Mfp.MessageQueue.Interfaces;
@@ -25,12 +26,16 @@ namespace Mps.Client.Mfp.MessageQueue.Implementation
         private readonly Lazy<AmazonSQSClient> _client;
         private string _queueUrl;
 
-        public AmazonCardEventQueue(ILogProvider logger, ICardListenerEnvironment environment, ICardEventProcessor cardEventProcessor)
+        public AmazonCardEventQueue(ILogProvider logger, ICardListenerEnvironment environment, ICardEventQueueEnvironment queueEnvironment,
+            ICardEventProcessor cardEventProcessor)
         {
             _logger = logger;
             _environment = environment;
             _cardEventProcessor = cardEventProcessor;
-            _client = new Lazy<AmazonSQSClient>(() => new AmazonSQSClient(RegionEndpoint.GetBySystemName(_environment.AwsRegion)));
+            // A queue server of this site (the setting's address) takes unsigned requests.
+            _client = new Lazy<AmazonSQSClient>(() => string.IsNullOrEmpty(queueEnvironment.SqsServiceUrl)
+                ? new AmazonSQSClient(RegionEndpoint.GetBySystemName(_environment.AwsRegion))
+                : new AmazonSQSClient(new AnonymousAWSCredentials(), new AmazonSQSConfig { ServiceURL = queueEnvironment.SqsServiceUrl }));
             _cardEventProcessor.RegisterCardReaderInitializedHandlerCallback(CardReaderInitialized);
         }
 

@@ -1,3 +1,6 @@
+using System.Threading.Tasks;
+using Mps.Client.Mfp.MessageQueue.Implementation;
+
 namespace Mps.Client.Mfp.MessageQueue.Interfaces
 {
     /// <summary>
@@ -5,5 +8,6 @@ namespace Mps.Client.Mfp.MessageQueue.Interfaces
     /// </summary>
     public interface ILocalPushEventListener
     {
+        Task OnPushMessageAsync(PushMessage pushMessage);
     }
 }

@@ -8,5 +8,7 @@ namespace Mps.Client.Mfp.MessageQueue.Interfaces
     public interface IPushMessageCache
     {
         void AddOrUpdate(PushMessage pushMessage);
+
+        bool TryRemove(string idempotentId, out PushMessage pushMessage);
     }
 }

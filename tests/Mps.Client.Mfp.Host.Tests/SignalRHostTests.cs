@@ -164,6 +164,29 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
+        public void SettingsChangeOfEveryCustomer_PushesTheSiteFlag_WhileAnUnreadableCustomerSettingPushesNothing()
+        {
+            var settings = TestHost.Settings();
+            settings["SecureReleaseSettingsServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/SecureReleaseSettingsService";
+            settings["SecurePrintFailoverForced"] = "true";
+            using (var container = Composition.BuildContainer(settings))
+            using (var runner = new ServiceRunner(container))
+            {
+                runner.Start();
+                using (var device = new DevicePage(settings["BaseUrl"], _deviceId, _customerId))
+                {
+                    device.Next(ClientMethods.ProcessApplicationVersion);
+                    var observer = container.Resolve<ISecureReleaseSettingsChangedEventObserver>();
+
+                    observer.OnSettingsChangedEvent(_customerId).Wait();
+                    observer.OnSettingsChangedEvent(Guid.Empty).Wait();
+
+                    Assert.True((bool)device.Next(ClientMethods.ProcessSecurePrintFailoverForced)[0]);
+                }
+            }
+        }
+
+        [Fact]
         public void EventPublisher_DeliversQrSignInMessagesToTheDevice_AndDropsThemFromTheCacheOnceSent()
         {
             var settings = TestHost.Settings();

@@ -65,27 +65,8 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi
                   
                   return new RicohAuthWebApiStartup(handlers);
             }).As<IOwinWebAppStartup>().AsSelf().SingleInstance();
-            // This second IOwinWebAppStartup registration comes later, so it replaces the first
-            // one for both IOwinWebAppStartup and RicohAuthWebApiStartup; Autofac resolves the
-            // last registration made. It has no attestation handler and uses
-            // IWebApiThrottlingHandler rather than the Ricoh throttling handler.
             builder.Register(ctx =>
             {
-                var handlers = new System.Collections.Generic.List<DelegatingHandler>();
-                handlers.Add((DelegatingHandler)ctx.Resolve<IWebApiVersionHandler>());
-                
-                // check whether throttling is enabled
-                var throttlingEnvironment = ctx.Resolve<IThrottlingEnvironment>();
-                if (throttlingEnvironment.ThrottlingEnabled)
-                {
-                    handlers.Add((DelegatingHandler)ctx.Resolve<IWebApiThrottlingHandler>());
-                }
-                
-                return new RicohAuthWebApiStartup(handlers);
-            }).As<IOwinWebAppStartup>().AsSelf().SingleInstance();
-            builder.Register(ctx =>
-            {
-                // The app receives whichever RicohAuthWebApiStartup registration won.
                 return new RicohAuthWebApiApp(ctx.Resolve<RicohWebEnvironment>(),
                     ctx.Resolve<ISecurePullPrintEnvironment>(),
                     ctx.Resolve<RicohAuthWebApiStartup>());

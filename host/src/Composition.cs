@@ -25,6 +25,8 @@ using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.SignalRHost;
 using Mps.Client.Mfp.Toshiba.Common;
 using Mps.Client.Mfp.Toshiba.Notification;
+using Mps.Client.Mfp.Canon.Auth.WebApi;
+using Mps.Client.Mfp.Toshiba.Auth.WebApi;
 
 namespace Mps.Client.Mfp.Host
 {
@@ -38,6 +40,7 @@ namespace Mps.Client.Mfp.Host
         {
             var settings = new HostSettings(appSettings);
             var builder = new ContainerBuilder();
+            global::Toshiba.Sdk.Implementation.ToshibaSdkService.DeviceUrlFormat = appSettings["Toshiba.Sdk.DeviceUrlFormat"];
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
             builder.RegisterType<LogProviderLogger>().As<ILogger>().SingleInstance();
@@ -65,6 +68,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ToshibaCommonAutofacModule>();
             builder.RegisterModule<ToshibaNotificationAutofacModule>();
             builder.RegisterModule<MessageQueueAutofacModule>();
+            builder.RegisterModule<CanonAuthWebApiAutoFacModule>();
+            builder.RegisterModule<ToshibaAuthWebApiAutoFacModule>();
 
             return builder.Build();
         }

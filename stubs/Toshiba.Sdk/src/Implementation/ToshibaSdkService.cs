@@ -15,11 +15,16 @@ using Toshiba.Sdk.ScanService;
 namespace Toshiba.Sdk.Implementation
 {
     /// <summary>
-    /// The printer's services listen under the address that the appSetting
-    /// "Toshiba.Sdk.DeviceUrlFormat" gives, with {0} for the printer's IP address.
+    /// The printer's services listen under the address that <see cref="DeviceUrlFormat"/> or else the
+    /// appSetting "Toshiba.Sdk.DeviceUrlFormat" gives, with {0} for the printer's IP address.
     /// </summary>
     public class ToshibaSdkService : IToshibaSdkService
     {
+        /// <summary>
+        /// Set by the program that loads the SDK from its own settings.
+        /// </summary>
+        public static string DeviceUrlFormat { get; set; }
+
         private const string DeviceUrlFormatKey = "Toshiba.Sdk.DeviceUrlFormat";
         private const string DefaultDeviceUrlFormat = "http://{0}:49629/";
         private const string JobEndStateEvent = "JobEndStateEvent";
@@ -122,7 +127,7 @@ namespace Toshiba.Sdk.Implementation
             }
 
             var host = _ipAddress.Contains(":") ? "[" + _ipAddress + "]" : _ipAddress;
-            return string.Format(ConfigurationManager.AppSettings[DeviceUrlFormatKey] ?? DefaultDeviceUrlFormat, host) + service;
+            return string.Format(DeviceUrlFormat ?? ConfigurationManager.AppSettings[DeviceUrlFormatKey] ?? DefaultDeviceUrlFormat, host) + service;
         }
 
         private static void Open<T>(ref DeviceClient<T> client, string address) where T : class

@@ -41,6 +41,7 @@ namespace Mps.Client.Mfp.Host
             var settings = new HostSettings(appSettings);
             var builder = new ContainerBuilder();
             global::Toshiba.Sdk.Implementation.ToshibaSdkService.DeviceUrlFormat = appSettings["Toshiba.Sdk.DeviceUrlFormat"];
+            Mps.Client.Mfp.Obrefen.Utils.ObrefenSetting.ObrefenExtraData.HttpsPort = int.Parse(appSettings["JbaHttpsPort"] ?? "443");
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
             builder.RegisterType<LogProviderLogger>().As<ILogger>().SingleInstance();

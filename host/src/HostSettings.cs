@@ -47,6 +47,19 @@ namespace Mps.Client.Mfp.Host
 
         public string SecurePrintersServiceAddress => Get("SecurePrintersServiceAddress");
 
+        public string PrintDataServiceAddress => Get("PrintDataServiceAddress");
+
+        public Guid ClientCustomerId => Guid.Parse(Get("ClientCustomerId"));
+
+        public Guid ClientMachineId => Guid.Parse(Get("ClientMachineId"));
+
+        public string ClientId => Get("ClientId");
+
+        public string ClientSecret => Get("ClientSecret");
+
+        public string ClientKeyFile => Get("ClientKeyFile");
+        public string FeatureFlagsServiceAddress => Get("FeatureFlagsServiceAddress");
+
         public AttestationTokenValidationRequirement PreCheckAssetTokenValidationRequirement()
         {
             return (AttestationTokenValidationRequirement)Enum.Parse(typeof(AttestationTokenValidationRequirement), Get("AttestationTokenValidation"), true);
@@ -111,6 +124,8 @@ namespace Mps.Client.Mfp.Host
         public bool? UseTemporaryFileStorage => GetBool("UseTemporaryFileStorage");
 
         public bool IsStreamingEncryptionEnabled => GetBool("IsStreamingEncryptionEnabled");
+
+        public string TemporaryFileStoragePath => Get("TemporaryFileStoragePath");
 
         public string ClusterName { get; set; }
 

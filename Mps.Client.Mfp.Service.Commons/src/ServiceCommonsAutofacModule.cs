@@ -1,6 +1,10 @@
 using Autofac;
 using Mps.Client.Mfp.Service.Commons.Implementation;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Mps.Client.Mfp.Service.Commons.ScanToEmail.Implementation;
+using Mps.Client.Mfp.Service.Commons.ScanToEmail.Interfaces;
+using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Implementation;
+using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Web.Implementation;
 using Mps.Client.Mfp.Service.Commons.Web.Interfaces;
 
@@ -35,6 +39,10 @@ namespace Mps.Client.Mfp.Service.Commons
             builder.RegisterType<UserMetadataCacheHandler>().As<IUserMetadataCacheHandler>().SingleInstance();
             builder.RegisterType<StringLocalizer>().As<IStringLocalizer>().SingleInstance();
             builder.RegisterType<ElteLix.Mps.Client.Mfp.Types.SppCredentials>().AsSelf();
+            builder.RegisterType<FeatureFlaggingHelper>().As<IFeatureFlaggingHelper>().SingleInstance();
+            builder.RegisterType<TemporaryFileStorageService>().As<ITemporaryFileStorageService>();
+            builder.RegisterType<ScanProcessingMetrics>().As<IScanProcessingMetrics>().SingleInstance();
+            builder.RegisterType<NotificationEmailHandler>().As<INotificationEmailHandler>();
         }
     }
 }

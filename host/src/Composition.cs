@@ -8,6 +8,7 @@ using ElteLix.Mps.Client.Mfp.Common.Implementation;
 using ElteLix.Mps.Client.Mfp.Commons;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using Evritro.FeatureFlags;
 using Evritro.IdentityModel;
 using Evritro.IdentityModel.Validation;
 using Evritro.Mps.SecurePrinters;
@@ -17,6 +18,9 @@ using Evritro.Mps.SecureReleaseSettingsService.Interfaces;
 using Flurl.Http;
 using IdentityModel.Client;
 using Microsoft.Extensions.Logging;
+using Microsoft.Kiota.Abstractions.Authentication;
+using Microsoft.Kiota.Http.HttpClientLibrary;
+using OpenFeature;
 using Evritro.Mps.Client.Mfp.Ricoh.Client.Auth;
 using Mps.Client.Mfp.Hp.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.Auth.WebApi;
@@ -31,6 +35,8 @@ using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.SignalRHost;
 using Mps.Client.Mfp.Toshiba.Common;
 using Mps.Client.Mfp.Toshiba.Notification;
+using Mps.Client.Mfp.Canon.Auth.WebApi;
+using Mps.Client.Mfp.Toshiba.Auth.WebApi;
 
 namespace Mps.Client.Mfp.Host
 {
@@ -44,6 +50,8 @@ namespace Mps.Client.Mfp.Host
         {
             var settings = new HostSettings(appSettings);
             var builder = new ContainerBuilder();
+            global::Toshiba.Sdk.Implementation.ToshibaSdkService.DeviceUrlFormat = appSettings["Toshiba.Sdk.DeviceUrlFormat"];
+            Mps.Client.Mfp.Obrefen.Utils.ObrefenSetting.ObrefenExtraData.HttpsPort = int.Parse(appSettings["JbaHttpsPort"] ?? "443");
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
             builder.RegisterType<LogProviderLogger>().As<ILogger>().SingleInstance();
@@ -72,6 +80,9 @@ namespace Mps.Client.Mfp.Host
             builder.Register(c => new SppSecureReleaseSettingsClient(new FlurlClient(settings.SecureReleaseSettingsServiceAddress)))
                 .AsSelf().As<ISecureReleaseSettingsService>().SingleInstance();
             builder.Register(c => new SecurePrinterService(new FlurlClient(settings.SecurePrintersServiceAddress))).As<ISecurePrinters>().SingleInstance();
+            builder.Register(c => new FeatureFlagsServiceClient(new HttpClientRequestAdapter(new AnonymousAuthenticationProvider()), settings.FeatureFlagsServiceAddress))
+                .AsSelf().SingleInstance();
+            builder.RegisterType<Provider>().As<FeatureProvider>().SingleInstance();
 
             builder.RegisterModule<ServiceCommonsAutofacModule>();
             builder.RegisterModule<SecureJobIndexerProxyAutofacModule>();
@@ -86,6 +97,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ToshibaCommonAutofacModule>();
             builder.RegisterModule<ToshibaNotificationAutofacModule>();
             builder.RegisterModule<MessageQueueAutofacModule>();
+            builder.RegisterModule<CanonAuthWebApiAutoFacModule>();
+            builder.RegisterModule<ToshibaAuthWebApiAutoFacModule>();
 
             return builder.Build();
         }

@@ -14,9 +14,11 @@ namespace Mps.Client.Mfp.Host.Tests
     {
         public Guid AssetId { get; } = Guid.NewGuid();
 
-        public SignInHost()
+        public SignInHost(NameValueCollection overrides = null)
         {
             Settings = TestHost.Settings();
+            foreach (var key in overrides?.AllKeys ?? new string[0])
+                Settings[key] = overrides[key];
             Settings["IdentityServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/";
             Settings["PrintDataServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/";
             Settings["ClientKeyFile"] = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"), "client.key");

@@ -1,15 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using Autofac;
 using System.IdentityModel.Tokens.Jwt;
 using System.Net;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Security.Authentication;
 using System.Text;
 using System.Threading.Tasks;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.IdentityModel;
+using Evritro.IdentityModel.Extensions;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using IdentityModel.Client;
@@ -31,6 +34,8 @@ namespace Mps.Client.Mfp.Host.Tests
                 var reply = await client.GetAsync(url + host.AssetId + "&cardId=" + host.Ada.CardId);
 
                 Assert.Equal(HttpStatusCode.Redirect, reply.StatusCode);
+                Assert.Contains($"token={host.AssetId}&", reply.Headers.Location.Query);
+                Assert.Contains("vendor=hpworkpath", reply.Headers.Location.Query);
                 var session = await host.Resolve<ISessionService>().GetSessionAsync(host.AssetId);
                 Assert.Equal(host.CustomerId, session.CustomerId);
                 Assert.Equal("ada", session.User.Username);
@@ -147,6 +152,35 @@ namespace Mps.Client.Mfp.Host.Tests
                 host.Identity.TokenLifetime = TimeSpan.FromMinutes(-10);
                 var expired = await host.Resolve<IServiceClientTokenProvider>().GetTokenAsync(host.CustomerId);
                 Assert.True((await authenticator.AuthenticateAsync(expired)).IsError);
+            }
+        }
+
+        [Fact]
+        public async Task AttestationRequired_AnAssetTokenAsBasicPassword_LetsTheDeviceIn_ForgedOrMissingOnesAreRefused()
+        {
+            var settings = new NameValueCollection { ["AttestationTokenValidation"] = "Required" };
+            using (var host = new SignInHost(settings))
+            using (var client = new HttpClient())
+            {
+                var discovery = await host.Resolve<IDiscoveryCache>().GetAsync();
+                var request = new TokenRequest()
+                    .SetClientCredentials(await host.Resolve<IAuthenticationClientCredentialsProvider>().GetAuthenticationClientCredentialsAsync())
+                    .RequestSecureAssetTokenAsync(host.AssetId.ToString(), host.CustomerId.ToString())
+                    .SetTokenEndpoint(discovery.TokenEndpoint, host.CustomerId);
+                var assetToken = (await client.RequestTokenAsync(request)).AccessToken;
+
+                Task<HttpResponseMessage> Logout(string password)
+                {
+                    var logout = new HttpRequestMessage(HttpMethod.Post, host.BaseUrl + "hp/api/auth/logout");
+                    logout.Headers.Add("X-Evritro-AssetId", host.AssetId.ToString());
+                    if (password != null)
+                        logout.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(host.AssetId + ":" + password)));
+                    return client.SendAsync(logout);
+                }
+
+                Assert.Equal(HttpStatusCode.OK, (await Logout(assetToken)).StatusCode);
+                Assert.Equal(HttpStatusCode.Unauthorized, (await Logout(assetToken.Substring(0, assetToken.LastIndexOf('.')) + ".Zm9yZ2Vk")).StatusCode);
+                Assert.Equal(HttpStatusCode.Unauthorized, (await Logout(null)).StatusCode);
             }
         }
 

@@ -220,57 +220,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
         private int m_SendToRawDelayTime;
 
         /// <summary>
-        /// Get the addressing information
-        /// </summary>
-        public AddressInfo AddressInfo
-        {
-            get
-            {
-                // Never null after construction; both public constructors assign it.
-                return m_Configuration.AddressInfo;
-            }
-        }
-
-        /// <summary>
-        /// Get the common library settings
-        /// </summary>
-        public CommonLibrarySetting CommonLibrarySetting
-        {
-            get
-            {
-                // Set only when InitCommonLibrarySetting succeeds. A failed call leaves the
-                // previous value.
-                return m_Configuration.CommonLibrarySetting;
-            }
-        }
-
-        /// <summary>
-        /// Get device communication settings
-        /// </summary>
-        public DeviceCommunicationSetting DeviceCommunicationSetting
-        {
-            get
-            {
-                // Null after clearing, which includes after any failed
-                // InitDeviceCommunicationSetting call.
-                return m_Configuration.DeviceCommunicationSetting;
-            }
-        }
-
-        /// <summary>
-        /// Get a list of supported functions / versions
-        /// </summary>
-        public ReceiveFunctionVersionList ReceiveFunctionVersionList
-        {
-            get
-            {
-                // Cleared together with DeviceCommunicationSetting, so the two are null at the
-                // same times after a clear.
-                return m_Configuration.ReceiveFunctionVersionList;
-            }
-        }
-
-        /// <summary>
         /// Event that authenticates permission to use a device of a user who sends a job to Connect
         /// </summary>
         public event AuthenticateEventHandler EventAuthenticate

@@ -2,6 +2,7 @@ using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS;
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
 {
     /// <summary>

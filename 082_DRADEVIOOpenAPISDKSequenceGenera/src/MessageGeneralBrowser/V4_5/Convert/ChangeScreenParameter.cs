@@ -1,4 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF;
+using AppReqExtChangeScreenNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_5.Convert

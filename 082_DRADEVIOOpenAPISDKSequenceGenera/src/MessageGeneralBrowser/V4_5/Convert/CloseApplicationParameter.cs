@@ -1,4 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF;
+using AppReqExtCloseApplicationNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtCloseApplicationNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
 using System;
 using System.Collections.Generic;

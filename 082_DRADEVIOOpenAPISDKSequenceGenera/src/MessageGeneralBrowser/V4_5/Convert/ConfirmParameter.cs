@@ -1,4 +1,6 @@
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF;
+using AppReqExtConfirmNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtConfirmNS;
+using AppResExtConfirmNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppResExtConfirmNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 

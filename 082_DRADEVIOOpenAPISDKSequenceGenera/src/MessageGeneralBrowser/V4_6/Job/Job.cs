@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
     /// <summary>
     /// <para>Jobクラスです。</para>
     /// </summary>
-    internal class Job : SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_6.Job.JobManager
+    internal class Job : SequenceGeneralBrowserLibrary.JobManager
     {
         /// <summary>
         /// <para>定数定義</para>

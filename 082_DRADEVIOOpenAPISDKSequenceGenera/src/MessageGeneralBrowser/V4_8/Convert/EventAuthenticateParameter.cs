@@ -1,6 +1,8 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF;
 
+using DevReqExtAuthenticateNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevReqExtAuthenticateNS;
+using DevResExtAuthenticateNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtAuthenticateNS;
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_8.Convert
 {
     /// <summary>

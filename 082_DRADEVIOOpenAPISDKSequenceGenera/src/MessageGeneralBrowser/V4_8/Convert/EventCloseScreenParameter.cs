@@ -1,6 +1,8 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF;
 
+using DevReqExtCloseScreenNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevReqExtCloseScreenNS;
+using DevResExtCloseScreenNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtCloseScreenNS;
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_8.Convert
 {
     /// <summary>

@@ -1,6 +1,8 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF;
 
+using DevReqExtConfirmStartJobNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevReqExtConfirmStartJobNS;
+using DevResExtConfirmStartJobNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtConfirmStartJobNS;
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_8.Convert
 {
     /// <summary>

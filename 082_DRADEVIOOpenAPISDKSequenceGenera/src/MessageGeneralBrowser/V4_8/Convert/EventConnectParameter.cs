@@ -1,6 +1,8 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF;
 
+using DevReqExtConnectNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevReqExtConnectNS;
+using DevResExtConnectNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtConnectNS;
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_8.Convert
 {
     /// <summary>

@@ -1,6 +1,8 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF;
 
+using DevReqExtGetDataNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevReqExtGetDataNS;
+using DevResExtGetDataNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtGetDataNS;
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_8.Convert
 {
     /// <summary>

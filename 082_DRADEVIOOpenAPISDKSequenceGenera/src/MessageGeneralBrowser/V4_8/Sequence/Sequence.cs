@@ -6,7 +6,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
     /// Sequenceでメッセージ系処理のClass
 
     /// </summary>
-    class Sequence : SequenceGeneralBrowserLibrary.Sequence.SequenceManager
+    class Sequence : SequenceGeneralBrowserLibrary.SequenceManager
     {
         // MainControlManagerインスタンス
         private MessageGeneralBrowser4_8Library.MainControlManager m_Main;

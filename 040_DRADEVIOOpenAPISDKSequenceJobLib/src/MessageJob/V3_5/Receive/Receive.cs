@@ -21,14 +21,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_5.Receive
         /// <summary>
         /// メインメッセージマネージャークラスのインスタンス
         /// </summary>
-        private MainControlManager m_Main = null;
+        private MessageJob3_5Library.MainControlManager m_Main = null;
 
         /// <summary>
         /// MessageJob/V3.5/Receive/Receiveのコンストラクタ
         /// </summary>
         /// <param name="main">メインメッセージマネージャー</param>
         /// <remarks></remarks>
-        public Receive(MainControlManager main)
+        public Receive(MessageJob3_5Library.MainControlManager main)
         {
             m_Main = main;
         }

@@ -29,7 +29,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Receive
         /// <summary>
         /// MainControlManager.
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageJob4_10Library.MainControlManager m_Main;
         #endregion
         ///**************************************************************************************
         /// <summary>
@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Receive
         /// </summary>
         /// <param name="main">the MainControlManager to be set.</param>
         ///**************************************************************************************
-        public Receive(MainControlManager main)
+        public Receive(MessageJob4_10Library.MainControlManager main)
         {
             // Every event subscription and the function version are read through this manager, so
             // it must be set before any other member is used.

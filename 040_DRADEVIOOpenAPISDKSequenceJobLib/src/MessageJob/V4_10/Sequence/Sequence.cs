@@ -21,7 +21,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Sequence
         private const string NOT_SET_USER_PASSWORD = "DeviceCommunicationSetting.DeviceLoginSetting.OperatorInfo.UserPassword is not set. Set the DeviceCommunicationSetting.DeviceLoginSetting.OperatorInfo.UserPassword parameter and call InitDeviceCommunicationSetting method.";
         private const string NOT_SET_DEVICE_LOCK = "DeviceCommunicationSetting.DeviceLoginSetting.DeviceLock is not set. Set the DeviceCommunicationSetting.DeviceLoginSetting.DeviceLock parameter and call InitDeviceCommunicationSetting method.";
 
-        private MainControlManager m_Main;
+        private MessageJob4_10Library.MainControlManager m_Main;
         private MessageJob4_10Library.IF.AppReqExtLoginNS.AppReqExtLogin m_AppReqExtLogin;
         /// <summary>
         /// An empty string means no session login is held; IsLogin depends on this never being
@@ -29,7 +29,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Sequence
         /// </summary>
         private string m_Authkey;
 
-        public Sequence(MainControlManager mainControlManager, SequenceJobLibrary.IF.Common.DeviceLoginSettingNS.DeviceLoginSetting deviceLoginSetting)
+        public Sequence(MessageJob4_10Library.MainControlManager mainControlManager, SequenceJobLibrary.IF.Common.DeviceLoginSettingNS.DeviceLoginSetting deviceLoginSetting)
         {
             m_Main = mainControlManager;
             m_Authkey = string.Empty;

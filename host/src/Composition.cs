@@ -1,4 +1,5 @@
 using System.Collections.Specialized;
+using System.Net.Http;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
@@ -56,7 +57,8 @@ namespace Mps.Client.Mfp.Host
             builder.Register(c => new SppSecureReleaseSettingsClient(new FlurlClient(settings.SecureReleaseSettingsServiceAddress)))
                 .AsSelf().As<ISecureReleaseSettingsService>().SingleInstance();
             builder.Register(c => new SecurePrinterService(new FlurlClient(settings.SecurePrintersServiceAddress))).As<ISecurePrinters>().SingleInstance();
-            builder.Register(c => new FeatureFlagsServiceClient(new HttpClientRequestAdapter(new AnonymousAuthenticationProvider()), settings.FeatureFlagsServiceAddress))
+            builder.Register(c => new FeatureFlagsServiceClient(new HttpClientRequestAdapter(new AnonymousAuthenticationProvider(),
+                    httpClient: KiotaClientFactory.Create(new HttpClientHandler())), settings.FeatureFlagsServiceAddress))
                 .AsSelf().SingleInstance();
             builder.RegisterType<Provider>().As<FeatureProvider>().SingleInstance();
 

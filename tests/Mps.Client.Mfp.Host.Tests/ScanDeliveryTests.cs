@@ -8,7 +8,6 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using Autofac;
-using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.ScanToEmail.Interfaces;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using netDumbster.smtp;
@@ -38,10 +37,9 @@ namespace Mps.Client.Mfp.Host.Tests
         public async Task StreamedScan_IsKeptEncryptedUntilItsJobIsCleanedUp()
         {
             using (var container = Composition.BuildContainer(_settings))
-            using (var scope = container.BeginLifetimeScope(b => b.RegisterType<TestCustomerKeys>().As<ICustomerKeyProvider>()))
             {
-                var streaming = scope.Resolve<IMultipartScanFileStreamingHelper>();
-                var storage = scope.Resolve<ITemporaryFileStorageService>();
+                var streaming = container.Resolve<IMultipartScanFileStreamingHelper>();
+                var storage = container.Resolve<ITemporaryFileStorageService>();
                 var upload = new MultipartFormDataContent
                 {
                     { new StringContent("{\"FileName\":\"scan\",\"ScanAttributes\":{\"FileType\":\"PDF\"}}", Encoding.UTF8, "application/json"), "MetadataFile" },
@@ -67,9 +65,8 @@ namespace Mps.Client.Mfp.Host.Tests
         public async Task CleanupOldFiles_DeletesTheJobsOlderThanTheAgeOnly()
         {
             using (var container = Composition.BuildContainer(_settings))
-            using (var scope = container.BeginLifetimeScope(b => b.RegisterType<TestCustomerKeys>().As<ICustomerKeyProvider>()))
             {
-                var storage = scope.Resolve<ITemporaryFileStorageService>();
+                var storage = container.Resolve<ITemporaryFileStorageService>();
                 var old = await storage.SaveStreamAsync(new MemoryStream(new byte[] { 1 }), "old", ".pdf", _customerId, _assetId);
                 var recent = await storage.SaveStreamAsync(new MemoryStream(new byte[] { 2 }), "recent", ".pdf", _customerId, _assetId);
                 Directory.SetLastWriteTimeUtc(Path.GetDirectoryName(old), DateTime.UtcNow.AddHours(-2));
@@ -131,11 +128,6 @@ namespace Mps.Client.Mfp.Host.Tests
             public string Address { get; }
 
             public void Dispose() => _listener.Close();
-        }
-
-        private class TestCustomerKeys : ICustomerKeyProvider
-        {
-            public Task<string> GetCustomerKeyAsync(Guid customerId) => Task.FromResult("key of " + customerId);
         }
     }
 }

@@ -82,10 +82,9 @@ namespace Mps.Client.Mfp.Host.Tests
         public async Task ExcessFileSize_IsMailedToTheUserThroughTheCustomersSmtpServer()
         {
             using (var smtp = SimpleSmtpServer.Start(TestHost.FreePort()))
-            using (var cloud = new CustomerSettingsCloud(_customerId,
+            using (new JsonServer(_settings["SecureReleaseSettingsServiceAddress"],
                 $"{{\"IMFPSettings\":{{\"ScanToEmailSettings\":{{\"SmtpServer\":\"127.0.0.1\",\"SmtpPort\":{smtp.Configuration.Port},\"FromAddress\":\"scans@example.com\"}}}}}}"))
             {
-                _settings["SecureReleaseSettingsServiceAddress"] = cloud.Address;
                 using (var container = Composition.BuildContainer(_settings))
                 {
                     await container.Resolve<INotificationEmailHandler>().NotifyUserOnExcessFileSizeAsync(_customerId, _assetId, "user@example.com", null);
@@ -96,38 +95,6 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal("user@example.com", mail.ToAddresses.Single().Address);
                 Assert.Contains(_assetId.ToString(), mail.MessageParts[0].BodyData);
             }
-        }
-
-        /// <summary>
-        /// Plays the secure-release-settings cloud: answers one customer's settings.
-        /// </summary>
-        private sealed class CustomerSettingsCloud : IDisposable
-        {
-            private readonly HttpListener _listener = new HttpListener();
-
-            public CustomerSettingsCloud(Guid customerId, string settingsJson)
-            {
-                Address = $"http://127.0.0.1:{TestHost.FreePort()}/";
-                _listener.Prefixes.Add(Address);
-                _listener.Start();
-                Task.Run(async () =>
-                {
-                    while (_listener.IsListening)
-                    {
-                        var context = await _listener.GetContextAsync();
-                        var found = context.Request.Url.AbsolutePath == $"/Customers/{customerId}/CustomerSettings";
-                        context.Response.StatusCode = found ? 200 : 404;
-                        context.Response.ContentType = "application/json";
-                        var body = Encoding.UTF8.GetBytes(found ? settingsJson : "{}");
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                });
-            }
-
-            public string Address { get; }
-
-            public void Dispose() => _listener.Close();
         }
     }
 }

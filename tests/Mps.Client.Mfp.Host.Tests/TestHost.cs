@@ -27,6 +27,7 @@ namespace Mps.Client.Mfp.Host.Tests
             settings["StatisticsServiceAddress"] = $"http://127.0.0.1:{FreePort()}/hp/statistics/";
             settings["AccountingServiceAddress"] = $"http://127.0.0.1:{FreePort()}/accounting/";
             settings["ToshibaEventServiceAddress"] = $"http://127.0.0.1:{FreePort()}/toshiba/";
+            settings["SecureReleaseSettingsServiceAddress"] = $"http://127.0.0.1:{FreePort()}/SecureReleaseSettingsService";
             settings["VerboseLogging"] = "true";
             return settings;
         }

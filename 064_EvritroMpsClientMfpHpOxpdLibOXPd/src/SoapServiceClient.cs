@@ -175,7 +175,9 @@ namespace Evritro.MpsClientMfpHpOxpdLib.OXPd.Service.CallbackOperation
 
                 // Read only during a rebuild, so setting ServiceCertificateAuthentication later
                 // takes effect only after the next rebuild.
-                _channelFactory.Credentials.ServiceCertificate.SslCertificateAuthentication = ServiceCertificateAuthentication;
+                // Mono does not implement this setter, so it is set only when a check is given.
+                if (ServiceCertificateAuthentication != null)
+                    _channelFactory.Credentials.ServiceCertificate.SslCertificateAuthentication = ServiceCertificateAuthentication;
 
                 // set the security for accessing web service client communications.
                 if (System.Net.AuthenticationSchemes.Basic == messageTransportBindingElement.AuthenticationScheme)

@@ -3,6 +3,7 @@ using Autofac;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
+using ElteLix.Mps.Client.Mfp.Hp.Deployment;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using Evritro.IdentityModel;
@@ -38,6 +39,7 @@ namespace Mps.Client.Mfp.Host
         {
             var settings = new HostSettings(appSettings);
             var builder = new ContainerBuilder();
+            OXPd.Helpers.DeviceUrl.Format = settings.HpDeviceUrlFormat;
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
             builder.RegisterType<LogProviderLogger>().As<ILogger>().SingleInstance();
@@ -65,6 +67,7 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ToshibaCommonAutofacModule>();
             builder.RegisterModule<ToshibaNotificationAutofacModule>();
             builder.RegisterModule<MessageQueueAutofacModule>();
+            builder.RegisterModule<HpDeploymentAutofacModule>();
 
             return builder.Build();
         }

@@ -96,6 +96,8 @@ namespace Mps.Client.Mfp.Host
 
         public string EventServiceAddress => Get("ToshibaEventServiceAddress");
 
+        public string HpDeviceUrlFormat => Get("HpDeviceUrlFormat", "https://{0}:{1}");
+
         public string AuthenticationWebAddress { get; set; }
 
         public string AuthSessionAddress { get; set; }

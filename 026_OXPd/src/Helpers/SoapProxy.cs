@@ -43,15 +43,14 @@ namespace OXPd.Helpers
       public SoapProxy( string hostname, string username, string adminPassword, string resourceUri)
       {
          this.hostname = hostname;
-         // CreateUri reads useHttp, which is still false at this point, so the address always uses
-         // https on port 7627.
+         // The scheme and port come from DeviceUrl (https on port 7627 unless the settings say
+         // otherwise).
          this.serviceUri = CreateUri( resourceUri );
          this.username = username;
          this.adminPassword = adminPassword;
          this.resourceUri = resourceUri;
 
-         // Note: set default to https; this could be replaced with config setting or environment variable
-         useHttp = false;
+         useHttp = this.serviceUri.StartsWith( "http:" );
       }
 
       public string AdminPassword
@@ -85,35 +84,19 @@ namespace OXPd.Helpers
          bool isIPv6 = hostname.Contains( ":" ) ? true : false;
 
          StringBuilder resultBuilder = new StringBuilder();
-         if( useHttp == true )
-         {
-            resultBuilder.Append( "http://" );
-         }
-         else
-         {
-            resultBuilder.Append( "https://" );
-         }
          // Brackets are added only when missing, so "fe80::1" and "[fe80::1]" give the same
          // address.
+         var host = hostname;
          if( isIPv6 && !hostname.StartsWith( "[" ) )
          {
-            resultBuilder.Append( "[" );
+            host = "[" + host;
          }
-         resultBuilder.Append( hostname );
          if( isIPv6 && !hostname.EndsWith( "]" ) )
          {
-            resultBuilder.Append( "]" );
+            host = host + "]";
          }
 
-         resultBuilder.Append( ":" );
-         if( useHttp == true )
-         {
-            resultBuilder.Append( 57627 );
-         }
-         else
-         {
-            resultBuilder.Append( 7627 );
-         }
+         resultBuilder.Append( DeviceUrl.For( host, 7627 ) );
 
          if( !String.IsNullOrEmpty( resourceUri ) )
          {

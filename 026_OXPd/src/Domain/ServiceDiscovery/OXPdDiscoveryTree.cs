@@ -39,7 +39,8 @@ namespace OXPd.Domain.ServiceDiscovery
 
         public static OXPdDiscoveryTree GetOXPdDiscoveryTree(string hostname, short port, bool secure)
         {
-            var uri = new UriBuilder(secure ? Uri.UriSchemeHttps : Uri.UriSchemeHttp, hostname, port, DiscoveryTreePath).Uri;
+            var uri = new Uri(secure ? Helpers.DeviceUrl.For(hostname, port) + DiscoveryTreePath
+                : new UriBuilder(Uri.UriSchemeHttp, hostname, port, DiscoveryTreePath).Uri.ToString());
             string xml;
             try
             {

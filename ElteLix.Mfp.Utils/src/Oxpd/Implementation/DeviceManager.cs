@@ -27,7 +27,8 @@ namespace ElteLix.Mfp.Utils.Oxpd.Implementation
 		private const short DiscoveryPort = 443;
 		private const string CallbackOperationResourceType = "OXPd:CallbackOperation";
 		private const string CallbackOperationRevision = "http://www.hp.com/schemas/imaging/OXPd/service/callbackoperation/2019/11/11";
-		private const string DefaultServiceUriFormat = "https://{0}:7627/hp/device/webservices/OXPd/{1}";
+		private const int ServicePort = 7627;
+		private const string DefaultServicePath = "/hp/device/webservices/OXPd/";
 		private const string UserInterfaceIdKey = "userInterfaceId";
 		private const string ControlPanelIdKey = "controlPanelId";
 
@@ -320,8 +321,8 @@ namespace ElteLix.Mfp.Utils.Oxpd.Implementation
 		private CallbackOperationServiceClient CreateCallbackClient()
 		{
 			var feature = DiscoveryTree.GetDiscoveredFeatureByResourceTypeAndRevision(CallbackOperationResourceType, CallbackOperationRevision);
-			var serviceUri = feature?.resourceUri
-				?? string.Format(DefaultServiceUriFormat, _device.Host, CallbackOperationServiceClient.SERVICE_NAME);
+			var serviceUri = DeviceUrl.For(_device.Host, ServicePort)
+				+ (feature?.resourceUri ?? DefaultServicePath + CallbackOperationServiceClient.SERVICE_NAME);
 			return new CallbackOperationServiceClient(serviceUri, _device.Username, _device.Password);
 		}
 

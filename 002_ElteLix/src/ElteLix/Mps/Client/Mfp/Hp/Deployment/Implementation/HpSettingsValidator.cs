@@ -292,15 +292,15 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
 
             IOxpdRecordProvider recordProvider = new OxpdRecordProvider(_logger);
             DeviceManagerResult result;
-            // For any UI other than Rigel1 the method returns here, and the result reflects only
-            // the top-level button query. IsTopLevelButtonInstalled is not updated on this path.
+            // For any UI other than Rigel1 the method returns here: installed when the top-level
+            // button is. IsTopLevelButtonInstalled is not updated on this path.
             if(ui != DeviceUserInterface.Rigel1)
             {
                 topLevelButtonDescriptor topLevelButtonRecord = recordProvider.GetDefaultTopLevelButtonRecord();
                 result = deviceManager.IsApplicationInstalled(topLevelButtonRecord, out topLevelButtonInstalled);
                 LastError = result.Error;
                 Exception = result.Exception;
-                return result.Success;
+                return result.Success && topLevelButtonInstalled;
             }
 
             // ReSharper disable once ConditionIsAlwaysTrueOrFalse - have to suppress here as the value may change in this scope

@@ -51,6 +51,9 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService
 				.As<IMfp24CardReaderHelper>();
 			builder.RegisterType<Mps.Client.Mfp.Service.Commons.Implementation.CustomerContextIdProvider>().As<ICustomerIdProvider>()
 				.SingleInstance().IfNotRegistered(typeof(ICustomerIdProvider));
+			builder.RegisterType<CardEventActioner>().As<ICardEventActioner>().SingleInstance();
+			builder.RegisterType<Evritro.Mfp.Services.Lib.Hp.ServerContext.ServerContextId>()
+				.As<Evritro.Mfp.Services.Lib.Hp.Interfaces.ServerContext.IServerContextId>().IfNotRegistered(typeof(Evritro.Mfp.Services.Lib.Hp.Interfaces.ServerContext.IServerContextId));
 			builder.RegisterType<AccessoriesServiceHostInitializer>().As<IServiceHostInitializer>().SingleInstance();
 		}
 	}

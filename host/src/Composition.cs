@@ -23,6 +23,7 @@ using Microsoft.Kiota.Abstractions.Authentication;
 using Microsoft.Kiota.Http.HttpClientLibrary;
 using OpenFeature;
 using Evritro.Mps.Client.Mfp.Ricoh.Client.Auth;
+using Mps.Client.Mfp.Hp.AccessoriesService;
 using Mps.Client.Mfp.Hp.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.JobTracking;
@@ -100,6 +101,7 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ToshibaNotificationAutofacModule>();
             builder.RegisterModule<MessageQueueAutofacModule>();
             builder.RegisterModule<HpDeploymentAutofacModule>();
+            builder.RegisterModule<AccessoriesServiceAutofacModule>();
             builder.RegisterModule<CanonAuthWebApiAutoFacModule>();
             builder.RegisterModule<ToshibaAuthWebApiAutoFacModule>();
 

@@ -7,6 +7,7 @@ using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
 using Mps.Client.Mfp.MessageQueue.Interfaces;
 using Mps.Client.Mfp.Obrefen.Utils.Interface;
+using Mps.Client.Mfp.Hp.AccessoriesService.Interfaces;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
@@ -20,7 +21,7 @@ namespace Mps.Client.Mfp.Host
     public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
-        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment,
+        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment, IAccessoriesCallbackEndpointProvider,
         ICardEventQueueEnvironment
     {
         private readonly NameValueCollection _settings;
@@ -112,6 +113,8 @@ namespace Mps.Client.Mfp.Host
         public string EventServiceAddress => Get("ToshibaEventServiceAddress");
 
         public string HpDeviceUrlFormat => Get("HpDeviceUrlFormat", "https://{0}:{1}");
+
+        public string HpAccessoriesCallbackServiceUri => Get("HpAccessoriesCallbackServiceUri", "");
 
         public string AuthenticationWebAddress { get; set; }
 

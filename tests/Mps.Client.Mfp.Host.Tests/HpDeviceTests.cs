@@ -34,7 +34,7 @@ namespace Mps.Client.Mfp.Host.Tests
             // given here.
             _scope = _container.BeginLifetimeScope(b =>
             {
-                b.RegisterInstance(_stopgap).As<IMetrics>().As<IDeploymentEnvironment>().As<ILocalEnvironmentAgent>().As<IGlobalSettingsClient>();
+                b.RegisterInstance(_stopgap).As<IMetrics>().As<IDeploymentEnvironment>().As<IGlobalSettingsClient>();
             });
         }
 

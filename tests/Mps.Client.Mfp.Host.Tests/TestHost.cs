@@ -28,6 +28,11 @@ namespace Mps.Client.Mfp.Host.Tests
             settings["AccountingServiceAddress"] = $"http://127.0.0.1:{FreePort()}/accounting/";
             settings["ToshibaEventServiceAddress"] = $"http://127.0.0.1:{FreePort()}/toshiba/";
             settings["VerboseLogging"] = "true";
+
+            // The HP accessories service listens where the card listener's file says.
+            var cardListener = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_data", "cardlistener.config.yml");
+            File.WriteAllText(cardListener, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(cardListener),
+                "ServiceName: .*", $"ServiceName: http://127.0.0.1:{FreePort()}/hp/accessories"));
             return settings;
         }
 

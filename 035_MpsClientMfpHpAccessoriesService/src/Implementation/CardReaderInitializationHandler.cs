@@ -97,9 +97,13 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
             _cardReaderInitializedHandlerCallback = callback;
         }
 
+        /// <summary>
+        /// The device page initializes its reader with the prepared parameters.
+        /// </summary>
         public void InitializeCardReader(string messageId, CardReaderEvent cardReaderEvent)
         {
-            PrepareCardReaderInitializationParameters(new CardEventPushMessage(cardReaderEvent, messageId));
+            _cardReaderInitializationTransmitter.TransmitCardReaderInitialization(cardReaderEvent.AssetId,
+                PrepareCardReaderInitializationParameters(new CardEventPushMessage(cardReaderEvent, messageId)));
         }
 
         public void HandleInitializedCardReader(string messageId, Guid customerId, Guid assetId)

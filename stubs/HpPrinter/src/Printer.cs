@@ -37,6 +37,7 @@ namespace HpPrinter
 
         private readonly List<ServiceHost> _hosts = new List<ServiceHost>();
         private HttpListener _listener;
+        private long _hidReportOrdinal;
 
         public string AdminPassword { get; set; } = "printer-admin";
         public string FirmwareVersion { get; set; } = "2502000_000000";
@@ -205,7 +206,7 @@ namespace HpPrinter
         }
 
         /// <summary>
-        /// Tells the owner of the card reader (vendor 0x0c27) that it was attached or removed.
+        /// Tells the owner of a card reader that it was attached or removed.
         /// </summary>
         public void PostCardReaderEvent(string accessoriesAddress, bool attached, string serverContextId, ushort vendorId, ushort productId, string accessoryContextId)
         {
@@ -220,16 +221,23 @@ namespace HpPrinter
         }
 
         /// <summary>
-        /// Sends input reports read from a reader to the callback that HidStartReading gave for it.
+        /// Sends input reports read from a reader to a callback: the one that HidStartReading gave
+        /// for the accessory context, else the owner's address with the context the owner gave.
         /// </summary>
-        public void PostHidReports(string accessoryContextId, ushort vendorId, ushort productId, params byte[][] reports)
+        public void PostHidReports(string accessoriesAddress, string serverContextId, string accessoryContextId, ushort vendorId, ushort productId, params byte[][] reports)
         {
-            var reading = ReadingContexts[accessoryContextId];
-            Call<IAccessoriesServiceCallback>(reading.Item2.uri, s => s.HidReportEvent(new HidReportEventData
+            if (accessoryContextId != null && ReadingContexts.TryGetValue(accessoryContextId, out var reading))
+            {
+                serverContextId = reading.Item1;
+                accessoriesAddress = reading.Item2.uri;
+            }
+
+            Call<IAccessoriesServiceCallback>(accessoriesAddress, s => s.HidReportEvent(new HidReportEventData
             {
                 vendorId = vendorId,
                 productId = productId,
-                serverContextId = reading.Item1,
+                serverContextId = serverContextId,
+                ordinal = System.Threading.Interlocked.Increment(ref _hidReportOrdinal),
                 reports = reports.Select(r => new HidReport { reportType = HidReportType.Input, data = r }).ToArray()
             }));
         }

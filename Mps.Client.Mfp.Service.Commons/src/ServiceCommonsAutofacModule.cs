@@ -25,7 +25,8 @@ namespace Mps.Client.Mfp.Service.Commons
             builder.RegisterType<CustomerContextHelper>().As<ICustomerContextHelper>()
                 .As<Evritro.MpsClientMfpLibCommons.Commons.Interface.ICustomerContextHelper>().SingleInstance();
             builder.RegisterType<SppSettingsService>().As<ISppSettingsService>().As<ISecureReleaseSettingsChangedEventObserver>()
-                .As<IDeviceProfileChangedEventObserver>().As<IAdminCredentialChangedEventObserver>().SingleInstance();
+                .As<IDeviceProfileChangedEventObserver>().As<IAdminCredentialChangedEventObserver>()
+                .As<IThemeChangedEventObserver>().As<ISecurePrinterChangedEventObserver>().SingleInstance();
         }
     }
 }

@@ -41,6 +41,7 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
             builder.RegisterType<LogProviderLogger>().As<ILogger>().SingleInstance();
+            builder.RegisterType<Metrics>().As<IMetrics>().SingleInstance();
             builder.RegisterGeneric(typeof(LogProviderLogger<>)).As(typeof(ILogger<>)).SingleInstance();
 
             builder.Register(c => new DiscoveryCache(settings.IdentityServiceAddress)).As<IDiscoveryCache>().SingleInstance();

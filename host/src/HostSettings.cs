@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Globalization;
 using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
 using Mps.Client.Mfp.Obrefen.Utils.Interface;
@@ -19,7 +20,7 @@ namespace Mps.Client.Mfp.Host
     public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
-        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment
+        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -111,6 +112,14 @@ namespace Mps.Client.Mfp.Host
         public bool? UseTemporaryFileStorage => GetBool("UseTemporaryFileStorage");
 
         public bool IsStreamingEncryptionEnabled => GetBool("IsStreamingEncryptionEnabled");
+
+        public CommunicationConfig CommunicationConfig => new CommunicationConfig
+        {
+            Services = { CloudConnector = { Endpoint = new Uri(Get("CloudConnectorEndpoint")) } },
+            ProxyAddress = string.IsNullOrEmpty(Get("CloudProxyAddress", "")) ? null : new Uri(Get("CloudProxyAddress"))
+        };
+
+        public string DeploymentServiceAddress => Get("DeploymentServiceAddress");
 
         public string ClusterName { get; set; }
 

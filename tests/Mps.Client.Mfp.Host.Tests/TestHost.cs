@@ -27,6 +27,8 @@ namespace Mps.Client.Mfp.Host.Tests
             settings["StatisticsServiceAddress"] = $"http://127.0.0.1:{FreePort()}/hp/statistics/";
             settings["AccountingServiceAddress"] = $"http://127.0.0.1:{FreePort()}/accounting/";
             settings["ToshibaEventServiceAddress"] = $"http://127.0.0.1:{FreePort()}/toshiba/";
+            settings["DeploymentServiceAddress"] = $"http://127.0.0.1:{FreePort()}/deployment/";
+            settings["CloudConnectorEndpoint"] = $"ws://127.0.0.1:{FreePort()}/relay";
             settings["VerboseLogging"] = "true";
             return settings;
         }

@@ -18,7 +18,7 @@ namespace Mps.Client.Mfp.Service.Commons.Implementation
     /// Guid.Empty in a change event stands for every customer. Register it as a single instance.
     /// </summary>
     public class SppSettingsService : ISppSettingsService, ISecureReleaseSettingsChangedEventObserver,
-        IDeviceProfileChangedEventObserver, IAdminCredentialChangedEventObserver
+        IDeviceProfileChangedEventObserver, IAdminCredentialChangedEventObserver, IThemeChangedEventObserver, ISecurePrinterChangedEventObserver
     {
         private readonly SppSecureReleaseSettingsClient _settingsClient;
         private readonly ISecurePrinters _securePrinters;
@@ -153,6 +153,24 @@ namespace Mps.Client.Mfp.Service.Commons.Implementation
         }
 
         public Task OnAdminCredentialChangedEvent(Guid customerId)
+        {
+            Drop(customerId);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// The theme is part of the customer's settings.
+        /// </summary>
+        public Task OnThemeChangedEvent(Guid customerId)
+        {
+            DropAndNotify(customerId);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// The customer's printers, and the admin credentials read from them, are read again.
+        /// </summary>
+        public Task OnSecurePrinterChangedEvent(Guid customerId)
         {
             Drop(customerId);
             return Task.CompletedTask;

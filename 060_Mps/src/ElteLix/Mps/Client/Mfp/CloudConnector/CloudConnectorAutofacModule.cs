@@ -4,6 +4,7 @@ namespace ElteLix.Mps.Client.Mfp.CloudConnector
 	using Autofac;
 	using global::Mps.Client.Mfp.CloudConnector.Implementation;
 	using global::Mps.Client.Mfp.CloudConnector.Interfaces;
+	using global::Mps.Client.Mfp.CloudConnector.MfpDeployment;
 	using global::Mps.Client.Mfp.Service.Commons.Interfaces;
 	using ElteLix.Mps.Client.Mfp.CloudConnector.Implementation;
 	using ElteLix.Mps.Client.Mfp.CloudConnector.Interfaces;
@@ -53,7 +54,13 @@ namespace ElteLix.Mps.Client.Mfp.CloudConnector
 							c.Resolve<ElteLix.Mps.Client.Mfp.Interfaces.ILogProvider>())).SingleInstance();
 			// Single instance, so one processor and its session service and publisher are shared
 			// across all authorization events.
-			builder.RegisterType<DeviceCodeAuthorizationEventProcessor>().As<IDeviceCodeAuthorizationEventProcessor>().SingleInstance();
+			builder.RegisterType<DeviceCodeAuthorizationEventProcessor>().As<IDeviceCodeAuthorizationEventProcessor>()
+				.As<IDeviceCodeAuthorizationEventObserver>().SingleInstance();
+
+			// The deployment service that the dispatcher calls is hosted here, one service instance
+			// per call.
+			builder.RegisterType<MfpDeploymentService>().As<IMfpDeployment>();
+			builder.RegisterType<MfpDeploymentServiceHostInitializer>().As<IServiceHostInitializer>().SingleInstance();
 		}
 	}
 }

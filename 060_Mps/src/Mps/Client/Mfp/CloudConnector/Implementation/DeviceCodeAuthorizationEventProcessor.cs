@@ -18,7 +18,7 @@ namespace Mps.Client.Mfp.CloudConnector.Implementation
 	/// <summary>
 	/// Processes device code authorization events and sends messages to the device.
 	/// </summary>
-	public class DeviceCodeAuthorizationEventProcessor : IDeviceCodeAuthorizationEventProcessor
+	public class DeviceCodeAuthorizationEventProcessor : IDeviceCodeAuthorizationEventProcessor, IDeviceCodeAuthorizationEventObserver
 	{
 		private readonly ILogProvider _logger;
 		private readonly ISessionService _sessionService;
@@ -94,6 +94,12 @@ namespace Mps.Client.Mfp.CloudConnector.Implementation
 					exception,
 					methodName + " Error processing device code authorization event for userCode: " + deviceCodeAuthEvent.UserCode);
 			}
+		}
+
+		/// <inheritdoc/>
+		public Task OnDeviceCodeAuthorizationEvent(DeviceCodeAuthorizationEvent deviceCodeAuthorizationEvent)
+		{
+			return this.NotifyDeviceCodeAuthorizationEventReceived(deviceCodeAuthorizationEvent);
 		}
 
 		/// <summary>

@@ -172,7 +172,7 @@ namespace ElteLix.Mps.Client.Mfp.CloudConnector.Implementation
             catch (Exception ex)
             {
                 _log.Deployment.LogError(Constants.Vendor.None, ex, "Exception caught in [MessageDispatcher.Ping] Dispatch request failed");
-                var result = MakeResult(System.Net.HttpStatusCode.BadRequest, "GeneralInstallError");
+                var result = MakeResult(System.Net.HttpStatusCode.BadRequest, "GeneralInstallError", new Dictionary<string, string>());
                 result.Parameters["Message"] = "";
                 return PingResponse.Failure(request, result);
             }

@@ -6,6 +6,7 @@ using ElteLix.Mps.Client.Mfp.Interfaces;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
+using Mps.Client.Mfp.MessageQueue.Interfaces;
 using Mps.Client.Mfp.Obrefen.Utils.Interface;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
@@ -20,7 +21,8 @@ namespace Mps.Client.Mfp.Host
     public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
-        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment
+        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment,
+        ICardEventQueueEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -47,6 +49,19 @@ namespace Mps.Client.Mfp.Host
         public string SecureReleaseSettingsServiceAddress => Get("SecureReleaseSettingsServiceAddress");
 
         public string SecurePrintersServiceAddress => Get("SecurePrintersServiceAddress");
+
+        public string PrintDataServiceAddress => Get("PrintDataServiceAddress");
+
+        public Guid ClientCustomerId => Guid.Parse(Get("ClientCustomerId"));
+
+        public Guid ClientMachineId => Guid.Parse(Get("ClientMachineId"));
+
+        public string ClientId => Get("ClientId");
+
+        public string ClientSecret => Get("ClientSecret");
+
+        public string ClientKeyFile => Get("ClientKeyFile");
+        public string FeatureFlagsServiceAddress => Get("FeatureFlagsServiceAddress");
 
         public AttestationTokenValidationRequirement PreCheckAssetTokenValidationRequirement()
         {
@@ -112,6 +127,11 @@ namespace Mps.Client.Mfp.Host
         public bool? UseTemporaryFileStorage => GetBool("UseTemporaryFileStorage");
 
         public bool IsStreamingEncryptionEnabled => GetBool("IsStreamingEncryptionEnabled");
+
+        public string TemporaryFileStoragePath => Get("TemporaryFileStoragePath");
+        public string CardEventQueue => Get("CardEventQueue");
+
+        public string SqsServiceUrl => Get("SqsServiceUrl", "");
 
         public CommunicationConfig CommunicationConfig => new CommunicationConfig
         {

@@ -41,6 +41,9 @@ namespace Mps.Client.Mfp.Toshiba.Auth.WebApi
             }).AsSelf().SingleInstance();
             builder.Register(ctx => new ToshibaAuthWebApiApp(ctx.Resolve<IWebEnvironment>(), ctx.Resolve<ToshibaAuthWebApiStartup>()))
                 .As<ISelfHostedWebApp>().SingleInstance();
+            builder.RegisterType<ToshibaUserMetadataHandler>().AsSelf();
+            builder.Register(ctx => new VendorSpecificUserMetadataProvider(ElteLix.Mps.Client.Mfp.Constants.Vendor.Toshiba, ctx.Resolve<System.Func<ToshibaUserMetadataHandler>>()))
+                .As<IVendorSpecificUserMetadataProvider>().SingleInstance();
         }
     }
 }

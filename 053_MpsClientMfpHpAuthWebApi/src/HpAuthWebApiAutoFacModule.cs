@@ -147,7 +147,8 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi
                 .As<ISppAuthenticationService>();
 
             builder.RegisterType<HpUserMetadataHandler>().AsSelf();
-            builder.RegisterType<HpUserMetadataProvider>().As<IVendorSpecificUserMetadataProvider>().SingleInstance();
+            builder.Register(ctx => new VendorSpecificUserMetadataProvider(ElteLix.Mps.Client.Mfp.Constants.Vendor.Hp, ctx.Resolve<Func<HpUserMetadataHandler>>()))
+                .As<IVendorSpecificUserMetadataProvider>().SingleInstance();
 
             // Streaming Helper 
             builder.RegisterType<MultipartScanFileStreamingHelper>()

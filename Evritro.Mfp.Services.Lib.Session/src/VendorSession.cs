@@ -43,7 +43,7 @@ namespace Evritro.Mfp.Services.Lib.Session
             set => SetValue(IsUnlockedKey, value.ToString());
         }
 
-        protected ConcurrentDictionary<string, ConcurrentDictionary<string, string>> GetUserMetaDataInformation()
+        public ConcurrentDictionary<string, ConcurrentDictionary<string, string>> GetUserMetaDataInformation()
         {
             var json = GetValue(UserMetaDataInformationKey);
             return json == null
@@ -51,7 +51,7 @@ namespace Evritro.Mfp.Services.Lib.Session
                 : JsonConvert.DeserializeObject<ConcurrentDictionary<string, ConcurrentDictionary<string, string>>>(json);
         }
 
-        protected void SetUserMetaDataInformation(ConcurrentDictionary<string, ConcurrentDictionary<string, string>> value)
+        public void SetUserMetaDataInformation(ConcurrentDictionary<string, ConcurrentDictionary<string, string>> value)
         {
             SetValue(UserMetaDataInformationKey, value == null ? null : JsonConvert.SerializeObject(value));
         }

@@ -76,7 +76,17 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Null((await host.Resolve<ISessionService>().GetSessionAsync(host.AssetId)).User.AccessToken);
                 var handler = host.Resolve<IEnumerable<IVendorSpecificUserMetadataProvider>>().GetEnumerator();
                 handler.MoveNext();
-                Assert.Equal((token, "ada@example.org"), await handler.Current.GetVendorSpecificHandler().GetValidUserSessionDataAsync("ada", host.AssetId));
+                var metadata = handler.Current.GetVendorSpecificHandler();
+                Assert.Equal((token, "ada@example.org"), await metadata.GetValidUserSessionDataAsync("ada", host.AssetId));
+
+                // A user whose token has run out is not acted for, and is dropped at the next logout.
+                host.Identity.AddUser(new Stubs.IdentityService.IdentityUser { Subject = "brief", UserName = "brief", Password = "pw" });
+                host.Identity.TokenLifetime = TimeSpan.FromSeconds(-30);
+                Assert.Equal(HttpStatusCode.OK, (await Post("", "{\"Username\":\"brief\",\"Password\":\"pw\"}")).StatusCode);
+                Assert.Equal(((string)null, (string)null), await metadata.GetValidUserSessionDataAsync("brief", host.AssetId));
+                await Post("/logout", "");
+                var kept = Evritro.Mfp.Services.Lib.Session.HpSession.Convert(await host.Resolve<ISessionService>().GetSessionAsync(host.AssetId)).UserMetaDataInformation;
+                Assert.Equal(new[] { "ada" }, kept.Keys);
             }
         }
 

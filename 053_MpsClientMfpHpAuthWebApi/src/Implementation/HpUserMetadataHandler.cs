@@ -1,113 +1,20 @@
-using System;
-using System.Collections.Concurrent;
-using System.Globalization;
-using System.Linq;
-using System.Threading.Tasks;
 using Evritro.Mfp.Services.Lib.Session;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
-using Mps.Client.Mfp.Service.Commons.Interfaces;
-using Mps.Client.Mfp.Service.Commons.Model;
+using Mps.Client.Mfp.Service.Commons.Implementation;
 
 namespace Mps.Client.Mfp.Hp.Auth.WebApi.Implementation
 {
     /// <summary>
-    /// Keeps, in an HP device's session, the access token and email address of each user who signed
-    /// in there, under the user name and until the token expires, so that the device's later job
-    /// and scan calls can act for that user after the user has signed out.
+    /// The users who signed in at an HP device, kept in its session under their user names.
     /// </summary>
-    public class HpUserMetadataHandler : IVendorSpecificUserMetadataHandler
+    public class HpUserMetadataHandler : SessionUserMetadataHandler
     {
-        private const string AccessTokenKey = "AccessToken";
-        private const string EmailAddressKey = "EmailAddress";
-        private const string ExpiresKey = "Expires";
-        private const string JobIdKey = "JobId";
-
-        private readonly ISessionService _sessionService;
-
-        public HpUserMetadataHandler(ISessionService sessionService)
+        public HpUserMetadataHandler(ISessionService sessionService) : base(sessionService)
         {
-            _sessionService = sessionService;
         }
 
-        /// <summary>
-        /// Adds or refreshes the entry of the user signed in at the asset; no signed-in user, nothing kept.
-        /// </summary>
-        public async Task SaveUserMetadataInfo(Guid assetId)
-        {
-            var session = HpSession.Convert(await _sessionService.GetSessionAsync(assetId));
-            var user = session.User;
-            if (user?.AccessToken?.AccessToken == null || string.IsNullOrEmpty(user.Username))
-            {
-                return;
-            }
+        protected override VendorSession Convert(ISession session) => HpSession.Convert(session);
 
-            var expires = user.AccessTokenTtl != default(DateTime) ? user.AccessTokenTtl : DateTime.UtcNow.AddSeconds(user.AccessToken.ExpiresIn);
-            var metadata = session.UserMetaDataInformation ?? new ConcurrentDictionary<string, ConcurrentDictionary<string, string>>();
-            metadata[user.Username] = new ConcurrentDictionary<string, string>
-            {
-                [AccessTokenKey] = user.AccessToken.AccessToken,
-                [EmailAddressKey] = user.EmailAddress ?? string.Empty,
-                [ExpiresKey] = expires.ToString("o", CultureInfo.InvariantCulture)
-            };
-            session.UserMetaDataInformation = metadata;
-            await _sessionService.SaveSessionAsync(session);
-        }
-
-        public async Task RemoveExpiredUserInfo(Guid assetId)
-        {
-            var session = HpSession.Convert(await _sessionService.GetSessionAsync(assetId));
-            var metadata = session.UserMetaDataInformation;
-            if (metadata == null)
-            {
-                return;
-            }
-
-            foreach (var userKey in metadata.Keys.Where(key => !IsValid(metadata[key])).ToList())
-            {
-                metadata.TryRemove(userKey, out _);
-            }
-
-            session.UserMetaDataInformation = metadata;
-            await _sessionService.SaveSessionAsync(session);
-        }
-
-        /// <summary>
-        /// The user's access token and email address, or two nulls when the asset keeps no valid entry
-        /// for the user.
-        /// </summary>
-        public async Task<(string, string)> GetValidUserSessionDataAsync(string userKey, Guid assetId)
-        {
-            var metadata = HpSession.Convert(await _sessionService.GetSessionAsync(assetId)).UserMetaDataInformation;
-            if (userKey == null || metadata == null || !metadata.TryGetValue(userKey, out var entry) || !IsValid(entry))
-            {
-                return (null, null);
-            }
-
-            return (entry[AccessTokenKey], entry[EmailAddressKey]);
-        }
-
-        /// <summary>
-        /// Notes the device's job id in the entry of the user signed in at the metadata's asset.
-        /// </summary>
-        public async Task SaveUserMetadataInfoInSession(UserAccountingMetadata userMetadata)
-        {
-            var session = HpSession.Convert(await _sessionService.GetSessionAsync(userMetadata.AssetId));
-            var metadata = session.UserMetaDataInformation;
-            var userKey = session.User?.Username;
-            if (metadata == null || userKey == null || !metadata.TryGetValue(userKey, out var entry))
-            {
-                return;
-            }
-
-            entry[JobIdKey] = userMetadata.JobId;
-            session.UserMetaDataInformation = metadata;
-            await _sessionService.SaveSessionAsync(session);
-        }
-
-        private static bool IsValid(ConcurrentDictionary<string, string> entry)
-        {
-            return entry.TryGetValue(ExpiresKey, out var expires)
-                && DateTime.Parse(expires, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) > DateTime.UtcNow;
-        }
+        protected override string UserKey(IUserInformation user) => user.Username;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -17,6 +18,7 @@ using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.ScanToEmail.DTOs;
 using Mps.Client.Mfp.Service.Commons.ScanToEmail.Enums;
+using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using mps.client.mfp.deployment.common.Interface;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -127,6 +129,15 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal((host.Ada.Subject, $"?assetId={host.AssetId}"), (upload.Caller, upload.Query));
                 Assert.Equal("ada@example.org", (string)upload.Body["emailData"]["toAddress"]);
                 Assert.Equal(HttpStatusCode.Unauthorized, (await scope.Resolve<IScannedDataService>().ProcessScannedData(scan, host.AssetId, "not-a-token", null)).ResponseStatus);
+
+                // Pages waiting in encrypted temporary files (under the customer's key) are read back in the clear.
+                var storage = scope.Resolve<ITemporaryFileStorageService>();
+                var file = await storage.SaveStreamAsync(new MemoryStream(Encoding.UTF8.GetBytes("%PDF-2")), "job-1", ".pdf", host.CustomerId, host.AssetId);
+                Assert.DoesNotContain("%PDF-2", File.ReadAllText(file));
+                await scope.Resolve<IScannedDataService>().ProcessScannedDataWithFiles(scan, host.AssetId, new List<string> { file }, token.AccessToken, "ada@example.org");
+                var pages = host.PrintData.Posted.Last(p => p.Path == "api/scanned-data").Body["fileStreamList"];
+                Assert.Equal("%PDF-2", Encoding.UTF8.GetString(Convert.FromBase64String((string)pages.Single())));
+                storage.CleanupJob("job-1", host.CustomerId);
             }
         }
 

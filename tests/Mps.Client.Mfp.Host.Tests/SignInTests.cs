@@ -195,6 +195,20 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
+        public async Task Customer_OfAnAssetIsTheSitesCustomer_OfARequestItsCustomerContextsWhenOneIsBegun()
+        {
+            using (var host = new SignInHost())
+            {
+                var resolver = host.Resolve<ICustomerIdResolver>();
+                Assert.Equal(host.CustomerId, await resolver.CustomerIdFromAssetIdAsync(host.AssetId));
+                Assert.Equal(host.CustomerId, await resolver.ResolveAsync());
+                var other = Guid.NewGuid();
+                using (host.Resolve<ICustomerContextHelper>().BeginCustomerContext(other))
+                    Assert.Equal(other, await resolver.ResolveAsync());
+            }
+        }
+
+        [Fact]
         public async Task ServiceToken_IsIssuedToTheClientForTheCustomer_AndRefusedForWrongCredentials()
         {
             using (var host = new SignInHost())

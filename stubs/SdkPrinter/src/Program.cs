@@ -1,7 +1,8 @@
-// Starts the printer stand-in on the address and port of its settings and runs until Enter or SIGTERM.
+// Starts the printer stand-in on the address and port of its settings and runs until SIGINT or SIGTERM.
 using System;
 using System.Configuration;
-using System.Threading;
+using Mono.Unix;
+using Mono.Unix.Native;
 
 namespace SdkPrinter
 {
@@ -14,10 +15,7 @@ namespace SdkPrinter
             {
                 printer.Start();
                 Console.WriteLine("Printer stand-in listening on " + printer.Address);
-                var stop = new ManualResetEvent(false);
-                AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
-                Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-                stop.WaitOne();
+                UnixSignal.WaitAny(new[] { new UnixSignal(Signum.SIGTERM), new UnixSignal(Signum.SIGINT) });
             }
         }
     }

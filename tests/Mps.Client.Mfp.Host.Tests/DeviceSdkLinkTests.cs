@@ -71,6 +71,12 @@ namespace Mps.Client.Mfp.Host.Tests
                     user = e.Request.UserName;
                     e.Response.Result = true;
                 };
+                server.WebServiceAccessInfoNotify += (s, e) =>
+                {
+                    e.Response.Result = true;
+                    e.Response.UserName = "alice";
+                    e.Response.UserID = "u-1";
+                };
                 bool? stored = null;
                 server.WebServiceAccessInfoStoreNotify += (s, e) => stored = e.Report.WebServiceAccessInfoStoreResult;
                 server.StartService();
@@ -81,6 +87,12 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal("alice", user);
                 Assert.Contains("DevResExtGetApplicationInfo", answer);
                 Assert.Contains("<ResultInfo>1</ResultInfo>", answer);
+
+                answer = device.Printer.SendToApplication(device.ListenPort,
+                    "<DevReqExtNotifyGetApplicationInfo>" + Version + "<DeviceInformation><DeviceID>dev-1</DeviceID></DeviceInformation>" +
+                    "<Session><ID>s-1</ID></Session><GetStateInfo>1</GetStateInfo></DevReqExtNotifyGetApplicationInfo>");
+                Assert.Contains("<ResultInfo>1</ResultInfo>", answer);
+                Assert.Contains("<ID>u-1</ID>", answer);
 
                 device.Printer.SendToApplication(device.ListenPort,
                     "<DevRptExtNotifyCompleteSetApplicationInfo>" + Version + "<DeviceInformation><DeviceID>dev-1</DeviceID></DeviceInformation>" +

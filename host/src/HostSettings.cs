@@ -49,6 +49,19 @@ namespace Mps.Client.Mfp.Host
 
         public string SecurePrintersServiceAddress => Get("SecurePrintersServiceAddress");
 
+        public string PrintDataServiceAddress => Get("PrintDataServiceAddress");
+
+        public Guid ClientCustomerId => Guid.Parse(Get("ClientCustomerId"));
+
+        public Guid ClientMachineId => Guid.Parse(Get("ClientMachineId"));
+
+        public string ClientId => Get("ClientId");
+
+        public string ClientSecret => Get("ClientSecret");
+
+        public string ClientKeyFile => Get("ClientKeyFile");
+        public string FeatureFlagsServiceAddress => Get("FeatureFlagsServiceAddress");
+
         public AttestationTokenValidationRequirement PreCheckAssetTokenValidationRequirement()
         {
             return (AttestationTokenValidationRequirement)Enum.Parse(typeof(AttestationTokenValidationRequirement), Get("AttestationTokenValidation"), true);
@@ -114,6 +127,7 @@ namespace Mps.Client.Mfp.Host
 
         public bool IsStreamingEncryptionEnabled => GetBool("IsStreamingEncryptionEnabled");
 
+        public string TemporaryFileStoragePath => Get("TemporaryFileStoragePath");
         public string CardEventQueue => Get("CardEventQueue");
 
         public string SqsServiceUrl => Get("SqsServiceUrl", "");

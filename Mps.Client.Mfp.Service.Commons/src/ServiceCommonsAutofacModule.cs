@@ -29,7 +29,8 @@ namespace Mps.Client.Mfp.Service.Commons
             builder.RegisterType<CustomerContextHelper>().As<ICustomerContextHelper>()
                 .As<Evritro.MpsClientMfpLibCommons.Commons.Interface.ICustomerContextHelper>().SingleInstance();
             builder.RegisterType<SppSettingsService>().As<ISppSettingsService>().As<ISecureReleaseSettingsChangedEventObserver>()
-                .As<IDeviceProfileChangedEventObserver>().As<IAdminCredentialChangedEventObserver>().SingleInstance();
+                .As<IDeviceProfileChangedEventObserver>().As<IAdminCredentialChangedEventObserver>()
+                .As<IThemeChangedEventObserver>().As<ISecurePrinterChangedEventObserver>().SingleInstance();
 
             // Sign-in: customers, the service's own token, user metadata, texts; credentials are filled per request.
             builder.RegisterType<CustomerContextIdProvider>().As<ICustomerIdProvider>().SingleInstance();

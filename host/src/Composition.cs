@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Specialized;
+using System.Net.Http;
 using System.IO;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
+using ElteLix.Mps.Client.Mfp.Hp.Deployment;
 using ElteLix.Mps.Client.Mfp.Commons;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics;
 using ElteLix.Mps.Client.Mfp.Interfaces;
@@ -22,6 +24,7 @@ using Microsoft.Kiota.Abstractions.Authentication;
 using Microsoft.Kiota.Http.HttpClientLibrary;
 using OpenFeature;
 using Evritro.Mps.Client.Mfp.Ricoh.Client.Auth;
+using Mps.Client.Mfp.Hp.AccessoriesService;
 using Mps.Client.Mfp.Hp.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.JobTracking;
@@ -50,11 +53,13 @@ namespace Mps.Client.Mfp.Host
         {
             var settings = new HostSettings(appSettings);
             var builder = new ContainerBuilder();
+            OXPd.Helpers.DeviceUrl.Format = settings.HpDeviceUrlFormat;
             global::Toshiba.Sdk.Implementation.ToshibaSdkService.DeviceUrlFormat = appSettings["Toshiba.Sdk.DeviceUrlFormat"];
             Mps.Client.Mfp.Obrefen.Utils.ObrefenSetting.ObrefenExtraData.HttpsPort = int.Parse(appSettings["JbaHttpsPort"] ?? "443");
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
             builder.RegisterType<LogProviderLogger>().As<ILogger>().SingleInstance();
+            builder.RegisterType<Metrics>().As<IMetrics>().SingleInstance();
             builder.RegisterGeneric(typeof(LogProviderLogger<>)).As(typeof(ILogger<>)).SingleInstance();
 
             builder.Register(c => new DiscoveryCache(settings.IdentityServiceAddress)).As<IDiscoveryCache>().SingleInstance();
@@ -80,7 +85,8 @@ namespace Mps.Client.Mfp.Host
             builder.Register(c => new SppSecureReleaseSettingsClient(new FlurlClient(settings.SecureReleaseSettingsServiceAddress)))
                 .AsSelf().As<ISecureReleaseSettingsService>().SingleInstance();
             builder.Register(c => new SecurePrinterService(new FlurlClient(settings.SecurePrintersServiceAddress))).As<ISecurePrinters>().SingleInstance();
-            builder.Register(c => new FeatureFlagsServiceClient(new HttpClientRequestAdapter(new AnonymousAuthenticationProvider()), settings.FeatureFlagsServiceAddress))
+            builder.Register(c => new FeatureFlagsServiceClient(new HttpClientRequestAdapter(new AnonymousAuthenticationProvider(),
+                    httpClient: KiotaClientFactory.Create(new HttpClientHandler())), settings.FeatureFlagsServiceAddress))
                 .AsSelf().SingleInstance();
             builder.RegisterType<Provider>().As<FeatureProvider>().SingleInstance();
 
@@ -97,6 +103,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ToshibaCommonAutofacModule>();
             builder.RegisterModule<ToshibaNotificationAutofacModule>();
             builder.RegisterModule<MessageQueueAutofacModule>();
+            builder.RegisterModule<HpDeploymentAutofacModule>();
+            builder.RegisterModule<AccessoriesServiceAutofacModule>();
             builder.RegisterModule<CanonAuthWebApiAutoFacModule>();
             builder.RegisterModule<ToshibaAuthWebApiAutoFacModule>();
 

@@ -1,4 +1,3 @@
-using System;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
@@ -22,20 +21,7 @@ namespace Mps.Client.Mfp.MessageQueue
             builder.Register(c => c.ResolveNamed<ICardEventQueueListener>(c.Resolve<ICardEventQueueEnvironment>().CardEventQueue)).As<ICardEventQueueListener>();
             builder.Register(c => c.ResolveNamed<ICardEventQueueWriter>(c.Resolve<ICardEventQueueEnvironment>().CardEventQueue)).As<ICardEventQueueWriter>();
             builder.Register(c => c.ResolveNamed<ICardReaderInitializedHandler>(c.Resolve<ICardEventQueueEnvironment>().CardEventQueue)).As<ICardReaderInitializedHandler>();
-            // A reader that reports it is initialized ends its attach message: a published one in the
-            // push message cache, else the one on the card event queue.
-            builder.RegisterType<CardEventProcessor>().As<ICardEventProcessor>().SingleInstance().OnActivated(e =>
-            {
-                var cache = e.Context.Resolve<IPushMessageCache>();
-                var queue = e.Context.Resolve<Lazy<ICardReaderInitializedHandler>>();
-                e.Instance.RegisterCardReaderInitializedHandlerCallback((messageId, customerId, assetId) =>
-                {
-                    if (!cache.TryRemove(messageId, out _))
-                    {
-                        queue.Value.CardReaderInitialized(messageId, customerId, assetId);
-                    }
-                });
-            });
+            builder.RegisterType<CardEventProcessor>().As<ICardEventProcessor>().SingleInstance();
             builder.RegisterType<SppCredentials>().IfNotRegistered(typeof(SppCredentials));
             builder.RegisterType<QueueListeningService>().As<IChildService>().SingleInstance();
 

@@ -36,6 +36,7 @@ namespace Mps.Client.Mfp.MessageQueue.Implementation
             _client = new Lazy<AmazonSQSClient>(() => string.IsNullOrEmpty(queueEnvironment.SqsServiceUrl)
                 ? new AmazonSQSClient(RegionEndpoint.GetBySystemName(_environment.AwsRegion))
                 : new AmazonSQSClient(new AnonymousAWSCredentials(), new AmazonSQSConfig { ServiceURL = queueEnvironment.SqsServiceUrl }));
+            _cardEventProcessor.RegisterCardReaderInitializedHandlerCallback(CardReaderInitialized);
         }
 
         public async Task Listen(CancellationToken token)

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using ElteLix.Mps.Client.Mfp.Types;
+using Evritro.Mps.MfpHpAccessoriesCallbackService.Interfaces;
 using Evritro.Rest;
 using Mps.Client.Mfp.MessageQueue;
 using Mps.Client.Mfp.MessageQueue.Implementation;
@@ -187,7 +188,7 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
-        public void EventPublisher_DeliversQrSignInMessagesToTheDevice_AndDropsThemFromTheCacheOnceSent()
+        public void EventPublisher_DeliversQrSignInMessagesToTheDevice_AndTheCacheHoldsOnlyWhatIsNotHandled()
         {
             var settings = TestHost.Settings();
             using (var container = Composition.BuildContainer(settings))
@@ -212,7 +213,14 @@ namespace Mps.Client.Mfp.Host.Tests
                     Assert.Equal("Sign-in declined", (string)error["Title"]);
                     Assert.Equal("PreviousLoginRejected", (string)error["ExtendedData"]["ErrorCode"]);
 
-                    Assert.False(container.Resolve<IPushMessageCache>().TryRemove(approval.IdempotentId, out _));
+                    var cache = container.Resolve<IPushMessageCache>();
+                    Assert.False(cache.TryRemove(approval.IdempotentId, out _));
+
+                    // An attached reader's message stays until the reader is initialized.
+                    var attached = new CardEventPushMessage(new CardReaderEvent { EventType = "CardReaderAttached", AssetId = _deviceId, CustomerId = _customerId }, null);
+                    publisher.DeliverPushMessageAsync(attached).Wait();
+                    device.Next(ClientMethods.InitializeCardReader);
+                    Assert.True(cache.TryRemove(attached.IdempotentId, out _));
                 }
             }
         }

@@ -8,6 +8,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using Autofac;
+using CloudServices;
 using Mps.Client.Mfp.Service.Commons.ScanToEmail.Interfaces;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using netDumbster.smtp;
@@ -82,7 +83,7 @@ namespace Mps.Client.Mfp.Host.Tests
         public async Task ExcessFileSize_IsMailedToTheUserThroughTheCustomersSmtpServer()
         {
             using (var smtp = SimpleSmtpServer.Start(TestHost.FreePort()))
-            using (new JsonServer(_settings["SecureReleaseSettingsServiceAddress"],
+            using (await Cloud(_settings, _customerId,
                 $"{{\"IMFPSettings\":{{\"ScanToEmailSettings\":{{\"SmtpServer\":\"127.0.0.1\",\"SmtpPort\":{smtp.Configuration.Port},\"FromAddress\":\"scans@example.com\"}}}}}}"))
             {
                 using (var container = Composition.BuildContainer(_settings))
@@ -95,6 +96,19 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal("user@example.com", mail.ToAddresses.Single().Address);
                 Assert.Contains(_assetId.ToString(), mail.MessageParts[0].BodyData);
             }
+        }
+
+        /// <summary>
+        /// The cloud services' stand-in at the address of the settings, holding the customer's settings.
+        /// </summary>
+        private static async Task<CloudServicesServer> Cloud(NameValueCollection settings, Guid customerId, string customerSettings)
+        {
+            var address = settings["SecureReleaseSettingsServiceAddress"];
+            var cloud = new CloudServicesServer(address.Substring(0, address.LastIndexOf("SecureReleaseSettingsService")));
+            cloud.Start();
+            using (var client = new HttpClient())
+                (await client.PostAsync($"{address}/Customers/{customerId}/CustomerSettings", new StringContent(customerSettings, Encoding.UTF8, "application/json"))).EnsureSuccessStatusCode();
+            return cloud;
         }
     }
 }

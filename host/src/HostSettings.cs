@@ -3,10 +3,12 @@ using System.Collections.Specialized;
 using System.Globalization;
 using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
 using Mps.Client.Mfp.MessageQueue.Interfaces;
 using Mps.Client.Mfp.Obrefen.Utils.Interface;
+using Mps.Client.Mfp.Hp.AccessoriesService.Interfaces;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
@@ -20,8 +22,8 @@ namespace Mps.Client.Mfp.Host
     public class HostSettings : IWebServiceEnvironment, ILoggerConfig, IAttestationTokenValidationSettings, IExecutionEnvironment,
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
-        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment,
-        ICardEventQueueEnvironment
+        IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment, IAccessoriesCallbackEndpointProvider,
+        ICardEventQueueEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -111,6 +113,10 @@ namespace Mps.Client.Mfp.Host
 
         public string EventServiceAddress => Get("ToshibaEventServiceAddress");
 
+        public string HpDeviceUrlFormat => Get("HpDeviceUrlFormat", "https://{0}:{1}");
+
+        public string HpAccessoriesCallbackServiceUri => Get("HpAccessoriesCallbackServiceUri", "");
+
         public string AuthenticationWebAddress { get; set; }
 
         public string AuthSessionAddress { get; set; }
@@ -131,6 +137,14 @@ namespace Mps.Client.Mfp.Host
         public string CardEventQueue => Get("CardEventQueue");
 
         public string SqsServiceUrl => Get("SqsServiceUrl", "");
+
+        public CommunicationConfig CommunicationConfig => new CommunicationConfig
+        {
+            Services = { CloudConnector = { Endpoint = new Uri(Get("CloudConnectorEndpoint")) } },
+            ProxyAddress = string.IsNullOrEmpty(Get("CloudProxyAddress", "")) ? null : new Uri(Get("CloudProxyAddress"))
+        };
+
+        public string DeploymentServiceAddress => Get("DeploymentServiceAddress");
 
         public string ClusterName { get; set; }
 

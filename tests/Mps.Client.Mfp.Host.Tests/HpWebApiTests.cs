@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using Autofac;
+using Evritro.Mfp.Services.Lib.Hp.Interfaces.ServerContext;
+using Evritro.Mfp.Services.Lib.Hp.ServerContext;
+using Evritro.Mfp.Services.Lib.Session;
+using Evritro.Mfp.Services.Lib.Session.Interfaces;
+using Mps.Client.Mfp.MessageQueue.Interfaces;
+using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Xunit;
+
+namespace Mps.Client.Mfp.Host.Tests
+{
+    /// <summary>
+    /// The HP sign-in web apps (hp/, hpworkpath/, hpworkpath/tracking/) as the program starts them.
+    /// </summary>
+    public class HpWebApiTests
+    {
+        private readonly NameValueCollection _settings = TestHost.Settings();
+        private readonly Guid _assetId = Guid.NewGuid();
+        private readonly HttpClient _client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+
+        private string Hp => _settings["BaseUrl"] + "hp/";
+
+        private string Workpath => _settings["BaseUrl"] + "hpworkpath/";
+
+        private ServiceRunner Start(out IContainer container)
+        {
+            container = Composition.BuildContainer(_settings);
+            var runner = new ServiceRunner(container);
+            runner.Start();
+            return runner;
+        }
+
+        private static StringContent Json(string json) => new StringContent(json, Encoding.UTF8, "application/json");
+
+        [Fact]
+        public async Task HpAuthSession_SavesTheDevicesSessionAndRedirectsToTheSignInApp()
+        {
+            using (Start(out var container))
+            {
+                var customerId = container.Resolve<IClientIdentity>().CustomerId;
+                var serverContextId = new ServerContextIdSerializer().Serialize(new ServerContextId
+                    { AssetId = _assetId, CustomerId = customerId, UiType = "Jedi", DevicePassword = "pw", DeviceAddress = "127.0.0.1" });
+                var request = new HttpRequestMessage(HttpMethod.Post, Hp + "authsession?IsAuthMode=true")
+                    { Content = Json($"{{\"ServerContextId\":\"{serverContextId}\",\"AW\":\"Card_UserPassword\",\"UN\":\"\",\"UI\":\"jedi\"}}") };
+                request.Headers.Add("OXPd.AuthenticationContextId", "context-1");
+
+                var reply = await _client.SendAsync(request);
+
+                Assert.Equal(HttpStatusCode.Found, reply.StatusCode);
+                var location = reply.Headers.Location.ToString();
+                Assert.Contains("token=" + _assetId, location);
+                Assert.Contains("vendor=hp", location);
+                Assert.Contains("Other=hp:IsAuthMode", location);
+                var session = await container.Resolve<ISessionService>().GetSessionAsync(_assetId);
+                Assert.Equal(customerId, session.CustomerId);
+                Assert.True(session.Device.AuthWorkflows.IsProximityCardEnabled && session.Device.AuthWorkflows.IsUserPasswordEnabled);
+                Assert.Equal("context-1", HpSession.Convert(session).AuthenticationContextId);
+                Assert.Equal(serverContextId, HpSession.Convert(session).ServerContextId);
+                Assert.Equal("AppLoad", session.AdditionalInfo["AppState"]);
+
+                // Without the workflows (AW) nothing is saved and the device gets a 500.
+                var other = Guid.NewGuid();
+                var withoutWorkflows = new ServerContextIdSerializer().Serialize(new ServerContextId { AssetId = other, CustomerId = customerId });
+                reply = await _client.PostAsync(Hp + "authsession", Json($"{{\"ServerContextId\":\"{withoutWorkflows}\"}}"));
+                Assert.Equal(HttpStatusCode.InternalServerError, reply.StatusCode);
+                Assert.Null(await container.Resolve<ISessionService>().GetSessionAsync(other));
+            }
+        }
+
+        [Fact]
+        public async Task HpScanJobStatus_ReadsTheCompletionOnceAndRefusesAMissingJobOrAsset()
+        {
+            using (Start(out var container))
+            {
+                var customerId = container.Resolve<IClientIdentity>().CustomerId;
+                // The statistics service marks a finished job this way.
+                container.Resolve<ISiteServiceCache>().SetValue(customerId, _assetId, "ScanJobCompleted_42", true);
+                var status = Hp + "api/scan/scan-job-status?jobId=42&assetId=" + _assetId;
+
+                Assert.Equal("{\"jobId\":\"42\",\"inProgress\":true}", await _client.GetStringAsync(status));
+                Assert.Equal("{\"jobId\":\"42\",\"inProgress\":false}", await _client.GetStringAsync(status));
+                Assert.Equal(HttpStatusCode.BadRequest, (await _client.GetAsync(Hp + "api/scan/scan-job-status?jobId=&assetId=" + _assetId)).StatusCode);
+                Assert.Equal(HttpStatusCode.BadRequest, (await _client.GetAsync(Hp + "api/scan/scan-job-status?jobId=42&assetId=printer-1")).StatusCode);
+            }
+        }
+
+        [Theory]
+        [InlineData("false", HttpStatusCode.NotFound)]
+        [InlineData("true", HttpStatusCode.OK)]
+        public async Task HpAuthDebug_PutsACardSwipeInThePushCacheOnlyWhenDebuggingIsEnabled(string enableDebug, HttpStatusCode expected)
+        {
+            _settings["EnableDebug"] = enableDebug;
+            using (Start(out var container))
+            {
+                var reply = await _client.GetAsync($"{Hp}api/authdebug?assetId={_assetId}&customerId={Guid.NewGuid()}&cardId=1234");
+
+                Assert.Equal(expected, reply.StatusCode);
+                if (expected == HttpStatusCode.OK)
+                {
+                    var idempotentId = Newtonsoft.Json.Linq.JObject.Parse(await reply.Content.ReadAsStringAsync())["idempotentId"].ToString();
+                    Assert.True(container.Resolve<IPushMessageCache>().TryRemove(idempotentId, out _));
+                    Assert.Equal(HttpStatusCode.BadRequest, (await _client.GetAsync($"{Hp}api/authdebug/writer?assetId={_assetId}&customerId={Guid.NewGuid()}")).StatusCode);
+                }
+                else
+                {
+                    Assert.Equal(expected, (await _client.GetAsync($"{Hp}api/authdebug/writer?assetId={_assetId}&customerId={Guid.NewGuid()}&cardId=1234")).StatusCode);
+                }
+            }
+        }
+
+        [Fact]
+        public async Task WorkpathAuthSession_SavesTheSessionAndRedirectsToThePrintApp()
+        {
+            using (Start(out var container))
+            {
+                var reply = await _client.GetAsync($"{Workpath}api/authSession?token=attestation&workflow=Card&deviceId={_assetId}&isHomeScreenApp=false&cardId=");
+
+                Assert.Equal(HttpStatusCode.Found, reply.StatusCode);
+                Assert.Contains("token=" + _assetId, reply.Headers.Location.ToString());
+                Assert.Contains("vendor=hpworkpath", reply.Headers.Location.ToString());
+                var session = await container.Resolve<ISessionService>().GetSessionAsync(_assetId);
+                Assert.Equal("attestation", session.Device.AttestationToken);
+                Assert.True(session.Device.AuthWorkflows.IsProximityCardEnabled);
+
+                reply = await _client.GetAsync($"{Workpath}api/authSession?token=attestation&workflow=Card&deviceId=printer-1&isHomeScreenApp=false&cardId=");
+                Assert.Equal(HttpStatusCode.BadRequest, reply.StatusCode);
+            }
+        }
+
+        [Theory]
+        [InlineData("false", true)]
+        [InlineData("true", false)]
+        public async Task JobTracking_ComesUpUnderItsAddressUnlessTheSiteIsCloudBased(string cloudBased, bool up)
+        {
+            _settings["IsCloudBasedSiteService"] = cloudBased;
+            _settings["AttestationTokenValidation"] = "Required";
+            using (Start(out _))
+            {
+                if (up)
+                {
+                    // It guards its job data route only; it has no controller, so the rest is not found.
+                    Assert.Equal(HttpStatusCode.Unauthorized, (await _client.GetAsync(Workpath + "tracking/jobData")).StatusCode);
+                    var reply = await _client.GetAsync(Workpath + "tracking/other");
+                    Assert.Equal(HttpStatusCode.NotFound, reply.StatusCode);
+                    Assert.True(reply.Headers.Contains("X-Evritro-Version"));
+                }
+                else
+                {
+                    // The sign-in app below answers, and it guards every route.
+                    Assert.Equal(HttpStatusCode.Unauthorized, (await _client.GetAsync(Workpath + "tracking/other")).StatusCode);
+                }
+            }
+        }
+
+        [Fact]
+        public async Task Pipelines_ThrottleBeforeTheyCheckTheAttestationTokenAndStampEveryAnswer()
+        {
+            _settings["ThrottlingEnabled"] = "true";
+            _settings["ThrottlingMaxRequests"] = "1";
+            _settings["AttestationTokenValidation"] = "Required";
+            using (Start(out _))
+            {
+                foreach (var address in new[] { Hp + "api/scan/scan-job-status?jobId=1&assetId=" + _assetId, Workpath + "api/auth/logout", Workpath + "tracking/jobData" })
+                {
+                    var first = await _client.PostAsync(address, Json("{}"));
+                    var second = await _client.PostAsync(address, Json("{}"));
+                    Assert.Equal(HttpStatusCode.Unauthorized, first.StatusCode);
+                    Assert.Equal((HttpStatusCode)429, second.StatusCode);
+                    Assert.True(first.Headers.Contains("X-Evritro-Version") && second.Headers.Contains("X-Evritro-Version"));
+                }
+
+                // The Workpath session route is never throttled.
+                for (var i = 0; i < 3; i++)
+                    Assert.Equal(HttpStatusCode.Unauthorized, (await _client.GetAsync($"{Workpath}api/authSession?deviceId={_assetId}")).StatusCode);
+            }
+        }
+
+        [Fact]
+        public async Task OptionalAttestation_RefusesOnlyAnInvalidToken()
+        {
+            _settings["AttestationTokenValidation"] = "Optional";
+            using (Start(out _))
+            {
+                var status = Hp + "api/scan/scan-job-status?jobId=1&assetId=" + _assetId;
+                Assert.Equal(HttpStatusCode.OK, (await _client.GetAsync(status)).StatusCode);
+
+                var request = new HttpRequestMessage(HttpMethod.Get, status);
+                request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.ASCII.GetBytes("device:not-a-token")));
+                Assert.Equal(HttpStatusCode.Unauthorized, (await _client.SendAsync(request)).StatusCode);
+            }
+        }
+    }
+}

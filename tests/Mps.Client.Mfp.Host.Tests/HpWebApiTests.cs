@@ -134,6 +134,26 @@ namespace Mps.Client.Mfp.Host.Tests
             }
         }
 
+        [Fact]
+        public async Task WorkpathGetCardId_DecodesTheKeyboardReadersReportsIntoTheCardId()
+        {
+            // The reader types the card as keys: byte 0 the modifiers, byte 2 the key ('4', '7', '1', '1', Enter).
+            string Reports(params byte[] keys) => "{\"VendorId\":2049,\"ProductId\":2,\"Ordinal\":1,\"EData\":["
+                + string.Join(",", keys.Select(key => "\"" + Convert.ToBase64String(new byte[] { 0, 0, key, 0, 0, 0, 0, 0 }) + "\""))
+                + "],\"Reports\":[" + string.Join(",", keys.Select(key => "{}")) + "]}";
+            using (Start(out _))
+            {
+                _client.DefaultRequestHeaders.Add("X-Evritro-AssetId", _assetId.ToString());
+
+                var reply = await _client.PostAsync(Workpath + "api/auth/get-card-id", Json(Reports(0x21, 0x24, 0x1E, 0x1E, 0x28)));
+                Assert.Equal(HttpStatusCode.OK, reply.StatusCode);
+                Assert.Equal("\"4711\"", await reply.Content.ReadAsStringAsync());
+
+                reply = await _client.PostAsync(Workpath + "api/auth/get-card-id", Json("{\"EData\":[\"AAAhAAAAAAA=\"],\"Reports\":[]}"));
+                Assert.Equal(HttpStatusCode.BadRequest, reply.StatusCode);
+            }
+        }
+
         [Theory]
         [InlineData("false", true)]
         [InlineData("true", false)]

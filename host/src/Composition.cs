@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using System.Net.Http;
 using System.IO;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
@@ -58,6 +59,7 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterInstance(settings).AsImplementedInterfaces();
             builder.RegisterInstance(new LogProvider(settings, settings.VerboseLogging)).As<ILogProvider>();
             builder.RegisterType<LogProviderLogger>().As<ILogger>().SingleInstance();
+            builder.RegisterType<Metrics>().As<IMetrics>().SingleInstance();
             builder.RegisterGeneric(typeof(LogProviderLogger<>)).As(typeof(ILogger<>)).SingleInstance();
 
             builder.Register(c => new DiscoveryCache(settings.IdentityServiceAddress)).As<IDiscoveryCache>().SingleInstance();
@@ -83,7 +85,8 @@ namespace Mps.Client.Mfp.Host
             builder.Register(c => new SppSecureReleaseSettingsClient(new FlurlClient(settings.SecureReleaseSettingsServiceAddress)))
                 .AsSelf().As<ISecureReleaseSettingsService>().SingleInstance();
             builder.Register(c => new SecurePrinterService(new FlurlClient(settings.SecurePrintersServiceAddress))).As<ISecurePrinters>().SingleInstance();
-            builder.Register(c => new FeatureFlagsServiceClient(new HttpClientRequestAdapter(new AnonymousAuthenticationProvider()), settings.FeatureFlagsServiceAddress))
+            builder.Register(c => new FeatureFlagsServiceClient(new HttpClientRequestAdapter(new AnonymousAuthenticationProvider(),
+                    httpClient: KiotaClientFactory.Create(new HttpClientHandler())), settings.FeatureFlagsServiceAddress))
                 .AsSelf().SingleInstance();
             builder.RegisterType<Provider>().As<FeatureProvider>().SingleInstance();
 

@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Globalization;
 using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpLibCommons.Commons.Web.Interface;
 using Mps.Client.Mfp.MessageQueue.Interfaces;
@@ -22,7 +23,7 @@ namespace Mps.Client.Mfp.Host
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
         IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment, IAccessoriesCallbackEndpointProvider,
-        ICardEventQueueEnvironment
+        ICardEventQueueEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -136,6 +137,14 @@ namespace Mps.Client.Mfp.Host
         public string CardEventQueue => Get("CardEventQueue");
 
         public string SqsServiceUrl => Get("SqsServiceUrl", "");
+
+        public CommunicationConfig CommunicationConfig => new CommunicationConfig
+        {
+            Services = { CloudConnector = { Endpoint = new Uri(Get("CloudConnectorEndpoint")) } },
+            ProxyAddress = string.IsNullOrEmpty(Get("CloudProxyAddress", "")) ? null : new Uri(Get("CloudProxyAddress"))
+        };
+
+        public string DeploymentServiceAddress => Get("DeploymentServiceAddress");
 
         public string ClusterName { get; set; }
 

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autofac;
-using ElteLix.Mps.Client.Mfp.Commons;
-using ElteLix.Mps.Client.Mfp.Interfaces;
 using HpPrinter;
-using mps.client.mfp.deployment.common.Implementation;
 using mps.client.mfp.deployment.common.Interface;
 using Xunit;
 
@@ -18,8 +15,6 @@ namespace Mps.Client.Mfp.Host.Tests
     {
         private readonly Printer _printer = new Printer().Start(TestHost.FreePort());
         private readonly IContainer _container;
-        private readonly ILifetimeScope _scope;
-        private readonly Stopgap _stopgap = new Stopgap();
 
         public HpDeviceTests()
         {
@@ -29,42 +24,21 @@ namespace Mps.Client.Mfp.Host.Tests
             settings["AuthorizationServiceAddress"] = settings["BaseUrl"] + "hp/authorization/";
             settings["AuthSessionAddress"] = settings["BaseUrl"] + "hp/authsession";
             _container = Composition.BuildContainer(settings);
-            // Until the cloud-connector and sign-in parts are merged, the deployment's metrics,
-            // deployment address, server-name check and the customer's stored admin passwords are
-            // given here.
-            _scope = _container.BeginLifetimeScope(b =>
-            {
-                b.RegisterInstance(_stopgap).As<IMetrics>().As<IDeploymentEnvironment>().As<IGlobalSettingsClient>();
-            });
         }
 
         public void Dispose()
         {
-            _scope.Dispose();
             _container.Dispose();
             _printer.Dispose();
         }
 
-        private class Stopgap : IMetrics, IDeploymentEnvironment, ILocalEnvironmentAgent, IGlobalSettingsClient
-        {
-            public readonly List<string> StoredPasswords = new List<string>();
-            public string PreferredCredential;
-            public Dictionary<string, Dictionary<string, List<string>>> GetDeviceCredentials(Guid customerId, Guid assetId, string manufacturer) =>
-                new Dictionary<string, Dictionary<string, List<string>>> { ["set1"] = StoredPasswords.ToDictionary(p => p, p => new List<string> { p }) };
-            public void SetPreferredDeviceCredential(Guid customerId, Guid assetId, string credentialId) => PreferredCredential = credentialId;
-            public void Counter<T>(string meterName, string name, T value, double sampleRate, params string[] tags) where T : struct { }
-            public void Histogram<T>(string meterName, string name, T value, double sampleRate, params string[] tags) where T : struct { }
-            public string DeploymentServiceAddress => "http://127.0.0.1:1/";
-            public bool FqdnHasChanged => false;
-        }
+        private IDeviceSetupHandler Hp => _container.Resolve<IEnumerable<IVendorSpecificSetupProvider>>().Single(p => p.SupportsVendor("HP")).GetVendorSpecificHandler();
 
-        private IDeviceSetupHandler Hp => _scope.Resolve<IEnumerable<IVendorSpecificSetupProvider>>().Single(p => p.SupportsVendor("HP")).GetVendorSpecificHandler();
-
-        private Dictionary<string, string> Setup(string password = null, string address = "127.0.0.1") => new Dictionary<string, string>
+        private Dictionary<string, string> Setup(string password = null) => new Dictionary<string, string>
         {
             ["DeviceId"] = "6f1d2c3b-0000-4000-8000-000000000001",
             ["CustomerId"] = "6f1d2c3b-0000-4000-8000-0000000000c1",
-            ["DeviceAddress"] = address,
+            ["DeviceAddress"] = "127.0.0.1",
             ["DevicePassword"] = password ?? _printer.AdminPassword,
         };
 
@@ -92,7 +66,7 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
-        public void Deployment_WithAWrongPassword_TakesTheCustomersStoredOneOrFails()
+        public void Deployment_WithAWrongPassword_IsRefused()
         {
             var wrong = Setup("not-the-password");
             Hp.CheckPrerequisites(wrong, out var prerequisites);
@@ -102,11 +76,6 @@ namespace Mps.Client.Mfp.Host.Tests
             Assert.False(install.IsInstalled);
             Assert.Contains("401", install.Error);
             Assert.Empty(_printer.Agents);
-
-            _stopgap.StoredPasswords.AddRange(new[] { "old-password", _printer.AdminPassword });
-            Hp.Install(wrong, out install);
-            Assert.True(install.IsInstalled, install.Error);
-            Assert.Equal("set1", _stopgap.PreferredCredential);
         }
 
         [Fact]

@@ -77,7 +77,7 @@ namespace Mps.Client.Mfp.Host.Tests
             "</jasi:PrintedSheetSet></jasi:PrintedSheetSets><jasi:OtherPrintedSheets>0</jasi:OtherPrintedSheets></jasi:PrintedSheetInfo></jasi:PrintInfo>" +
             "</jasi:JobAccountingData>";
 
-        [Fact(Skip = "the job processor needs IMetrics, which the cloud-connector issue writes")]
+        [Fact]
         public void Statistics_EndOfACopyJob_IsPostedAsACopyTransactionOfTheSignedInUser()
         {
             var sessions = _container.Resolve<ISessionService>();

@@ -4,6 +4,7 @@ using System.IO;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
+using ElteLix.Mps.Client.Mfp.CloudConnector;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
 using ElteLix.Mps.Client.Mfp.Commons;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics;
@@ -25,6 +26,7 @@ using Evritro.Mps.Client.Mfp.Ricoh.Client.Auth;
 using Mps.Client.Mfp.Hp.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.JobTracking;
+using Mps.Client.Mfp.CloudSettingsChangeNotificationObserver;
 using Mps.Client.Mfp.MessageQueue;
 using Mps.Client.Mfp.Obrefen.Accounting;
 using Mps.Client.Mfp.Service.Commons;
@@ -100,6 +102,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<MessageQueueAutofacModule>();
             builder.RegisterModule<CanonAuthWebApiAutoFacModule>();
             builder.RegisterModule<ToshibaAuthWebApiAutoFacModule>();
+            builder.RegisterModule<CloudConnectorAutofacModule>();
+            builder.RegisterModule<CloudSettingsChangeNotificationObserverAutofacModule>();
 
             return builder.Build();
         }

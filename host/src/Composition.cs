@@ -5,6 +5,7 @@ using System.IO;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
+using ElteLix.Mps.Client.Mfp.CloudConnector;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
 using ElteLix.Mps.Client.Mfp.Hp.Deployment;
 using ElteLix.Mps.Client.Mfp.Commons;
@@ -28,6 +29,7 @@ using Mps.Client.Mfp.Hp.AccessoriesService;
 using Mps.Client.Mfp.Hp.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.Auth.WebApi;
 using Mps.Client.Mfp.HpWorkpath.JobTracking;
+using Mps.Client.Mfp.CloudSettingsChangeNotificationObserver;
 using Mps.Client.Mfp.MessageQueue;
 using Mps.Client.Mfp.Obrefen.Accounting;
 using Mps.Client.Mfp.Service.Commons;
@@ -107,6 +109,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<AccessoriesServiceAutofacModule>();
             builder.RegisterModule<CanonAuthWebApiAutoFacModule>();
             builder.RegisterModule<ToshibaAuthWebApiAutoFacModule>();
+            builder.RegisterModule<CloudConnectorAutofacModule>();
+            builder.RegisterModule<CloudSettingsChangeNotificationObserverAutofacModule>();
 
             return builder.Build();
         }

@@ -9,6 +9,8 @@ using System.Text;
 using System.Threading.Tasks;
 using Autofac;
 using CloudServices;
+using ElteLix.Mps.Client.Mfp.Types;
+using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using Mps.Client.Mfp.Service.Commons.ScanToEmail.Interfaces;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using netDumbster.smtp;
@@ -35,7 +37,117 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
-        public async Task StreamedScan_IsKeptEncryptedUntilItsJobIsCleanedUp()
+        public async Task RicohScan_StreamedAndLegacy_ReachesThePrintDataServiceAsTheUsersScanOfTheAsset()
+        {
+            using (var host = new SignInHost())
+            using (await Cloud(host.Settings, host.CustomerId, "{}"))
+            using (var client = new HttpClient())
+            {
+                var token = await UserToken(host);
+                var jobs = JobFolders(host);
+
+                var streamed = await client.SendAsync(ScanUpload(host, host.AssetId, Multipart(Metadata(token), "%PDF-1.4 streamed page")));
+                Assert.Equal(HttpStatusCode.Accepted, streamed.StatusCode);
+                await Eventually(() => host.PrintData.Posted.Count == 1 && JobFolders(host).SequenceEqual(jobs));
+
+                var metadata = Metadata(token);
+                var legacy = await client.SendAsync(ScanUpload(host, host.AssetId, new StringContent(
+                    metadata.Substring(0, metadata.Length - 1) + ",\"fileFormat\":\"pdf\",\"fileStreamList\":[\"" + Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4 legacy page")) + "\"]}",
+                    Encoding.UTF8, "application/json")));
+                Assert.Equal(HttpStatusCode.Accepted, legacy.StatusCode);
+
+                var uploads = host.PrintData.Posted.ToArray();
+                Assert.Equal(new[] { "%PDF-1.4 streamed page", "%PDF-1.4 legacy page" },
+                    uploads.Select(upload => Encoding.ASCII.GetString(Convert.FromBase64String((string)upload.Body["fileStreamList"][0]))));
+                foreach (var upload in uploads)
+                {
+                    Assert.Equal("api/scanned-data", upload.Path);
+                    Assert.Contains("assetId=" + host.AssetId, upload.Query);
+                    Assert.Equal(host.Ada.Subject, upload.Caller);
+                    Assert.Equal(host.Ada.Email, (string)upload.Body["emailData"]["toAddress"]);
+                }
+            }
+        }
+
+        [Fact]
+        public async Task RicohScan_BrokenEmptyOrRefusedUploads_LeaveNoTemporaryFiles()
+        {
+            using (var host = new SignInHost())
+            using (await Cloud(host.Settings, host.CustomerId, "{}"))
+            using (var client = new HttpClient())
+            {
+                var token = await UserToken(host);
+                var jobs = JobFolders(host);
+                HttpContent Raw(string body)
+                {
+                    var content = new StringContent(body);
+                    content.Headers.ContentType = MediaTypeHeaderValue.Parse("multipart/form-data; boundary=scan");
+                    return content;
+                }
+
+                // An empty body, a body cut off before its end, a scan without its metadata: refused, their files removed.
+                foreach (var broken in new[] { Raw(""), Raw("--scan\r\nContent-Type: application/pdf\r\n\r\n%PDF-1.4 cut"), Multipart(null, "%PDF-1.4 page") })
+                    Assert.Equal(HttpStatusCode.InternalServerError, (await client.SendAsync(ScanUpload(host, host.AssetId, broken))).StatusCode);
+                Assert.Equal(jobs, JobFolders(host));
+
+                // A legacy scan without an asset is refused.
+                var noAsset = new StringContent("{\"fileStreamList\":[\"JVBERg==\"]}", Encoding.UTF8, "application/json");
+                Assert.Equal(HttpStatusCode.BadRequest, (await client.SendAsync(ScanUpload(host, Guid.Empty, noAsset))).StatusCode);
+
+                // The print-data service refuses a scan with a forged token: the device was answered, the files are removed all the same.
+                var refused = await client.SendAsync(ScanUpload(host, host.AssetId, Multipart(Metadata("forged"), "%PDF-1.4 page")));
+                Assert.Equal(HttpStatusCode.Accepted, refused.StatusCode);
+                await Eventually(() => JobFolders(host).SequenceEqual(jobs));
+                Assert.Empty(host.PrintData.Posted);
+            }
+        }
+
+        private static async Task<string> UserToken(SignInHost host)
+        {
+            using (var scope = host.Container.BeginLifetimeScope())
+                return (await scope.Resolve<ISppAuthenticationService>().AuthenticateCardAsync(new SppCredentials { CardId = host.Ada.CardId }, host.CustomerId, host.AssetId)).AccessToken;
+        }
+
+        /// <summary>
+        /// The scan's metadata as the device sends it: to the user's own address, which the upload fills in.
+        /// </summary>
+        private static string Metadata(string token)
+        {
+            return "{\"DestinationType\":\"SCAN_TO_EMAIL\",\"EmailAttributes\":{\"subject\":\"Scan\"},\"FileName\":\"scan\",\"ScanAttributes\":{\"FileType\":\"PDF\"}," +
+                $"\"AccessToken\":{{\"AccessToken\":\"{token}\"}},\"Credentials\":{{\"EmailAddress\":\"ada@example.org\"}}}}";
+        }
+
+        private static HttpContent Multipart(string metadata, string page)
+        {
+            var content = new MultipartFormDataContent();
+            if (metadata != null)
+                content.Add(new StringContent(metadata, Encoding.UTF8, "application/json"), "MetadataFile");
+            content.Add(new ByteArrayContent(Encoding.ASCII.GetBytes(page)) { Headers = { ContentType = new MediaTypeHeaderValue("application/pdf") } }, "file", "scan.pdf");
+            return content;
+        }
+
+        private static HttpRequestMessage ScanUpload(SignInHost host, Guid assetId, HttpContent content)
+        {
+            var request = new HttpRequestMessage(HttpMethod.Post, host.BaseUrl + "ricoh/api/scanned-data") { Content = content };
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", assetId.ToString());
+            return request;
+        }
+
+        private static string[] JobFolders(SignInHost host)
+        {
+            var customer = Path.Combine(host.Settings["TemporaryFileStoragePath"], host.CustomerId.ToString("N"));
+            return Directory.Exists(customer) ? Directory.GetDirectories(customer) : new string[0];
+        }
+
+        private static async Task Eventually(Func<bool> condition)
+        {
+            for (var i = 0; i < 100 && !condition(); i++)
+                await Task.Delay(100);
+            Assert.True(condition());
+        }
+
+        [Fact]
+        public async Task StreamedScan_IsKeptEncryptedInTheCustomersJobFolder()
         {
             using (var container = Composition.BuildContainer(_settings))
             {
@@ -56,9 +168,6 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.DoesNotContain("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(path)));
                 using (var reader = new StreamReader(await storage.OpenReadAsync(path, _customerId)))
                     Assert.Equal("%PDF-1.4 page one", await reader.ReadToEndAsync());
-
-                storage.CleanupJob(result.JobId, _customerId);
-                Assert.False(File.Exists(path));
             }
         }
 

@@ -7,6 +7,7 @@ using ElteLix.Mps.Client.Mfp.AssetTokenValidator;
 using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
 using ElteLix.Mps.Client.Mfp.Hp.Deployment;
+using mps.client.mfp.deployment.common;
 using ElteLix.Mps.Client.Mfp.Commons;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics;
 using ElteLix.Mps.Client.Mfp.Interfaces;
@@ -103,6 +104,7 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ToshibaCommonAutofacModule>();
             builder.RegisterModule<ToshibaNotificationAutofacModule>();
             builder.RegisterModule<MessageQueueAutofacModule>();
+            builder.RegisterModule<DeploymentCommonAutofacModule>();
             builder.RegisterModule<HpDeploymentAutofacModule>();
             builder.RegisterModule<AccessoriesServiceAutofacModule>();
             builder.RegisterModule<CanonAuthWebApiAutoFacModule>();

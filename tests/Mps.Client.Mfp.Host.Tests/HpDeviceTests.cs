@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autofac;
 using HpPrinter;
+using Newtonsoft.Json.Linq;
 using mps.client.mfp.deployment.common.Interface;
 using Xunit;
 
@@ -99,6 +100,34 @@ namespace Mps.Client.Mfp.Host.Tests
             Hp.Install(Setup(), out var install);
             Assert.False(install.IsInstalled);
             Assert.Equal("Device was not found at current address.", install.Error);
+        }
+
+        [Fact]
+        public void WorkpathDeployment_InstallAndUninstall_SecureAndUnsecureThePrinter()
+        {
+            var workpath = _container.Resolve<IEnumerable<IVendorSpecificSetupProvider>>().Single(p => p.SupportsVendor("HpWorkpath")).GetVendorSpecificHandler();
+            var setup = Setup();
+            setup["CardReaderSupported"] = "{\"vid\":3111,\"pid\":15140}";
+            setup["WorkflowCard"] = "On";
+            setup["WorkflowCredentials"] = "Off";
+            setup["WorkflowSmartCard"] = "Off";
+
+            workpath.Install(setup, out var install);
+            Assert.True(install.IsInstalled, install.Error);
+            var secured = JObject.Parse(_printer.LastWorkpathRequest);
+            Assert.Equal("secure", (string)secured["Action"]);
+            Assert.Equal("Card", (string)secured["Workflow"]);
+            Assert.Equal(setup["DeviceId"], (string)secured["DeviceId"]);
+            Assert.EndsWith("/hpworkpath/", (string)secured["BaseUrl"]);
+            Assert.Equal(15140, (int)secured["CardReaderSupported"]["pid"]);
+
+            workpath.Uninstall(Setup("not-the-password"), out var refused);
+            Assert.False(refused.IsUninstalled);
+            Assert.StartsWith("Either the device password is not set", refused.Error);
+
+            workpath.Uninstall(Setup(), out var uninstall);
+            Assert.True(uninstall.IsUninstalled, uninstall.Error);
+            Assert.Equal("unsecure", (string)JObject.Parse(_printer.LastWorkpathRequest)["Action"]);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Mps.Client.Mfp.HpWorkpath.Deployment.Implementation
             var securePrintData=GetSecurePrintData(_deviceDetails, action);
             var httpClient = GetHttpClient();
             var httpUri =
-                $"{Https}{deviceAddress}/hp/device/webservices/ext/svcmgt/com.evritro.secureprint/devicesecuringwebservice";
+                $"{OXPd.Helpers.DeviceUrl.For(deviceAddress, 443)}/hp/device/webservices/ext/svcmgt/com.evritro.secureprint/devicesecuringwebservice";
             _logger.Deployment.Log(Vendor.HpWorkpath, httpUri);
 
             try

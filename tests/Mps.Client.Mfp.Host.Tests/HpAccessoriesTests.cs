@@ -117,5 +117,19 @@ namespace Mps.Client.Mfp.Host.Tests
             session = WaitForSession(s => HpSession.Convert(s).AccessoryContextId == null);
             Assert.Null(HpSession.Convert(session).AccessoryContextId);
         }
+
+        [Fact]
+        public void Accessories_CardOfAnUnknownType_IsNotSignedIn()
+        {
+            const ushort commonReaderVendor = 3111, commonReaderProduct = 15140;
+            // The common card reader's read reply: "R00", the card type, the number of bits (hex), the data.
+            Func<string, byte[]> read = cardType => System.Text.Encoding.ASCII.GetBytes("R00" + cardType + "1A0123456\r");
+
+            _printer.PostHidReports(Address, ServerContextId, null, commonReaderVendor, commonReaderProduct, read("00FF"));
+            Assert.False(_identityRequests.TryTake(out _, TimeSpan.FromSeconds(3)), "a card of an unknown type was signed in");
+
+            _printer.PostHidReports(Address, ServerContextId, null, commonReaderVendor, commonReaderProduct, read("0001"));
+            Assert.True(_identityRequests.TryTake(out _, TimeSpan.FromSeconds(20)), "the 26-bit card's user was not signed in");
+        }
     }
 }

@@ -77,18 +77,25 @@ namespace Mps.Client.Mfp.Host.Tests
             "</jasi:PrintedSheetSet></jasi:PrintedSheetSets><jasi:OtherPrintedSheets>0</jasi:OtherPrintedSheets></jasi:PrintedSheetInfo></jasi:PrintInfo>" +
             "</jasi:JobAccountingData>";
 
-        [Fact]
-        public void Statistics_EndOfACopyJob_IsPostedAsACopyTransactionOfTheSignedInUser()
+        /// <summary>
+        /// The device's session holds a signed-in user; returns the device's server context id.
+        /// </summary>
+        private string SignedInDevice()
         {
             var sessions = _container.Resolve<ISessionService>();
             var session = sessions.CreateSession(_customerId, _assetId);
             session.User.AccessToken = new Evritro.Rest.AccessToken { AccessToken = "user-token" };
             sessions.SaveSessionAsync(session).GetAwaiter().GetResult();
-            var serverContextId = _container.Resolve<IServerContextIdSerializer>().Serialize(new ServerContextId
+            return _container.Resolve<IServerContextIdSerializer>().Serialize(new ServerContextId
             {
                 AssetId = _assetId, CustomerId = _customerId, UiType = "WJ27", DeviceAddress = "127.0.0.1", DevicePassword = _printer.AdminPassword
             });
+        }
 
+        [Fact]
+        public void Statistics_EndOfACopyJob_IsPostedAsACopyTransactionOfTheSignedInUser()
+        {
+            var serverContextId = SignedInDevice();
             _printer.PostEndJobNotification(_container.Resolve<IStatisticsEnvironment>().StatisticsServiceAddress, "job-1", serverContextId, CopyJob);
 
             Assert.True(_transactions.TryTake(out var transaction, TimeSpan.FromSeconds(20)), "no transaction reached the print-data service");
@@ -99,6 +106,20 @@ namespace Mps.Client.Mfp.Host.Tests
             Assert.Equal(2, (int)copy["counts"]["pagesColor"]);
             Assert.Equal(2, (int)copy["counts"]["sheets"]);
             Assert.True((bool)copy["duplex"]);
+        }
+
+        [Fact]
+        public void Statistics_JobOfAnUnknownApplication_IsNotPosted()
+        {
+            var serverContextId = SignedInDevice();
+            var address = _container.Resolve<IStatisticsEnvironment>().StatisticsServiceAddress;
+
+            _printer.PostEndJobNotification(address, "job-1", serverContextId, CopyJob.Replace(">CopyApp<", ">SomeOtherApp<"));
+            _printer.PostEndJobNotification(address, "job-2", serverContextId, CopyJob);
+
+            Assert.True(_transactions.TryTake(out var transaction, TimeSpan.FromSeconds(20)), "no transaction reached the print-data service");
+            Assert.StartsWith("POST /api/transactions/copy ", transaction);
+            Assert.False(_transactions.TryTake(out _, TimeSpan.FromSeconds(3)), "the unknown application's job was posted");
         }
     }
 }

@@ -8,7 +8,6 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using Autofac;
-using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.ScanToEmail.Interfaces;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using netDumbster.smtp;
@@ -38,10 +37,9 @@ namespace Mps.Client.Mfp.Host.Tests
         public async Task StreamedScan_IsKeptEncryptedUntilItsJobIsCleanedUp()
         {
             using (var container = Composition.BuildContainer(_settings))
-            using (var scope = container.BeginLifetimeScope(b => b.RegisterType<TestCustomerKeys>().As<ICustomerKeyProvider>()))
             {
-                var streaming = scope.Resolve<IMultipartScanFileStreamingHelper>();
-                var storage = scope.Resolve<ITemporaryFileStorageService>();
+                var streaming = container.Resolve<IMultipartScanFileStreamingHelper>();
+                var storage = container.Resolve<ITemporaryFileStorageService>();
                 var upload = new MultipartFormDataContent
                 {
                     { new StringContent("{\"FileName\":\"scan\",\"ScanAttributes\":{\"FileType\":\"PDF\"}}", Encoding.UTF8, "application/json"), "MetadataFile" },
@@ -67,9 +65,8 @@ namespace Mps.Client.Mfp.Host.Tests
         public async Task CleanupOldFiles_DeletesTheJobsOlderThanTheAgeOnly()
         {
             using (var container = Composition.BuildContainer(_settings))
-            using (var scope = container.BeginLifetimeScope(b => b.RegisterType<TestCustomerKeys>().As<ICustomerKeyProvider>()))
             {
-                var storage = scope.Resolve<ITemporaryFileStorageService>();
+                var storage = container.Resolve<ITemporaryFileStorageService>();
                 var old = await storage.SaveStreamAsync(new MemoryStream(new byte[] { 1 }), "old", ".pdf", _customerId, _assetId);
                 var recent = await storage.SaveStreamAsync(new MemoryStream(new byte[] { 2 }), "recent", ".pdf", _customerId, _assetId);
                 Directory.SetLastWriteTimeUtc(Path.GetDirectoryName(old), DateTime.UtcNow.AddHours(-2));
@@ -85,10 +82,9 @@ namespace Mps.Client.Mfp.Host.Tests
         public async Task ExcessFileSize_IsMailedToTheUserThroughTheCustomersSmtpServer()
         {
             using (var smtp = SimpleSmtpServer.Start(TestHost.FreePort()))
-            using (var cloud = new CustomerSettingsCloud(_customerId,
+            using (new JsonServer(_settings["SecureReleaseSettingsServiceAddress"],
                 $"{{\"IMFPSettings\":{{\"ScanToEmailSettings\":{{\"SmtpServer\":\"127.0.0.1\",\"SmtpPort\":{smtp.Configuration.Port},\"FromAddress\":\"scans@example.com\"}}}}}}"))
             {
-                _settings["SecureReleaseSettingsServiceAddress"] = cloud.Address;
                 using (var container = Composition.BuildContainer(_settings))
                 {
                     await container.Resolve<INotificationEmailHandler>().NotifyUserOnExcessFileSizeAsync(_customerId, _assetId, "user@example.com", null);
@@ -99,43 +95,6 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal("user@example.com", mail.ToAddresses.Single().Address);
                 Assert.Contains(_assetId.ToString(), mail.MessageParts[0].BodyData);
             }
-        }
-
-        /// <summary>
-        /// Plays the secure-release-settings cloud: answers one customer's settings.
-        /// </summary>
-        private sealed class CustomerSettingsCloud : IDisposable
-        {
-            private readonly HttpListener _listener = new HttpListener();
-
-            public CustomerSettingsCloud(Guid customerId, string settingsJson)
-            {
-                Address = $"http://127.0.0.1:{TestHost.FreePort()}/";
-                _listener.Prefixes.Add(Address);
-                _listener.Start();
-                Task.Run(async () =>
-                {
-                    while (_listener.IsListening)
-                    {
-                        var context = await _listener.GetContextAsync();
-                        var found = context.Request.Url.AbsolutePath == $"/Customers/{customerId}/CustomerSettings";
-                        context.Response.StatusCode = found ? 200 : 404;
-                        context.Response.ContentType = "application/json";
-                        var body = Encoding.UTF8.GetBytes(found ? settingsJson : "{}");
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                });
-            }
-
-            public string Address { get; }
-
-            public void Dispose() => _listener.Close();
-        }
-
-        private class TestCustomerKeys : ICustomerKeyProvider
-        {
-            public Task<string> GetCustomerKeyAsync(Guid customerId) => Task.FromResult("key of " + customerId);
         }
     }
 }

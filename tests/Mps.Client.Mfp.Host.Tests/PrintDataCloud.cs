@@ -11,8 +11,7 @@ namespace Mps.Client.Mfp.Host.Tests
 {
     /// <summary>
     /// Plays the print-data service on 127.0.0.1: the users' allowed copy counts (by bearer token), the
-    /// printers' stored admin logins, and records the transactions and scanned data posted to it; and
-    /// the secure-printers service under SecurePrinterService/ (the printers with their admin login).
+    /// printers' stored admin logins, and records the transactions and scanned data posted to it.
     /// </summary>
     internal sealed class PrintDataCloud : IDisposable
     {
@@ -31,8 +30,6 @@ namespace Mps.Client.Mfp.Host.Tests
         public ConcurrentDictionary<string, JObject> CopyCounts { get; } = new ConcurrentDictionary<string, JObject>();
 
         public JArray PrinterCredentials { get; set; } = new JArray();
-
-        public JArray SecurePrinters { get; set; } = new JArray();
 
         /// <summary>
         /// Every POST: its path and query, bearer token and body.
@@ -70,8 +67,6 @@ namespace Mps.Client.Mfp.Host.Tests
                 }
                 else if (path == "/api/users/me/copy-count" && token != null && CopyCounts.TryGetValue(token, out var counts))
                     answer = counts.ToString();
-                else if (path.StartsWith("/SecurePrinterService/Customers/"))
-                    answer = SecurePrinters.ToString();
                 else if (path.StartsWith("/api/printers/") && path.Contains("/credentials"))
                     answer = new JObject { ["printerCredentials"] = PrinterCredentials }.ToString();
 

@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using Autofac;
+using CloudServices;
 using DeviceStandIn;
 using Evritro.Mfp.Services.Lib.Session;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
@@ -64,9 +65,13 @@ namespace Mps.Client.Mfp.Host.Tests
             _printer.AdminLogins["admin"] = "secret";
             _printer.EwbUrl = "http://127.0.0.1/toshiba/card?workflow=Card&cardId=";
             using (_printer)
-            using (var cloud = new PrintDataCloud())
+            using (var cloud = new CloudServicesServer($"http://127.0.0.1:{TestHost.FreePort()}/"))
+            using (var client = new HttpClient())
             {
-                cloud.SecurePrinters.Add(JObject.FromObject(new { AssetId = assetId, AdminCredentials = new { Username = "admin", Passwords = new[] { "secret" } } }));
+                cloud.Start();
+                var printer = new { CustomerId = _settings["ClientCustomerId"], AssetId = assetId, AdminCredentials = new { Username = "admin", Passwords = new[] { "secret" } } };
+                await client.PostAsync($"{cloud.Address}SecurePrinterService/Customers/{printer.CustomerId}/SecurePrinters",
+                    new StringContent(JsonConvert.SerializeObject(printer), Encoding.UTF8, "application/json"));
                 _settings["SecurePrintersServiceAddress"] = cloud.Address + "SecurePrinterService";
                 using (var container = Composition.BuildContainer(_settings))
                 using (var runner = new ServiceRunner(container))

@@ -4,7 +4,13 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
+using Autofac;
+using CloudServices;
 using DeviceStandIn;
+using Evritro.Mfp.Services.Lib.Session;
+using Evritro.Mfp.Services.Lib.Session.Interfaces;
+using Evritro.Rest;
+using Toshiba.Sdk.EventService;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -50,6 +56,97 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal(HttpStatusCode.BadRequest, (await client.PostAsync(scan + "validate-scanTicket?assetId=" + Guid.NewGuid(), notATicket)).StatusCode);
                 runner.Stop();
             }
+        }
+
+        [Fact]
+        public async Task CardRead_PointsTheBrowserAtTheCard_AndASecondReadLogsTheUserOut()
+        {
+            var assetId = Guid.NewGuid();
+            _printer.AdminLogins["admin"] = "secret";
+            _printer.EwbUrl = "http://127.0.0.1/toshiba/card?workflow=Card&cardId=";
+            using (_printer)
+            using (var cloud = new CloudServicesServer($"http://127.0.0.1:{TestHost.FreePort()}/"))
+            using (var client = new HttpClient())
+            {
+                cloud.Start();
+                var printer = new { CustomerId = _settings["ClientCustomerId"], AssetId = assetId, AdminCredentials = new { Username = "admin", Passwords = new[] { "secret" } } };
+                await client.PostAsync($"{cloud.Address}SecurePrinterService/Customers/{printer.CustomerId}/SecurePrinters",
+                    new StringContent(JsonConvert.SerializeObject(printer), Encoding.UTF8, "application/json"));
+                _settings["SecurePrintersServiceAddress"] = cloud.Address + "SecurePrinterService";
+                using (var container = Composition.BuildContainer(_settings))
+                using (var runner = new ServiceRunner(container))
+                {
+                    runner.Start();
+                    var sessions = container.Resolve<ISessionService>();
+                    await sessions.SaveSessionAsync(sessions.CreateSession(Guid.NewGuid(), assetId));
+                    var receiver = _settings["ToshibaEventServiceAddress"] + "EventReceiver?assetId=";
+
+                    _printer.ReadCard(receiver + Guid.NewGuid(), "0451");
+                    _printer.ReadCard(receiver + assetId, "0451?");
+                    _printer.ReadCard(receiver + assetId, "0452");
+                    Assert.True(await Until(() => _printer.EwbUrl.EndsWith("cardId=0452")));
+
+                    var session = ToshibaSession.Convert(await sessions.GetSessionAsync(assetId));
+                    session.User.AccessToken = new AccessToken { AccessToken = "user-token" };
+                    session.IsUnlocked = true;
+                    await sessions.SaveSessionAsync(session);
+                    _printer.ReadCard(receiver + assetId, "0452");
+                    Assert.True(await Until(() => _printer.MdsLogouts == 1));
+                    Assert.Null((await sessions.GetSessionAsync(assetId)).User.AccessToken);
+                    runner.Stop();
+                }
+            }
+        }
+
+        [Fact]
+        public async Task JobLog_IsPostedAsATransactionOfTheSignedInUser()
+        {
+            var assetId = Guid.NewGuid();
+            using (_printer)
+            using (var cloud = new PrintDataCloud())
+            {
+                _settings["PrintDataServiceAddress"] = cloud.Address;
+                using (var container = Composition.BuildContainer(_settings))
+                using (var runner = new ServiceRunner(container))
+                {
+                    runner.Start();
+                    var sessions = container.Resolve<ISessionService>();
+                    var session = sessions.CreateSession(Guid.NewGuid(), assetId);
+                    session.User.AccessToken = new AccessToken { AccessToken = "user-token" };
+                    await sessions.SaveSessionAsync(session);
+
+                    _printer.SendJobLog(_settings["ToshibaEventServiceAddress"] + "EventReceiver?assetId=" + assetId, "Print", new jobLogType
+                    {
+                        CopyLog = new copyLogType
+                        {
+                            CopyLogEntry = new[]
+                            {
+                                new copyLogEntryType
+                                {
+                                    Id = 7, RegisteredTime = DateTime.UtcNow, BasicInfo = new basicInfoType(), OriginalPages = 2, PrintedPages = 1, Sets = 1, TotalPapers = 2,
+                                    ColorMode = new[] { "Monochrome" }, DuplexMode = new[] { "Simplex" }, PaperType = new[] { "Plain" }, PaperSize = new[] { "A4" }
+                                }
+                            }
+                        }
+                    });
+
+                    Assert.True(cloud.Posts.TryTake(out var transaction, TimeSpan.FromSeconds(10)));
+                    Assert.Equal(("/api/transactions/copy", "user-token"), (transaction.Path, transaction.Token));
+                    var counts = JObject.Parse(transaction.Body)["counts"];
+                    Assert.Equal((2, 2), ((int)counts["pages"], (int)counts["pagesBW"]));
+                    runner.Stop();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Waits without blocking the test's thread, which the services called in-process may need.
+        /// </summary>
+        private static async Task<bool> Until(Func<bool> condition)
+        {
+            for (var tries = 0; tries < 100 && !condition(); tries++)
+                await Task.Delay(100);
+            return condition();
         }
 
         private static HttpContent Ticket(string fileType, string resolution)

@@ -61,7 +61,10 @@ namespace Mps.Client.Mfp.Host
 
         public string ClientSecret => Get("ClientSecret");
 
-        public string ClientKeyFile => Get("ClientKeyFile");
+        /// <summary>
+        /// A relative path is taken from the program's folder.
+        /// </summary>
+        public string ClientKeyFile => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Get("ClientKeyFile"));
         public string FeatureFlagsServiceAddress => Get("FeatureFlagsServiceAddress");
 
         public AttestationTokenValidationRequirement PreCheckAssetTokenValidationRequirement()

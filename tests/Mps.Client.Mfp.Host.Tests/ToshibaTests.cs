@@ -101,41 +101,29 @@ namespace Mps.Client.Mfp.Host.Tests
         [Fact]
         public async Task JobLog_IsPostedAsATransactionOfTheSignedInUser()
         {
-            var assetId = Guid.NewGuid();
             using (_printer)
-            using (var cloud = new PrintDataCloud())
+            using (var host = new SignInHost(_settings))
             {
-                _settings["PrintDataServiceAddress"] = cloud.Address;
-                using (var container = Composition.BuildContainer(_settings))
-                using (var runner = new ServiceRunner(container))
+                await AccountingTests.SignInAsync(host, null);
+                _printer.SendJobLog(_settings["ToshibaEventServiceAddress"] + "EventReceiver?assetId=" + host.AssetId, "Print", new jobLogType
                 {
-                    runner.Start();
-                    var sessions = container.Resolve<ISessionService>();
-                    var session = sessions.CreateSession(Guid.NewGuid(), assetId);
-                    session.User.AccessToken = new AccessToken { AccessToken = "user-token" };
-                    await sessions.SaveSessionAsync(session);
-
-                    _printer.SendJobLog(_settings["ToshibaEventServiceAddress"] + "EventReceiver?assetId=" + assetId, "Print", new jobLogType
+                    CopyLog = new copyLogType
                     {
-                        CopyLog = new copyLogType
+                        CopyLogEntry = new[]
                         {
-                            CopyLogEntry = new[]
+                            new copyLogEntryType
                             {
-                                new copyLogEntryType
-                                {
-                                    Id = 7, RegisteredTime = DateTime.UtcNow, BasicInfo = new basicInfoType(), OriginalPages = 2, PrintedPages = 1, Sets = 1, TotalPapers = 2,
-                                    ColorMode = new[] { "Monochrome" }, DuplexMode = new[] { "Simplex" }, PaperType = new[] { "Plain" }, PaperSize = new[] { "A4" }
-                                }
+                                Id = 7, RegisteredTime = DateTime.UtcNow, BasicInfo = new basicInfoType(), OriginalPages = 2, PrintedPages = 1, Sets = 1, TotalPapers = 2,
+                                ColorMode = new[] { "Monochrome" }, DuplexMode = new[] { "Simplex" }, PaperType = new[] { "Plain" }, PaperSize = new[] { "A4" }
                             }
                         }
-                    });
+                    }
+                });
 
-                    Assert.True(cloud.Posts.TryTake(out var transaction, TimeSpan.FromSeconds(10)));
-                    Assert.Equal(("/api/transactions/copy", "user-token"), (transaction.Path, transaction.Token));
-                    var counts = JObject.Parse(transaction.Body)["counts"];
-                    Assert.Equal((2, 2), ((int)counts["pages"], (int)counts["pagesBW"]));
-                    runner.Stop();
-                }
+                Assert.True(await Until(() => host.PrintData.Posted.Count == 1));
+                Assert.True(host.PrintData.Posted.TryPeek(out var transaction));
+                Assert.Equal(("api/transactions/copy", host.Ada.Subject), (transaction.Path, transaction.Caller));
+                Assert.Equal((2, 2), ((int)transaction.Body["counts"]["pages"], (int)transaction.Body["counts"]["pagesBW"]));
             }
         }
 

@@ -8,6 +8,7 @@ using ElteLix.Mps.Client.Mfp.AssetTokenValidator.Interfaces;
 using ElteLix.Mps.Client.Mfp.CloudConnector;
 using ElteLix.Mps.Client.Mfp.Common.Implementation;
 using ElteLix.Mps.Client.Mfp.Hp.Deployment;
+using mps.client.mfp.deployment.common;
 using ElteLix.Mps.Client.Mfp.Commons;
 using ElteLix.Mps.Client.Mfp.Hp.Statistics;
 using ElteLix.Mps.Client.Mfp.Interfaces;
@@ -105,6 +106,7 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ToshibaCommonAutofacModule>();
             builder.RegisterModule<ToshibaNotificationAutofacModule>();
             builder.RegisterModule<MessageQueueAutofacModule>();
+            builder.RegisterModule<DeploymentCommonAutofacModule>();
             builder.RegisterModule<HpDeploymentAutofacModule>();
             builder.RegisterModule<AccessoriesServiceAutofacModule>();
             builder.RegisterModule<CanonAuthWebApiAutoFacModule>();

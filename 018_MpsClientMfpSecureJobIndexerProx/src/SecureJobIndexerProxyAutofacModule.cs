@@ -18,7 +18,7 @@ namespace Mps.Client.Mfp.SecureJobIndexerProxy
             builder.RegisterType<SppCostPresentationService>().As<ISppCostPresentationService>().SingleInstance();
             builder.RegisterType<ServiceClientTracingLogAdapter>().AsSelf().SingleInstance();
             // Single: each construction adds a tracing interceptor of its own.
-            builder.RegisterType<SppDeploymentService>().As<ISppDeploymentService>().SingleInstance();
+            builder.RegisterType<SppDeploymentService>().As<ISppDeploymentService>().As<mps.client.mfp.deployment.common.Interface.IGlobalSettingsClient>().SingleInstance();
         }
     }
 }

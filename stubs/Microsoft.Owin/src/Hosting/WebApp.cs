@@ -73,6 +73,9 @@ namespace Microsoft.Owin.Hosting
         {
             var req = context.Request;
             var res = context.Response;
+            // One request per connection: Mono's HTTP clients fail now and then ("ReceiveFailure") when they reuse a
+            // kept-alive connection that the listener has just closed.
+            res.KeepAlive = false;
             try
             {
                 using (var request = new HttpRequestMessage(new HttpMethod(req.HttpMethod), req.Url))

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
+using System.Net.Http.Headers;
 using System.Net;
 using System.Net.Http;
 using System.Text;
@@ -12,6 +14,7 @@ using Evritro.Mfp.Services.Lib.Session;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Mps.Client.Mfp.MessageQueue.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Mps.Client.Mfp.Host.Tests
@@ -214,6 +217,124 @@ namespace Mps.Client.Mfp.Host.Tests
                 var request = new HttpRequestMessage(HttpMethod.Get, status);
                 request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.ASCII.GetBytes("device:not-a-token")));
                 Assert.Equal(HttpStatusCode.Unauthorized, (await _client.SendAsync(request)).StatusCode);
+            }
+        }
+    
+        [Theory]
+        [InlineData("true")]
+        [InlineData("false")]
+        public async Task HpScanUpload_DeliversThePagesForTheUserSignedInAtTheAsset(string streaming)
+        {
+            var scans = Path.Combine(Path.GetTempPath(), "scans-" + Guid.NewGuid().ToString("N"));
+            using (var host = new SignInHost(new NameValueCollection { ["IsStreamingEncryptionEnabled"] = streaming, ["TemporaryFileStoragePath"] = scans }))
+            {
+                HttpRequestMessage Device(string route, HttpContent content)
+                {
+                    var request = new HttpRequestMessage(HttpMethod.Post, host.BaseUrl + "hp/api/" + route) { Content = content };
+                    request.Headers.Add("X-Evritro-AssetId", host.AssetId.ToString());
+                    request.Headers.Add("X-Evritro-CustomerId", host.CustomerId.ToString());
+                    return request;
+                }
+                HttpContent Scan() => new MultipartFormDataContent
+                {
+                    { Json("{\"FileName\":\"scan\",\"DestinationType\":0,\"ScanAttributes\":{\"FileType\":\"PDF\"},\"EmailAttributes\":{\"subject\":\"Scan\"},\"Credentials\":{\"Username\":\"ada\"}}"), "MetadataFile" },
+                    { new ByteArrayContent(Encoding.ASCII.GetBytes("%PDF-1.4 page one")) { Headers = { ContentType = new MediaTypeHeaderValue("application/pdf") } }, "file", "scan.pdf" }
+                };
+
+                // Nobody has signed in at the asset: the upload is taken, but nothing is delivered.
+                Assert.Equal(HttpStatusCode.Accepted, (await _client.SendAsync(Device("scan/scanned-data", Scan()))).StatusCode);
+                Assert.Empty(host.PrintData.Posted);
+
+                Assert.Equal(HttpStatusCode.OK, (await _client.SendAsync(Device("auth", Json("{\"Username\":\"ada\",\"Password\":\"analytical\"}")))).StatusCode);
+                var reply = await _client.SendAsync(Device("scan/scanned-data", Scan()));
+
+                Assert.Equal(HttpStatusCode.Accepted, reply.StatusCode);
+                var upload = host.PrintData.Posted.Single(p => p.Path == "api/scanned-data");
+                Assert.Equal(host.Ada.Subject, upload.Caller);
+                Assert.Equal(Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4 page one")), (string)upload.Body["fileStreamList"][0]);
+                Assert.Equal("ada@example.org", (string)upload.Body["emailData"]["toAddress"]);
+                Assert.Empty(Directory.Exists(scans) ? Directory.GetFiles(scans, "*", SearchOption.AllDirectories) : new string[0]);
+            }
+        }
+
+        [Fact]
+        public async Task HpRegisterAndPinSignIn_LinkCardsToTheUserAndSignInByPin()
+        {
+            var cloud = $"http://127.0.0.1:{TestHost.FreePort()}/SecureReleaseSettingsService";
+            using (new JsonServer(cloud, "{\"GuestPrintSettings\":{\"GuestPrintEnabled\":false}}"))
+            using (var host = new SignInHost(new NameValueCollection { ["SecureReleaseSettingsServiceAddress"] = cloud }))
+            {
+                Task<HttpResponseMessage> Post(string route, string body, bool withHeaders = true)
+                {
+                    var request = new HttpRequestMessage(HttpMethod.Post, host.BaseUrl + "hp/api/auth" + route) { Content = Json(body) };
+                    if (withHeaders)
+                    {
+                        request.Headers.Add("X-Evritro-AssetId", host.AssetId.ToString());
+                        request.Headers.Add("X-Evritro-CustomerId", host.CustomerId.ToString());
+                    }
+                    return _client.SendAsync(request);
+                }
+
+                Assert.Equal(HttpStatusCode.OK, (await Post("/register", "{\"Username\":\"ada\",\"Password\":\"analytical\",\"CardId\":\"HP-CARD-1\"}")).StatusCode);
+                Assert.Equal(HttpStatusCode.OK, (await Post("/register-using-pin", $"{{\"PinCode\":\"{host.Ada.PinCode}\",\"CardId\":\"HP-CARD-2\"}}")).StatusCode);
+                Assert.Equal(HttpStatusCode.Forbidden, (await Post("/register", "{\"Username\":\"ada\",\"Password\":\"difference\",\"CardId\":\"HP-CARD-3\"}")).StatusCode);
+                Assert.Equal(HttpStatusCode.Forbidden, (await Post("/auth-using-pin", "{\"PinCode\":\"000000\"}")).StatusCode);
+
+                var reply = await Post("/auth-using-pin", $"{{\"PinCode\":\"{host.Ada.PinCode}\"}}");
+                Assert.Equal(HttpStatusCode.OK, reply.StatusCode);
+                Assert.Equal("ada", (await host.Resolve<ISessionService>().GetSessionAsync(host.AssetId)).User.Username);
+
+                // Both registered cards now sign Ada in.
+                foreach (var card in new[] { "HP-CARD-1", "HP-CARD-2" })
+                {
+                    await Post("/logout", "");
+                    await _client.GetAsync($"{host.BaseUrl}hpworkpath/api/authSession?token=t&workflow=Card&isHomeScreenApp=false&deviceId={host.AssetId}&cardId={card}");
+                    Assert.Equal("ada", (await host.Resolve<ISessionService>().GetSessionAsync(host.AssetId)).User.Username);
+                }
+
+                // Without the device's headers the PIN routes cannot look up the guest print setting.
+                Assert.Equal(HttpStatusCode.InternalServerError, (await Post("/auth-using-pin", $"{{\"PinCode\":\"{host.Ada.PinCode}\"}}", false)).StatusCode);
+            }
+        }
+
+        [Fact]
+        public async Task WorkpathSignIn_ByPasswordPinOrRegisteredCard_LastsUntilLogout()
+        {
+            using (var host = new SignInHost())
+            {
+                Task<HttpResponseMessage> Post(string route, string body, bool withHeaders = true)
+                {
+                    var request = new HttpRequestMessage(HttpMethod.Post, host.BaseUrl + "hpworkpath/api/auth" + route) { Content = Json(body) };
+                    if (withHeaders)
+                    {
+                        request.Headers.Add("X-Evritro-AssetId", host.AssetId.ToString());
+                        request.Headers.Add("X-Evritro-CustomerId", host.CustomerId.ToString());
+                    }
+                    return _client.SendAsync(request);
+                }
+                async Task<string> SignedIn() => (await host.Resolve<ISessionService>().GetSessionAsync(host.AssetId))?.User.Username;
+
+                Assert.Equal(HttpStatusCode.OK, (await Post("", "{\"Username\":\"ada\",\"Password\":\"analytical\"}")).StatusCode);
+                Assert.Equal("ada", await SignedIn());
+                Assert.Equal(HttpStatusCode.OK, (await Post("/logout", "")).StatusCode);
+                Assert.Null(await SignedIn());
+
+                Assert.Equal(HttpStatusCode.OK, (await Post("/auth-using-pin", $"{{\"PinCode\":\"{host.Ada.PinCode}\"}}")).StatusCode);
+                Assert.Equal("ada", await SignedIn());
+                Assert.Equal(HttpStatusCode.OK, (await Post("/register", "{\"Username\":\"ada\",\"Password\":\"analytical\",\"CardId\":\"WP-CARD-1\"}")).StatusCode);
+                Assert.Equal(HttpStatusCode.OK, (await Post("/register-using-pin", $"{{\"PinCode\":\"{host.Ada.PinCode}\",\"CardId\":\"WP-CARD-2\"}}")).StatusCode);
+                foreach (var card in new[] { "WP-CARD-1", "WP-CARD-2" })
+                {
+                    await Post("/logout", "");
+                    await _client.GetAsync($"{host.BaseUrl}hpworkpath/api/authSession?token=t&workflow=Card&isHomeScreenApp=false&deviceId={host.AssetId}&cardId={card}");
+                    Assert.Equal("ada", await SignedIn());
+                }
+
+                var wrong = await Post("", "{\"Username\":\"ada\",\"Password\":\"difference\"}");
+                Assert.Equal(HttpStatusCode.Forbidden, wrong.StatusCode);
+                Assert.Equal("errorInvalidUserPass", (string)JObject.Parse(await wrong.Content.ReadAsStringAsync())["ErrorMessage"]);
+                Assert.Equal(HttpStatusCode.Forbidden, (await Post("", "{\"Username\":\"ada\",\"Password\":\"analytical\"}", false)).StatusCode);
+                Assert.Equal(HttpStatusCode.Forbidden, (await Post("/logout", "", false)).StatusCode);
             }
         }
     }

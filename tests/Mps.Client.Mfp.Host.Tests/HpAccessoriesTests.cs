@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Concurrent;
+using System.Collections.Specialized;
 using System.Linq;
-using System.Net;
 using System.Threading;
-using Autofac;
 using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using Evritro.Mfp.Services.Lib.Hp.Interfaces.ServerContext;
 using Evritro.Mfp.Services.Lib.Hp.ServerContext;
@@ -11,72 +9,49 @@ using Evritro.Mfp.Services.Lib.Session;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using HpPrinter;
 using Xunit;
+using ClientMethods = Mps.Client.Mfp.SignalRHost.Constants.SignalRClientMethods;
 
 namespace Mps.Client.Mfp.Host.Tests
 {
     /// <summary>
-    /// The HP accessories callbacks, from the program's start, posted by the HP printer stand-in.
+    /// The HP accessories callbacks, from the program's start, posted by the HP printer stand-in; the
+    /// device page is connected and the card's user is known to the identity stand-in.
     /// </summary>
     public class HpAccessoriesTests : IDisposable
     {
         private const ushort KeyboardReaderVendor = 0x0801, KeyboardReaderProduct = 0x0002;
         private readonly Printer _printer = new Printer().Start(TestHost.FreePort());
-        private readonly IContainer _container;
-        private readonly ServiceRunner _runner;
-        private readonly Guid _assetId = Guid.NewGuid(), _customerId = Guid.NewGuid();
         private readonly JsonServer _customerSettings;
-        private readonly HttpListener _identityService = new HttpListener();
-        private readonly BlockingCollection<string> _identityRequests = new BlockingCollection<string>();
+        private readonly SignInHost _host;
         private readonly DevicePage _devicePage;
 
         public HpAccessoriesTests()
         {
-            var settings = TestHost.Settings();
-            settings["HpDeviceUrlFormat"] = "http://{0}:" + _printer.Port;
-            settings["SecureReleaseSettingsServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/SecureReleaseSettingsService";
-            settings["IdentityServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/";
+            var settings = new NameValueCollection
+            {
+                ["HpDeviceUrlFormat"] = "http://{0}:" + _printer.Port,
+                ["SecureReleaseSettingsServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/SecureReleaseSettingsService"
+            };
             // The customer has the card reader initialized through OXPd.
             _customerSettings = new JsonServer(settings["SecureReleaseSettingsServiceAddress"], "{\"ForceOnPremiseHpHomeDeviceAuthViaOxpd\":true}");
-            // The identity service only records that the card's user is signed in there.
-            _identityService.Prefixes.Add(settings["IdentityServiceAddress"]);
-            _identityService.Start();
-            _identityService.BeginGetContext(OnIdentityRequest, null);
-            _container = Composition.BuildContainer(settings);
-            _runner = new ServiceRunner(_container);
-            _runner.Start();
-            _devicePage = new DevicePage(settings["BaseUrl"], _assetId, _customerId);
-            _devicePage.Next(Mps.Client.Mfp.SignalRHost.Constants.SignalRClientMethods.ProcessApplicationVersion);
-        }
-
-        private void OnIdentityRequest(IAsyncResult result)
-        {
-            try
-            {
-                var context = _identityService.EndGetContext(result);
-                _identityRequests.Add(context.Request.Url.AbsolutePath);
-                context.Response.StatusCode = 503;
-                context.Response.Close();
-                _identityService.BeginGetContext(OnIdentityRequest, null);
-            }
-            catch (Exception)
-            {
-            }
+            _host = new SignInHost(settings);
+            _devicePage = new DevicePage(_host.BaseUrl, _host.AssetId, _host.CustomerId);
+            _devicePage.Next(ClientMethods.ProcessApplicationVersion);
         }
 
         public void Dispose()
         {
             _devicePage.Dispose();
-            _runner.Dispose();
-            _identityService.Close();
+            _host.Dispose();
             _customerSettings.Dispose();
             _printer.Dispose();
         }
 
-        private string Address => _container.Resolve<IAccessoriesEnvironment>().AccessoriesServiceAddress;
+        private string Address => _host.Resolve<IAccessoriesEnvironment>().AccessoriesServiceAddress;
 
-        private string ServerContextId => _container.Resolve<IServerContextIdSerializer>().Serialize(new ServerContextId
+        private string ServerContextId => _host.Resolve<IServerContextIdSerializer>().Serialize(new ServerContextId
         {
-            AssetId = _assetId, CustomerId = _customerId, UiType = "WJ27", DeviceAddress = "127.0.0.1", DevicePassword = _printer.AdminPassword
+            AssetId = _host.AssetId, CustomerId = _host.CustomerId, UiType = "WJ27", DeviceAddress = "127.0.0.1", DevicePassword = _printer.AdminPassword
         });
 
         private ISession WaitForSession(Func<ISession, bool> done)
@@ -85,33 +60,36 @@ namespace Mps.Client.Mfp.Host.Tests
             for (var i = 0; i < 100 && (session == null || !done(session)); i++)
             {
                 Thread.Sleep(100);
-                session = _container.Resolve<ISessionService>().GetSessionAsync(_assetId).GetAwaiter().GetResult();
+                session = _host.Resolve<ISessionService>().GetSessionAsync(_host.AssetId).GetAwaiter().GetResult();
             }
             return session;
         }
 
         /// <summary>
-        /// A keyboard-wedge report: no modifier, the key code in the third byte.
+        /// Keyboard-wedge reports: no modifier, the key code of each digit or Enter in the third byte.
         /// </summary>
         private static byte[][] Keys(string text) =>
             text.Select(c => new byte[] { 0, 0, c == '\r' ? (byte)0x28 : c == '0' ? (byte)0x27 : (byte)(0x1E + c - '1'), 0, 0, 0, 0, 0 }).ToArray();
 
         [Fact]
-        public void Accessories_AttachSwipeDetach_InitializesTheReaderAndSignsTheCardIn()
+        public void Accessories_AttachSwipeDetach_InitializesTheReaderAndSignsTheCardsUserInOnTheDevicePage()
         {
             _printer.PostCardReaderEvent(Address, true, ServerContextId, KeyboardReaderVendor, KeyboardReaderProduct, "reader-1");
 
             // The device page and the printer's reader get the reader's context and this service's callback.
-            var initialization = _devicePage.Next(Mps.Client.Mfp.SignalRHost.Constants.SignalRClientMethods.InitializeCardReader)[0];
+            var initialization = _devicePage.Next(ClientMethods.InitializeCardReader)[0];
             Assert.Equal("reader-1", (string)initialization["VendorSpecificParameters"]["accessoryContextId"]);
             Assert.Equal(Address, (string)initialization["VendorSpecificParameters"]["hidCallbackRecord"]["uri"]);
             var session = WaitForSession(s => HpSession.Convert(s).AccessoryContextId == "reader-1");
             Assert.Equal("reader-1", HpSession.Convert(session).AccessoryContextId);
             Assert.Equal(new[] { "HidOpen reader-1", "HidStartReading reader-1" }, _printer.HidCalls);
 
-            // The swipe comes back through the callback, is decoded and its user signed in.
-            _printer.PostHidReports(null, null, "reader-1", KeyboardReaderVendor, KeyboardReaderProduct, Keys("4711\r"));
-            Assert.True(_identityRequests.TryTake(out _, TimeSpan.FromSeconds(20)), "the swiped card's user was not signed in");
+            // The swipe comes back through the callback, is decoded, and its user reaches the device page.
+            _printer.PostHidReports(null, null, "reader-1", KeyboardReaderVendor, KeyboardReaderProduct, Keys(_host.Ada.CardId + "\r"));
+            var swipe = _devicePage.Next(ClientMethods.ProcessCardSwipe);
+            Assert.Equal("ada", (string)swipe[0]["Username"]);
+            Assert.Equal(_host.Ada.CardId, (string)swipe[0]["CardId"]);
+            Assert.False(string.IsNullOrEmpty((string)swipe[1]["AccessToken"]));
 
             _printer.PostCardReaderEvent(Address, false, ServerContextId, KeyboardReaderVendor, KeyboardReaderProduct, "reader-1");
             session = WaitForSession(s => HpSession.Convert(s).AccessoryContextId == null);
@@ -126,10 +104,12 @@ namespace Mps.Client.Mfp.Host.Tests
             Func<string, byte[]> read = cardType => System.Text.Encoding.ASCII.GetBytes("R00" + cardType + "1A0123456\r");
 
             _printer.PostHidReports(Address, ServerContextId, null, commonReaderVendor, commonReaderProduct, read("00FF"));
-            Assert.False(_identityRequests.TryTake(out _, TimeSpan.FromSeconds(3)), "a card of an unknown type was signed in");
+            Thread.Sleep(3000);
+            Assert.Null(WaitForSession(s => false)?.User?.CardId);
 
+            // The default 26-bit decoding: facility 2, id 37248.
             _printer.PostHidReports(Address, ServerContextId, null, commonReaderVendor, commonReaderProduct, read("0001"));
-            Assert.True(_identityRequests.TryTake(out _, TimeSpan.FromSeconds(20)), "the 26-bit card's user was not signed in");
+            Assert.Equal("237248", (string)_devicePage.Next(ClientMethods.ProcessCardSwipe)[0]["CardId"]);
         }
     }
 }

@@ -1,68 +1,25 @@
 using System;
-using System.Collections.Concurrent;
-using System.IO;
-using System.Net;
-using Autofac;
+using System.Linq;
+using System.Threading;
 using ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces;
 using Evritro.Mfp.Services.Lib.Hp.Interfaces.ServerContext;
 using Evritro.Mfp.Services.Lib.Hp.ServerContext;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
+using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using HpPrinter;
-using Newtonsoft.Json.Linq;
+using Stubs.PrintDataService;
 using Xunit;
 
 namespace Mps.Client.Mfp.Host.Tests
 {
     /// <summary>
     /// The HP statistics service, from the program's start: the HP printer stand-in posts the end of a
-    /// job, which ends as a transaction at the print-data service.
+    /// job of the signed-in user, which ends as a transaction at the print-data stand-in.
     /// </summary>
     public class HpStatisticsTests : IDisposable
     {
         private readonly Printer _printer = new Printer().Start(TestHost.FreePort());
-        private readonly HttpListener _printDataService = new HttpListener();
-        private readonly BlockingCollection<string> _transactions = new BlockingCollection<string>();
-        private readonly IContainer _container;
-        private readonly ServiceRunner _runner;
-        private readonly Guid _assetId = Guid.NewGuid(), _customerId = Guid.NewGuid();
-
-        public HpStatisticsTests()
-        {
-            var settings = TestHost.Settings();
-            settings["PrintDataServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/";
-            // Records the transactions posted to the print-data service.
-            _printDataService.Prefixes.Add(settings["PrintDataServiceAddress"]);
-            _printDataService.Start();
-            _printDataService.BeginGetContext(OnTransaction, null);
-            _container = Composition.BuildContainer(settings);
-            _runner = new ServiceRunner(_container);
-            _runner.Start();
-        }
-
-        private void OnTransaction(IAsyncResult result)
-        {
-            try
-            {
-                var context = _printDataService.EndGetContext(result);
-                using (var reader = new StreamReader(context.Request.InputStream))
-                    _transactions.Add(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + " " + context.Request.Headers["Authorization"] + " " + reader.ReadToEnd());
-                context.Response.ContentType = "application/json";
-                var body = System.Text.Encoding.UTF8.GetBytes("{}");
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-                _printDataService.BeginGetContext(OnTransaction, null);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        public void Dispose()
-        {
-            _runner.Dispose();
-            _printDataService.Close();
-            _printer.Dispose();
-        }
+        private readonly SignInHost _host = new SignInHost();
 
         internal const string CopyJob =
             "<jasi:JobAccountingData xmlns:jasi=\"http://www.hp.com/schemas/imaging/OXPd/service/jobaccounting/2009/01/13\" xmlns:dd=\"http://www.hp.com/schemas/imaging/con/dictionaries/1.0/\" xmlns:sup=\"http://www.hp.com/schemas/imaging/con/supplies/2010/01/25\" xmlns:ct=\"http://www.hp.com/schemas/imaging/con/counter/2007/12/18\">" +
@@ -77,49 +34,66 @@ namespace Mps.Client.Mfp.Host.Tests
             "</jasi:PrintedSheetSet></jasi:PrintedSheetSets><jasi:OtherPrintedSheets>0</jasi:OtherPrintedSheets></jasi:PrintedSheetInfo></jasi:PrintInfo>" +
             "</jasi:JobAccountingData>";
 
+        public void Dispose()
+        {
+            _host.Dispose();
+            _printer.Dispose();
+        }
+
+        private string StatisticsAddress => _host.Resolve<IStatisticsEnvironment>().StatisticsServiceAddress;
+
         /// <summary>
-        /// The device's session holds a signed-in user; returns the device's server context id.
+        /// Ada has signed in at the device with her card; returns the device's server context id.
         /// </summary>
         private string SignedInDevice()
         {
-            var sessions = _container.Resolve<ISessionService>();
-            var session = sessions.CreateSession(_customerId, _assetId);
-            session.User.AccessToken = new Evritro.Rest.AccessToken { AccessToken = "user-token" };
+            var sessions = _host.Resolve<ISessionService>();
+            var session = sessions.CreateSession(_host.CustomerId, _host.AssetId);
+            session.User.AccessToken = _host.Resolve<ISppAuthenticationService>()
+                .GetAccessTokenForCardAsync(_host.Ada.CardId, _host.CustomerId, _host.AssetId).GetAwaiter().GetResult();
             sessions.SaveSessionAsync(session).GetAwaiter().GetResult();
-            return _container.Resolve<IServerContextIdSerializer>().Serialize(new ServerContextId
+            return _host.Resolve<IServerContextIdSerializer>().Serialize(new ServerContextId
             {
-                AssetId = _assetId, CustomerId = _customerId, UiType = "WJ27", DeviceAddress = "127.0.0.1", DevicePassword = _printer.AdminPassword
+                AssetId = _host.AssetId, CustomerId = _host.CustomerId, UiType = "WJ27", DeviceAddress = "127.0.0.1", DevicePassword = _printer.AdminPassword
             });
+        }
+
+        private PrintDataServiceStandIn.Received NextTransaction(int seconds)
+        {
+            for (var i = 0; i < seconds * 10; i++)
+            {
+                if (_host.PrintData.Posted.TryDequeue(out var received))
+                    return received;
+                Thread.Sleep(100);
+            }
+            return null;
         }
 
         [Fact]
         public void Statistics_EndOfACopyJob_IsPostedAsACopyTransactionOfTheSignedInUser()
         {
-            var serverContextId = SignedInDevice();
-            _printer.PostEndJobNotification(_container.Resolve<IStatisticsEnvironment>().StatisticsServiceAddress, "job-1", serverContextId, CopyJob);
+            _printer.PostEndJobNotification(StatisticsAddress, "job-1", SignedInDevice(), CopyJob);
 
-            Assert.True(_transactions.TryTake(out var transaction, TimeSpan.FromSeconds(20)), "no transaction reached the print-data service");
-            Assert.StartsWith("POST /api/transactions/copy Bearer user-token ", transaction);
-            var copy = JObject.Parse(transaction.Substring(transaction.IndexOf('{')));
-            Assert.Equal(_assetId.ToString(), (string)copy["assetId"]);
-            Assert.Equal(4, (int)copy["counts"]["pages"]);
-            Assert.Equal(2, (int)copy["counts"]["pagesColor"]);
-            Assert.Equal(2, (int)copy["counts"]["sheets"]);
-            Assert.True((bool)copy["duplex"]);
+            var transaction = NextTransaction(20);
+            Assert.NotNull(transaction);
+            Assert.EndsWith("transactions/copy", transaction.Path);
+            Assert.Equal(_host.Ada.Subject, transaction.Caller);
+            Assert.Equal(_host.AssetId.ToString(), (string)transaction.Body["assetId"]);
+            Assert.Equal(4, (int)transaction.Body["counts"]["pages"]);
+            Assert.Equal(2, (int)transaction.Body["counts"]["pagesColor"]);
+            Assert.Equal(2, (int)transaction.Body["counts"]["sheets"]);
+            Assert.True((bool)transaction.Body["duplex"]);
         }
 
         [Fact]
         public void Statistics_JobOfAnUnknownApplication_IsNotPosted()
         {
             var serverContextId = SignedInDevice();
-            var address = _container.Resolve<IStatisticsEnvironment>().StatisticsServiceAddress;
+            _printer.PostEndJobNotification(StatisticsAddress, "job-1", serverContextId, CopyJob.Replace(">CopyApp<", ">SomeOtherApp<"));
+            _printer.PostEndJobNotification(StatisticsAddress, "job-2", serverContextId, CopyJob);
 
-            _printer.PostEndJobNotification(address, "job-1", serverContextId, CopyJob.Replace(">CopyApp<", ">SomeOtherApp<"));
-            _printer.PostEndJobNotification(address, "job-2", serverContextId, CopyJob);
-
-            Assert.True(_transactions.TryTake(out var transaction, TimeSpan.FromSeconds(20)), "no transaction reached the print-data service");
-            Assert.StartsWith("POST /api/transactions/copy ", transaction);
-            Assert.False(_transactions.TryTake(out _, TimeSpan.FromSeconds(3)), "the unknown application's job was posted");
+            Assert.EndsWith("transactions/copy", NextTransaction(20)?.Path);
+            Assert.Null(NextTransaction(3));
         }
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Collections.Specialized;
 using System.Net;
 using System.Net.Http;
@@ -10,6 +13,12 @@ using DeviceStandIn;
 using Evritro.Mfp.Services.Lib.Session;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.Rest;
+using Mps.Client.Mfp.Service.Commons.Interfaces;
+using ElteLix.Mps.Client.Mfp.Types;
+using Evritro.MpsClientMfpClientAuthCommon.Interface;
+using Mps.Client.Mfp.Toshiba.Common.Implementation;
+using Mps.Client.Mfp.Toshiba.Common.Interfaces;
+using System.Net.Http.Headers;
 using Toshiba.Sdk.EventService;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -55,6 +64,77 @@ namespace Mps.Client.Mfp.Host.Tests
                 var notATicket = new StringContent(JsonConvert.SerializeObject("not a ticket"), Encoding.UTF8, "application/json");
                 Assert.Equal(HttpStatusCode.BadRequest, (await client.PostAsync(scan + "validate-scanTicket?assetId=" + Guid.NewGuid(), notATicket)).StatusCode);
                 runner.Stop();
+            }
+        }
+
+        [Fact]
+        public async Task InitializeScan_ScansOnThePrinter_AndDeliversThePagesForTheSignedInUser()
+        {
+            _printer.Glass.Add(Encoding.ASCII.GetBytes("%PDF page 1"));
+            _printer.Glass.Add(Encoding.ASCII.GetBytes("%PDF page 2"));
+            _settings["TemporaryFileStoragePath"] = Path.Combine(Path.GetTempPath(), "scans-" + Guid.NewGuid().ToString("N"));
+            using (_printer)
+            using (var host = new SignInHost(_settings))
+            using (var client = new HttpClient())
+            {
+                await AccountingTests.SignInAsync(host, null);
+                var sessions = host.Resolve<ISessionService>();
+                var session = await sessions.GetSessionAsync(host.AssetId);
+                session.User.EmailAddress = "ada@example.org";
+                await sessions.SaveSessionAsync(session);
+                await host.Resolve<IEnumerable<IVendorSpecificUserMetadataProvider>>().First(p => p.SupportsVendor("Toshiba")).GetVendorSpecificHandler().SaveUserMetadataInfo(host.AssetId);
+                var scan = host.BaseUrl + "toshiba/api/scan/initialize-scan?assetId=" + host.AssetId;
+                var configuration = JsonConvert.SerializeObject(new
+                {
+                    ScanAttributes = new { FileType = "PDF", Resolution = "300" }, DestinationType = "SCAN_TO_EMAIL", FileName = "scan",
+                    Credentials = new { EmailAddress = "ada@example.org" }
+                });
+
+                var reply = await client.PostAsync(scan, new StringContent(JsonConvert.SerializeObject(configuration), Encoding.UTF8, "application/json"));
+
+                Assert.Equal(HttpStatusCode.OK, reply.StatusCode);
+                var upload = host.PrintData.Posted.Single(p => p.Path == "api/scanned-data");
+                Assert.Equal(host.Ada.Subject, upload.Caller);
+                Assert.Equal(new[] { "%PDF page 1", "%PDF page 2" }, upload.Body["fileStreamList"].Select(page => Encoding.ASCII.GetString(Convert.FromBase64String((string)page))));
+                Assert.Empty(_printer.Subscriptions);
+
+                var refused = JsonConvert.SerializeObject(new { ScanAttributes = new { FileType = "PDF", Resolution = "1200" }, Credentials = new { EmailAddress = "ada@example.org" } });
+                Assert.Equal(HttpStatusCode.BadRequest, (await client.PostAsync(scan, new StringContent(JsonConvert.SerializeObject(refused), Encoding.UTF8, "application/json"))).StatusCode);
+            }
+
+            Directory.Delete(_settings["TemporaryFileStoragePath"], true);
+        }
+
+        [Fact]
+        public async Task AdminLogin_ThePreferredOrElseAStoredOneThatWorks_IsFoundAndTheStoredOneBecomesPreferred()
+        {
+            _printer.AdminLogins["service"] = "stored";
+            using (_printer)
+            using (var host = new SignInHost(_settings))
+            using (var client = new HttpClient())
+            {
+                var token = (await host.Resolve<ISppAuthenticationService>()
+                    .AuthenticateUserCredentialsAsync(new SppCredentials { Username = "ada", Password = "analytical" }, host.CustomerId, host.AssetId)).AccessToken;
+                var credentials = host.Settings["PrintDataServiceAddress"] + $"api/printers/{host.AssetId}/credentials";
+                foreach (var stored in new[] { new { id = "old", username = "admin", passwords = new[] { "retired" } }, new { id = "current", username = "service", passwords = new[] { "stored" } } })
+                {
+                    var post = new HttpRequestMessage(HttpMethod.Post, credentials) { Content = new StringContent(JsonConvert.SerializeObject(stored), Encoding.UTF8, "application/json") };
+                    post.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+                    (await client.SendAsync(post)).EnsureSuccessStatusCode();
+                }
+
+                var management = host.Resolve<IToshibaCredentialManagement>();
+                (bool Found, string User, string Password) Identify(string user, string password) => (management.IdentifyValidAdminCredentialAsync(out var foundPassword, out var foundUser,
+                    new ToshibaCredentials { Username = user, Password = password, DeviceIpAddress = "127.0.0.1", CustomerId = host.CustomerId, DeviceId = host.AssetId }), foundUser, foundPassword);
+
+                Assert.Equal((true, "service", "stored"), await Task.Run(() => Identify("service", "stored")));
+                Assert.Equal((true, "service", "stored"), await Task.Run(() => Identify("admin", "wrong")));
+                var get = new HttpRequestMessage(HttpMethod.Get, credentials);
+                get.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+                Assert.Equal("current", (string)JObject.Parse(await (await client.SendAsync(get)).Content.ReadAsStringAsync())["printerCredentials"][0]["id"]);
+
+                _printer.AdminLogins.Clear();
+                Assert.False((await Task.Run(() => Identify("service", "stored"))).Found);
             }
         }
 

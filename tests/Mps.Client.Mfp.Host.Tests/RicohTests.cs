@@ -36,6 +36,16 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
+        public async Task Auth_WithAttestationRequired_RefusesADeviceWithoutItsAssetToken()
+        {
+            using (var host = new SignInHost(new NameValueCollection { ["AttestationTokenValidation"] = "Required" }))
+            using (var client = new HttpClient())
+            {
+                Assert.Equal(HttpStatusCode.Unauthorized, (await PostAsync(client, host, "", new { Username = "ada", Password = "analytical" })).StatusCode);
+            }
+        }
+
+        [Fact]
         public async Task AuthSession_ByCacJwtOrBasicToken_SignsTheDeviceInAndRedirectsToTheWebApp()
         {
             using (var host = new SignInHost())

@@ -3,6 +3,8 @@ using System.Collections.Concurrent;
 using System.Text;
 using Autofac;
 using CloudRelay;
+using HpPrinter;
+using Stubs.IdentityService;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Newtonsoft.Json.Linq;
 using RabbitMQ.Client;
@@ -17,6 +19,45 @@ namespace Mps.Client.Mfp.Host.Tests
     public class CloudConnectorTests
     {
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+
+        [Fact]
+        public void Relay_PingAndInstall_ReachTheDeploymentServiceAndThePrinter()
+        {
+            using (var printer = new Printer().Start(TestHost.FreePort()))
+            using (var relay = new RelayServer(TestHost.FreePort()))
+            using (var program = new StartedProgram(relay, cloudBasedSite: false, printer))
+            {
+                // Ping's answer and a successful install's outcome name the program's entry assembly, which the
+                // test runner lacks: Ping's outcome is checked, and the install on the printer.
+                relay.Call("Ping", new JArray(Request(relay, "ping", Device())), Timeout);
+                var ping = relay.TakeCallback(Timeout);
+                Assert.Equal("/callbacks/ping", ping.Key);
+                Assert.Equal("Success", (string)ping.Value["result"]["code"]);
+
+                var install = relay.Call("Install", new JArray(Install(relay, printer.AdminPassword)), Timeout);
+                Assert.Equal("Accepted", (string)install["result"]["Result"]["Code"]);
+                var end = DateTime.UtcNow + Timeout;
+                while (printer.Agents.Count < 5 && DateTime.UtcNow < end)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Contains(printer.Agents.Keys, agent => agent.StartsWith("authentication"));
+            }
+        }
+
+        [Fact]
+        public void Relay_InstallWithAWrongAdminPassword_ComesBackAsAFailedInstall()
+        {
+            using (var printer = new Printer().Start(TestHost.FreePort()))
+            using (var relay = new RelayServer(TestHost.FreePort()))
+            using (var program = new StartedProgram(relay, cloudBasedSite: false, printer))
+            {
+                relay.Call("Install", new JArray(Install(relay, "wrong")), Timeout);
+
+                var outcome = relay.TakeCallback(Timeout);
+                Assert.Equal("InstallFail", (string)outcome.Value["result"]["code"]);
+                Assert.Equal("M480", (string)outcome.Value["result"]["parameters"]["deviceModel"]);
+                Assert.Empty(printer.Agents);
+            }
+        }
 
         [Fact]
         public void Relay_ChangeNotification_ReachesItsObserver()
@@ -74,6 +115,31 @@ namespace Mps.Client.Mfp.Host.Tests
             }
         }
 
+        private static JObject Device()
+        {
+            return new JObject { ["Id"] = Guid.NewGuid(), ["Make"] = "Hewlett-Packard", ["Model"] = "M480", ["NetworkAddress"] = "127.0.0.1", ["ProvisioningApi"] = "hp" };
+        }
+
+        private static JObject Install(RelayServer relay, string adminPassword)
+        {
+            var settings = new JObject
+            {
+                ["AuthenticationWorkflows"] = new JArray("card", "user-password"),
+                ["AdministratorCredentials"] = new JObject { ["Username"] = "admin", ["Password"] = adminPassword }
+            };
+            return Request(relay, "install", new JObject { ["Device"] = Device(), ["Settings"] = settings });
+        }
+
+        private static JObject Request(RelayServer relay, string callback, JObject data)
+        {
+            return new JObject
+            {
+                ["Callback"] = $"http://127.0.0.1:{relay.Port}/callbacks/{callback}",
+                ["WorkflowId"] = Guid.NewGuid().ToString(),
+                ["Data"] = data
+            };
+        }
+
         /// <summary>
         /// The program started with the relay stand-in's address, recording the customers whose settings the
         /// settings service is told have changed.
@@ -81,12 +147,19 @@ namespace Mps.Client.Mfp.Host.Tests
         private sealed class StartedProgram : ISettingsChangeSubscriber, IDisposable
         {
             private readonly ServiceRunner _runner;
+            private readonly IdentityServiceStandIn _identity;
             private readonly BlockingCollection<Guid> _notifications = new BlockingCollection<Guid>();
 
-            public StartedProgram(RelayServer relay, bool cloudBasedSite)
+            public StartedProgram(RelayServer relay, bool cloudBasedSite, Printer printer = null)
             {
                 relay.Start();
                 var settings = TestHost.Settings();
+                settings["IdentityServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/";
+                _identity = new IdentityServiceStandIn(settings["IdentityServiceAddress"]);
+                _identity.AddClient(settings["ClientId"], settings["ClientSecret"]);
+                _identity.Start();
+                if (printer != null)
+                    settings["HpDeviceUrlFormat"] = "http://{0}:" + printer.Port;
                 settings["CloudConnectorEndpoint"] = $"ws://127.0.0.1:{relay.Port}/relay";
                 settings["IsCloudBasedSiteService"] = cloudBasedSite.ToString();
                 var container = Composition.BuildContainer(settings);
@@ -109,7 +182,11 @@ namespace Mps.Client.Mfp.Host.Tests
 
             public void NotifyAll() => _notifications.Add(Guid.Empty);
 
-            public void Dispose() => _runner.Dispose();
+            public void Dispose()
+            {
+                _runner.Dispose();
+                _identity.Dispose();
+            }
         }
     }
 }

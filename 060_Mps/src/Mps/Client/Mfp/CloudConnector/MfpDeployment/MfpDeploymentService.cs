@@ -14,16 +14,19 @@ namespace Mps.Client.Mfp.CloudConnector.MfpDeployment
 {
     /// <summary>
     /// The deployment service that MfpDeploymentClient calls: each call goes to the setup handler of the
-    /// registered vendor setup provider that supports the request's provisioning API (or, without one, its make).
+    /// registered vendor setup provider that supports the request's provisioning API (or, without one, its make),
+    /// with this installation's customer, which the cloud's requests do not carry.
     /// </summary>
     [ServiceBehavior(AddressFilterMode = AddressFilterMode.Any)]
     public class MfpDeploymentService : IMfpDeployment
     {
         private readonly IEnumerable<IVendorSpecificSetupProvider> _setupProviders;
+        private readonly IClientIdentity _clientIdentity;
 
-        public MfpDeploymentService(IEnumerable<IVendorSpecificSetupProvider> setupProviders)
+        public MfpDeploymentService(IEnumerable<IVendorSpecificSetupProvider> setupProviders, IClientIdentity clientIdentity)
         {
             _setupProviders = setupProviders;
+            _clientIdentity = clientIdentity;
         }
 
         public PreRequisitesResponse PreRequisites(PreRequisitesRequest request)
@@ -80,6 +83,8 @@ namespace Mps.Client.Mfp.CloudConnector.MfpDeployment
 
         private IDeviceSetupHandler FindHandler(IDictionary<string, string> setupDetails, out string error)
         {
+            if (!setupDetails.ContainsKey("CustomerId"))
+                setupDetails["CustomerId"] = _clientIdentity.CustomerId.ToString();
             if (!setupDetails.TryGetValue("DeviceProvisioningApi", out var vendor) || string.IsNullOrEmpty(vendor))
                 setupDetails.TryGetValue("DeviceMake", out vendor);
             var provider = _setupProviders.FirstOrDefault(p => p.SupportsVendor(vendor ?? string.Empty));

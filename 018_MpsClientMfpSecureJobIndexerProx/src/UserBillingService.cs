@@ -1,7 +1,10 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Evritro.Mps.SecurePullPrint.iMFP;
+using Evritro.Rest;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
+using Mps.Client.Mfp.Service.Commons.Model;
 
 namespace Mps.Client.Mfp.SecureJobIndexerProxy.Implementations
 {
@@ -20,6 +23,15 @@ namespace Mps.Client.Mfp.SecureJobIndexerProxy.Implementations
         public Task<Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, int>>>>> GetCopyCountAsync(string accessToken)
         {
             return _dataServiceClient.GetCopyCountAsync(accessToken);
+        }
+
+        public async Task<SelectedPayment> GetSelectedPayment(AccessToken accessToken)
+        {
+            var counts = await _dataServiceClient.GetCopyCountAsync(accessToken.AccessToken);
+            return new SelectedPayment
+            {
+                CopyAvailable = counts != null && counts.Values.SelectMany(size => size.Values).SelectMany(sides => sides.Values).SelectMany(attribute => attribute.Values).Any(count => count != 0)
+            };
         }
     }
 }

@@ -1,4 +1,7 @@
 using Autofac;
+using ElteLix.Mps.Client.Mfp.Interfaces;
+using ElteLix.Mps.Client.Mfp.Km.Commons.Implementation;
+using ElteLix.Mps.Client.Mfp.Km.Commons.Interface;
 using Mps.Client.Mfp.Km.OpenApiService.Implementation;
 using Mps.Client.Mfp.Km.OpenApiService.Implementation.UserMapper;
 using Mps.Client.Mfp.Km.OpenApiService.Interface;
@@ -20,16 +23,21 @@ namespace Mps.Client.Mfp.Km.OpenApiService
             // processor, account map and user mapping is shared by every resolve; the others get a
             // new instance per resolve.
             builder.RegisterType<DeviceManager>().As<IKmDeviceManager>().SingleInstance();
-            builder.RegisterType<OpenApiServiceManager>().As<IOpenApiServiceManager>().SingleInstance();
+            builder.RegisterType<OpenApiServiceManager>().As<IOpenApiServiceManager>().As<IChildService>().SingleInstance();
             builder.RegisterType<AccountMapProvider>().As<IAccountMapProvider>().SingleInstance();
             builder.RegisterType<JobProcessor>().As<IJobProcessor>().SingleInstance();
             builder.RegisterType<AuthenticationBrowserService>().As<IAuthenticationBrowserService>();
             builder.RegisterType<CardAuthenticationService>().As<ICardAuthenticationService>();
             builder.RegisterType<PullPrintService>().As<IPullPrintService>();
+#if SEQUENCE_GENERAL_BROWSER // the GeneralBrowser sequence library (082) is not in the build yet
             builder.RegisterType<GeneralBrowserService>().As<IGeneralBrowserService>();
+#endif
             // A single instance keeps the in-memory mapping alive for the container's lifetime; a
             // per-resolve registration would start each consumer with an empty map.
             builder.RegisterType<InMemoryUserMapper>().As<IUserMapper>().SingleInstance();
+            // The device and its information provider, created by the services' factories (Func<IKmDevice>, Func<IKmDevice, IDeviceInfoProvider>).
+            builder.RegisterType<KmDevice>().As<IKmDevice>();
+            builder.RegisterType<DeviceInfoProvider>().As<IDeviceInfoProvider>();
         }
     }
 }

@@ -44,6 +44,7 @@ namespace Mps.Client.Mfp.Service.Commons
             builder.RegisterType<TemporaryFileStorageService>().As<ITemporaryFileStorageService>();
             builder.RegisterType<ScanProcessingMetrics>().As<IScanProcessingMetrics>().SingleInstance();
             builder.RegisterType<NotificationEmailHandler>().As<INotificationEmailHandler>();
+            builder.RegisterType<Profiling.ProfilingService>().As<Profiling.Interfaces.IProfilingService>().SingleInstance();
         }
     }
 }

@@ -40,6 +40,9 @@ using Mps.Client.Mfp.Toshiba.Common;
 using Mps.Client.Mfp.Toshiba.Notification;
 using Mps.Client.Mfp.Canon.Auth.WebApi;
 using Mps.Client.Mfp.Toshiba.Auth.WebApi;
+using Mps.Client.Mfp.Km.OpenApiService;
+using ElteLix.Mps.Client.Mfp.Km.Commons.OnPremise;
+using ElteLix.Mps.Client.Mfp.Km.Commons.OnPremise.Interface;
 
 namespace Mps.Client.Mfp.Host
 {
@@ -107,6 +110,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<AccessoriesServiceAutofacModule>();
             builder.RegisterModule<CanonAuthWebApiAutoFacModule>();
             builder.RegisterModule<ToshibaAuthWebApiAutoFacModule>();
+            builder.RegisterModule<KmOpenApiServiceAutofacModule>();
+            builder.Register(c => new AuthBrowserProvisioningOptionsProvider(settings.KmAuthBrowserProvisioningOptionsFile)).As<IAuthBrowserProvisioningOptionsProvider>().SingleInstance();
 
             return builder.Build();
         }

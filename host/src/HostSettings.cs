@@ -13,6 +13,7 @@ using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using Mps.Client.Mfp.Toshiba.Deployment.Interface;
+using ElteLix.Mps.Client.Mfp.Km.Commons.Interface;
 
 namespace Mps.Client.Mfp.Host
 {
@@ -23,7 +24,7 @@ namespace Mps.Client.Mfp.Host
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
         IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment, IAccessoriesCallbackEndpointProvider,
-        ICardEventQueueEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment
+        ICardEventQueueEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment, IKmEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -157,6 +158,47 @@ namespace Mps.Client.Mfp.Host
         public string Token { get; set; }
 
         public bool UseSsl { get; set; }
+
+        public int RemoteDevicePort => GetInt("KmRemoteDevicePort");
+
+        public int AuthListeningPort => GetInt("KmAuthListeningPort");
+
+        public int PullPrintListeningPort => GetInt("KmPullPrintListeningPort");
+
+        public int GeneralBrowserListeningPort => GetInt("KmGeneralBrowserListeningPort");
+
+        bool IKmEnvironment.UseSsl => GetBool("KmUseSsl");
+
+        public int ServerTimeOut => GetInt("KmServerTimeOut");
+
+        public string OpenApiCertificateFilePath => Get("KmOpenApiCertificateFilePath");
+
+        public string ClientCertificateFilePath => Get("KmClientCertificateFilePath", "");
+
+        public DRADEVIO.OpenAPISDK.CommonLibrary.Facade.LogLevel OpenApiLogLevel =>
+            (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.LogLevel)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.LogLevel), Get("KmOpenApiLogLevel"), true);
+
+        public bool EnableSingleSignOn => GetBool("KmEnableSingleSignOn");
+
+        public int CardSwipeTransmitDelay => GetInt("KmCardSwipeTransmitDelay");
+
+        public bool CustomCardReaderForceKeystroking => GetBool("KmCustomCardReaderForceKeystroking");
+
+        public string CustomCardReaderMask => Get("KmCustomCardReaderMask", "");
+
+        public int CustomCardReaderShift => GetInt("KmCustomCardReaderShift");
+
+        public bool CustomCardReaderReverse => GetBool("KmCustomCardReaderReverse");
+
+        public string OpenApiHost => Get("KmOpenApiHost");
+
+        public int WebDAVPortNumber => GetInt("KmWebDAVPortNumber");
+
+        public bool SslEnabledForWebDAV => GetBool("KmSslEnabledForWebDAV");
+
+        public string ScannedFileDirectory => Get("KmScannedFileDirectory");
+
+        public string KmAuthBrowserProvisioningOptionsFile => Get("KmAuthBrowserProvisioningOptionsFile", "");
 
         private string Get(string key, string defaultValue = null)
         {

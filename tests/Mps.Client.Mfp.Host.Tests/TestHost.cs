@@ -31,6 +31,8 @@ namespace Mps.Client.Mfp.Host.Tests
             settings["DeploymentServiceAddress"] = $"http://127.0.0.1:{FreePort()}/deployment/";
             settings["CloudConnectorEndpoint"] = $"ws://127.0.0.1:{FreePort()}/relay";
             settings["VerboseLogging"] = "true";
+            foreach (var key in new[] { "KmRemoteDevicePort", "KmAuthListeningPort", "KmPullPrintListeningPort", "KmGeneralBrowserListeningPort" })
+                settings[key] = FreePort().ToString();
 
             // The HP accessories service listens where the card listener's file says.
             var cardListener = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_data", "cardlistener.config.yml");

@@ -18,6 +18,7 @@ using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.Mps.MfpHpAccessoriesCallbackService.Interfaces;
 using ElteLix.Mps.Client.Mfp;
 using ElteLix.Mps.Client.Mfp.Interfaces;
+using Constants = ElteLix.Mps.Client.Mfp.Constants;
 
 namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 {
@@ -32,14 +33,14 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
         private readonly IKmDeviceManager _deviceManager;
         private readonly ISppAuthenticationService _authenticationService;
         private readonly ISessionService _sessionService;
-        private readonly ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface.IKmEnvironment _kmEnvironment;
-        private readonly Func<ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface.IKmDevice> _kmDeviceFactory;
+        private readonly ElteLix.Mps.Client.Mfp.Km.Commons.Interface.IKmEnvironment _kmEnvironment;
+        private readonly Func<ElteLix.Mps.Client.Mfp.Km.Commons.Interface.IKmDevice> _kmDeviceFactory;
         private readonly IEventPublisher _cardEventQueueWriter;
         private readonly ICustomerContextHelper _customerContextHelper;
 
         public CardAuthenticationService(ILogProvider logger, IProfilingService profilingService, IKmDeviceManager deviceManager, 
-            ISppAuthenticationService authenticationService, ISessionService sessionService, ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface.IKmEnvironment kmEnvironment,
-            Func<ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface.IKmDevice> kmDeviceFactory, 
+            ISppAuthenticationService authenticationService, ISessionService sessionService, ElteLix.Mps.Client.Mfp.Km.Commons.Interface.IKmEnvironment kmEnvironment,
+            Func<ElteLix.Mps.Client.Mfp.Km.Commons.Interface.IKmDevice> kmDeviceFactory, 
             IEventPublisher cardEventQueueWriter, ICustomerContextHelper customerContextHelper)
         {
             _logger = logger;

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Web;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade.DeviceInfos;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.AppRequests;
+using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceSetupLibrary.IF.ApplicationInfoNS;
 using Mps.Client.Mfp.Km.OpenApiService.Interface;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Extensions;
@@ -15,15 +16,17 @@ using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Profiling;
 using Mps.Client.Mfp.Service.Commons.Profiling.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Scan.Implementation;
-using ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Implementation;
-using ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface;
+using ElteLix.Mps.Client.Mfp.Km.Commons.Implementation;
+using ElteLix.Mps.Client.Mfp.Km.Commons.Interface;
 using Evritro.Core.CustomerContext.Interfaces;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Rest;
 using CloseBrowserApplicationRequest = DRADEVIO.OpenAPISDK.SequencePullLibrary.Facade.AppRequests.CloseBrowserApplicationRequest;
+#if SEQUENCE_SCAN
 using StartJobRequest = DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests.StartJobRequest;
+#endif
 
 namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 {
@@ -540,6 +543,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             return (credentials.FirstName + " " + credentials.LastName);
         }
 
+#if SEQUENCE_SCAN // the scan job: the Scan sequence library (085) is not in the build yet
         public Task<bool> StartScanning(ISession session, string sessionId, ScanConfiguration scanConfiguration, IKmDevice device, Guid assetId)
         {
             _logger.Runtime.LogVerbose(ElteLix.Mps.Client.Mfp.Constants.Vendor.Konica, "[DeviceManager.StartScanning]: Start Scanning in session " + sessionId);
@@ -803,6 +807,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
         {
             return new DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.Input.InputControlValue(inputKey, new string[] { inputValue });
         }
+#endif
 
         /// <summary>
         /// Returns false when the device lacks the scan-to-app browser function. It also returns

@@ -26,7 +26,8 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
     using Evritro.Mfp.Services.Lib.Session;
     using Evritro.Mfp.Services.Lib.Session.Interfaces;
     using Evritro.Rest;
-    using ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface;
+    using ElteLix.Mps.Client.Mfp.Km.Commons.Interface;
+    using ElteLix.Mps.Client.Mfp.Km.Commons.OnPremise.Interface;
     using Mps.Client.Mfp.Service.Commons.ScanToEmail.Interfaces;
 
     public class GeneralBrowserService : IGeneralBrowserService, IPullPrintService, IDisposable

@@ -13,7 +13,7 @@ using Evritro.Mps.SecurePullPrint.iMFP.DataService.Models;
 using Evritro.Rest;
 using ElteLix.Mps.Client.Mfp.Constants;
 using ElteLix.Mps.Client.Mfp.Interfaces;
-using ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface;
+using ElteLix.Mps.Client.Mfp.Km.Commons.Interface;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Model;
 
@@ -387,7 +387,7 @@ public class JobProcessor : IJobProcessor
                 return;
             }
 
-            if (await _deviceManager.Lock(kmDevice, assetId, updateAssetId: true))
+            if (await _deviceManager.Lock(kmDevice, assetId, clearUserDataOnLockFailure: true))
             {
                 _logger.Runtime.LogVerbose(Vendor.OEM,
                     $"[JobProcessor.LogoutUserFromDeviceAsync] Cleared Evritro session and locked device for asset {assetId}.");

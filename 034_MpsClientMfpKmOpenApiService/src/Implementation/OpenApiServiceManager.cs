@@ -5,7 +5,7 @@ using DRADEVIO.OpenAPISDK.SequenceSetupLibrary;
 using Mps.Client.Mfp.Km.OpenApiService.Interface;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using ElteLix.Mps.Client.Mfp.Interfaces;
-using ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface;
+using ElteLix.Mps.Client.Mfp.Km.Commons.Interface;
 
 namespace Mps.Client.Mfp.Km.OpenApiService.Implementation;
 /// <summary>
@@ -19,7 +19,11 @@ public class OpenApiServiceManager : IOpenApiServiceManager, IChildService, IDis
     private readonly IGeneralBrowserService _generalBrowserService;
 
     public OpenApiServiceManager(Func<string, ILoggerConfig> configReader, ILogProvider logger,
-        IKmEnvironment kmEnvironment, IAuthenticationBrowserService authBrowserService, IPullPrintService pullPrintService, IGeneralBrowserService generalBrowserService, ISecurePullPrintEnvironment sppEnvironment)
+        IKmEnvironment kmEnvironment, IAuthenticationBrowserService authBrowserService, IPullPrintService pullPrintService,
+#if SEQUENCE_GENERAL_BROWSER
+        IGeneralBrowserService generalBrowserService,
+#endif
+        ISecurePullPrintEnvironment sppEnvironment)
     {
         // SDK logs go to a "KM" folder under the configured log path.
         string logFilePath = Path.Combine(configReader("").LogPath, "KM");
@@ -48,7 +52,9 @@ public class OpenApiServiceManager : IOpenApiServiceManager, IChildService, IDis
 
         _authenticationBrowserService = authBrowserService;
         _pullPrintService = pullPrintService;
+#if SEQUENCE_GENERAL_BROWSER
         _generalBrowserService = generalBrowserService;
+#endif
     }
 
 
@@ -62,13 +68,17 @@ public class OpenApiServiceManager : IOpenApiServiceManager, IChildService, IDis
         // Services start in this order and stop in the same order.
         _authenticationBrowserService.Start();
         _pullPrintService.Start();
+#if SEQUENCE_GENERAL_BROWSER
         _generalBrowserService.Start();
+#endif
     }
 
     public void Stop()
     {
         _authenticationBrowserService.Stop();
         _pullPrintService.Stop();
+#if SEQUENCE_GENERAL_BROWSER
         _generalBrowserService.Stop();
+#endif
     }
 }

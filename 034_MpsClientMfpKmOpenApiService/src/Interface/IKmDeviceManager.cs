@@ -1,4 +1,4 @@
-using ElteLix.Mps.Client.Mfp.Km.Deployment.Commons.Interface;
+using ElteLix.Mps.Client.Mfp.Km.Commons.Interface;
 using Mps.Client.Mfp.Service.Commons.Scan.Implementation;
 using ElteLix.Mps.Client.Mfp.Types;
 using DRADEVIO.OpenAPISDK.SequenceAuthLibrary.Facade.AppRequests;
@@ -75,6 +75,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Interface
 		/// <returns>Scan Capabilities</returns>
 		ScanFunctionInfo GetScanCapabilitiesFromDevice(IKmDevice device);
 
+#if SEQUENCE_SCAN
 		/// <summary>
 		/// Starts the scanning.
 		/// </summary>
@@ -85,6 +86,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Interface
 		/// <param name="assetId">The asset id.</param>
 		/// <returns></returns>
 		Task<bool> StartScanning(ISession session, string sessionId, ScanConfiguration scanConfiguration, IKmDevice device, Guid assetId);
+#endif
 
 		/// <summary>
 		/// Gets whether or not device supports scanning

@@ -22,7 +22,7 @@ namespace Mps.Client.Mfp.Service.Commons.Implementation
 
         public void SaveUserAccountingMetadata(Guid customerId, Guid assetId, string userId, AccessToken accessToken)
         {
-            _cache[(customerId, assetId, userId)] = new UserAccountingMetadata { AssetId = assetId };
+            _cache[(customerId, assetId, userId)] = new UserAccountingMetadata { AssetId = assetId, AccessToken = accessToken?.AccessToken };
         }
     }
 }

@@ -8,7 +8,20 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
     /// </summary>
     public enum ApplicationType
     {
+        ScanTypeD = 1,
+        ScanTypeS = 2,
+        PullPrint = 3,
+        JobManagement = 4,
+        Authentication = 5,
+        Setup = 6,
+        AuthenticationBrowser = 7,
+        ScanBrowser = 8,
+        PullPrintBrowser = 9,
+        ScreenSaver = 10,
+        BrowserLauncher = 11,
+        GeneralBrowser = 12,
         Link = 13,
+        OtherA = 14,
         Application_Link = Link,
         SequenceLink = Link
     }

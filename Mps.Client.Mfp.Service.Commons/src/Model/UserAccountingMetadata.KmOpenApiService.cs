@@ -1,0 +1,8 @@
+namespace Mps.Client.Mfp.Service.Commons.Model
+{
+    public partial class UserAccountingMetadata
+    {
+        /// <summary>The user's access token at sign-in, for the jobs the device reports after the user left.</summary>
+        public string AccessToken { get; set; }
+    }
+}

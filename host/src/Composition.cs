@@ -43,6 +43,9 @@ using Mps.Client.Mfp.Toshiba.Common;
 using Mps.Client.Mfp.Toshiba.Notification;
 using Mps.Client.Mfp.Canon.Auth.WebApi;
 using Mps.Client.Mfp.Toshiba.Auth.WebApi;
+using Mps.Client.Mfp.Km.OpenApiService;
+using ElteLix.Mps.Client.Mfp.Km.Commons.OnPremise;
+using ElteLix.Mps.Client.Mfp.Km.Commons.OnPremise.Interface;
 
 namespace Mps.Client.Mfp.Host
 {
@@ -113,6 +116,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<ToshibaAuthWebApiAutoFacModule>();
             builder.RegisterModule<CloudConnectorAutofacModule>();
             builder.RegisterModule<CloudSettingsChangeNotificationObserverAutofacModule>();
+            builder.RegisterModule<KmOpenApiServiceAutofacModule>();
+            builder.Register(c => new AuthBrowserProvisioningOptionsProvider(settings.KmAuthBrowserProvisioningOptionsFile)).As<IAuthBrowserProvisioningOptionsProvider>().SingleInstance();
 
             return builder.Build();
         }

@@ -2,6 +2,7 @@ using System;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
 using ScanSetting = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ScanSetting;
+using ScanSizeSetting = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ScanSizeSetting;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using SQ = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF;

@@ -18,7 +18,8 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
     /// </summary>
     public enum ErrorCodeType
     {
-        Unknown = 0
+        Unknown = 0,
+        ErrorUndefined = 1
     }
 
     public class FunctionVersion

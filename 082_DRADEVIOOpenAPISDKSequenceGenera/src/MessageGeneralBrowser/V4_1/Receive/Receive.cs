@@ -103,7 +103,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // The function version is copied from the incoming request before the try block. If
             // the request or its FunctionVersion is missing, the exception escapes this method
             // rather than producing a NACK.
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.AuthenticateEventArgs evtAuthArgs = new AuthenticateEventArgs();
+            AuthenticateEventArgs evtAuthArgs = new AuthenticateEventArgs();
             evtAuthArgs.IPAddress = e.IPAddress;
             evtAuthArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtAuthArgs.FunctionVersion.ApplicationType = e.Request.FunctionVersion.ApplicationType;
@@ -151,7 +151,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtConnectEventArgs in the SDK.</param>
         private void OnEventConnect(object sender, MessageGeneralBrowser4_1Library.DevExtConnectEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.ConnectEventArgs evtConArgs = new ConnectEventArgs();
+            ConnectEventArgs evtConArgs = new ConnectEventArgs();
             evtConArgs.IPAddress = e.IPAddress;
             evtConArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtConArgs.FunctionVersion.ApplicationType = e.Request.FunctionVersion.ApplicationType;
@@ -245,7 +245,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         {
             // Reports such as disconnect carry no reply. A handler failure is only logged, and
             // nothing is sent back to the device.
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.DisconnectEventArgs evtDisconArgs = new DisconnectEventArgs();
+            DisconnectEventArgs evtDisconArgs = new DisconnectEventArgs();
             evtDisconArgs.IPAddress = e.IPAddress;
             evtDisconArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtDisconArgs.FunctionVersion.ApplicationType = e.Report.FunctionVersion.ApplicationType;
@@ -299,7 +299,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtJobStatusEventArgs in the SDK.</param>
         private void OnEventJobStatus(object sender, MessageGeneralBrowser4_1Library.DevExtJobStatusEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.JobStatusEventArgs evtJobStatusArgs = new JobStatusEventArgs();
+            JobStatusEventArgs evtJobStatusArgs = new JobStatusEventArgs();
             evtJobStatusArgs.IPAddress = e.IPAddress;
             evtJobStatusArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtJobStatusArgs.FunctionVersion.ApplicationType = e.Report.FunctionVersion.ApplicationType;
@@ -335,7 +335,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtNotifyFunctionLimitationEventArgs in the SDK.</param>
         private void OnEventNotifyFunctionLimitation(object sender, MessageGeneralBrowser4_1Library.DevExtNotifyFunctionLimitationEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.NotifyFunctionLimitationEventArgs evtNotifyFunctionLimitationArgs = new NotifyFunctionLimitationEventArgs();
+            NotifyFunctionLimitationEventArgs evtNotifyFunctionLimitationArgs = new NotifyFunctionLimitationEventArgs();
             evtNotifyFunctionLimitationArgs.IPAddress = e.IPAddress;
             evtNotifyFunctionLimitationArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtNotifyFunctionLimitationArgs.FunctionVersion.ApplicationType = e.Request.FunctionVersion.ApplicationType;
@@ -375,7 +375,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtStartJobEventArgs in the SDK.</param>
         private void OnEventStartPrintJob(object sender, MessageGeneralBrowser4_1Library.DevExtStartJobEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.StartPrintJobEventArgs evtStartPrintJobArgs = new StartPrintJobEventArgs();
+            StartPrintJobEventArgs evtStartPrintJobArgs = new StartPrintJobEventArgs();
             evtStartPrintJobArgs.IPAddress = e.IPAddress;
             evtStartPrintJobArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtStartPrintJobArgs.FunctionVersion.ApplicationType = e.Request.FunctionVersion.ApplicationType;
@@ -433,7 +433,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtNotifyCloseScreenEventArgs in the SDK.</param>
         private void OnEventNotifyCloseScreen(object sender, MessageGeneralBrowser4_1Library.DevExtNotifyCloseScreenEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.NotifyCloseScreenEventArgs evtNotifyAppCloseArgs = new NotifyCloseScreenEventArgs();
+            NotifyCloseScreenEventArgs evtNotifyAppCloseArgs = new NotifyCloseScreenEventArgs();
             evtNotifyAppCloseArgs.IPAddress = e.IPAddress;
             evtNotifyAppCloseArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtNotifyAppCloseArgs.FunctionVersion.ApplicationType = e.Report.FunctionVersion.ApplicationType;
@@ -469,7 +469,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtCloseScreenEventArgs in the SDK.</param>
         private void OnEventCloseScreen(object sender, MessageGeneralBrowser4_1Library.DevExtCloseScreenEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.CloseScreenEventArgs evtCloseScreenArgs = new CloseScreenEventArgs();
+            CloseScreenEventArgs evtCloseScreenArgs = new CloseScreenEventArgs();
             evtCloseScreenArgs.IPAddress = e.IPAddress;
             evtCloseScreenArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtCloseScreenArgs.FunctionVersion.ApplicationType = e.Request.FunctionVersion.ApplicationType;
@@ -509,7 +509,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtConfirmStartJobEventArgs in the SDK.</param>
         private void OnEventConfirmStartJob(object sender, MessageGeneralBrowser4_1Library.DevExtConfirmStartJobEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.ConfirmStartJobEventArgs evtConfirmStartJobArgs = new ConfirmStartJobEventArgs();
+            ConfirmStartJobEventArgs evtConfirmStartJobArgs = new ConfirmStartJobEventArgs();
             evtConfirmStartJobArgs.IPAddress = e.IPAddress;
             evtConfirmStartJobArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtConfirmStartJobArgs.FunctionVersion.ApplicationType = e.Request.FunctionVersion.ApplicationType;
@@ -549,7 +549,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtGetDataEventArgs in the SDK.</param>
         private void OnEventGetData(object sender, MessageGeneralBrowser4_1Library.DevExtGetDataEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.GetDataEventArgs evtGetDataArgs = new GetDataEventArgs();
+            GetDataEventArgs evtGetDataArgs = new GetDataEventArgs();
             evtGetDataArgs.IPAddress = e.IPAddress;
             evtGetDataArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtGetDataArgs.FunctionVersion.ApplicationType = e.Request.FunctionVersion.ApplicationType;
@@ -588,7 +588,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="e">DevExtGetScreenEventArgs in the SDK.</param>
         private void OnEventGetScreen(object sender, MessageGeneralBrowser4_1Library.DevExtGetScreenEventArgs e)
         {
-            SequenceGeneralBrowserLibrary.MessageGeneralBrowser.V4_1.Receive.GetScreenEventArgs evtGetScreenArgs = new GetScreenEventArgs();
+            GetScreenEventArgs evtGetScreenArgs = new GetScreenEventArgs();
             evtGetScreenArgs.IPAddress = e.IPAddress;
             evtGetScreenArgs.FunctionVersion = new IF.Common.FunctionVersionNS.FunctionVersion();
             evtGetScreenArgs.FunctionVersion.ApplicationType = e.Request.FunctionVersion.ApplicationType;

@@ -1,0 +1,824 @@
+// Application-request message classes of MessageGeneralBrowser4_5Library, in the shape of the sequence library classes they are converted from.
+using System;
+using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string No { get; set; }
+        public string ID { get; set; }
+    }
+    public class Screen : DataModelsBase<Screen>
+    {
+        public string ID { get; set; }
+        public string Type { get; set; }
+    }
+    public class FileTypeList : DataModelsBase<FileTypeList>
+    {
+        public string[] FileType { get; set; }
+    }
+    public class FileTypeSelectionItem : DataModelsBase<FileTypeSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.FileTypeList FileTypeList { get; set; }
+    }
+    public class PageSetting : DataModelsBase<PageSetting>
+    {
+        public String Value { get; set; }
+        public String Protect { get; set; }
+        public String SeparationNumber { get; set; }
+    }
+    public class PrintingAllowedLevelList : DataModelsBase<PrintingAllowedLevelList>
+    {
+        public string[] PrintingAllowedLevel { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class PrintingAllowedLevelSelectionItem : DataModelsBase<PrintingAllowedLevelSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PrintingAllowedLevelList PrintingAllowedLevelList { get; set; }
+    }
+    public class PrintingAllowedLevelSetting : DataModelsBase<PrintingAllowedLevelSetting>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PrintingAllowedLevelSelectionItem PrintingAllowedLevelSelectionItem { get; set; }
+        public string Protect { get; set; }
+        public string Value { get; set; }
+    }
+    public class EncryptionTarget : DataModelsBase<EncryptionTarget>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+    }
+    public class Extraction : DataModelsBase<Extraction>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+    }
+    public class ChangePermissionLevelList : DataModelsBase<ChangePermissionLevelList>
+    {
+        public string ArraySize { get; set; }
+        public string[] ChangePermissionLevel { get; set; }
+    }
+    public class ChangePermissionLevelSelectionItem : DataModelsBase<ChangePermissionLevelSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ChangePermissionLevelList ChangePermissionLevelList { get; set; }
+    }
+    public class ChangePermissionLevelSetting : DataModelsBase<ChangePermissionLevelSetting>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ChangePermissionLevelSelectionItem ChangePermissionLevelSelectionItem { get; set; }
+    }
+    public class Password : DataModelsBase<Password>
+    {
+        public String EncryptedPassword { get; set; }
+        public String DocumentPermissionPassword { get; set; }
+    }
+    public class EncryptionType : DataModelsBase<EncryptionType>
+    {
+        public string Protect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Password Password { get; set; }
+    }
+    public class PdfEncryption : DataModelsBase<PdfEncryption>
+    {
+        public String Value { get; set; }
+        public String Protect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PrintingAllowedLevelSetting PrintingAllowedLevelSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.EncryptionTarget EncryptionTarget { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Extraction Extraction { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ChangePermissionLevelSetting ChangePermissionLevelSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.EncryptionType EncryptionType { get; set; }
+    }
+    public class SignatureList : DataModelsBase<SignatureList> { }
+    public class SignatureSelectionItem : DataModelsBase<SignatureSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.SignatureList SignatureList { get; set; }
+    }
+    public class Signature : DataModelsBase<Signature>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public string Type { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.SignatureSelectionItem SignatureSelectionItem { get; set; }
+    }
+    public class OutlinePdf : DataModelsBase<OutlinePdf>
+    {
+        public String Protect { get; set; }
+        public String Value { get; set; }
+    }
+    public class PdfViewModeList : DataModelsBase<PdfViewModeList> { }
+    public class PdfViewModeSelectionItem : DataModelsBase<PdfViewModeSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PdfViewModeList PdfViewModeList { get; set; }
+    }
+    public class PdfViewModeSetting : DataModelsBase<PdfViewModeSetting>
+    {
+        public String Protect { get; set; }
+        public String Value { get; set; }
+        public String ViewMode { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PdfViewModeSelectionItem PdfViewModeSelectionItem { get; set; }
+    }
+    public class PdfWebOptimization : DataModelsBase<PdfWebOptimization>
+    {
+        public String Protect { get; set; }
+        public String Value { get; set; }
+    }
+    public class SearchablePDFList : DataModelsBase<SearchablePDFList> { }
+    public class SearchablePDFSelectionItem : DataModelsBase<SearchablePDFSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.SearchablePDFList SearchablePDFList { get; set; }
+    }
+    public class SearchablePDF : DataModelsBase<SearchablePDF>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public string LanguageSelection { get; set; }
+        public string AdjustRotation { get; set; }
+        public string DocumentNameAutoExtraction { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.SearchablePDFSelectionItem SearchablePDFSelectionItem { get; set; }
+    }
+    public class PDFDocumentProperties : DataModelsBase<PDFDocumentProperties>
+    {
+        public String Protect { get; set; }
+        public String FileNameSetToTitle { get; set; }
+        public String Title { get; set; }
+        public String CreatedBy { get; set; }
+        public String SubTitle { get; set; }
+        public String Keyword { get; set; }
+    }
+    public class OcrSelectionItem : DataModelsBase<OcrSelectionItem> { }
+    public class OcrSetting : DataModelsBase<OcrSetting>
+    {
+        public string Protect { get; set; }
+        public string AdjustRotation { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.OcrSelectionItem OcrSelectionItem { get; set; }
+    }
+    public class FileTypeSetting : DataModelsBase<FileTypeSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.FileTypeSelectionItem FileTypeSelectionItem { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PageSetting PageSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PdfEncryption PdfEncryption { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Signature Signature { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.OutlinePdf OutlinePdf { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PdfViewModeSetting PdfViewModeSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PdfWebOptimization PdfWebOptimization { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.SearchablePDF SearchablePDF { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PDFDocumentProperties PDFDocumentProperties { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.OcrSetting OcrSetting { get; set; }
+    }
+    public class ResolutionList : DataModelsBase<ResolutionList>
+    {
+        public string[] Resolution { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class ResolutionSelectionItem : DataModelsBase<ResolutionSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ResolutionList ResolutionList { get; set; }
+    }
+    public class ResolutionSetting : DataModelsBase<ResolutionSetting>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ResolutionSelectionItem ResolutionSelectionItem { get; set; }
+        public string Value { get; set; }
+        public string Protect { get; set; }
+    }
+    public class ScanColorModeList : DataModelsBase<ScanColorModeList>
+    {
+        public string[] ColorMode { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class ScanColorSelectionItem : DataModelsBase<ScanColorSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanColorModeList ScanColorModeList { get; set; }
+    }
+    public class ColorSetting : DataModelsBase<ColorSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanColorSelectionItem ScanColorSelectionItem { get; set; }
+    }
+    public class CustomSize : DataModelsBase<CustomSize>
+    {
+        public string X { get; set; }
+        public string Y { get; set; }
+    }
+    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList> { }
+    public class ScanSizeVaueList : DataModelsBase<ScanSizeVaueList>
+    {
+        public string ArraySize { get; set; }
+        public string[] Value { get; set; }
+    }
+    public class PhotoSizeList : DataModelsBase<PhotoSizeList>
+    {
+        public string[] PhotoSize { get; set; }
+    }
+    public class ScanSizeSettingDetails : DataModelsBase<ScanSizeSettingDetails>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.FixedFormSizeList FixedFormSizeList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanSizeVaueList ScanSizeVaueList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PhotoSizeList PhotoSizeList { get; set; }
+    }
+    public class ScanSizeList : DataModelsBase<ScanSizeList>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanSizeSettingDetails ScanSizeSettingDetails { get; set; }
+    }
+    public class ScanSizeSelectionItem : DataModelsBase<ScanSizeSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanSizeList ScanSizeList { get; set; }
+    }
+    public class ScanSizeSetting : DataModelsBase<ScanSizeSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public string FixedFormSize { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.CustomSize CustomSize { get; set; }
+        public string PhotoSize { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanSizeSelectionItem ScanSizeSelectionItem { get; set; }
+    }
+    public class DirectionList : DataModelsBase<DirectionList>
+    {
+        public string[] Direction { get; set; }
+    }
+    public class DirectionSelectionItem : DataModelsBase<DirectionSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.DirectionList DirectionList { get; set; }
+    }
+    public class DirectionSetting : DataModelsBase<DirectionSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.DirectionSelectionItem DirectionSelectionItem { get; set; }
+    }
+    public class ScanDuplexModeList : DataModelsBase<ScanDuplexModeList>
+    {
+        public string[] DuplexMode { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class ScanDuplexSelectionItem : DataModelsBase<ScanDuplexSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanDuplexModeList ScanDuplexModeList { get; set; }
+    }
+    public class ScanDuplex : DataModelsBase<ScanDuplex>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanDuplexSelectionItem ScanDuplexSelectionItem { get; set; }
+        public string Value { get; set; }
+        public string Protect { get; set; }
+    }
+    public class BindingPositionList : DataModelsBase<BindingPositionList>
+    {
+        public string ArraySize { get; set; }
+        public string[] BindingPosition { get; set; }
+    }
+    public class BindingPositionSelectionItem : DataModelsBase<BindingPositionSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.BindingPositionList BindingPositionList { get; set; }
+    }
+    public class BindingPositionSetting : DataModelsBase<BindingPositionSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.BindingPositionSelectionItem BindingPositionSelectionItem { get; set; }
+    }
+    public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting>
+    {
+        public string Protect { get; set; }
+    }
+    public class DensitySetting : DataModelsBase<DensitySetting>
+    {
+        public string Protect { get; set; }
+        public string DensityLevel { get; set; }
+    }
+    public class Sharpness : DataModelsBase<Sharpness>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+    }
+    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { }
+    public class Despeckle : DataModelsBase<Despeckle>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+    }
+    public class BlankPageRemoval : DataModelsBase<BlankPageRemoval>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+    }
+    public class EntireFrame : DataModelsBase<EntireFrame>
+    {
+        public string EraseAmount { get; set; }
+    }
+    public class Bottom : DataModelsBase<Bottom>
+    {
+        public string Value { get; set; }
+        public string EraseAmount { get; set; }
+    }
+    public class Left : DataModelsBase<Left>
+    {
+        public string Value { get; set; }
+    }
+    public class Right : DataModelsBase<Right>
+    {
+        public string Value { get; set; }
+        public string EraseAmount { get; set; }
+    }
+    public class Separate : DataModelsBase<Separate>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Bottom Bottom { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Left Left { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Right Right { get; set; }
+    }
+    public class FrameErase : DataModelsBase<FrameErase>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.EntireFrame EntireFrame { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Separate Separate { get; set; }
+    }
+    public class CenterErase : DataModelsBase<CenterErase>
+    {
+        public string Value { get; set; }
+        public string EraseWidth { get; set; }
+    }
+    public class BookOriginalList : DataModelsBase<BookOriginalList>
+    {
+        public string ArraySize { get; set; }
+        public string[] OutputMethod { get; set; }
+    }
+    public class BookOriginalSelectionItem : DataModelsBase<BookOriginalSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.BookOriginalList BookOriginalList { get; set; }
+    }
+    public class BookOriginal : DataModelsBase<BookOriginal>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public string OutputMethod { get; set; }
+        public string OpeningMethod { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.FrameErase FrameErase { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.CenterErase CenterErase { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.BookOriginalSelectionItem BookOriginalSelectionItem { get; set; }
+    }
+    public class SeparateScan : DataModelsBase<SeparateScan>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+    }
+    public class DeleteBlankPageSetting : DataModelsBase<DeleteBlankPageSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+    }
+    public class ScanSetting : DataModelsBase<ScanSetting>
+    {
+        public string Entry { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.FileTypeSetting FileTypeSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ResolutionSetting ResolutionSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ColorSetting ColorSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanSizeSetting ScanSizeSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.DirectionSetting DirectionSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanDuplex ScanDuplex { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.BindingPositionSetting BindingPositionSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.OriginalTypeSetting OriginalTypeSetting { get; set; }
+        public string BackgroundRemovalSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.DensitySetting DensitySetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Sharpness Sharpness { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.OriginalsSetting OriginalsSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Despeckle Despeckle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.BlankPageRemoval BlankPageRemoval { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.BookOriginal BookOriginal { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.SeparateScan SeparateScan { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.DeleteBlankPageSetting DeleteBlankPageSetting { get; set; }
+    }
+    public class OptionalMessageInfo : DataModelsBase<OptionalMessageInfo>
+    {
+        public string Type { get; set; }
+        public string ID { get; set; }
+    }
+    public class StartApplicationInformation : DataModelsBase<StartApplicationInformation>
+    {
+        public string No { get; set; }
+    }
+    public class AppReqExtChangeScreen : DataModelsBase<AppReqExtChangeScreen>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.SessionNS.Session Session { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Screen Screen { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.ScanSetting ScanSetting { get; set; }
+        public string PrintSetting { get; set; }
+        public string URL { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.OptionalMessageInfo OptionalMessageInfo { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.StartApplicationInformation StartApplicationInformation { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppResExtChangeScreenNS
+{
+    public class AppResExtChangeScreen : DataModelsBase<AppResExtChangeScreen>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ResultNS.Result Result { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtCloseApplicationNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string No { get; set; }
+        public string ID { get; set; }
+    }
+    public class AppReqExtCloseApplication : DataModelsBase<AppReqExtCloseApplication>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.SessionNS.Session Session { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtCloseApplicationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppResExtCloseApplicationNS
+{
+    public class AppResExtCloseApplication : DataModelsBase<AppResExtCloseApplication>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ResultNS.Result Result { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtConfirmNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string No { get; set; }
+    }
+    public class AppReqExtConfirm : DataModelsBase<AppReqExtConfirm>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.SessionNS.Session Session { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtConfirmNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public string Item { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppResExtConfirmNS
+{
+    public class AppResExtConfirm : DataModelsBase<AppResExtConfirm>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ResultNS.Result Result { get; set; }
+        public string Item { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtSetJobReceiptStateNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string ID { get; set; }
+        public string No { get; set; }
+    }
+    public class AppReqExtSetJobReceiptState : DataModelsBase<AppReqExtSetJobReceiptState>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.SessionNS.Session Session { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtSetJobReceiptStateNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public string StartKeyState { get; set; }
+        public string JobType { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppResExtSetJobReceiptStateNS
+{
+    public class AppResExtSetJobReceiptState : DataModelsBase<AppResExtSetJobReceiptState>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ResultNS.Result Result { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string ID { get; set; }
+        public string No { get; set; }
+    }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+    }
+    public class PageSetting : DataModelsBase<PageSetting>
+    {
+        public string Value { get; set; }
+        public string SeparationNumber { get; set; }
+    }
+    public class EncryptionLevelSetting : DataModelsBase<EncryptionLevelSetting>
+    {
+        public string Value { get; set; }
+    }
+    public class PrintingAllowedLevelSetting : DataModelsBase<PrintingAllowedLevelSetting>
+    {
+        public string Value { get; set; }
+    }
+    public class EncryptionTarget : DataModelsBase<EncryptionTarget>
+    {
+        public string Value { get; set; }
+    }
+    public class Extraction : DataModelsBase<Extraction>
+    {
+        public string Value { get; set; }
+    }
+    public class ChangePermissionLevelSetting : DataModelsBase<ChangePermissionLevelSetting>
+    {
+        public string Value { get; set; }
+    }
+    public class Password : DataModelsBase<Password>
+    {
+        public string EncryptedPassword { get; set; }
+        public string DocumentPermissionPassword { get; set; }
+    }
+    public class EncryptionType : DataModelsBase<EncryptionType>
+    {
+        public string Protect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.Password Password { get; set; }
+    }
+    public class PdfEncryption : DataModelsBase<PdfEncryption>
+    {
+        public string Value { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.EncryptionLevelSetting EncryptionLevelSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.PrintingAllowedLevelSetting PrintingAllowedLevelSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.EncryptionTarget EncryptionTarget { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.Extraction Extraction { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.ChangePermissionLevelSetting ChangePermissionLevelSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.EncryptionType EncryptionType { get; set; }
+    }
+    public class Signature : DataModelsBase<Signature>
+    {
+        public string Value { get; set; }
+        public string Type { get; set; }
+    }
+    public class OutlinePdf : DataModelsBase<OutlinePdf>
+    {
+        public string Value { get; set; }
+    }
+    public class PdfViewModeSetting : DataModelsBase<PdfViewModeSetting>
+    {
+        public string Value { get; set; }
+        public string ViewMode { get; set; }
+    }
+    public class PdfWebOptimization : DataModelsBase<PdfWebOptimization>
+    {
+        public string Value { get; set; }
+    }
+    public class SearchablePDF : DataModelsBase<SearchablePDF>
+    {
+        public string Value { get; set; }
+        public string LanguageSelection { get; set; }
+        public string AdjustRotation { get; set; }
+        public string DocumentNameAutoExtraction { get; set; }
+    }
+    public class PDFDocumentProperties : DataModelsBase<PDFDocumentProperties>
+    {
+        public string FileNameSetToTitle { get; set; }
+        public string Title { get; set; }
+        public string CreatedBy { get; set; }
+        public string SubTitle { get; set; }
+        public string Keyword { get; set; }
+    }
+    public class OcrSetting : DataModelsBase<OcrSetting>
+    {
+        public string Value { get; set; }
+        public string LanguageSelection { get; set; }
+        public string AdjustRotation { get; set; }
+        public string OutputMethod { get; set; }
+    }
+    public class FileTypeSetting : DataModelsBase<FileTypeSetting>
+    {
+        public string Value { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.PageSetting PageSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.PdfEncryption PdfEncryption { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.Signature Signature { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.OutlinePdf OutlinePdf { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.PdfViewModeSetting PdfViewModeSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.PdfWebOptimization PdfWebOptimization { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.SearchablePDF SearchablePDF { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.PDFDocumentProperties PDFDocumentProperties { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.OcrSetting OcrSetting { get; set; }
+    }
+    public class ResolutionSetting : DataModelsBase<ResolutionSetting>
+    {
+        public string Value { get; set; }
+    }
+    public class ColorSetting : DataModelsBase<ColorSetting>
+    {
+        public string Value { get; set; }
+    }
+    public class CustomSize : DataModelsBase<CustomSize>
+    {
+        public string X { get; set; }
+        public string Y { get; set; }
+    }
+    public class ScanSizeSetting : DataModelsBase<ScanSizeSetting>
+    {
+        public string Value { get; set; }
+        public string FixedFormSize { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.CustomSize CustomSize { get; set; }
+        public string PhotoSize { get; set; }
+    }
+    public class DirectionSetting : DataModelsBase<DirectionSetting>
+    {
+        public string Value { get; set; }
+    }
+    public class ScanDuplex : DataModelsBase<ScanDuplex>
+    {
+        public string Value { get; set; }
+    }
+    public class BindingPositionSetting : DataModelsBase<BindingPositionSetting>
+    {
+        public string Value { get; set; }
+    }
+    public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting>
+    {
+        public string Value { get; set; }
+        public string PhotoType { get; set; }
+    }
+    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting>
+    {
+        public string Value { get; set; }
+        public string RemovalLevel { get; set; }
+    }
+    public class DensitySetting : DataModelsBase<DensitySetting>
+    {
+        public string Value { get; set; }
+        public string DensityLevel { get; set; }
+    }
+    public class Sharpness : DataModelsBase<Sharpness>
+    {
+        public string Value { get; set; }
+    }
+    public class SettingDetails : DataModelsBase<SettingDetails>
+    {
+        public string MixedOriginal { get; set; }
+        public string ThinPaperOriginal { get; set; }
+        public string ZFoldedOriginal { get; set; }
+        public string LongOriginal { get; set; }
+    }
+    public class OriginalsSetting : DataModelsBase<OriginalsSetting>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.SettingDetails SettingDetails { get; set; }
+    }
+    public class Despeckle : DataModelsBase<Despeckle>
+    {
+        public string Value { get; set; }
+    }
+    public class BlankPageRemoval : DataModelsBase<BlankPageRemoval>
+    {
+        public string Value { get; set; }
+    }
+    public class CenterErase : DataModelsBase<CenterErase>
+    {
+        public string Value { get; set; }
+        public string EraseWidth { get; set; }
+    }
+    public class BookOriginal : DataModelsBase<BookOriginal>
+    {
+        public string Value { get; set; }
+        public string OutputMethod { get; set; }
+        public string OpeningMethod { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.CenterErase CenterErase { get; set; }
+    }
+    public class SeparateScan : DataModelsBase<SeparateScan>
+    {
+        public string Value { get; set; }
+    }
+    public class DeleteBlankPageSetting : DataModelsBase<DeleteBlankPageSetting>
+    {
+        public string Value { get; set; }
+    }
+    public class ScanSetting : DataModelsBase<ScanSetting>
+    {
+        public string Entry { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.FileTypeSetting FileTypeSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.ResolutionSetting ResolutionSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.ColorSetting ColorSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.ScanSizeSetting ScanSizeSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.DirectionSetting DirectionSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.ScanDuplex ScanDuplex { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.BindingPositionSetting BindingPositionSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.OriginalTypeSetting OriginalTypeSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.BackgroundRemovalSetting BackgroundRemovalSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.DensitySetting DensitySetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.Sharpness Sharpness { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.OriginalsSetting OriginalsSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.Despeckle Despeckle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.BlankPageRemoval BlankPageRemoval { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.BookOriginal BookOriginal { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.SeparateScan SeparateScan { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.DeleteBlankPageSetting DeleteBlankPageSetting { get; set; }
+    }
+    public class ControlFileSetting : DataModelsBase<ControlFileSetting>
+    {
+        public string CategoryNode { get; set; }
+        public string JobTicket { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.CustomValueNS.CustomValue CustomValue { get; set; }
+    }
+    public class AppReqExtStartJob : DataModelsBase<AppReqExtStartJob>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.User User { get; set; }
+        public string PrintSetting { get; set; }
+        public string Preview { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.ScanSetting ScanSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtStartJobNS.ControlFileSetting ControlFileSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ImageTransferProtocolSettingNS.ImageTransferProtocolSetting ImageTransferProtocolSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.BoxSettingNS.BoxSetting BoxSetting { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.CustomValueNS
+{
+    public class CustomValue : DataModelsBase<CustomValue>
+    {
+        public String ID { get; set; }
+        public string ValueListList { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ImageTransferProtocolSettingNS
+{
+    public class Encription : DataModelsBase<Encription>
+    {
+        public string Enable { get; set; }
+        public string Key { get; set; }
+        public string Iv { get; set; }
+    }
+    public class Security : DataModelsBase<Security>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ImageTransferProtocolSettingNS.Encription Encription { get; set; }
+    }
+    public class ImageTransfer : DataModelsBase<ImageTransfer>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ImageTransferProtocolSettingNS.Security Security { get; set; }
+    }
+    public class FtpConfiguration : DataModelsBase<FtpConfiguration>
+    {
+        public string Address { get; set; }
+        public string PortNo { get; set; }
+        public string Folder { get; set; }
+        public string User { get; set; }
+        public string Password { get; set; }
+        public string Anonymous { get; set; }
+        public string Proxy { get; set; }
+        public string Passive { get; set; }
+    }
+    public class WebDavSslSetting : DataModelsBase<WebDavSslSetting>
+    {
+        public string Enable { get; set; }
+    }
+    public class WebDavConfiguration : DataModelsBase<WebDavConfiguration>
+    {
+        public string Address { get; set; }
+        public string PortNo { get; set; }
+        public string Folder { get; set; }
+        public string User { get; set; }
+        public string Password { get; set; }
+        public string Proxy { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ImageTransferProtocolSettingNS.WebDavSslSetting WebDavSslSetting { get; set; }
+    }
+    public class ImageTransferProtocolSetting : DataModelsBase<ImageTransferProtocolSetting>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ImageTransferProtocolSettingNS.ImageTransfer ImageTransfer { get; set; }
+        public string Type { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ImageTransferProtocolSettingNS.FtpConfiguration FtpConfiguration { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ImageTransferProtocolSettingNS.WebDavConfiguration WebDavConfiguration { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppResExtStartJobNS
+{
+    public class AppResExtStartJob : DataModelsBase<AppResExtStartJob>
+    {
+        public string Result { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.ResultStatusNS
+{
+    public class ErrorInfo : DataModelsBase<ErrorInfo>
+    {
+        public string Code { get; set; }
+        public string Description { get; set; }
+    }
+    public class ResultStatus : DataModelsBase<ResultStatus>
+    {
+        public string ResultStatusInfo { get; set; }
+        public string DriverJobID { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.ResultStatusNS.ErrorInfo ErrorInfo { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevResExtStartJobNS
+{
+    public class PrintData : DataModelsBase<PrintData>
+    {
+        public string DriverJobID { get; set; }
+        public string PrintStream { get; set; }
+    }
+    public class PJLData : DataModelsBase<PJLData>
+    {
+        public string DriverJobID { get; set; }
+        public string PJLStream { get; set; }
+    }
+}

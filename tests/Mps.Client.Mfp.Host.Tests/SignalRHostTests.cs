@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 using Autofac;
 using ElteLix.Mps.Client.Mfp.Interfaces;
@@ -46,6 +48,8 @@ namespace Mps.Client.Mfp.Host.Tests
                     device.Connection.Stop();
                 }
 
+                // The hub hears of the disconnect on its own thread.
+                SpinWait.SpinUntil(() => !mapping.GetConnections(_deviceId.ToString()).Any(), TimeSpan.FromSeconds(10));
                 Assert.Empty(mapping.GetConnections(_deviceId.ToString()));
                 Assert.Empty(mapping.GetConnections(_customerId.ToString()));
 

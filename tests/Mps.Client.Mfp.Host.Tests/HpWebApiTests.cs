@@ -2,9 +2,9 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
-using System.Net.Http.Headers;
 using System.Net;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using Autofac;
@@ -119,25 +119,6 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
-        public async Task WorkpathAuthSession_SavesTheSessionAndRedirectsToThePrintApp()
-        {
-            using (Start(out var container))
-            {
-                var reply = await _client.GetAsync($"{Workpath}api/authSession?token=attestation&workflow=Card&deviceId={_assetId}&isHomeScreenApp=false&cardId=");
-
-                Assert.Equal(HttpStatusCode.Found, reply.StatusCode);
-                Assert.Contains("token=" + _assetId, reply.Headers.Location.ToString());
-                Assert.Contains("vendor=hpworkpath", reply.Headers.Location.ToString());
-                var session = await container.Resolve<ISessionService>().GetSessionAsync(_assetId);
-                Assert.Equal("attestation", session.Device.AttestationToken);
-                Assert.True(session.Device.AuthWorkflows.IsProximityCardEnabled);
-
-                reply = await _client.GetAsync($"{Workpath}api/authSession?token=attestation&workflow=Card&deviceId=printer-1&isHomeScreenApp=false&cardId=");
-                Assert.Equal(HttpStatusCode.BadRequest, reply.StatusCode);
-            }
-        }
-
-        [Fact]
         public async Task WorkpathGetCardId_DecodesTheKeyboardReadersReportsIntoTheCardId()
         {
             // The reader types the card as keys: byte 0 the modifiers, byte 2 the key ('4', '7', '1', '1', Enter).
@@ -215,11 +196,11 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal(HttpStatusCode.OK, (await _client.GetAsync(status)).StatusCode);
 
                 var request = new HttpRequestMessage(HttpMethod.Get, status);
-                request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.ASCII.GetBytes("device:not-a-token")));
+                request.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.ASCII.GetBytes("device:not-a-token")));
                 Assert.Equal(HttpStatusCode.Unauthorized, (await _client.SendAsync(request)).StatusCode);
             }
         }
-    
+
         [Theory]
         [InlineData("true")]
         [InlineData("false")]

@@ -180,9 +180,12 @@ namespace Mps.Client.Mfp.Host.Tests
                     Assert.True(first.Headers.Contains("X-Evritro-Version") && second.Headers.Contains("X-Evritro-Version"));
                 }
 
-                // The Workpath session route is never throttled.
+                // The devices' session routes are never throttled.
                 for (var i = 0; i < 3; i++)
+                {
                     Assert.Equal(HttpStatusCode.Unauthorized, (await _client.GetAsync($"{Workpath}api/authSession?deviceId={_assetId}")).StatusCode);
+                    Assert.Equal(HttpStatusCode.Unauthorized, (await _client.PostAsync(Hp + "authsession", Json("{}"))).StatusCode);
+                }
             }
         }
 

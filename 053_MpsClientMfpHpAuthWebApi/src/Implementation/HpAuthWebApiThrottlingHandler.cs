@@ -17,9 +17,9 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Implementation
                 Policy.ClientThrottling = true;
             }
 
-            // Requests to api/authsession bypass throttling entirely. This replaces any whitelist
-            // the base class set up.
-            Policy.EndpointWhitelist = new List<string>() { "api/authsession" };
+            // Requests to the device's session callback (hp/authsession) bypass throttling
+            // entirely. This replaces any whitelist the base class set up.
+            Policy.EndpointWhitelist = new List<string>() { "/hp/authsession/" };
         }
     }
 }

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autofac;
+using System.ServiceModel;
+using ElteLix.Mps.Client.Mfp.Interfaces;
 using HpPrinter;
+using Mps.Client.Mfp.CloudConnector.MfpDeployment;
 using Newtonsoft.Json.Linq;
 using mps.client.mfp.deployment.common.Interface;
 using Xunit;
@@ -10,7 +13,8 @@ using Xunit;
 namespace Mps.Client.Mfp.Host.Tests
 {
     /// <summary>
-    /// The HP device jobs, from the program's container, against the HP printer stand-in.
+    /// HP deployment against the HP printer stand-in: through the program's deployment service, and
+    /// its error paths through the registered vendor-specific setup providers.
     /// </summary>
     public class HpDeviceTests : IDisposable
     {
@@ -43,27 +47,51 @@ namespace Mps.Client.Mfp.Host.Tests
             ["DevicePassword"] = password ?? _printer.AdminPassword,
         };
 
+        /// <summary>
+        /// A call of the program's deployment service, as the cloud connector makes it.
+        /// </summary>
+        private static T Deployment<T>(string address, Func<IMfpDeployment, T> call)
+        {
+            var factory = new ChannelFactory<IMfpDeployment>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new EndpointAddress(address));
+            try
+            {
+                return call(factory.CreateChannel());
+            }
+            finally
+            {
+                factory.Abort();
+            }
+        }
+
         [Fact]
         public void Deployment_InstallCheckInstallUninstall_RegistersAndRemovesTheServicesOnThePrinter()
         {
-            Hp.CheckPrerequisites(Setup(), out var prerequisites);
-            Assert.True(prerequisites.PrerequisitesMet, prerequisites.Error);
+            using (var runner = new ServiceRunner(_container))
+            {
+                runner.Start();
+                var address = _container.Resolve<IDeploymentEnvironment>().DeploymentServiceAddress;
+                var setup = Setup();
+                setup["DeviceMake"] = "HP";
 
-            Hp.Install(Setup(), out var install);
-            Assert.True(install.IsInstalled, install.Error);
-            Assert.Equal(new[] { "authentication", "authorization", "button", "callback", "statistics" },
-                _printer.Agents.Keys.Select(k => k.Split(':')[0]).OrderBy(k => k));
-            Assert.Single(_printer.OwnedAccessories);
+                var prerequisites = Deployment(address, d => d.PreRequisites(new PreRequisitesRequest { setupDetails = setup }).checkPrerequisitesResult);
+                Assert.True(prerequisites.PrerequisitesMet, prerequisites.Error);
 
-            Hp.CheckInstall(Setup(), out var installed);
-            Assert.True(installed.IsInstalled, installed.Error);
+                var install = Deployment(address, d => d.Install(new InstallRequest { setupDetails = setup }).installResult);
+                Assert.True(install.IsInstalled, install.Error);
+                Assert.Equal(new[] { "authentication", "authorization", "button", "callback", "statistics" },
+                    _printer.Agents.Keys.Select(k => k.Split(':')[0]).OrderBy(k => k));
+                Assert.Single(_printer.OwnedAccessories);
 
-            Hp.Uninstall(Setup(), out var uninstall);
-            Assert.True(uninstall.IsUninstalled, uninstall.Error);
-            Assert.Empty(_printer.Agents);
+                var installed = Deployment(address, d => d.IsInstalled(new IsInstalledRequest { setupDetails = setup }).checkInstallResult);
+                Assert.True(installed.IsInstalled, installed.Error);
 
-            Hp.CheckInstall(Setup(), out installed);
-            Assert.False(installed.IsInstalled);
+                var uninstall = Deployment(address, d => d.Uninstall(new UninstallRequest { setupDetails = setup }).uninstallResult);
+                Assert.True(uninstall.IsUninstalled, uninstall.Error);
+                Assert.Empty(_printer.Agents);
+
+                installed = Deployment(address, d => d.IsInstalled(new IsInstalledRequest { setupDetails = setup }).checkInstallResult);
+                Assert.False(installed.IsInstalled);
+            }
         }
 
         [Fact]

@@ -1,10 +1,25 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Collections.Specialized;
 using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
+using Autofac;
+using CloudServices;
 using DeviceStandIn;
+using Evritro.Mfp.Services.Lib.Session;
+using Evritro.Mfp.Services.Lib.Session.Interfaces;
+using Evritro.Rest;
+using Mps.Client.Mfp.Service.Commons.Interfaces;
+using ElteLix.Mps.Client.Mfp.Types;
+using Evritro.MpsClientMfpClientAuthCommon.Interface;
+using Mps.Client.Mfp.Toshiba.Common.Implementation;
+using Mps.Client.Mfp.Toshiba.Common.Interfaces;
+using System.Net.Http.Headers;
+using Toshiba.Sdk.EventService;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -50,6 +65,156 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal(HttpStatusCode.BadRequest, (await client.PostAsync(scan + "validate-scanTicket?assetId=" + Guid.NewGuid(), notATicket)).StatusCode);
                 runner.Stop();
             }
+        }
+
+        [Fact]
+        public async Task InitializeScan_ScansOnThePrinter_AndDeliversThePagesForTheSignedInUser()
+        {
+            _printer.Glass.Add(Encoding.ASCII.GetBytes("%PDF page 1"));
+            _printer.Glass.Add(Encoding.ASCII.GetBytes("%PDF page 2"));
+            _settings["TemporaryFileStoragePath"] = Path.Combine(Path.GetTempPath(), "scans-" + Guid.NewGuid().ToString("N"));
+            using (_printer)
+            using (var host = new SignInHost(_settings))
+            using (var client = new HttpClient())
+            {
+                await AccountingTests.SignInAsync(host, null);
+                var sessions = host.Resolve<ISessionService>();
+                var session = await sessions.GetSessionAsync(host.AssetId);
+                session.User.EmailAddress = "ada@example.org";
+                await sessions.SaveSessionAsync(session);
+                await host.Resolve<IEnumerable<IVendorSpecificUserMetadataProvider>>().First(p => p.SupportsVendor("Toshiba")).GetVendorSpecificHandler().SaveUserMetadataInfo(host.AssetId);
+                var scan = host.BaseUrl + "toshiba/api/scan/initialize-scan?assetId=" + host.AssetId;
+                var configuration = JsonConvert.SerializeObject(new
+                {
+                    ScanAttributes = new { FileType = "PDF", Resolution = "300" }, DestinationType = "SCAN_TO_EMAIL", FileName = "scan",
+                    Credentials = new { EmailAddress = "ada@example.org" }
+                });
+
+                var reply = await client.PostAsync(scan, new StringContent(JsonConvert.SerializeObject(configuration), Encoding.UTF8, "application/json"));
+
+                Assert.Equal(HttpStatusCode.OK, reply.StatusCode);
+                var upload = host.PrintData.Posted.Single(p => p.Path == "api/scanned-data");
+                Assert.Equal(host.Ada.Subject, upload.Caller);
+                Assert.Equal(new[] { "%PDF page 1", "%PDF page 2" }, upload.Body["fileStreamList"].Select(page => Encoding.ASCII.GetString(Convert.FromBase64String((string)page))));
+                Assert.Empty(_printer.Subscriptions);
+
+                var refused = JsonConvert.SerializeObject(new { ScanAttributes = new { FileType = "PDF", Resolution = "1200" }, Credentials = new { EmailAddress = "ada@example.org" } });
+                Assert.Equal(HttpStatusCode.BadRequest, (await client.PostAsync(scan, new StringContent(JsonConvert.SerializeObject(refused), Encoding.UTF8, "application/json"))).StatusCode);
+            }
+
+            Directory.Delete(_settings["TemporaryFileStoragePath"], true);
+        }
+
+        [Fact]
+        public async Task AdminLogin_ThePreferredOrElseAStoredOneThatWorks_IsFoundAndTheStoredOneBecomesPreferred()
+        {
+            _printer.AdminLogins["service"] = "stored";
+            using (_printer)
+            using (var host = new SignInHost(_settings))
+            using (var client = new HttpClient())
+            {
+                var token = (await host.Resolve<ISppAuthenticationService>()
+                    .AuthenticateUserCredentialsAsync(new SppCredentials { Username = "ada", Password = "analytical" }, host.CustomerId, host.AssetId)).AccessToken;
+                var credentials = host.Settings["PrintDataServiceAddress"] + $"api/printers/{host.AssetId}/credentials";
+                foreach (var stored in new[] { new { id = "old", username = "admin", passwords = new[] { "retired" } }, new { id = "current", username = "service", passwords = new[] { "stored" } } })
+                {
+                    var post = new HttpRequestMessage(HttpMethod.Post, credentials) { Content = new StringContent(JsonConvert.SerializeObject(stored), Encoding.UTF8, "application/json") };
+                    post.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+                    (await client.SendAsync(post)).EnsureSuccessStatusCode();
+                }
+
+                var management = host.Resolve<IToshibaCredentialManagement>();
+                (bool Found, string User, string Password) Identify(string user, string password) => (management.IdentifyValidAdminCredentialAsync(out var foundPassword, out var foundUser,
+                    new ToshibaCredentials { Username = user, Password = password, DeviceIpAddress = "127.0.0.1", CustomerId = host.CustomerId, DeviceId = host.AssetId }), foundUser, foundPassword);
+
+                Assert.Equal((true, "service", "stored"), await Task.Run(() => Identify("service", "stored")));
+                Assert.Equal((true, "service", "stored"), await Task.Run(() => Identify("admin", "wrong")));
+                var get = new HttpRequestMessage(HttpMethod.Get, credentials);
+                get.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+                Assert.Equal("current", (string)JObject.Parse(await (await client.SendAsync(get)).Content.ReadAsStringAsync())["printerCredentials"][0]["id"]);
+
+                _printer.AdminLogins.Clear();
+                Assert.False((await Task.Run(() => Identify("service", "stored"))).Found);
+            }
+        }
+
+        [Fact]
+        public async Task CardRead_PointsTheBrowserAtTheCard_AndASecondReadLogsTheUserOut()
+        {
+            var assetId = Guid.NewGuid();
+            _printer.AdminLogins["admin"] = "secret";
+            _printer.EwbUrl = "http://127.0.0.1/toshiba/card?workflow=Card&cardId=";
+            using (_printer)
+            using (var cloud = new CloudServicesServer($"http://127.0.0.1:{TestHost.FreePort()}/"))
+            using (var client = new HttpClient())
+            {
+                cloud.Start();
+                var printer = new { CustomerId = _settings["ClientCustomerId"], AssetId = assetId, AdminCredentials = new { Username = "admin", Passwords = new[] { "secret" } } };
+                await client.PostAsync($"{cloud.Address}SecurePrinterService/Customers/{printer.CustomerId}/SecurePrinters",
+                    new StringContent(JsonConvert.SerializeObject(printer), Encoding.UTF8, "application/json"));
+                _settings["SecurePrintersServiceAddress"] = cloud.Address + "SecurePrinterService";
+                using (var container = Composition.BuildContainer(_settings))
+                using (var runner = new ServiceRunner(container))
+                {
+                    runner.Start();
+                    var sessions = container.Resolve<ISessionService>();
+                    await sessions.SaveSessionAsync(sessions.CreateSession(Guid.NewGuid(), assetId));
+                    var receiver = _settings["ToshibaEventServiceAddress"] + "EventReceiver?assetId=";
+
+                    _printer.ReadCard(receiver + Guid.NewGuid(), "0451");
+                    _printer.ReadCard(receiver + assetId, "0451?");
+                    _printer.ReadCard(receiver + assetId, "0452");
+                    Assert.True(await Until(() => _printer.EwbUrl.EndsWith("cardId=0452")));
+
+                    var session = ToshibaSession.Convert(await sessions.GetSessionAsync(assetId));
+                    session.User.AccessToken = new AccessToken { AccessToken = "user-token" };
+                    session.IsUnlocked = true;
+                    await sessions.SaveSessionAsync(session);
+                    _printer.ReadCard(receiver + assetId, "0452");
+                    Assert.True(await Until(() => _printer.MdsLogouts == 1));
+                    Assert.Null((await sessions.GetSessionAsync(assetId)).User.AccessToken);
+                    runner.Stop();
+                }
+            }
+        }
+
+        [Fact]
+        public async Task JobLog_IsPostedAsATransactionOfTheSignedInUser()
+        {
+            using (_printer)
+            using (var host = new SignInHost(_settings))
+            {
+                await AccountingTests.SignInAsync(host, null);
+                _printer.SendJobLog(_settings["ToshibaEventServiceAddress"] + "EventReceiver?assetId=" + host.AssetId, "Print", new jobLogType
+                {
+                    CopyLog = new copyLogType
+                    {
+                        CopyLogEntry = new[]
+                        {
+                            new copyLogEntryType
+                            {
+                                Id = 7, RegisteredTime = DateTime.UtcNow, BasicInfo = new basicInfoType(), OriginalPages = 2, PrintedPages = 1, Sets = 1, TotalPapers = 2,
+                                ColorMode = new[] { "Monochrome" }, DuplexMode = new[] { "Simplex" }, PaperType = new[] { "Plain" }, PaperSize = new[] { "A4" }
+                            }
+                        }
+                    }
+                });
+
+                Assert.True(await Until(() => host.PrintData.Posted.Count == 1));
+                Assert.True(host.PrintData.Posted.TryPeek(out var transaction));
+                Assert.Equal(("api/transactions/copy", host.Ada.Subject), (transaction.Path, transaction.Caller));
+                Assert.Equal((2, 2), ((int)transaction.Body["counts"]["pages"], (int)transaction.Body["counts"]["pagesBW"]));
+            }
+        }
+
+        /// <summary>
+        /// Waits without blocking the test's thread, which the services called in-process may need.
+        /// </summary>
+        private static async Task<bool> Until(Func<bool> condition)
+        {
+            for (var tries = 0; tries < 100 && !condition(); tries++)
+                await Task.Delay(100);
+            return condition();
         }
 
         private static HttpContent Ticket(string fileType, string resolution)

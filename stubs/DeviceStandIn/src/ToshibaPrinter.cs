@@ -17,23 +17,21 @@ namespace DeviceStandIn
     /// A printer whose services listen under <see cref="BaseAddress"/> (ScannerService, EventSource,
     /// SubscriptionManager, DeviceService). A scan job delivers the pages on the glass at its start.
     /// </summary>
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false)]
     public sealed class ToshibaPrinter : ScannerServiceType, EventSource, SubscriptionManager, DeviceServicePortType, IDisposable
     {
-        private readonly ServiceHost _host;
+        private readonly List<ServiceHost> _hosts = new List<ServiceHost>();
         private readonly ConcurrentDictionary<int, Job> _jobs = new ConcurrentDictionary<int, Job>();
         private int _lastJobId;
 
         public ToshibaPrinter(string baseAddress)
         {
             BaseAddress = baseAddress;
-            _host = new ServiceHost(this, new Uri(baseAddress));
-            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
-            _host.AddServiceEndpoint(typeof(ScannerServiceType), binding, "ScannerService");
-            _host.AddServiceEndpoint(typeof(EventSource), binding, "EventSource");
-            _host.AddServiceEndpoint(typeof(SubscriptionManager), binding, "SubscriptionManager");
-            _host.AddServiceEndpoint(typeof(DeviceServicePortType), binding, "DeviceService");
-            _host.Open();
+            // One host per service: Mono's WCF serves only some of the endpoints of one host.
+            Host(typeof(ScannerServiceType), "ScannerService");
+            Host(typeof(EventSource), "EventSource");
+            Host(typeof(SubscriptionManager), "SubscriptionManager");
+            Host(typeof(DeviceServicePortType), "DeviceService");
         }
 
         public string BaseAddress { get; }
@@ -165,7 +163,15 @@ namespace DeviceStandIn
 
         public void Dispose()
         {
-            _host.Abort();
+            _hosts.ForEach(host => host.Abort());
+        }
+
+        private void Host(Type contract, string service)
+        {
+            var host = new ServiceHost(this, new Uri(BaseAddress + service));
+            host.AddServiceEndpoint(contract, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
+            host.Open();
+            _hosts.Add(host);
         }
 
         private static void Notify(string address, Action<EventServicePortTypeCallback> send)

@@ -28,6 +28,7 @@ namespace ElteLix.Mps.Client.Mfp.Km.Commons.Implementation
             try
             {
                 installedApps = GetDeviceInfo(refresh).Applications;
+                Device.InstalledApplications = installedApps;
                 return new GenericResult { Success = true };
             }
             catch (Exception ex)

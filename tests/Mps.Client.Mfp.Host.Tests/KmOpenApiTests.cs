@@ -38,6 +38,7 @@ namespace Mps.Client.Mfp.Host.Tests
         private sealed class Km : IDisposable
         {
             private readonly SignInHost _host;
+            private readonly JsonServer _customerSettings;
 
             public Km(string provisioningOptions = null)
             {
@@ -49,6 +50,9 @@ namespace Mps.Client.Mfp.Host.Tests
                     overrides["KmAuthBrowserProvisioningOptionsFile"] = Path.GetTempFileName();
                     File.WriteAllText(overrides["KmAuthBrowserProvisioningOptionsFile"], provisioningOptions);
                 }
+                // The customer's settings (the settings cloud): none set, so a card swipe signs the card's user in.
+                overrides["SecureReleaseSettingsServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/SecureReleaseSettingsService";
+                _customerSettings = new JsonServer(overrides["SecureReleaseSettingsServiceAddress"], "{}");
                 _host = new SignInHost(overrides);
                 _host.Identity.AddUser(Grace);
                 Printer.Answer("AppReqExtGetDeviceInfo", "<AppResExtGetDeviceInfo>" + Ok + "<DeviceInfo><Functions>" +
@@ -62,7 +66,8 @@ namespace Mps.Client.Mfp.Host.Tests
 
             public IdentityUser Grace { get; } = new IdentityUser
             {
-                Subject = new Random().Next(100000, 999999).ToString(), UserName = "grace", Password = "cobol", Email = "grace@example.org", Name = "Grace Hopper"
+                Subject = new Random().Next(100000, 999999).ToString(), UserName = "grace", Password = "cobol", Email = "grace@example.org", Name = "Grace Hopper",
+                CardId = "7031C40E00000000"
             };
 
             public Guid CustomerId => _host.CustomerId;
@@ -95,6 +100,7 @@ namespace Mps.Client.Mfp.Host.Tests
             public void Dispose()
             {
                 _host.Dispose();
+                _customerSettings.Dispose();
                 Printer.Dispose();
             }
         }
@@ -113,17 +119,25 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Contains("<ResultInfo>1</ResultInfo>", answer);
                 Assert.Contains("<Completion>false</Completion>", answer);
 
+                // The card's user is signed in (identity stand-in); the panel is then unlocked for her.
+                ISession session = null;
+                for (var i = 0; i < 50 && session?.User?.AccessToken == null; i++)
+                {
+                    await Task.Delay(200);
+                    session = await km.Sessions.GetSessionAsync(km.AssetId);
+                }
+                var token = session.User.AccessToken;
+                Assert.NotNull(token);
+                var credentials = await km.Container.Resolve<ISppAuthenticationService>().GetCredentialsFromAccessTokenAsync(token, km.AssetId);
                 var manager = km.Container.Resolve<IKmDeviceManager>();
                 var device = km.Device();
-                var (token, credentials, session) = await km.SignInAsync();
                 var userId = (int.Parse(km.Grace.Subject) % 30000).ToString();
                 km.Printer.Answer("AppReqExtAuthenticateUser", "<AppResExtAuthenticateUser>" + Ok + "</AppResExtAuthenticateUser>");
                 Assert.True(await manager.Unlock(device, token, credentials, session));
                 var unlock = km.Printer.Received.Last(r => r.Name == "AppReqExtAuthenticateUser");
                 Assert.Contains($"<ApplicationNo>7</ApplicationNo>", unlock.Message);
                 Assert.Contains($"<UserID>{userId}</UserID>", unlock.Message);
-                Assert.Contains("<TrackName>grace</TrackName>", unlock.Message);
-                Assert.Contains("Grace Hopper", unlock.Message);
+                Assert.Contains($"<TrackName>{credentials.Username}</TrackName>", unlock.Message);
                 Assert.Equal(userId, (await km.Sessions.GetSessionAsync(km.AssetId)).User.Username);
 
                 km.Printer.Answer("AppReqExtLogoutUser", "<AppResExtLogoutUser>" + Ok + "</AppResExtLogoutUser>");

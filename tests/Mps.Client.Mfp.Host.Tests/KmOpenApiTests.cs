@@ -16,6 +16,9 @@ using Evritro.Rest;
 using Mps.Client.Mfp.Km.OpenApiService.Implementation.UserMapper;
 using Mps.Client.Mfp.Km.OpenApiService.Interface;
 using SdkPrinter;
+using Stubs.IdentityService;
+using ElteLix.Mps.Client.Mfp.Types;
+using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using Xunit;
 
 namespace Mps.Client.Mfp.Host.Tests
@@ -28,45 +31,51 @@ namespace Mps.Client.Mfp.Host.Tests
         private const string Ok = "<Result><ResultInfo>1</ResultInfo></Result>";
         private const string Version = "<FunctionVersion><ApplicationType>7</ApplicationType><Major>4</Major><Minor>1</Minor></FunctionVersion>";
 
-        /// <summary>The program started with a KM printer stand-in, a device session for AssetId and a print-data service that records what is posted.</summary>
+        /// <summary>
+        /// The program with the sign-in stand-ins (SignInHost) and a KM printer stand-in, a device session for AssetId, and
+        /// Grace, a user of the identity stand-in whose numeric id the device is given.
+        /// </summary>
         private sealed class Km : IDisposable
         {
-            private readonly HttpListener _printData = new HttpListener();
+            private readonly SignInHost _host;
+            private readonly JsonServer _customerSettings;
 
             public Km(string provisioningOptions = null)
             {
-                Settings = TestHost.Settings();
                 Printer = new Printer("127.0.0.1", TestHost.FreePort(), "127.0.0.1");
                 Printer.Start();
-                Settings["KmRemoteDevicePort"] = Printer.Address.Port.ToString();
-                Settings["PrintDataServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/";
+                var overrides = new System.Collections.Specialized.NameValueCollection { ["KmRemoteDevicePort"] = Printer.Address.Port.ToString() };
                 if (provisioningOptions != null)
                 {
-                    Settings["KmAuthBrowserProvisioningOptionsFile"] = Path.GetTempFileName();
-                    File.WriteAllText(Settings["KmAuthBrowserProvisioningOptionsFile"], provisioningOptions);
+                    overrides["KmAuthBrowserProvisioningOptionsFile"] = Path.GetTempFileName();
+                    File.WriteAllText(overrides["KmAuthBrowserProvisioningOptionsFile"], provisioningOptions);
                 }
-                _printData.Prefixes.Add(Settings["PrintDataServiceAddress"]);
-                _printData.Start();
-                Task.Run(() => RecordPrintData());
-                Container = Composition.BuildContainer(Settings);
-                Runner = new ServiceRunner(Container);
-                Runner.Start();
+                // The customer's settings (the settings cloud): none set, so a card swipe signs the card's user in.
+                overrides["SecureReleaseSettingsServiceAddress"] = $"http://127.0.0.1:{TestHost.FreePort()}/SecureReleaseSettingsService";
+                _customerSettings = new JsonServer(overrides["SecureReleaseSettingsServiceAddress"], "{}");
+                _host = new SignInHost(overrides);
+                _host.Identity.AddUser(Grace);
                 Printer.Answer("AppReqExtGetDeviceInfo", "<AppResExtGetDeviceInfo>" + Ok + "<DeviceInfo><Functions>" +
                     "<Function><Name>Authentication with Browser</Name><Major>4</Major><Minor>1</Minor></Function>" +
                     "<Function><Name>PullPrint with Browser</Name><Major>4</Major><Minor>5</Minor></Function></Functions>" +
                     "<Applications><Application><No>7</No><Name>MpsAuthentication</Name><FunctionVersion><ApplicationType>7</ApplicationType><Major>4</Major><Minor>1</Minor></FunctionVersion></Application>" +
                     "<Application><No>9</No><Name>Secure Print</Name><FunctionVersion><ApplicationType>9</ApplicationType><Major>4</Major><Minor>5</Minor></FunctionVersion></Application></Applications>" +
                     "<Scan><Function><ColorTypes><Value>FullColor</Value></ColorTypes><Resolutions><Value>Dpi300x300</Value></Resolutions></Function></Scan></DeviceInfo></AppResExtGetDeviceInfo>");
-                Sessions.SaveSessionAsync(new Session(CustomerId, AssetId)).GetAwaiter().GetResult();
+                Sessions.SaveSessionAsync(Sessions.CreateSession(CustomerId, AssetId)).GetAwaiter().GetResult();
             }
 
-            public Guid CustomerId { get; } = Guid.NewGuid();
-            public Guid AssetId { get; } = Guid.NewGuid();
-            public System.Collections.Specialized.NameValueCollection Settings { get; }
+            public IdentityUser Grace { get; } = new IdentityUser
+            {
+                Subject = new Random().Next(100000, 999999).ToString(), UserName = "grace", Password = "cobol", Email = "grace@example.org", Name = "Grace Hopper",
+                CardId = "7031C40E00000000"
+            };
+
+            public Guid CustomerId => _host.CustomerId;
+            public Guid AssetId => _host.AssetId;
+            public System.Collections.Specialized.NameValueCollection Settings => _host.Settings;
             public Printer Printer { get; }
-            public IContainer Container { get; }
-            public ServiceRunner Runner { get; }
-            public List<string> PrintData { get; } = new List<string>();
+            public IContainer Container => _host.Container;
+            public Stubs.PrintDataService.PrintDataServiceStandIn PrintData => _host.PrintData;
             public ISessionService Sessions => Container.Resolve<ISessionService>();
 
             public IKmDevice Device()
@@ -76,34 +85,22 @@ namespace Mps.Client.Mfp.Host.Tests
                 return device;
             }
 
+            /// <summary>Grace signs in with her password; the device's session gets her token.</summary>
+            public async Task<(AccessToken, SppCredentials, ISession)> SignInAsync()
+            {
+                var credentials = new SppCredentials { Username = "grace", Password = "cobol", FirstName = "Grace", LastName = "Hopper", EmailAddress = "grace@example.org" };
+                var token = await Container.Resolve<ISppAuthenticationService>().AuthenticateUserCredentialsAsync(credentials, CustomerId, AssetId);
+                return (token, credentials, await Sessions.GetSessionAsync(AssetId));
+            }
+
             /// <summary>A device request to the authentication-browser (or pull-print) server; the program's answer.</summary>
             public string Send(string message, string portSetting = "KmAuthListeningPort") =>
                 Printer.SendToApplication(int.Parse(Settings[portSetting]), message);
 
-            private void RecordPrintData()
-            {
-                while (_printData.IsListening)
-                {
-                    try
-                    {
-                        var context = _printData.GetContext();
-                        using (var reader = new StreamReader(context.Request.InputStream))
-                            lock (PrintData) PrintData.Add(context.Request.Url.AbsolutePath + " " + reader.ReadToEnd());
-                        context.Response.StatusCode = 200;
-                        context.Response.Close();
-                    }
-                    catch (Exception)
-                    {
-                        return;
-                    }
-                }
-            }
-
             public void Dispose()
             {
-                Runner.Stop();
-                Runner.Dispose();
-                _printData.Close();
+                _host.Dispose();
+                _customerSettings.Dispose();
                 Printer.Dispose();
             }
         }
@@ -122,17 +119,26 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Contains("<ResultInfo>1</ResultInfo>", answer);
                 Assert.Contains("<Completion>false</Completion>", answer);
 
+                // The card's user is signed in (identity stand-in); the panel is then unlocked for her.
+                ISession session = null;
+                for (var i = 0; i < 50 && session?.User?.AccessToken == null; i++)
+                {
+                    await Task.Delay(200);
+                    session = await km.Sessions.GetSessionAsync(km.AssetId);
+                }
+                var token = session.User.AccessToken;
+                Assert.NotNull(token);
+                var credentials = await km.Container.Resolve<ISppAuthenticationService>().GetCredentialsFromAccessTokenAsync(token, km.AssetId);
                 var manager = km.Container.Resolve<IKmDeviceManager>();
                 var device = km.Device();
-                var request = new AuthenticateUserWithBrowserRequest(7, "AUTH_VENDOR_ID");
-                request.ClientProtocol.FunctionVersion.Major = 4;
-                request.ClientProtocol.FunctionVersion.Minor = 1;
-                request.User.UserID = "3456";
+                var userId = (int.Parse(km.Grace.Subject) % 30000).ToString();
                 km.Printer.Answer("AppReqExtAuthenticateUser", "<AppResExtAuthenticateUser>" + Ok + "</AppResExtAuthenticateUser>");
-                Assert.True(await manager.Unlock(device, request, new AccessToken { AccessToken = "token-1" }, km.AssetId));
+                Assert.True(await manager.Unlock(device, token, credentials, session));
                 var unlock = km.Printer.Received.Last(r => r.Name == "AppReqExtAuthenticateUser");
-                Assert.Contains("<UserID>3456</UserID>", unlock.Message);
-                Assert.Equal("3456", (await km.Sessions.GetSessionAsync(km.AssetId)).User.Username);
+                Assert.Contains($"<ApplicationNo>7</ApplicationNo>", unlock.Message);
+                Assert.Contains($"<UserID>{userId}</UserID>", unlock.Message);
+                Assert.Contains($"<TrackName>{credentials.Username}</TrackName>", unlock.Message);
+                Assert.Equal(userId, (await km.Sessions.GetSessionAsync(km.AssetId)).User.Username);
 
                 km.Printer.Answer("AppReqExtLogoutUser", "<AppResExtLogoutUser>" + Ok + "</AppResExtLogoutUser>");
                 Assert.True(await manager.Lock(device, km.AssetId));
@@ -141,7 +147,7 @@ namespace Mps.Client.Mfp.Host.Tests
 
                 // A refused unlock leaves no half-signed-in user in the session.
                 km.Printer.Answer("AppReqExtAuthenticateUser", "<AppResExtAuthenticateUser><Result><ResultInfo>2</ResultInfo><ErrorInfo><Code>3</Code><Description>busy</Description></ErrorInfo></Result></AppResExtAuthenticateUser>");
-                Assert.False(await manager.Unlock(device, request, new AccessToken { AccessToken = "token-2" }, km.AssetId));
+                Assert.False(await manager.Unlock(device, token, credentials, await km.Sessions.GetSessionAsync(km.AssetId)));
                 Assert.Null((await km.Sessions.GetSessionAsync(km.AssetId)).User.AccessToken);
             }
         }
@@ -188,20 +194,25 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Contains("<ResultInfo>1</ResultInfo>", km.Send($"<DevReqExtNotifySpecialUserCharge>{head}<UserID>32001</UserID></DevReqExtNotifySpecialUserCharge>"));
                 Assert.Contains("<ResultInfo>2</ResultInfo>", km.Send($"<DevReqExtNotifyLogout>{Version}<MfpNode>printer-1</MfpNode></DevReqExtNotifyLogout>"));
 
-                // A print job of the signed-in user: two A4 duplex pages in colour, posted with the user's token.
-                var session = await km.Sessions.GetSessionAsync(km.AssetId);
-                session.User.AccessToken = new AccessToken { AccessToken = "token-1" };
-                await km.Sessions.SaveSessionAsync(session);
-                var answer = km.Send($"<DevReqExtNotifyCharge>{head}<UserID>3456</UserID><Counter><ColorTotal>2</ColorTotal><Total>2</Total></Counter>" +
-                    "<Job><JobID>j-1</JobID><Type>Print</Type></Job><Charge><JobType>Print</JobType><Print><Documents><Document><Size>A4</Size><Color>Color</Color>" +
-                    "<PrintSide>Duplex</PrintSide><DocumentCount>2</DocumentCount></Document></Documents></Print></Charge>" +
-                    "<AuthenticationParameters><Parameter>1</Parameter></AuthenticationParameters><AnyParameterList><AnyParameter>1</AnyParameter></AnyParameterList></DevReqExtNotifyCharge>");
-                Assert.Contains("<ResultInfo>1</ResultInfo>", answer);
-                for (var i = 0; i < 50 && km.PrintData.Count == 0; i++)
-                    await Task.Delay(200);
-                var posted = Assert.Single(km.PrintData);
-                Assert.StartsWith("/api/transactions/copy ", posted);
-                Assert.Contains(km.AssetId.ToString(), posted);
+                // Grace signs in at the panel; her copy job is posted with the token kept at sign-in, her print job with the session's.
+                var (token, credentials, session) = await km.SignInAsync();
+                km.Printer.Answer("AppReqExtAuthenticateUser", "<AppResExtAuthenticateUser>" + Ok + "</AppResExtAuthenticateUser>");
+                Assert.True(await km.Container.Resolve<IKmDeviceManager>().Unlock(km.Device(), token, credentials, session));
+                var userId = (int.Parse(km.Grace.Subject) % 30000).ToString();
+                foreach (var (job, type) in new[] { ("j-1", "Copy"), ("j-2", "Print") })
+                {
+                    var answer = km.Send($"<DevReqExtNotifyCharge>{head}<UserID>{userId}</UserID><Counter><ColorTotal>2</ColorTotal><Total>2</Total></Counter>" +
+                        $"<Job><JobID>{job}</JobID><Type>{type}</Type></Job><Charge><JobType>{type}</JobType><{type}><Documents><Document><Size>A4</Size><Color>Color</Color>" +
+                        $"<PrintSide>Duplex</PrintSide><DocumentCount>2</DocumentCount></Document></Documents></{type}></Charge>" +
+                        "<AuthenticationParameters><Parameter>1</Parameter></AuthenticationParameters><AnyParameterList><AnyParameter>1</AnyParameter></AnyParameterList></DevReqExtNotifyCharge>");
+                    Assert.Contains("<ResultInfo>1</ResultInfo>", answer);
+                    for (var i = 0; i < 50 && km.PrintData.Posted.Count(p => p.Path == "api/transactions/copy") < (job == "j-1" ? 1 : 2); i++)
+                        await Task.Delay(200);
+                }
+                var posted = km.PrintData.Posted.Where(p => p.Path == "api/transactions/copy").ToList();
+                Assert.Equal(2, posted.Count);
+                Assert.All(posted, p => Assert.Equal(km.Grace.Subject, p.Caller));
+                Assert.All(posted, p => Assert.Equal(km.AssetId.ToString(), (string)p.Body["assetId"]));
             }
         }
 

@@ -7,7 +7,7 @@ namespace ElteLix.Mps.Client.Mfp.Km.Commons.Interface
     {
         IKmDevice Device { get; }
 
-        /// <summary>The applications installed on the device (read again when refresh is set).</summary>
+        /// <summary>The applications installed on the device, also kept on Device (read again when refresh is set).</summary>
         IGenericResult GetInstalledApps(bool refresh, out ApplicationInfoCollection installedApps);
     }
 }

@@ -399,14 +399,253 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
     }
     public class AppReqExtChangeScreen : DataModelsBase<AppReqExtChangeScreen>
     {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.ApplicationRegistration ApplicationRegistration { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.SessionNS.Session Session { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.Screen Screen { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.ScanSetting ScanSetting { get; set; }
-        public string PrintSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PrintSetting PrintSetting { get; set; }
         public string URL { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.OptionalMessageInfo OptionalMessageInfo { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.StartApplicationInformation StartApplicationInformation { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS
+{
+    public class JimonPatternValueList : DataModelsBase<JimonPatternValueList>
+    {
+        public string[] Value { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class JimonPattern : DataModelsBase<JimonPattern>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonPatternValueList JimonPatternValueList { get; set; }
+    }
+    public class JimonPatternIndexValueList : DataModelsBase<JimonPatternIndexValueList>
+    {
+        public string[] Value { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class JimonPatternIndex : DataModelsBase<JimonPatternIndex>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonPatternIndexValueList JimonPatternIndexValueList { get; set; }
+    }
+    public class CopyGuard : DataModelsBase<CopyGuard>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonAngle : DataModelsBase<JimonAngle>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonBackground : DataModelsBase<JimonBackground>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonColor : DataModelsBase<JimonColor>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonComposition : DataModelsBase<JimonComposition>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonContrast : DataModelsBase<JimonContrast>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonDateKind : DataModelsBase<JimonDateKind>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonDensity : DataModelsBase<JimonDensity>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonEffect : DataModelsBase<JimonEffect>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonLangcode : DataModelsBase<JimonLangcode>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonNumberForm : DataModelsBase<JimonNumberForm>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonOn : DataModelsBase<JimonOn>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonStartNumber : DataModelsBase<JimonStartNumber>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonStyle : DataModelsBase<JimonStyle>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonTimeKind : DataModelsBase<JimonTimeKind>
+    {
+        public string Value { get; set; }
+    }
+    public class PasswordCopy : DataModelsBase<PasswordCopy>
+    {
+        public string Value { get; set; }
+    }
+    public class PasswordCopyKey : DataModelsBase<PasswordCopyKey>
+    {
+        public string Password { get; set; }
+    }
+    public class Jimon : DataModelsBase<Jimon>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonPattern JimonPattern { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonPatternIndex JimonPatternIndex { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.CopyGuard CopyGuard { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonAngle JimonAngle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonBackground JimonBackground { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonColor JimonColor { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonComposition JimonComposition { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonContrast JimonContrast { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonDateKind JimonDateKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonDensity JimonDensity { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonEffect JimonEffect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonLangcode JimonLangcode { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonNumberForm JimonNumberForm { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonOn JimonOn { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonStartNumber JimonStartNumber { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonStyle JimonStyle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.JimonTimeKind JimonTimeKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PasswordCopy PasswordCopy { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PasswordCopyKey PasswordCopyKey { get; set; }
+    }
+    public class Color : DataModelsBase<Color>
+    {
+        public string Value { get; set; }
+    }
+    public class Copies : DataModelsBase<Copies>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+    }
+    public class DateColor : DataModelsBase<DateColor>
+    {
+        public string Value { get; set; }
+    }
+    public class DateKind : DataModelsBase<DateKind>
+    {
+        public string Value { get; set; }
+    }
+    public class DateOnlyFirstPage : DataModelsBase<DateOnlyFirstPage>
+    {
+        public string Value { get; set; }
+    }
+    public class DatePosition : DataModelsBase<DatePosition>
+    {
+        public string Value { get; set; }
+    }
+    public class DateStampOn : DataModelsBase<DateStampOn>
+    {
+        public string Value { get; set; }
+    }
+    public class DateStamp : DataModelsBase<DateStamp>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.DateColor DateColor { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.DateKind DateKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.DateOnlyFirstPage DateOnlyFirstPage { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.DatePosition DatePosition { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.DateStampOn DateStampOn { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.TimeKind TimeKind { get; set; }
+    }
+    public class Duplex : DataModelsBase<Duplex>
+    {
+        public string Value { get; set; }
+    }
+    public class MediaSource : DataModelsBase<MediaSource>
+    {
+        public string Value { get; set; }
+    }
+    public class OutputStyle : DataModelsBase<OutputStyle>
+    {
+        public string Value { get; set; }
+    }
+    public class OutTray : DataModelsBase<OutTray>
+    {
+        public string Value { get; set; }
+    }
+    public class PageColor : DataModelsBase<PageColor>
+    {
+        public string Value { get; set; }
+    }
+    public class PagePosition : DataModelsBase<PagePosition>
+    {
+        public string Value { get; set; }
+    }
+    public class PageStampCover : DataModelsBase<PageStampCover>
+    {
+        public string Value { get; set; }
+    }
+    public class PageStampOn : DataModelsBase<PageStampOn>
+    {
+        public string Value { get; set; }
+    }
+    public class PageType : DataModelsBase<PageType>
+    {
+        public string Value { get; set; }
+    }
+    public class StartChapterNo : DataModelsBase<StartChapterNo>
+    {
+        public string Value { get; set; }
+    }
+    public class StartPageNo : DataModelsBase<StartPageNo>
+    {
+        public string Value { get; set; }
+    }
+    public class PageStamp : DataModelsBase<PageStamp>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PageColor PageColor { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PagePosition PagePosition { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PageStampCover PageStampCover { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PageStampOn PageStampOn { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PageType PageType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.StartChapterNo StartChapterNo { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.StartPageNo StartPageNo { get; set; }
+    }
+    public class PaperfoldMode : DataModelsBase<PaperfoldMode>
+    {
+        public string Value { get; set; }
+    }
+    public class PaperfoldValue : DataModelsBase<PaperfoldValue>
+    {
+        public string Value { get; set; }
+    }
+    public class Paperfold : DataModelsBase<Paperfold>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PaperfoldMode PaperfoldMode { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PaperfoldValue PaperfoldValue { get; set; }
+    }
+    public class Punch : DataModelsBase<Punch>
+    {
+        public string Value { get; set; }
+    }
+    public class PrintSetting : DataModelsBase<PrintSetting>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Jimon Jimon { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Assortment Assortment { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Bind Bind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Color Color { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Copies Copies { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.DateStamp DateStamp { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Duplex Duplex { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.MediaSource MediaSource { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.OutputStyle OutputStyle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.OutTray OutTray { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.PageStamp PageStamp { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Paperfold Paperfold { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Punch Punch { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.PrintSettingNS.Staple Staple { get; set; }
     }
 }
 
@@ -427,6 +666,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtClose
     }
     public class AppReqExtCloseApplication : DataModelsBase<AppReqExtCloseApplication>
     {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.SessionNS.Session Session { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtCloseApplicationNS.ApplicationRegistration ApplicationRegistration { get; set; }
     }
@@ -448,6 +688,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtConfi
     }
     public class AppReqExtConfirm : DataModelsBase<AppReqExtConfirm>
     {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.SessionNS.Session Session { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtConfirmNS.ApplicationRegistration ApplicationRegistration { get; set; }
         public string Item { get; set; }
@@ -472,6 +713,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtSetJo
     }
     public class AppReqExtSetJobReceiptState : DataModelsBase<AppReqExtSetJobReceiptState>
     {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.SessionNS.Session Session { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtSetJobReceiptStateNS.ApplicationRegistration ApplicationRegistration { get; set; }
         public string StartKeyState { get; set; }
@@ -716,6 +958,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtStart
     }
     public class AppReqExtStartJob : DataModelsBase<AppReqExtStartJob>
     {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtStartJobNS.ApplicationRegistration ApplicationRegistration { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtStartJobNS.User User { get; set; }
         public string PrintSetting { get; set; }
@@ -808,6 +1051,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtStart
     }
     public class AppReqExtStartStopPolling : DataModelsBase<AppReqExtStartStopPolling>
     {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.SessionNS.Session Session { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtStartStopPollingNS.ApplicationRegistration ApplicationRegistration { get; set; }
         public string StartStopUserDataScanSetting { get; set; }

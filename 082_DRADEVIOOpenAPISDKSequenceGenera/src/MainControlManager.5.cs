@@ -149,7 +149,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 throw exceptionInvalidOperation;
             }
 
-            // The request is checked only after the state checks. A null inputData on an
+            // The request is checked only after the state checks. A null inputData on m_StartPrintJobHandler
             // uninitialized or any-device instance reports the state error first.
             if (inputData == null)
             {
@@ -200,7 +200,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             }
 
             // The result comes straight from the session manager. Callers must handle whatever it
-            // returns for an unknown ID.
+            // returns for m_StartPrintJobHandler unknown ID.
             return m_SessionManager.GetSessionInfoData(sessionID);
         }
 
@@ -242,7 +242,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
         {
             SDKTrace.Trace("Call " + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
-            // A missing session manager is reported as "session does not exist", not as an error.
+            // A missing session manager is reported as "session does not exist", not as m_StartPrintJobHandler error.
             if (m_SessionManager == null)
             {
                 return false;
@@ -352,10 +352,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             }
 
             // The disconnect report is raised only when confirmation did not succeed. It is
-            // skipped when no handler is attached to aj.
+            // skipped when no handler is attached to m_DisconnectHandler.
             if (!isConfirmed)
             {
-                if (aj != null)
+                if (m_DisconnectHandler != null)
                 {
                     DisconnectEventArgs disconnectArgs = new DisconnectEventArgs();
                     disconnectArgs.Report = new SRDisconnect.RptDisconnect();
@@ -363,7 +363,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                     // The report carries the same session ID that was being confirmed, so the
                     // receiver can tell which session dropped.
                     disconnectArgs.Report.Session.ID = e.SessionID;
-                    aj.Invoke(this, disconnectArgs);
+                    m_DisconnectHandler.Invoke(this, disconnectArgs);
                 }
             }
 
@@ -463,7 +463,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 throw exceptionNull;
             }
 
-            // AppNode must be non-null, but an empty string is accepted.
+            // AppNode must be non-null, but m_StartPrintJobHandler empty string is accepted.
             if (AppNode == null)
             {
                 exceptionNull = new SDKLibraryArgumentNullException("AppNode");
@@ -646,7 +646,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 string format = "fileName: {0}\\fileType: {1}\\fileStream: {2}bytes\\PJL: {3}bytes\\AppNode: {4}\\port: {5}";
                 SDKTrace.Trace(string.Format(format, fileName, fileType, fileStream.Length, PJL.Length, AppNode, port), m_MFPLogInfo);
 
-                // Calls the job manager's proxy overload without an optional parameter list.
+                // Calls the job manager's proxy overload without m_StartPrintJobHandler optional parameter list.
                 Res.ResultStatus outputData = m_JobManager.SendToRaw(fileName, fileType, fileStream, PJL, AppNode, port, proxyAddress, proxyPort, proxyUserName, proxyPassword);
                 SDKTrace.Trace(outputData.XmlSerialize(), m_MFPLogInfo);
                 return outputData;
@@ -724,7 +724,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             try
             {
                 // address is not validated here. Creating the job manager is inside the try, so
-                // any failure it raises is converted to an SDK exception like the send itself.
+                // any failure it raises is converted to m_StartPrintJobHandler SDK exception like the send itself.
                 jobManager = CreateJobManager(address);
                 // No input trace line is written in this overload before sending; only the result
                 // is traced.

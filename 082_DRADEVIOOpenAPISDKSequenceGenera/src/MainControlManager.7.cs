@@ -47,7 +47,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             SDKTrace.Trace("Call " + MethodBase.GetCurrentMethod().Name + " Method",m_MFPLogInfo);
 
             // Every argument is validated before the job manager is called, and each failure is
-            // logged as Fatal and thrown as an SDK exception, so callers see one exception family.
+            // logged as Fatal and thrown as m_StartPrintJobHandler SDK exception, so callers see one exception family.
             if (fileName == null)
             {
                 // The exception is logged before it is thrown so the failing argument appears in
@@ -92,7 +92,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             try
             {
                 // Any failure from the job manager is wrapped by the helper so the caller receives
-                // an SDKLibraryException.
+                // m_StartPrintJobHandler SDKLibraryException.
                 return m_JobManager.CreatePJLStream(fileName, fileType, PJL, AppNode, anyParameterList);
             }
             catch (Exception e)
@@ -161,7 +161,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 {
                     e.Response = new ResAuthenticate();
                     // Result codes used consistently across these handlers: 131 means no session,
-                    // 130 means no handler registered, 129 means an exception was caught, and 1
+                    // 130 means no handler registered, 129 means m_StartPrintJobHandler exception was caught, and 1
                     // means the handler left Response null.
                     e.Response.Result = GetNackResultByApplicationError("A session is not established to the application\\: Authenticate Event", "131");
                     SDKTrace.Fatal("A session is not established to the application\\: ", m_MFPLogInfo);
@@ -169,7 +169,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 }
 
                 //Confirm EventHandler added
-                if (ag == null)
+                if (m_AuthenticateHandler == null)
                 {
                     e.Response = new ResAuthenticate();
                     e.Response.Result = GetNackResultByApplicationError("The event handler is not registered\\: Authenticate Event", "130");
@@ -178,8 +178,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 }
 
                 // The handler is expected to fill in e.Response. A null left behind is treated as
-                // an error just below, not as an empty success.
-                ag(this, e);
+                // m_StartPrintJobHandler error just below, not as m_StartPrintJobHandler empty success.
+                m_AuthenticateHandler(this, e);
 
                 // Process sequence for returning Authenticate response message
                 if (e.Response == null)
@@ -246,7 +246,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 }
 
                 //Confirm EventHandler added
-                if (al == null)
+                if (m_GetDataHandler == null)
                 {
                     e.Response = new ResGetData();
                     e.Response.Result = GetNackResultByApplicationError("The event handler is not registered\\: GetData Event", "130");
@@ -256,7 +256,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
 
                 // The handler runs only after the session passes or is skipped and the handler is
                 // confirmed present.
-                al(this, e);
+                m_GetDataHandler(this, e);
 
                 // Process sequence for returning GetData response message
                 if (e.Response == null)
@@ -309,7 +309,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                     else
                     {
                         // The response type matches the event so the device always receives a
-                        // ResGetScreen, even for an error.
+                        // ResGetScreen, even for m_StartPrintJobHandler error.
                         e.Response = new ResGetScreen();
                         e.Response.Result = GetNackResultByApplicationError("A session is not established to the application\\: GetScreen Event", "131");
                         SDKTrace.Fatal("A session is not established to the application\\: ", m_MFPLogInfo);
@@ -318,7 +318,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 }
 
                 //Confirm EventHandler added
-                if (am == null)
+                if (m_GetScreenHandler == null)
                 {
                     e.Response = new ResGetScreen();
                     e.Response.Result = GetNackResultByApplicationError("The event handler is not registered\\: GetScreen Event", "130");
@@ -328,7 +328,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
 
                 // The application's screen handler must set e.Response; otherwise the NACK below
                 // is sent.
-                am(this, e);
+                m_GetScreenHandler(this, e);
 
                 // Process sequence for returning GetScreen response message
                 if (e.Response == null)
@@ -382,7 +382,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                     return;
                 }
                 //Confirm EventHandler added
-                if (ah == null)
+                if (m_NotifyFunctionLimitationHandler == null)
                 {
                     e.Response = new ResNotifyFunctionLimitation();
                     e.Response.Result = GetNackResultByApplicationError("The event handler is not registered\\: NotifyFuntionLimitation Event", "130");
@@ -390,9 +390,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                     return;
                 }
 
-                // Function-limitation notices require an established session, unlike GetData and
-                // GetScreen, which accept an empty ID.
-                ah(this, e);
+                // Function-limitation notices require m_StartPrintJobHandler established session, unlike GetData and
+                // GetScreen, which accept m_StartPrintJobHandler empty ID.
+                m_NotifyFunctionLimitationHandler(this, e);
 
                 // Process sequence for returning NotifyFunctionLimitation response message
                 if (e.Response == null)
@@ -438,7 +438,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             try
             {
                 //Confirm EventHandler added
-                if (ai == null)
+                if (m_ConnectHandler == null)
                 {
                     // When no Connect handler is registered, no session ID is generated and
                     // nothing is registered.
@@ -460,7 +460,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                     if (m_Configuration.DeviceCommunicationSetting.SessionSetting.AutoNumberSetting)
                     {
                         // A new Session object replaces whatever session the device sent. The
-                        // application's handler therefore always sees an SDK-generated ID when
+                        // application's handler therefore always sees m_StartPrintJobHandler SDK-generated ID when
                         // auto-numbering is on.
                         e.Request.Session = new IF.Common.SessionNS.Session();
                         strSid = m_SessionManager.CreateSessionID();
@@ -478,7 +478,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 // The request is logged again here, after the ID is assigned, so the trace shows
                 // the session ID the application actually received.
                 SDKTrace.Trace(e.Request.XmlSerialize(),m_MFPLogInfo);
-                ai(this, e);
+                m_ConnectHandler(this, e);
 
                 // Process sequence for returning Connect response message
                 if (e.Response == null)
@@ -572,7 +572,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             try
             {
                 //Confirm EventHandler added
-                if (aj == null)
+                if (m_DisconnectHandler == null)
                 {
                     // Disconnect, JobStatus and NotifyCloseScreen are reports with no response
                     // object. A missing handler or a failure is only logged, and nothing goes back
@@ -585,7 +585,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
 
                 // The application's handler is invoked before the session is removed, so it can
                 // still look the session up while handling the disconnect.
-                aj(this, e);
+                m_DisconnectHandler(this, e);
 
                 //Removes Session ID.
                 if (m_SessionManager != null && e.Report.Session.ID != null)
@@ -632,7 +632,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             try
             {
                 //Confirm EventHandler added
-                if (ak == null)
+                if (m_JobStatusHandler == null)
                 {
                     strResultLog ="The event handler is not registered\\: ";
                     return;
@@ -640,7 +640,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
 
                 // No session check is made for job status reports, so they are delivered to the
                 // application whether or not a session exists.
-                ak(this, e);
+                m_JobStatusHandler(this, e);
                 strResultLog = ACCEPT_REPORT_NORMALLY;
             }
             catch (Exception exception)
@@ -686,7 +686,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 }
 
                 //Confirm EventHandler added
-                if (an == null)
+                if (m_StartPrintJobHandler == null)
                 {
                     e.Response = new ResStartPrintJob();
                     e.Response.Result = GetNackResultByApplicationError("The event handler is not registered\\: StartJob Event", "130");
@@ -696,13 +696,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
 
                 // The print job starts only after the session has been refreshed and a handler
                 // confirmed. Both checks fail fast with their own NACK codes.
-                an(this, e);
+                m_StartPrintJobHandler(this, e);
 
                 // Process sequence for returning StartPrintJob response message
                 if (e.Response == null)
                 {
-                    // When the handler returns without a response, the device gets an explicit
-                    // NACK rather than an empty message.
+                    // When the handler returns without a response, the device gets m_StartPrintJobHandler explicit
+                    // NACK rather than m_StartPrintJobHandler empty message.
                     e.Response = new ResStartPrintJob();
                     e.Response.Result = GetNackResultByApplicationError("There was no response data from the application\\: StartJob Event", "1");
                     SDKTrace.Fatal("There was no response data from the application\\: ", m_MFPLogInfo);
@@ -742,7 +742,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
             try
             {
                 //Confirm EventHandler added
-                if (ao == null)
+                if (m_NotifyCloseScreenHandler == null)
                 {
                     strResultLog ="The event handler is not registered\\: ";
                     return;
@@ -750,7 +750,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
 
                 // Close-screen notifications are likewise passed through without any session
                 // validation.
-                ao(this, e);
+                m_NotifyCloseScreenHandler(this, e);
                 strResultLog = ACCEPT_REPORT_NORMALLY;
             }
             catch (Exception exception)
@@ -796,7 +796,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 }
 
                 //Confirm EventHandler added
-                if (ap == null)
+                if (m_CloseScreenHandler == null)
                 {
                     e.Response = new ResCloseScreen();
                     e.Response.Result = GetNackResultByApplicationError("The event handler is not registered\\: CloseScreen Event", "130");
@@ -806,7 +806,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
 
                 // The close request is handed to the application only for a live session with a
                 // registered handler.
-                ap(this, e);
+                m_CloseScreenHandler(this, e);
 
                 // Process sequence for returning CloseScreen response message
                 if (e.Response == null)

@@ -90,11 +90,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                 }
 
                 // The event delivery 
-                if (aq == null)
+                if (m_ConfirmStartJobHandler == null)
                 {
                     // The event handler is not registered
                     e.Response = new ResConfirmStartJob();
-                    // With no subscriber on aq the request cannot be delivered, so the reply is
+                    // With no subscriber on m_ConfirmStartJobHandler the request cannot be delivered, so the reply is
                     // NACK code "130".
                     e.Response.Result = GetNackResultByApplicationError(
                         "The event handler is not registered\\: ConfirmStartJob Event",
@@ -104,10 +104,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
                     return;
                 }
                 // The event delivery 
-                this.aq(this, e);
+                this.m_ConfirmStartJobHandler(this, e);
 
                 // The handler signals its answer by setting e.Response. If it is left null, the
-                // device gets NACK code "1" instead of an empty reply.
+                // device gets NACK code "1" instead of m_StartPrintJobHandler empty reply.
                 if (e.Response == null)
                 {
                     // Null return value
@@ -146,7 +146,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
         /// <returns>Result Object</returns>
         private Result GetNackResultByApplicationError(string description, string errorCode)
         {
-            // Every error reply built here has ResultInfo "2" and an ErrorInfo carrying the given
+            // Every error reply built here has ResultInfo "2" and m_StartPrintJobHandler ErrorInfo carrying the given
             // code. Only the code and the detail text differ between callers.
             Result result = new Result();
             result.ResultInfo = "2"; 

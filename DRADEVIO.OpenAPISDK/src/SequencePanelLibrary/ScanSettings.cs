@@ -219,6 +219,8 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings
 
     public class ScanEncryptionPassword
     {
+        public string DocumentPermissionPassword { get; set; }
+        public string EncryptedPassword { get; set; }
     }
 
     public class ScanFileTypeSetting
@@ -409,14 +411,8 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings
     {
         public bool AllowEdit { get; set; }
         public bool GrayOut { get; set; }
-        public ScanEncryptionPasswordSetting ScanEncryptionPassword { get; set; }
+        public ScanEncryptionPassword ScanEncryptionPassword { get; set; }
         public bool Visible { get; set; }
-    }
-
-    public class ScanEncryptionPasswordSetting
-    {
-        public string DocumentPermissionPassword { get; set; }
-        public string EncryptedPassword { get; set; }
     }
 
     public class ScanExtractionSetting
@@ -764,6 +760,7 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings
 
     public class SelectedScanChangePermissionLevel
     {
+        public ScanChangePermissionLevelType Value { get; set; }
     }
 
     public class SelectedScanColorSetting

@@ -48,6 +48,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevResExtStart
         /// <summary>
         /// XPS
         /// </summary>
-        XPS = 7
+        XPS = 7,
+        PS = 8
     }
 }

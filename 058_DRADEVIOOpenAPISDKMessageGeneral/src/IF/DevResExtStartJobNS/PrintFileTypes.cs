@@ -30,6 +30,14 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevResExtStartJ
         JPEG,
 
         /// XPS
-        XPS
+        XPS,
+        Pcl = 0,
+        PclXl = 1,
+        Pdf = 2,
+        PostScript = 3,
+        Tiff = 4,
+        Jpeg = 5,
+        Unknown = 6,
+        Xps = 7
     }
 }

@@ -40,6 +40,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_0Library.IF.DevResExtStartJ
         /// <summary>
         /// File format is XPS.
         /// </summary>
-        XPS = 7
+        XPS = 7,
+        Unknown = 8
     }
 }

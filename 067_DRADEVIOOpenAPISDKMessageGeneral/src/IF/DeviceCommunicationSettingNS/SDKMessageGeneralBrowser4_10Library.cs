@@ -36,7 +36,10 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResExtStart
         PDF = 4,
         TIFF = 5,
         JPEG = 6,
-        XPS = 7
+        XPS = 7,
+        Postscript = 8,
+        Tiff = 9,
+        Unknown = 10
     }
 }
 

@@ -22,5 +22,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.DevResExtStart
         JPEG = 6,
         /// <summary> XPS </summary>
         XPS = 7,
+        Postscript = 8,
+        XPSDirect = 9
     }
 }

@@ -16,6 +16,8 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.DevResExtStartJ
         PDF = 4, //SC_PDF
         TIFF = 5, //SC_TIFF
         JPEG = 6, //SC_JPEG
-        XPS = 7, //SC_XPS
+        XPS = 7, //SC_XPS,
+        NOOUTPUT = 8,
+        UNKNOWN = 9
     }
 }

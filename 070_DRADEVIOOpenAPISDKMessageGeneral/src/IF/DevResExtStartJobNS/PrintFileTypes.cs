@@ -42,6 +42,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.DevResExtStartJ
         /// <summary>
         /// XPS
         /// </summary>
-        XPS
+        XPS,
+        PS = 0
     }
 }

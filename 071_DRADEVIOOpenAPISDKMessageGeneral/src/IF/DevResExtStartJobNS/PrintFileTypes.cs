@@ -20,6 +20,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.DevResExtStartJ
         /// <summary> JPEG </summary>
         JPEG = 6,
         /// <summary> XPS </summary>
-        XPS = 7
+        XPS = 7,
+        Unknown = 8
     }
 }

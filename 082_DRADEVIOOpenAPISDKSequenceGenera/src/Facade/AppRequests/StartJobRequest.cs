@@ -1118,18 +1118,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
             // throwing.
             if (int.TryParse(source.Value, out convValue))
             {
-                if (false == Enum.IsDefined(typeof(IBasePnl.ScanSharpnessType), convValue))
+                if (false == Enum.IsDefined(typeof(CommonLibrary.Facade.ScanSharpnessType), convValue))
                 {
-                    result.Value = (IBasePnl.ScanSharpnessType)(-1);
+                    result.Value = (CommonLibrary.Facade.ScanSharpnessType)(-1);
                 }
                 else
                 {
-                    result.Value = (IBasePnl.ScanSharpnessType)convValue;
+                    result.Value = (CommonLibrary.Facade.ScanSharpnessType)convValue;
                 }
             }
             else
             {
-                result.Value = (IBasePnl.ScanSharpnessType)(-1);
+                result.Value = (CommonLibrary.Facade.ScanSharpnessType)(-1);
             }
             return result;
         }

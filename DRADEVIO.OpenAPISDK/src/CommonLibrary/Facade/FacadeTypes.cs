@@ -10,7 +10,13 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
     {
         Link = 13,
         Application_Link = Link,
-        SequenceLink = Link
+        SequenceLink = Link,
+        GeneralBrowser = 14,
+        OAPIV4 = 15,
+        EnhancedStandardApp = 16,
+        APPTYPE_SCAN = 17,
+        Browser = 18,
+        GENERALBROWSER = 19
     }
 
     /// <summary>

@@ -16,6 +16,17 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         {
             return value == "1";
         }
+
+        /// <summary>The reverse coding of the flags that the device sends as OFF/ON ("1" = OFF, "2" = ON).</summary>
+        public static string OFFON(bool value)
+        {
+            return value ? "2" : "1";
+        }
+
+        public static bool OFFON(string value)
+        {
+            return value == "2";
+        }
     }
 
     /// <summary>

@@ -24,7 +24,6 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         OtherA = 14,
         Application_Link = Link,
         SequenceLink = Link,
-        GeneralBrowser = 14,
         OAPIV4 = 15,
         EnhancedStandardApp = 16,
         APPTYPE_SCAN = 17,

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -11,8 +12,10 @@ using Autofac;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Mps.Secure.Printer.Provisioning.ClientModels;
 using Evritro.Mps.SecurePullPrint.iMFP.DataService.Models;
+using Evritro.Mps.SecureReleaseSettingsService;
 using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using Evritro.Rest;
+using Flurl.Http;
 using Microsoft.Rest;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
@@ -48,6 +51,35 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Single((await jobs.GetAllJobsAsync(token, host.AssetId)).Items);
                 var refused = await Assert.ThrowsAsync<HttpOperationException>(() => jobs.GetJobsAsync(new AccessToken { AccessToken = "not-a-token" }, host.AssetId, 10));
                 Assert.Equal(HttpStatusCode.Unauthorized, refused.Response.StatusCode);
+            }
+        }
+
+        [Fact]
+        public async Task Jobs_AreReleasedWithTheCustomersPullPrintSetting_AndNotReleasedWhileTheSettingCannotBeRead()
+        {
+            using (var cloud = new CloudServices.CloudServicesServer($"http://127.0.0.1:{TestHost.FreePort()}/"))
+            {
+                cloud.Start();
+                using (var host = new SignInHost(new NameValueCollection { ["SecureReleaseSettingsServiceAddress"] = cloud.Address + "SecureReleaseSettingsService" }))
+                using (var scope = host.Container.BeginLifetimeScope())
+                {
+                    var token = await SignInAsync(host, scope);
+                    var job = (Guid)(await Send(host, token.AccessToken, HttpMethod.Post, "api/jobs", new { name = "report" }))["id"];
+                    var jobs = scope.Resolve<ISppJobsService>();
+                    var request = new ReleaseJobsRequest { AssetId = host.AssetId, JobIds = new List<Guid> { job } };
+
+                    // The customer has no settings in the cloud yet: the release fails before it reaches the print-data service.
+                    await Assert.ThrowsAsync<FlurlHttpException>(() => jobs.ReleaseJobsAsync(token, request, "Ricoh"));
+                    Assert.DoesNotContain(host.PrintData.Posted, p => p.Path.StartsWith("api/jobs/release"));
+
+                    await scope.Resolve<Mps.Client.Mfp.Service.Commons.Implementation.SppSecureReleaseSettingsClient>().UpdateIMFPSettings(host.CustomerId, new IMFPSettings { EnablePullPrint = true });
+                    var released = await jobs.ReleaseJobsAsync(token, request, "Ricoh");
+
+                    Assert.Equal(JobReleaseStatus.Success, released.Jobs.Single().ReleaseStatus);
+                    var posted = host.PrintData.Posted.Single(p => p.Path == "api/jobs/release");
+                    Assert.Equal((host.Ada.Subject, true, host.AssetId), (posted.Caller, (bool)posted.Body["isDownload"], (Guid)posted.Body["assetId"]));
+                    Assert.Empty((await jobs.GetAllJobsAsync(token, host.AssetId)).Items);
+                }
             }
         }
 

@@ -38,8 +38,8 @@ namespace Stubs.PrintDataService
         public string CostFormat { get; set; } = "{0:0.00}";
 
         /// <summary>
-        /// What was posted that is only kept: transactions, provisioning results and scanned-data uploads,
-        /// each with the path it was posted to, the caller and the body.
+        /// What was posted that is only kept, and the releases: transactions, provisioning results, scanned-data
+        /// uploads and release requests, each with the path it was posted to, the caller and the body.
         /// </summary>
         public ConcurrentQueue<Received> Posted { get; } = new ConcurrentQueue<Received>();
 
@@ -113,6 +113,7 @@ namespace Stubs.PrintDataService
                         Reply(context, 200, new { });
                         break;
                     case ("POST", "jobs", 3) when segments[2] == "release" || segments[2] == "release-all":
+                        Posted.Enqueue(new Received { Path = path, Query = request.Url.Query, Caller = caller, Body = body });
                         Reply(context, 200, Release(caller, body, segments[2] == "release-all"));
                         break;
                     case ("GET", "jobs", 4) when segments[2] == "release":

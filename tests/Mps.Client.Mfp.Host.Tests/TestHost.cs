@@ -41,13 +41,33 @@ namespace Mps.Client.Mfp.Host.Tests
             return settings;
         }
 
+        private static readonly Random Ports = new Random();
+        private static readonly System.Collections.Generic.HashSet<int> Given = new System.Collections.Generic.HashSet<int>();
+
+        /// <summary>
+        /// A free port below the kernel's range of outgoing ports (32768 and up), so that no client connection of
+        /// the tests takes it before the test's server binds it; each port is given once.
+        /// </summary>
         public static int FreePort()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            while (true)
+            {
+                var port = Ports.Next(20000, 32000);
+                if (!Given.Add(port))
+                {
+                    continue;
+                }
+                try
+                {
+                    var listener = new TcpListener(IPAddress.Any, port);
+                    listener.Start();
+                    listener.Stop();
+                    return port;
+                }
+                catch (SocketException)
+                {
+                }
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.IO;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
 
@@ -117,6 +118,55 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_0Library
         public IF.StatusInfoNS.StatusInfo AppReqExtStartJob<TRes>(DataModelsBase request, ref TRes response) where TRes : DataModelsBase, new()
         {
             return Send<IF.StatusInfoNS.StatusInfo, TRes>("AppReqExtStartJob", request, ref response);
+        }
+    
+
+        /// <summary>A manager that only prints to the raw port of the device at ipAddress (SendToRaw to another address).</summary>
+        public MainControlManager(string ipAddress) : this(new IF.AddressInfoNS.AddressInfo { IPAddress = ipAddress })
+        {
+        }
+
+        /// <summary>The time (ms) a raw print connection stays open after the data is written, for the device to read it.</summary>
+        public int SendToRawDelayTime { get; set; }
+
+        public IF.ResultStatusNS.ResultStatus SendToRaw(string fileName, IF.DevResExtStartJobNS.PrintFileTypes fileType, Stream fileStream, Stream PJL, string AppNode, int port, int[] anyParameterList)
+        {
+            return SendToRaw(fileName, fileType, fileStream, PJL, AppNode, port, anyParameterList, null, 0, null, null);
+        }
+
+        public IF.ResultStatusNS.ResultStatus SendToRaw(string fileName, IF.DevResExtStartJobNS.PrintFileTypes fileType, Stream fileStream, Stream PJL, string AppNode, int port, int[] anyParameterList,
+            string proxyAddress, int proxyPort, string proxyUserName, string proxyPassword)
+        {
+            IF.DevResExtStartJobNS.PrintData printData = GetPrintDataStream(fileName, fileType, fileStream, PJL, AppNode, anyParameterList);
+            RawPrintSender.Send(IPAddress, port, printData.PrintStream, SendToRawDelayTime, proxyAddress, proxyPort, proxyUserName, proxyPassword, MFPLogInfo);
+            IF.ResultStatusNS.ResultStatus status = new IF.ResultStatusNS.ResultStatus();
+            status.ResultStatusInfo = MessageSender.STATUS_OK;
+            status.DriverJobID = printData.DriverJobID;
+            return status;
+        }
+
+        public IF.ResultStatusNS.ResultStatus SendToRaw(Stream fileStream, int port)
+        {
+            RawPrintSender.Send(IPAddress, port, fileStream, SendToRawDelayTime, null, 0, null, null, MFPLogInfo);
+            IF.ResultStatusNS.ResultStatus status = new IF.ResultStatusNS.ResultStatus();
+            status.ResultStatusInfo = MessageSender.STATUS_OK;
+            return status;
+        }
+
+        public IF.DevResExtStartJobNS.PrintData GetPrintDataStream(string fileName, IF.DevResExtStartJobNS.PrintFileTypes fileType, Stream fileStream, Stream PJL, string AppNode, int[] anyParameterList)
+        {
+            IF.DevResExtStartJobNS.PrintData printData = new IF.DevResExtStartJobNS.PrintData();
+            printData.DriverJobID = RawPrintSender.NewDriverJobID();
+            printData.PrintStream = RawPrintSender.CreatePrintData(printData.DriverJobID, fileName, fileType.ToString(), fileStream, PJL, AppNode, anyParameterList);
+            return printData;
+        }
+
+        public IF.DevResExtStartJobNS.PJLData CreatePJLStream(string fileName, IF.DevResExtStartJobNS.PrintFileTypes fileType, Stream PJL, string AppNode, int[] anyParameterList)
+        {
+            IF.DevResExtStartJobNS.PJLData pjlData = new IF.DevResExtStartJobNS.PJLData();
+            pjlData.DriverJobID = RawPrintSender.NewDriverJobID();
+            pjlData.PJLStream = RawPrintSender.CreatePJLStream(pjlData.DriverJobID, fileName, fileType.ToString(), PJL, AppNode, anyParameterList);
+            return pjlData;
         }
     }
 }

@@ -15,6 +15,7 @@ using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSe
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.PrintSettings;
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
 {
@@ -210,7 +211,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
 			m_ListenSetting.ReceiveSetting.KeepAliveTimeout		= SDKServicePointManager.Server.KeepAliveTimeout;
 			m_ListenSetting.ReceiveSetting.CertificateFilePath	= SDKServicePointManager.Server.CertificateFilePath;
 			m_ListenSetting.ReceiveSetting.ClientCertificateRequired	= SDKServicePointManager.Server.ClientCertificateRequired;
-			m_ListenSetting.ReceiveSetting.SslProtocolType		= SDKServicePointManager.Server.SslProtocolType;
+			m_ListenSetting.ReceiveSetting.SslProtocolType		= (IF.DeviceCommunicationSettingNS.SslProtocolType)SDKServicePointManager.Server.SslProtocolType;
 			m_ListenSetting.ReceiveSetting.UseProxy				= SDKServicePointManager.Server.UseProxy;
 			m_ListenSetting.FunctionVersionSetting				= new FunctionVersionSetting();
 			m_ListenSetting.SendSetting							= new SendSetting();

@@ -818,7 +818,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
             SequenceCommonLibrary.DeviceDescriptionManager manager = new SequenceCommonLibrary.DeviceDescriptionManager();
 
             SequenceCommonLibraryIF.DeviceDescriptionNS.DeviceDescription desc = new SequenceCommonLibraryIF.DeviceDescriptionNS.DeviceDescription();
-            SequenceCommonLibraryIF.ResultStatusNS.ResultStatus ret = manager.GetDeviceDescription(setting, out desc);
+            SequenceCommonLibraryIF.ResultStatusNS.ResultStatus ret = manager.GetDeviceDescription(setting, ref desc);
             // Only an explicit FAILURE status, or a missing description, makes this return false.
             // Other statuses go on to read the description.
             if (ret.ResultStatusInfo == ((int)SequenceCommonLibraryIF.ResultStatusNS.ResultStatusInfo.FAILURE).ToString())
@@ -1079,11 +1079,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
             SequenceGeneralBrowserLibraryIF.StatusInfoNS.StatusInfo result;
             if (request.BaseObject != null)
             {
-                result = m_MainControlManager.Confirm(request.BaseObject, out dummy);
+                result = m_MainControlManager.Confirm(request.BaseObject, ref dummy);
             }
             else
             {
-                result = m_MainControlManager.Confirm(request.ToReqConfirm(), out dummy);
+                result = m_MainControlManager.Confirm(request.ToReqConfirm(), ref dummy);
             }
 
             CheckConnectionResult(result);

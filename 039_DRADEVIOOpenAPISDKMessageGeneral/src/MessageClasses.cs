@@ -789,7 +789,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DeviceCommunic
         public OpenAPIVersion OpenAPIVersion { get; set; }
         public OpenAPIAuthentication OpenAPIAuthentication { get; set; }
         public ProxySetting ProxySetting { get; set; }
-        public SslProtocolType SslProtocolType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.CommonLibrary.SslProtocolTypeEnum SslProtocolType { get; set; }
     }
     public class ReceiveSetting : DataModelsBase<ReceiveSetting>
     {
@@ -799,7 +799,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DeviceCommunic
         public bool ClientCertificateRequired { get; set; }
         public int Timeout { get; set; }
         public int KeepAliveTimeout { get; set; }
-        public SslProtocolType SslProtocolType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.CommonLibrary.SslProtocolTypeEnum SslProtocolType { get; set; }
     }
     public class FunctionVersionSetting : DataModelsBase<FunctionVersionSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
     public class DeviceCommunicationSetting : DataModelsBase<DeviceCommunicationSetting>

@@ -1057,11 +1057,11 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevResExtStartJ
     public class PrintData : DataModelsBase<PrintData>
     {
         public string DriverJobID { get; set; }
-        public string PrintStream { get; set; }
+        public System.IO.MemoryStream PrintStream { get; set; }
     }
     public class PJLData : DataModelsBase<PJLData>
     {
         public string DriverJobID { get; set; }
-        public string PJLStream { get; set; }
+        public System.IO.Stream PJLStream { get; set; }
     }
 }

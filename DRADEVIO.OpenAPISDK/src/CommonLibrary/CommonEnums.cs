@@ -45,3 +45,19 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Common.Enum
         DiscolorationAdjustment = 1,
     }
 }
+
+namespace DRADEVIO.OpenAPISDK.CommonLibrary
+{
+    /// <summary>
+    /// SSL protocol flags of a message library's send and receive settings (the same numbers as the
+    /// sequence libraries' SslProtocolType).
+    /// </summary>
+    [System.Flags]
+    public enum SslProtocolTypeEnum
+    {
+        Ssl3 = 1,
+        Tls = 2,
+        Tls11 = 4,
+        Tls12 = 8,
+    }
+}

@@ -29,13 +29,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // input.SendSetting is not null.
             if (input.SendSetting != null)
             {
-                data.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                data.SendSetting.SslProtocolType = (MessageGeneralBrowser4_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // Same rule as SendSetting: no ReceiveSetting on the input means the protocol type is
             // left as CopyTo set it.
             if (input.ReceiveSetting != null)
             {
-                data.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                data.ReceiveSetting.SslProtocolType = (MessageGeneralBrowser4_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return data;

@@ -17,9 +17,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
     {
         private const string NOT_SUPPORTED_FILETYPE = "Specified fileType is not supported.";
 
-        MainControlManager m_Main;
+        MessageGeneralBrowser4_0Library.MainControlManager m_Main;
 
-        public Job(MainControlManager main)
+        public Job(MessageGeneralBrowser4_0Library.MainControlManager main)
         {
             this.m_Main = main;
         }

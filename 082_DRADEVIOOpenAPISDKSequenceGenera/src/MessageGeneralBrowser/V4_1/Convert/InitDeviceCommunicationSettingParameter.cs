@@ -28,14 +28,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // input.SendSetting is not null. Otherwise the dereference would throw.
             if (input.SendSetting != null)
             {
-                result.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                result.SendSetting.SslProtocolType = (MessageGeneralBrowser4_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             // Same assumption as for SendSetting: result.ReceiveSetting must exist whenever
             // input.ReceiveSetting is not null.
             if (input.ReceiveSetting != null)
             {
-                result.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                result.ReceiveSetting.SslProtocolType = (MessageGeneralBrowser4_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return result;

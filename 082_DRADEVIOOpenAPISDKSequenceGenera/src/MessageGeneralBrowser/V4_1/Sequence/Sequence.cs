@@ -1,6 +1,16 @@
 using System.Reflection;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF;
+using AppReqExtChangeScreenNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppReqExtChangeScreenNS;
+using AppReqExtCloseApplicationNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppReqExtCloseApplicationNS;
+using AppReqExtConfirmNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppReqExtConfirmNS;
+using AppReqExtSetJobReceiptStateNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppReqExtSetJobReceiptStateNS;
+using AppReqExtStartJobNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppReqExtStartJobNS;
+using AppResExtChangeScreenNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppResExtChangeScreenNS;
+using AppResExtCloseApplicationNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppResExtCloseApplicationNS;
+using AppResExtConfirmNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppResExtConfirmNS;
+using AppResExtSetJobReceiptStateNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppResExtSetJobReceiptStateNS;
+using AppResExtStartJobNS = DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.AppResExtStartJobNS;
 using DRADEVIO.OpenAPISDK.SequenceCommonLibrary;
 using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;

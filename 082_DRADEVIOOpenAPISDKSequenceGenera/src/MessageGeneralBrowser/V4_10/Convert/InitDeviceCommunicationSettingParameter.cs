@@ -40,7 +40,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             {
                 // This assignment reads SendSetting on the output, so that object must already
                 // exist when this line runs.
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageGeneralBrowser4_10Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // The same rule applies to ReceiveSetting: when the input side is null, this step is
             // skipped.
@@ -48,7 +48,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             {
                 // This assignment reads ReceiveSetting on the output, so that object must already
                 // exist when this line runs.
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageGeneralBrowser4_10Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             // The result is a new settings object.

@@ -36,7 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 		/// <summary>
         /// Object of MainControlManager
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageGeneralBrowser4_12Library.MainControlManager m_Main;
 		#endregion
 
         #region [Constructor]
@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// Constructor of Sequence
         /// </summary>
         /// <param name="main">Object of MainControlManager</param>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageGeneralBrowser4_12Library.MainControlManager main)
             : base()
         {
             m_Main = main;

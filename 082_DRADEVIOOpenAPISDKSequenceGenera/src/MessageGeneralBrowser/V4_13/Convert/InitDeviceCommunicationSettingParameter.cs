@@ -39,13 +39,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             {
                 // Set after the table copy, so this value overrides whatever the copy left in
                 // SslProtocolType.
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageGeneralBrowser4_13Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // The receive side follows the same rule: it is skipped when input.ReceiveSetting is
             // null, and output.ReceiveSetting must already exist.
             if (input.ReceiveSetting != null)
             {
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageGeneralBrowser4_13Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return output;

@@ -29,7 +29,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// メインインスタンス
         /// 
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageGeneralBrowser4_13Library.MainControlManager m_Main;
         #endregion
 
         #region コンストラクタ
@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="main">
         /// メインインスタンス
         /// </param>
-        public Receive(MainControlManager main)
+        public Receive(MessageGeneralBrowser4_13Library.MainControlManager main)
         {
             // Every handler and the version property read settings through this instance, so it
             // must not be null.
@@ -80,29 +80,29 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
             // Each event is attached once per start. Calling start twice without stop would attach
             // every handler twice, and each event would then run twice.
-            m_Main.EventAuthenticate += new AuthenticateEventHandler(OnEventAuthenticate);
+            m_Main.EventAuthenticate += new MessageGeneralBrowser4_13Library.AuthenticateEventHandler(OnEventAuthenticate);
 
-            m_Main.EventNotifyFunctionLimitation += new NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
+            m_Main.EventNotifyFunctionLimitation += new MessageGeneralBrowser4_13Library.NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
 
-            m_Main.EventConnect += new ConnectEventHandler(OnEventConnect);
+            m_Main.EventConnect += new MessageGeneralBrowser4_13Library.ConnectEventHandler(OnEventConnect);
 
-            m_Main.EventDisconnect += new DisconnectEventHandler(OnEventDisconnect);
+            m_Main.EventDisconnect += new MessageGeneralBrowser4_13Library.DisconnectEventHandler(OnEventDisconnect);
 
-            m_Main.EventJobStatus += new JobStatusEventHandler(OnEventJobStatus);
+            m_Main.EventJobStatus += new MessageGeneralBrowser4_13Library.JobStatusEventHandler(OnEventJobStatus);
 
             // EventStartJob is routed to the print handler, so this receiver treats every job
             // start as a print job.
-            m_Main.EventStartJob += new StartJobEventHandler(OnEventStartPrintJob);
+            m_Main.EventStartJob += new MessageGeneralBrowser4_13Library.StartJobEventHandler(OnEventStartPrintJob);
 
-            m_Main.EventNotifyCloseScreen += new NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
+            m_Main.EventNotifyCloseScreen += new MessageGeneralBrowser4_13Library.NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
 
-            m_Main.EventCloseScreen += new CloseScreenEventHandler(OnEventCloseScreen);
+            m_Main.EventCloseScreen += new MessageGeneralBrowser4_13Library.CloseScreenEventHandler(OnEventCloseScreen);
 
-            m_Main.EventConfirmStartJob += new ConfirmStartJobEventHandler(OnEventConfirmStartJob);
+            m_Main.EventConfirmStartJob += new MessageGeneralBrowser4_13Library.ConfirmStartJobEventHandler(OnEventConfirmStartJob);
 
-            m_Main.EventGetData += new GetDataEventHandler(OnEventGetData);
+            m_Main.EventGetData += new MessageGeneralBrowser4_13Library.GetDataEventHandler(OnEventGetData);
 
-            m_Main.EventGetScreen += new GetScreenEventHandler(OnEventGetScreen);
+            m_Main.EventGetScreen += new MessageGeneralBrowser4_13Library.GetScreenEventHandler(OnEventGetScreen);
 
         }
         #endregion
@@ -133,27 +133,27 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
             // Removing works with a new delegate because delegates bound to the same method and
             // instance compare as equal.
-            m_Main.EventAuthenticate -= new AuthenticateEventHandler(OnEventAuthenticate);
+            m_Main.EventAuthenticate -= new MessageGeneralBrowser4_13Library.AuthenticateEventHandler(OnEventAuthenticate);
 
-            m_Main.EventNotifyFunctionLimitation -= new NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
+            m_Main.EventNotifyFunctionLimitation -= new MessageGeneralBrowser4_13Library.NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
 
-            m_Main.EventConnect -= new ConnectEventHandler(OnEventConnect);
+            m_Main.EventConnect -= new MessageGeneralBrowser4_13Library.ConnectEventHandler(OnEventConnect);
 
-            m_Main.EventDisconnect -= new DisconnectEventHandler(OnEventDisconnect);
+            m_Main.EventDisconnect -= new MessageGeneralBrowser4_13Library.DisconnectEventHandler(OnEventDisconnect);
 
-            m_Main.EventJobStatus -= new JobStatusEventHandler(OnEventJobStatus);
+            m_Main.EventJobStatus -= new MessageGeneralBrowser4_13Library.JobStatusEventHandler(OnEventJobStatus);
 
-            m_Main.EventStartJob -= new StartJobEventHandler(OnEventStartPrintJob);
+            m_Main.EventStartJob -= new MessageGeneralBrowser4_13Library.StartJobEventHandler(OnEventStartPrintJob);
 
-            m_Main.EventNotifyCloseScreen -= new NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
+            m_Main.EventNotifyCloseScreen -= new MessageGeneralBrowser4_13Library.NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
 
-            m_Main.EventCloseScreen -= new CloseScreenEventHandler(OnEventCloseScreen);
+            m_Main.EventCloseScreen -= new MessageGeneralBrowser4_13Library.CloseScreenEventHandler(OnEventCloseScreen);
 
-            m_Main.EventConfirmStartJob -= new ConfirmStartJobEventHandler(OnEventConfirmStartJob);
+            m_Main.EventConfirmStartJob -= new MessageGeneralBrowser4_13Library.ConfirmStartJobEventHandler(OnEventConfirmStartJob);
 
-            m_Main.EventGetData -= new GetDataEventHandler(OnEventGetData);
+            m_Main.EventGetData -= new MessageGeneralBrowser4_13Library.GetDataEventHandler(OnEventGetData);
 
-            m_Main.EventGetScreen -= new GetScreenEventHandler(OnEventGetScreen);
+            m_Main.EventGetScreen -= new MessageGeneralBrowser4_13Library.GetScreenEventHandler(OnEventGetScreen);
         }
 
 

@@ -18,9 +18,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// The main control supplies the device events and the communication setting. That
         /// setting's function version is stamped on every reply.
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageGeneralBrowser4_5Library.MainControlManager m_Main;
 
-        public Receive(MainControlManager main)
+        public Receive(MessageGeneralBrowser4_5Library.MainControlManager main)
         {
             this.m_Main = main;
         }
@@ -33,17 +33,17 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // device event is then handled twice.
             this.m_Main.StartReceiveEventControl(isCreateCache);
 
-            this.m_Main.EventAuthenticate += new AuthenticateEventHandler(OnEventAuthenticate);
-            this.m_Main.EventNotifyFunctionLimitation += new NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
-            this.m_Main.EventConnect += new ConnectEventHandler(OnEventConnect);
-            this.m_Main.EventDisconnect += new DisconnectEventHandler(OnEventDisconnect);
-            this.m_Main.EventJobStatus += new JobStatusEventHandler(OnEventJobStatus);
-            this.m_Main.EventStartJob += new StartJobEventHandler(OnEventStartPrintJob);
-            this.m_Main.EventNotifyCloseScreen += new NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
-            this.m_Main.EventCloseScreen += new CloseScreenEventHandler(OnEventCloseScreen);
-            this.m_Main.EventConfirmStartJob += new ConfirmStartJobEventHandler(OnEventConfirmStartJob);
-            this.m_Main.EventGetData += new GetDataEventHandler(OnEventGetData);
-            this.m_Main.EventGetScreen += new GetScreenEventHandler(OnEventGetScreen);
+            this.m_Main.EventAuthenticate += new MessageGeneralBrowser4_5Library.AuthenticateEventHandler(OnEventAuthenticate);
+            this.m_Main.EventNotifyFunctionLimitation += new MessageGeneralBrowser4_5Library.NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
+            this.m_Main.EventConnect += new MessageGeneralBrowser4_5Library.ConnectEventHandler(OnEventConnect);
+            this.m_Main.EventDisconnect += new MessageGeneralBrowser4_5Library.DisconnectEventHandler(OnEventDisconnect);
+            this.m_Main.EventJobStatus += new MessageGeneralBrowser4_5Library.JobStatusEventHandler(OnEventJobStatus);
+            this.m_Main.EventStartJob += new MessageGeneralBrowser4_5Library.StartJobEventHandler(OnEventStartPrintJob);
+            this.m_Main.EventNotifyCloseScreen += new MessageGeneralBrowser4_5Library.NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
+            this.m_Main.EventCloseScreen += new MessageGeneralBrowser4_5Library.CloseScreenEventHandler(OnEventCloseScreen);
+            this.m_Main.EventConfirmStartJob += new MessageGeneralBrowser4_5Library.ConfirmStartJobEventHandler(OnEventConfirmStartJob);
+            this.m_Main.EventGetData += new MessageGeneralBrowser4_5Library.GetDataEventHandler(OnEventGetData);
+            this.m_Main.EventGetScreen += new MessageGeneralBrowser4_5Library.GetScreenEventHandler(OnEventGetScreen);
         }
 
         public override void StartReceiveEventControl()
@@ -62,17 +62,17 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             this.m_Main.StopReceiveEventControl();
 
 
-            this.m_Main.EventAuthenticate -= new AuthenticateEventHandler(OnEventAuthenticate);
-            this.m_Main.EventNotifyFunctionLimitation -= new NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
-            this.m_Main.EventConnect -= new ConnectEventHandler(OnEventConnect);
-            this.m_Main.EventDisconnect -= new DisconnectEventHandler(OnEventDisconnect);
-            this.m_Main.EventJobStatus -= new JobStatusEventHandler(OnEventJobStatus);
-            this.m_Main.EventStartJob -= new StartJobEventHandler(OnEventStartPrintJob);
-            this.m_Main.EventNotifyCloseScreen -= new NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
-            this.m_Main.EventCloseScreen -= new CloseScreenEventHandler(OnEventCloseScreen);
-            this.m_Main.EventConfirmStartJob -= new ConfirmStartJobEventHandler(OnEventConfirmStartJob);
-            this.m_Main.EventGetData -= new GetDataEventHandler(OnEventGetData);
-            this.m_Main.EventGetScreen -= new GetScreenEventHandler(OnEventGetScreen);
+            this.m_Main.EventAuthenticate -= new MessageGeneralBrowser4_5Library.AuthenticateEventHandler(OnEventAuthenticate);
+            this.m_Main.EventNotifyFunctionLimitation -= new MessageGeneralBrowser4_5Library.NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
+            this.m_Main.EventConnect -= new MessageGeneralBrowser4_5Library.ConnectEventHandler(OnEventConnect);
+            this.m_Main.EventDisconnect -= new MessageGeneralBrowser4_5Library.DisconnectEventHandler(OnEventDisconnect);
+            this.m_Main.EventJobStatus -= new MessageGeneralBrowser4_5Library.JobStatusEventHandler(OnEventJobStatus);
+            this.m_Main.EventStartJob -= new MessageGeneralBrowser4_5Library.StartJobEventHandler(OnEventStartPrintJob);
+            this.m_Main.EventNotifyCloseScreen -= new MessageGeneralBrowser4_5Library.NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
+            this.m_Main.EventCloseScreen -= new MessageGeneralBrowser4_5Library.CloseScreenEventHandler(OnEventCloseScreen);
+            this.m_Main.EventConfirmStartJob -= new MessageGeneralBrowser4_5Library.ConfirmStartJobEventHandler(OnEventConfirmStartJob);
+            this.m_Main.EventGetData -= new MessageGeneralBrowser4_5Library.GetDataEventHandler(OnEventGetData);
+            this.m_Main.EventGetScreen -= new MessageGeneralBrowser4_5Library.GetScreenEventHandler(OnEventGetScreen);
         }
 
         /// <summary>

@@ -46,9 +46,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
     class Sequence : SequenceManager
     {
         //Object of MessageLayer
-        private MainControlManager m_Main;
+        private MessageGeneralBrowser4_5Library.MainControlManager m_Main;
 
-        public Sequence(MainControlManager main)
+        public Sequence(MessageGeneralBrowser4_5Library.MainControlManager main)
         {
             this.m_Main = main;
         }

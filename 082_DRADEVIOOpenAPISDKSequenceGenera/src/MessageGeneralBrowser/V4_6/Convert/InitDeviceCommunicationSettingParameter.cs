@@ -37,13 +37,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
               機能毎通信設定Convert
             ------------------------------------*/
             if ( input.SendSetting != null )
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageGeneralBrowser4_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             // The SSL protocol type is assigned by hand after the table copy, and it must stay
             // after it. These lines dereference output.SendSetting and output.ReceiveSetting,
             // which are expected to be filled in by the copy whenever the matching input value is
             // not null. If the input value is null, the assignment is skipped.
             if (input.ReceiveSetting != null)
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageGeneralBrowser4_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
 
             // FunctionVersionSetting comes only from the table copy and gets no follow-up
             // assignment.

@@ -51,7 +51,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 // This step runs after CopyTo and relies on output.SendSetting already being set
                 // whenever input.SendSetting is non-null. If the input side is null, the
                 // assignment is skipped.
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageGeneralBrowser4_8Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             // ReceiveSettingメンバのコピー
@@ -60,7 +60,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 // The receive side follows the same rule as the send side: assign only when the
                 // input holds a ReceiveSetting, and depend on CopyTo having created the output
                 // member.
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageGeneralBrowser4_8Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
 			}
 
 

@@ -15,14 +15,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
     class Job : JobManager
     {
         private const string NOT_SUPPORTED_FILETYPE = "Specified fileType is not supported.";
-        private MainControlManager m_Main;
+        private MessageGeneralBrowser4_8Library.MainControlManager m_Main;
 
 		/// <summary>
 		/// The main control manager is stored without a null check; a null value fails only on the
 		/// first job call, and then surfaces as a converted SDKLibraryException.
 		/// </summary>
 		public Job(
-			MainControlManager main
+			MessageGeneralBrowser4_8Library.MainControlManager main
 		)
             : base()
         {

@@ -166,14 +166,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 eG.Request = new ReqConnect();
                 if (e.Request.ApplicationRegistration != null)
                 {
-                    eG.Request.ApplicationRegistration = new ApplicationRegistration();
+                    eG.Request.ApplicationRegistration = new IF.ReqConnectNS.ApplicationRegistration();
                     eG.Request.ApplicationRegistration.Name = e.Request.ApplicationRegistration.Name;
                     eG.Request.ApplicationRegistration.No = e.Request.ApplicationRegistration.No;
                     eG.Request.ApplicationRegistration.Node = e.Request.ApplicationRegistration.Node;
                 }
                 if (e.Request.DeviceInformation != null)
                 {
-                    eG.Request.DeviceInformation = new DeviceInformation();
+                    eG.Request.DeviceInformation = new IF.ReqConnectNS.DeviceInformation();
                     eG.Request.DeviceInformation.DeviceID = e.Request.DeviceInformation.DeviceID;
                 }
                 eG.Request.Langcode = e.Request.Langcode;

@@ -31,13 +31,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // assignment relies on the copy having already filled output.SendSetting.
             if (null != input.SendSetting)
             {
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageGeneralBrowser4_9Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             // This follows the same rule as the send setting, applied to the receive side.
             if (null != input.ReceiveSetting)
             {
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageGeneralBrowser4_9Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return output;

@@ -22,13 +22,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <summary>
         /// 内部のMainControlManagerオブジェクト
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageGeneralBrowser4_9Library.MainControlManager m_Main;
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="main">内部のMainControlManagerオブジェクト</param>
-        public Job(MainControlManager main)
+        public Job(MessageGeneralBrowser4_9Library.MainControlManager main)
         {
             // The manager is stored as given, and every device call in this class goes through it.
             m_Main = main;

@@ -24,7 +24,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
     internal class Receive : DevReqManager
     {
         // メインコントロールクラスオブジェクト
-        private MainControlManager m_Main;
+        private MessageGeneralBrowser4_9Library.MainControlManager m_Main;
 
         #region Constractor
 
@@ -32,7 +32,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// 受信コントロールクラスコンストラクタ
         /// </summary>
         /// <param name="main"></param>
-        public Receive(MainControlManager main)
+        public Receive(MessageGeneralBrowser4_9Library.MainControlManager main)
         {
             // Every handler and the FunctionVersion property read the device communication setting
             // through this object, so it must not be null.
@@ -56,37 +56,37 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             m_Main.StartReceiveEventControl(isCreateCache);
 
             // 認証要求イベントハンドラのセット
-            m_Main.EventAuthenticate += new AuthenticateEventHandler(OnEventAuthenticate);
+            m_Main.EventAuthenticate += new MessageGeneralBrowser4_9Library.AuthenticateEventHandler(OnEventAuthenticate);
 
             // 機能制限の通知イベントハンドラの登録
-            m_Main.EventNotifyFunctionLimitation += new NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
+            m_Main.EventNotifyFunctionLimitation += new MessageGeneralBrowser4_9Library.NotifyFunctionLimitationEventHandler(OnEventNotifyFunctionLimitation);
 
             // 接続要求イベントハンドラのセット
-            m_Main.EventConnect += new ConnectEventHandler(OnEventConnect);
+            m_Main.EventConnect += new MessageGeneralBrowser4_9Library.ConnectEventHandler(OnEventConnect);
 
             // 切断通知イベントハンドラのセット
-            m_Main.EventDisconnect += new DisconnectEventHandler(OnEventDisconnect);
+            m_Main.EventDisconnect += new MessageGeneralBrowser4_9Library.DisconnectEventHandler(OnEventDisconnect);
 
             // ジョブ状態通知イベントハンドラのセット
-            m_Main.EventJobStatus += new JobStatusEventHandler(OnEventJobStatus);
+            m_Main.EventJobStatus += new MessageGeneralBrowser4_9Library.JobStatusEventHandler(OnEventJobStatus);
 
             // 印刷要求イベントハンドラのセット
-            m_Main.EventStartJob += new StartJobEventHandler(OnEventStartPrintJob);
+            m_Main.EventStartJob += new MessageGeneralBrowser4_9Library.StartJobEventHandler(OnEventStartPrintJob);
 
             // 画面終了通知イベントハンドラのセット
-            m_Main.EventNotifyCloseScreen += new NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
+            m_Main.EventNotifyCloseScreen += new MessageGeneralBrowser4_9Library.NotifyCloseScreenEventHandler(OnEventNotifyCloseScreen);
 
             // 画面終了要求イベントハンドラのセット
-            m_Main.EventCloseScreen += new CloseScreenEventHandler(OnEventCloseScreen);
+            m_Main.EventCloseScreen += new MessageGeneralBrowser4_9Library.CloseScreenEventHandler(OnEventCloseScreen);
 
             // アプリ利用中確認要求イベントハンドラのセット
-            m_Main.EventConfirmStartJob += new ConfirmStartJobEventHandler(OnEventConfirmStartJob);
+            m_Main.EventConfirmStartJob += new MessageGeneralBrowser4_9Library.ConfirmStartJobEventHandler(OnEventConfirmStartJob);
 
             // 情報要求イベントハンドラのセット
-            m_Main.EventGetData += new GetDataEventHandler(OnEventGetData);
+            m_Main.EventGetData += new MessageGeneralBrowser4_9Library.GetDataEventHandler(OnEventGetData);
 
             // パネル取得要求イベントハンドラのセット
-            m_Main.EventGetScreen += new GetScreenEventHandler(OnEventGetScreen);
+            m_Main.EventGetScreen += new MessageGeneralBrowser4_9Library.GetScreenEventHandler(OnEventGetScreen);
         }
 
         /// <summary>

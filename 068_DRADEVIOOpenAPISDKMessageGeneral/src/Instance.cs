@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library
+{
+    /// <summary>
+    /// Creates this library's message objects by type name for the converters.
+    /// </summary>
+    public class Instance : CommonLibrary.MessageInstance
+    {
+    }
+}

@@ -9,6 +9,8 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library
     /// </summary>
     public class MainControlManager : MessageControlBase
     {
+        public MainControlManager(string ipAddress) : this(new IF.AddressInfoNS.AddressInfo { IPAddress = ipAddress }) { }
+
         public MainControlManager(IF.AddressInfoNS.AddressInfo addressInfo) : base(addressInfo)
         {
             Dispatcher.AddRequest<DevExtAuthenticateEventArgs>("DevReqExtAuthenticate");
@@ -125,11 +127,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library
             return Send<IF.StatusInfoNS.StatusInfo, TRes>("AppReqExtStartStopPolling", request, ref response);
         }
     
-
-        /// <summary>A manager that only prints to the raw port of the device at ipAddress (SendToRaw to another address).</summary>
-        public MainControlManager(string ipAddress) : this(new IF.AddressInfoNS.AddressInfo { IPAddress = ipAddress })
-        {
-        }
 
         /// <summary>The time (ms) a raw print connection stays open after the data is written, for the device to read it.</summary>
         public int SendToRawDelayTime { get; set; }

@@ -2,6 +2,7 @@
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Common { }
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Common.CommonLogger { }
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Constant { }
+namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade.Common { }
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade.Transport { }
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.IF.Common.TransactionNS { }
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.IF.ParamNS { }

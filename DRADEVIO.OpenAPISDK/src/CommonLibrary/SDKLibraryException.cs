@@ -155,7 +155,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
     /// </summary>
     public static class SDKLibraryExceptionHelper
     {
-        public static SDKLibraryException GetSDKLibraryException(Exception exception)
+        public static SDKLibraryException GetSDKLibraryException(this Exception exception)
         {
             SDKLibraryException sdkException = exception as SDKLibraryException;
             if (sdkException != null)

@@ -54,7 +54,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests
             report.JobInformation.JobType = this.JobType;
             report.JobInformation.BasicInformation = new BasicInformation();
             report.JobInformation.BasicInformation.JobID = this.JobID;
-            report.JobInformation.Configuration = new Configuration();
+            report.JobInformation.Configuration = new IF.RptJobStatusNS.Configuration();
             report.JobInformation.Configuration.Status = this.Status;
             return report;
         }

@@ -110,7 +110,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         public string Code { get; private set; }
         public string Description { get; private set; }
 
-        public static explicit operator NackError(SDKLibraryNackException e)
+        public static implicit operator NackError(SDKLibraryNackException e)
         {
             return e == null ? null : new NackError(e.ProcessName, e.Code, e.Description);
         }

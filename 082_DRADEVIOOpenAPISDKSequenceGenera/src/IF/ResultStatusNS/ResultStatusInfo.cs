@@ -1,8 +1,10 @@
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResultStatusNS
 {
-    /// <summary>The values of ResultStatus.ResultStatusInfo (the raw print result), as in the common library's result status.</summary>
+    /// <summary>
+    /// ResultStatusInfo of a result status, as a number in text.
+    /// </summary>
     public enum ResultStatusInfo
     {
-        SUCCESS = 1
+        SUCCESS = 1,
     }
 }

@@ -17,6 +17,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
     public class FileTypeList : DataModelsBase<FileTypeList>
     {
         public string[] FileType { get; set; }
+        public string ArraySize { get; set; }
     }
     public class FileTypeSelectionItem : DataModelsBase<FileTypeSelectionItem>
     {
@@ -87,8 +88,9 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Extraction Extraction { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.ChangePermissionLevelSetting ChangePermissionLevelSetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EncryptionType EncryptionType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EncryptionLevelSetting EncryptionLevelSetting { get; set; }
     }
-    public class SignatureList : DataModelsBase<SignatureList> { }
+    public class SignatureList : DataModelsBase<SignatureList> { public string ArraySize { get; set; } public string[] SignatureType { get; set; } }
     public class SignatureSelectionItem : DataModelsBase<SignatureSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.SignatureList SignatureList { get; set; }
@@ -105,7 +107,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public String Protect { get; set; }
         public String Value { get; set; }
     }
-    public class PdfViewModeList : DataModelsBase<PdfViewModeList> { }
+    public class PdfViewModeList : DataModelsBase<PdfViewModeList> { public string ArraySize { get; set; } public string[] PdfViewMode { get; set; } }
     public class PdfViewModeSelectionItem : DataModelsBase<PdfViewModeSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.PdfViewModeList PdfViewModeList { get; set; }
@@ -122,7 +124,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public String Protect { get; set; }
         public String Value { get; set; }
     }
-    public class SearchablePDFList : DataModelsBase<SearchablePDFList> { }
+    public class SearchablePDFList : DataModelsBase<SearchablePDFList> { public string ArraySize { get; set; } public string[] LanguageSelection { get; set; } }
     public class SearchablePDFSelectionItem : DataModelsBase<SearchablePDFSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.SearchablePDFList SearchablePDFList { get; set; }
@@ -145,12 +147,15 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public String SubTitle { get; set; }
         public String Keyword { get; set; }
     }
-    public class OcrSelectionItem : DataModelsBase<OcrSelectionItem> { }
+    public class OcrSelectionItem : DataModelsBase<OcrSelectionItem> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OcrList OcrList { get; set; } }
     public class OcrSetting : DataModelsBase<OcrSetting>
     {
         public string Protect { get; set; }
         public string AdjustRotation { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OcrSelectionItem OcrSelectionItem { get; set; }
+        public string Value { get; set; }
+        public string LanguageSelection { get; set; }
+        public string OutputMethod { get; set; }
     }
     public class FileTypeSetting : DataModelsBase<FileTypeSetting>
     {
@@ -202,7 +207,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public string X { get; set; }
         public string Y { get; set; }
     }
-    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList> { }
+    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList> { public string ArraySize { get; set; } public string[] FixedFormSize { get; set; } }
     public class ScanSizeVaueList : DataModelsBase<ScanSizeVaueList>
     {
         public string ArraySize { get; set; }
@@ -211,6 +216,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
     public class PhotoSizeList : DataModelsBase<PhotoSizeList>
     {
         public string[] PhotoSize { get; set; }
+        public string ArraySize { get; set; }
     }
     public class ScanSizeSettingDetails : DataModelsBase<ScanSizeSettingDetails>
     {
@@ -238,6 +244,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
     public class DirectionList : DataModelsBase<DirectionList>
     {
         public string[] Direction { get; set; }
+        public string ArraySize { get; set; }
     }
     public class DirectionSelectionItem : DataModelsBase<DirectionSelectionItem>
     {
@@ -282,6 +289,9 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
     public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting>
     {
         public string Protect { get; set; }
+        public string Value { get; set; }
+        public string PhotoType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeSelectionItem OriginalTypeSelectionItem { get; set; }
     }
     public class DensitySetting : DataModelsBase<DensitySetting>
     {
@@ -293,7 +303,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public string Protect { get; set; }
         public string Value { get; set; }
     }
-    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { }
+    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { public string Protect { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.SettingDetails SettingDetails { get; set; } }
     public class Despeckle : DataModelsBase<Despeckle>
     {
         public string Protect { get; set; }
@@ -316,6 +326,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
     public class Left : DataModelsBase<Left>
     {
         public string Value { get; set; }
+        public string EraseAmount { get; set; }
     }
     public class Right : DataModelsBase<Right>
     {
@@ -327,11 +338,14 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Bottom Bottom { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Left Left { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Right Right { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Top Top { get; set; }
     }
     public class FrameErase : DataModelsBase<FrameErase>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EntireFrame EntireFrame { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Separate Separate { get; set; }
+        public string Value { get; set; }
+        public string FrameEraseType { get; set; }
     }
     public class CenterErase : DataModelsBase<CenterErase>
     {
@@ -378,7 +392,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.ScanDuplex ScanDuplex { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BindingPositionSetting BindingPositionSetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeSetting OriginalTypeSetting { get; set; }
-        public string BackgroundRemovalSetting { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BackgroundRemovalSetting BackgroundRemovalSetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.DensitySetting DensitySetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Sharpness Sharpness { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalsSetting OriginalsSetting { get; set; }
@@ -880,6 +894,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStart
     {
         public string Value { get; set; }
         public string RemovalLevel { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.BackgroundRemovalType BackgroundRemovalType { get; set; }
     }
     public class DensitySetting : DataModelsBase<DensitySetting>
     {
@@ -920,6 +935,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStart
         public string OutputMethod { get; set; }
         public string OpeningMethod { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.CenterErase CenterErase { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.FrameErase FrameErase { get; set; }
     }
     public class SeparateScan : DataModelsBase<SeparateScan>
     {
@@ -950,18 +966,273 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStart
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.SeparateScan SeparateScan { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.DeleteBlankPageSetting DeleteBlankPageSetting { get; set; }
     }
+    public class JobTicket : DataModelsBase<JobTicket>
+    {
+        public string ID { get; set; }
+    }
+    public class PrintSetting : DataModelsBase<PrintSetting>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Jimon Jimon { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Assortment Assortment { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Bind Bind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Color Color { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Copies Copies { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.DateStamp DateStamp { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Duplex Duplex { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.MediaSource MediaSource { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.OutputStyle OutputStyle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.OutTray OutTray { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PageStamp PageStamp { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Paperfold Paperfold { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Punch Punch { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Staple Staple { get; set; }
+    }
+    public class Jimon : DataModelsBase<Jimon>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonPattern JimonPattern { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonPatternIndex JimonPatternIndex { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.CopyGuard CopyGuard { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonAngle JimonAngle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonBackground JimonBackground { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonColor JimonColor { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonComposition JimonComposition { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonContrast JimonContrast { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonDateKind JimonDateKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonDensity JimonDensity { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonEffect JimonEffect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonLangcode JimonLangcode { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonNumberForm JimonNumberForm { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonOn JimonOn { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonStartNumber JimonStartNumber { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonStyle JimonStyle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonTimeKind JimonTimeKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PasswordCopy PasswordCopy { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PasswordCopyKey PasswordCopyKey { get; set; }
+    }
+    public class JimonPattern : DataModelsBase<JimonPattern>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonPatternValueList JimonPatternValueList { get; set; }
+    }
+    public class JimonPatternIndex : DataModelsBase<JimonPatternIndex>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JimonPatternIndexValueList JimonPatternIndexValueList { get; set; }
+    }
+    public class DateStamp : DataModelsBase<DateStamp>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.DateStampOn DateStampOn { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.DateKind DateKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.TimeKind TimeKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.DatePosition DatePosition { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.DateOnlyFirstPage DateOnlyFirstPage { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.DateColor DateColor { get; set; }
+    }
+    public class PageStamp : DataModelsBase<PageStamp>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PageColor PageColor { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PagePosition PagePosition { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PageStampCover PageStampCover { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PageStampOn PageStampOn { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PageType PageType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.StartChapterNo StartChapterNo { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.StartPageNo StartPageNo { get; set; }
+    }
+    public class Paperfold : DataModelsBase<Paperfold>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PaperfoldMode PaperfoldMode { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PaperfoldValue PaperfoldValue { get; set; }
+    }
+    public class JimonPatternValueList : DataModelsBase<JimonPatternValueList>
+    {
+        public string[] Value { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class JimonPatternIndexValueList : DataModelsBase<JimonPatternIndexValueList>
+    {
+        public string[] Value { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class Assortment : DataModelsBase<Assortment>
+    {
+        public string Value { get; set; }
+    }
+    public class Bind : DataModelsBase<Bind>
+    {
+        public string Value { get; set; }
+    }
+    public class Color : DataModelsBase<Color>
+    {
+        public string Value { get; set; }
+    }
+    public class Copies : DataModelsBase<Copies>
+    {
+        public string Value { get; set; }
+    }
+    public class CopyGuard : DataModelsBase<CopyGuard>
+    {
+        public string Value { get; set; }
+    }
+    public class DateColor : DataModelsBase<DateColor>
+    {
+        public string Value { get; set; }
+    }
+    public class DateKind : DataModelsBase<DateKind>
+    {
+        public string Value { get; set; }
+    }
+    public class DateOnlyFirstPage : DataModelsBase<DateOnlyFirstPage>
+    {
+        public string Value { get; set; }
+    }
+    public class DatePosition : DataModelsBase<DatePosition>
+    {
+        public string Value { get; set; }
+    }
+    public class DateStampOn : DataModelsBase<DateStampOn>
+    {
+        public string Value { get; set; }
+    }
+    public class Duplex : DataModelsBase<Duplex>
+    {
+        public string Value { get; set; }
+    }
+    public class Staple : DataModelsBase<Staple>
+    {
+        public string Value { get; set; }
+    }
+    public class StartChapterNo : DataModelsBase<StartChapterNo>
+    {
+        public string Value { get; set; }
+    }
+    public class StartPageNo : DataModelsBase<StartPageNo>
+    {
+        public string Value { get; set; }
+    }
+    public class TimeKind : DataModelsBase<TimeKind>
+    {
+        public string Value { get; set; }
+    }
+    public class MediaSource : DataModelsBase<MediaSource>
+    {
+        public string Value { get; set; }
+    }
+    public class OutputStyle : DataModelsBase<OutputStyle>
+    {
+        public string Value { get; set; }
+    }
+    public class OutTray : DataModelsBase<OutTray>
+    {
+        public string Value { get; set; }
+    }
+    public class Punch : DataModelsBase<Punch>
+    {
+        public string Value { get; set; }
+    }
+    public class PageColor : DataModelsBase<PageColor>
+    {
+        public string Value { get; set; }
+    }
+    public class PagePosition : DataModelsBase<PagePosition>
+    {
+        public string Value { get; set; }
+    }
+    public class PageStampCover : DataModelsBase<PageStampCover>
+    {
+        public string Value { get; set; }
+    }
+    public class PageStampOn : DataModelsBase<PageStampOn>
+    {
+        public string Value { get; set; }
+    }
+    public class PageType : DataModelsBase<PageType>
+    {
+        public string Value { get; set; }
+    }
+    public class PaperfoldMode : DataModelsBase<PaperfoldMode>
+    {
+        public string Value { get; set; }
+    }
+    public class PaperfoldValue : DataModelsBase<PaperfoldValue>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonAngle : DataModelsBase<JimonAngle>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonBackground : DataModelsBase<JimonBackground>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonColor : DataModelsBase<JimonColor>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonComposition : DataModelsBase<JimonComposition>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonContrast : DataModelsBase<JimonContrast>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonDateKind : DataModelsBase<JimonDateKind>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonDensity : DataModelsBase<JimonDensity>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonEffect : DataModelsBase<JimonEffect>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonLangcode : DataModelsBase<JimonLangcode>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonNumberForm : DataModelsBase<JimonNumberForm>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonOn : DataModelsBase<JimonOn>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonStartNumber : DataModelsBase<JimonStartNumber>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonStyle : DataModelsBase<JimonStyle>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonTimeKind : DataModelsBase<JimonTimeKind>
+    {
+        public string Value { get; set; }
+    }
+    public class PasswordCopy : DataModelsBase<PasswordCopy>
+    {
+        public string Value { get; set; }
+    }
+    public class PasswordCopyKey : DataModelsBase<PasswordCopyKey>
+    {
+        public string Password { get; set; }
+    }
     public class ControlFileSetting : DataModelsBase<ControlFileSetting>
     {
         public string CategoryNode { get; set; }
-        public string JobTicket { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.JobTicket JobTicket { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.CustomValueNS.CustomValue CustomValue { get; set; }
     }
     public class AppReqExtStartJob : DataModelsBase<AppReqExtStartJob>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.SessionNS.Session Session { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.ApplicationRegistration ApplicationRegistration { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.User User { get; set; }
-        public string PrintSetting { get; set; }
+        public string StartJobType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.PrintSetting PrintSetting { get; set; }
         public string Preview { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.ScanSetting ScanSetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.ControlFileSetting ControlFileSetting { get; set; }
@@ -975,7 +1246,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.CustomV
     public class CustomValue : DataModelsBase<CustomValue>
     {
         public String ID { get; set; }
-        public string ValueListList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.ValueListListNS.ValueListList ValueListList { get; set; }
     }
 }
 
@@ -1033,7 +1304,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppResExtStart
 {
     public class AppResExtStartJob : DataModelsBase<AppResExtStartJob>
     {
-        public string Result { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.ResultNS.Result Result { get; set; }
     }
 }
 
@@ -1096,5 +1367,305 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevResExtStart
         public string DriverJobID { get; set; }
         [System.Xml.Serialization.XmlIgnore]
         public System.IO.Stream PJLStream { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS
+{
+    public class JimonOn : DataModelsBase<JimonOn>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonPattern : DataModelsBase<JimonPattern>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.JimonPatternValueList JimonPatternValueList { get; set; }
+    }
+    public class JimonPatternValueList : DataModelsBase<JimonPatternValueList>
+    {
+        public string[] Value { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class JimonPatternIndex : DataModelsBase<JimonPatternIndex>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.JimonPatternIndexValueList JimonPatternIndexValueList { get; set; }
+    }
+    public class JimonPatternIndexValueList : DataModelsBase<JimonPatternIndexValueList>
+    {
+        public string[] Value { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class JimonDateKind : DataModelsBase<JimonDateKind>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonTimeKind : DataModelsBase<JimonTimeKind>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonEffect : DataModelsBase<JimonEffect>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonNumberForm : DataModelsBase<JimonNumberForm>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonStartNumber : DataModelsBase<JimonStartNumber>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonStyle : DataModelsBase<JimonStyle>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonDensity : DataModelsBase<JimonDensity>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonContrast : DataModelsBase<JimonContrast>
+    {
+        public string Value { get; set; }
+    }
+    public class JimonLangcode : DataModelsBase<JimonLangcode>
+    {
+        public string Value { get; set; }
+    }
+    public class PasswordCopy : DataModelsBase<PasswordCopy>
+    {
+        public string Value { get; set; }
+    }
+    public class PasswordCopyKey : DataModelsBase<PasswordCopyKey>
+    {
+        public string Password { get; set; }
+    }
+    public class MediaSource : DataModelsBase<MediaSource>
+    {
+        public string Value { get; set; }
+    }
+    public class OutputStyle : DataModelsBase<OutputStyle>
+    {
+        public string Value { get; set; }
+    }
+    public class PageStamp : DataModelsBase<PageStamp>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.PageColor PageColor { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.PagePosition PagePosition { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.PageStampCover PageStampCover { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.PageStampOn PageStampOn { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.PageType PageType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.StartChapterNo StartChapterNo { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.StartPageNo StartPageNo { get; set; }
+    }
+    public class PageColor : DataModelsBase<PageColor>
+    {
+        public string Value { get; set; }
+    }
+    public class PagePosition : DataModelsBase<PagePosition>
+    {
+        public string Value { get; set; }
+    }
+    public class PageStampCover : DataModelsBase<PageStampCover>
+    {
+        public string Value { get; set; }
+    }
+    public class PageStampOn : DataModelsBase<PageStampOn>
+    {
+        public string Value { get; set; }
+    }
+    public class PageType : DataModelsBase<PageType>
+    {
+        public string Value { get; set; }
+    }
+    public class StartChapterNo : DataModelsBase<StartChapterNo>
+    {
+        public string Value { get; set; }
+    }
+    public class StartPageNo : DataModelsBase<StartPageNo>
+    {
+        public string Value { get; set; }
+    }
+    public class Paperfold : DataModelsBase<Paperfold>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.PaperfoldMode PaperfoldMode { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevReqExtCloseScreenNS.PaperfoldValue PaperfoldValue { get; set; }
+    }
+    public class PaperfoldMode : DataModelsBase<PaperfoldMode>
+    {
+        public string Value { get; set; }
+    }
+    public class PaperfoldValue : DataModelsBase<PaperfoldValue>
+    {
+        public string Value { get; set; }
+    }
+    public class OutTray : DataModelsBase<OutTray>
+    {
+        public string Value { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS
+{
+    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType>
+    {
+        public string Value { get; set; }
+    }
+    public class FrameErase : DataModelsBase<FrameErase>
+    {
+        public string Value { get; set; }
+        public string FrameEraseType { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.EntireFrame EntireFrame { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Separate Separate { get; set; }
+    }
+    public class EntireFrame : DataModelsBase<EntireFrame>
+    {
+        public string EraseAmount { get; set; }
+    }
+    public class Separate : DataModelsBase<Separate>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Top Top { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Bottom Bottom { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Left Left { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Right Right { get; set; }
+    }
+    public class Top : DataModelsBase<Top>
+    {
+        public string Value { get; set; }
+        public string EraseAmount { get; set; }
+    }
+    public class Bottom : DataModelsBase<Bottom>
+    {
+        public string Value { get; set; }
+        public string EraseAmount { get; set; }
+    }
+    public class Left : DataModelsBase<Left>
+    {
+        public string Value { get; set; }
+        public string EraseAmount { get; set; }
+    }
+    public class Right : DataModelsBase<Right>
+    {
+        public string Value { get; set; }
+        public string EraseAmount { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.ResultNS
+{
+    public class InvalidCombination : DataModelsBase<InvalidCombination>
+    {
+        public string Combination1 { get; set; }
+        public string Combination2 { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.PrintSettingNS
+{
+    public class AssortmentSelectionItem : DataModelsBase<AssortmentSelectionItem>
+    {
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS
+{
+    public class EncryptionLevelSetting : DataModelsBase<EncryptionLevelSetting>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EncryptionLevelSelectionItem EncryptionLevelSelectionItem { get; set; }
+    }
+    public class EncryptionLevelSelectionItem : DataModelsBase<EncryptionLevelSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EncryptionLevelList EncryptionLevelList { get; set; }
+    }
+    public class EncryptionLevelList : DataModelsBase<EncryptionLevelList>
+    {
+        public string ArraySize { get; set; }
+        public string[] EncryptionLevel { get; set; }
+    }
+    public class OcrList : DataModelsBase<OcrList>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OcrSettingDetails OcrSettingDetails { get; set; }
+    }
+    public class OcrSettingDetails : DataModelsBase<OcrSettingDetails>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OutputMethodList OutputMethodList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.LanguageSelectionList LanguageSelectionList { get; set; }
+    }
+    public class OutputMethodList : DataModelsBase<OutputMethodList>
+    {
+        public string ArraySize { get; set; }
+        public string[] OutputMethod { get; set; }
+    }
+    public class LanguageSelectionList : DataModelsBase<LanguageSelectionList>
+    {
+        public string ArraySize { get; set; }
+        public string[] LanguageSelection { get; set; }
+    }
+    public class OriginalTypeSelectionItem : DataModelsBase<OriginalTypeSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeList OriginalTypeList { get; set; }
+    }
+    public class OriginalTypeList : DataModelsBase<OriginalTypeList>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeSettingDetails OriginalTypeSettingDetails { get; set; }
+    }
+    public class OriginalTypeSettingDetails : DataModelsBase<OriginalTypeSettingDetails>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.PhotoTypeList PhotoTypeList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeValueList OriginalTypeValueList { get; set; }
+    }
+    public class PhotoTypeList : DataModelsBase<PhotoTypeList>
+    {
+        public string[] PhotoType { get; set; }
+        public string ArraySize { get; set; }
+    }
+    public class OriginalTypeValueList : DataModelsBase<OriginalTypeValueList>
+    {
+        public string ArraySize { get; set; }
+        public string[] OriginalType { get; set; }
+    }
+    public class SettingDetails : DataModelsBase<SettingDetails>
+    {
+        public string MixedOriginal { get; set; }
+        public string ThinPaperOriginal { get; set; }
+        public string ZFoldedOriginal { get; set; }
+        public string LongOriginal { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalsSettingSelectionItem OriginalsSettingSelectionItem { get; set; }
+    }
+    public class OriginalsSettingSelectionItem : DataModelsBase<OriginalsSettingSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalsSettingList OriginalsSettingList { get; set; }
+    }
+    public class OriginalsSettingList : DataModelsBase<OriginalsSettingList>
+    {
+        public string ArraySize { get; set; }
+        public string[] MixedOriginal { get; set; }
+    }
+    public class Top : DataModelsBase<Top>
+    {
+        public string Value { get; set; }
+        public string EraseAmount { get; set; }
+    }
+    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public string RemovalLevel { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BackgroundRemovalType BackgroundRemovalType { get; set; }
+    }
+    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BackgroundRemovalTypeSelectionItem BackgroundRemovalTypeSelectionItem { get; set; }
+    }
+    public class BackgroundRemovalTypeSelectionItem : DataModelsBase<BackgroundRemovalTypeSelectionItem>
+    {
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BackgroundRemovalTypeList BackgroundRemovalTypeList { get; set; }
+    }
+    public class BackgroundRemovalTypeList : DataModelsBase<BackgroundRemovalTypeList>
+    {
+        public string ArraySize { get; set; }
+        public string[] Value { get; set; }
     }
 }

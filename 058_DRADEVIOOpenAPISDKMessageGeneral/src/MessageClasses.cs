@@ -115,7 +115,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.PrintSet
         public string Protect { get; set; }
         public StapleSelectionItem StapleSelectionItem { get; set; }
     }
-    public class Assortment : DataModelsBase<Assortment> { public string Value { get; set; } public string Protect { get; set; } }
+    public class Assortment : DataModelsBase<Assortment> { public string Value { get; set; } public string Protect { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.PrintSettingNS.AssortmentSelectionItem AssortmentSelectionItem { get; set; } }
     public class TimeKindModeList : DataModelsBase<TimeKindModeList> { public string ArraySize { get; set; } [XmlElement("TimeKindMode")] public string[] TimeKindMode { get; set; } }
     public class TimeKindSelectionItem : DataModelsBase<TimeKindSelectionItem> { public TimeKindModeList TimeKindModeList { get; set; } }
     public class TimeKind : DataModelsBase<TimeKind> { public string Value { get; set; } public TimeKindSelectionItem TimeKindSelectionItem { get; set; } }
@@ -123,7 +123,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.PrintSet
 
 namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ResultNS
 {
-    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } }
+    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.Common.ResultNS.InvalidCombination InvalidCombination { get; set; } }
     public class Result : DataModelsBase<Result> { public string ResultInfo { get; set; } public ErrorInfo ErrorInfo { get; set; } }
 }
 
@@ -231,6 +231,20 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseS
         public JimonColor JimonColor { get; set; }
         public JimonComposition JimonComposition { get; set; }
         public CopyGuard CopyGuard { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonOn JimonOn { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonPattern JimonPattern { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonPatternIndex JimonPatternIndex { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonDateKind JimonDateKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonTimeKind JimonTimeKind { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonEffect JimonEffect { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonNumberForm JimonNumberForm { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonStartNumber JimonStartNumber { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonStyle JimonStyle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonDensity JimonDensity { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonContrast JimonContrast { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.JimonLangcode JimonLangcode { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.PasswordCopy PasswordCopy { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.PasswordCopyKey PasswordCopyKey { get; set; }
     }
     public class PrintSetting : DataModelsBase<PrintSetting>
     {
@@ -243,6 +257,11 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseS
         public Assortment Assortment { get; set; }
         public DateStamp DateStamp { get; set; }
         public Jimon Jimon { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.MediaSource MediaSource { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.OutputStyle OutputStyle { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.PageStamp PageStamp { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.Paperfold Paperfold { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.DevReqExtCloseScreenNS.OutTray OutTray { get; set; }
     }
     public class PageSetting : DataModelsBase<PageSetting> { public string Value { get; set; } public string SeparationNumber { get; set; } }
     public class EncryptionLevelSetting : DataModelsBase<EncryptionLevelSetting> { public string Value { get; set; } }

@@ -1088,11 +1088,13 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.DevResExtStart
     public class PrintData : DataModelsBase<PrintData>
     {
         public string DriverJobID { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
         public System.IO.MemoryStream PrintStream { get; set; }
     }
     public class PJLData : DataModelsBase<PJLData>
     {
         public string DriverJobID { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
         public System.IO.Stream PJLStream { get; set; }
     }
 }

@@ -17,6 +17,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
     public class FileTypeList : DataModelsBase<FileTypeList>
     {
         public string[] FileType { get; set; }
+        public string ArraySize { get; set; }
     }
     public class FileTypeSelectionItem : DataModelsBase<FileTypeSelectionItem>
     {
@@ -88,7 +89,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.ChangePermissionLevelSetting ChangePermissionLevelSetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.EncryptionType EncryptionType { get; set; }
     }
-    public class SignatureList : DataModelsBase<SignatureList> { }
+    public class SignatureList : DataModelsBase<SignatureList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("SignatureType")] public string[] SignatureType { get; set; } }
     public class SignatureSelectionItem : DataModelsBase<SignatureSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.SignatureList SignatureList { get; set; }
@@ -105,7 +106,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
         public String Protect { get; set; }
         public String Value { get; set; }
     }
-    public class PdfViewModeList : DataModelsBase<PdfViewModeList> { }
+    public class PdfViewModeList : DataModelsBase<PdfViewModeList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("PdfViewMode")] public string[] PdfViewMode { get; set; } }
     public class PdfViewModeSelectionItem : DataModelsBase<PdfViewModeSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.PdfViewModeList PdfViewModeList { get; set; }
@@ -122,7 +123,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
         public String Protect { get; set; }
         public String Value { get; set; }
     }
-    public class SearchablePDFList : DataModelsBase<SearchablePDFList> { }
+    public class SearchablePDFList : DataModelsBase<SearchablePDFList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("LanguageSelection")] public string[] LanguageSelection { get; set; } }
     public class SearchablePDFSelectionItem : DataModelsBase<SearchablePDFSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.SearchablePDFList SearchablePDFList { get; set; }
@@ -151,6 +152,9 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
         public string Protect { get; set; }
         public string AdjustRotation { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.OcrSelectionItem OcrSelectionItem { get; set; }
+        public string LanguageSelection { get; set; }
+        public string OutputMethod { get; set; }
+        public string Value { get; set; }
     }
     public class FileTypeSetting : DataModelsBase<FileTypeSetting>
     {
@@ -202,7 +206,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
         public string X { get; set; }
         public string Y { get; set; }
     }
-    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList> { }
+    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("FixedFormSize")] public string[] FixedFormSize { get; set; } }
     public class ScanSizeVaueList : DataModelsBase<ScanSizeVaueList>
     {
         public string ArraySize { get; set; }
@@ -211,6 +215,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
     public class PhotoSizeList : DataModelsBase<PhotoSizeList>
     {
         public string[] PhotoSize { get; set; }
+        public string ArraySize { get; set; }
     }
     public class ScanSizeSettingDetails : DataModelsBase<ScanSizeSettingDetails>
     {
@@ -238,6 +243,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
     public class DirectionList : DataModelsBase<DirectionList>
     {
         public string[] Direction { get; set; }
+        public string ArraySize { get; set; }
     }
     public class DirectionSelectionItem : DataModelsBase<DirectionSelectionItem>
     {
@@ -282,6 +288,8 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
     public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting>
     {
         public string Protect { get; set; }
+        public string PhotoType { get; set; }
+        public string Value { get; set; }
     }
     public class DensitySetting : DataModelsBase<DensitySetting>
     {
@@ -293,7 +301,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
         public string Protect { get; set; }
         public string Value { get; set; }
     }
-    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { }
+    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { public string Protect { get; set; } }
     public class Despeckle : DataModelsBase<Despeckle>
     {
         public string Protect { get; set; }
@@ -316,6 +324,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
     public class Left : DataModelsBase<Left>
     {
         public string Value { get; set; }
+        public string EraseAmount { get; set; }
     }
     public class Right : DataModelsBase<Right>
     {
@@ -332,6 +341,8 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChang
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.EntireFrame EntireFrame { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.AppReqExtChangeScreenNS.Separate Separate { get; set; }
+        public string FrameEraseType { get; set; }
+        public string Value { get; set; }
     }
     public class CenterErase : DataModelsBase<CenterErase>
     {
@@ -975,7 +986,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.CustomV
     public class CustomValue : DataModelsBase<CustomValue>
     {
         public String ID { get; set; }
-        public string ValueListList { get; set; }
+        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.ValueListListNS.ValueListList ValueListList { get; set; }
     }
 }
 

@@ -173,11 +173,12 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.DevReqExtAuthen
         public string MailAddress { get; set; }
         public string PhoneNumber { get; set; }
     }
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Name { get; set; } public string Node { get; set; } public string No { get; set; } }
     public class DevReqExtAuthenticate : DataModelsBase<DevReqExtAuthenticate>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.SessionNS.Session Session { get; set; }
-        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
         public AuthenticationDevice AuthenticationDevice { get; set; }
@@ -612,7 +613,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.DevReqExtStartJ
         public DeviceInformation DeviceInformation { get; set; }
         public Session Session { get; set; }
         public User User { get; set; }
-        public PrintSetting PrintSetting { get; set; }
+        public Common.PrintSettingNS.PrintSetting PrintSetting { get; set; }
         public string FileName { get; set; }
         public string theSignedForm { get; set; }
         [XmlIgnore()] public System.IO.Stream FileStream { get; set; }
@@ -800,6 +801,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_1Library.IF.DeviceCommunica
         public int Timeout { get; set; }
         public int KeepAliveTimeout { get; set; }
         public SslProtocolType SslProtocolType { get; set; }
+        public bool UseProxy { get; set; }
     }
     public class FunctionVersionSetting : DataModelsBase<FunctionVersionSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
     public class DeviceCommunicationSetting : DataModelsBase<DeviceCommunicationSetting>

@@ -90,7 +90,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChange
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.EncryptionType EncryptionType { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.EncryptionLevelSetting EncryptionLevelSetting { get; set; }
     }
-    public class SignatureList : DataModelsBase<SignatureList> { public string ArraySize { get; set; } public string[] SignatureType { get; set; } }
+    public class SignatureList : DataModelsBase<SignatureList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("SignatureType")] public string[] SignatureType { get; set; } }
     public class SignatureSelectionItem : DataModelsBase<SignatureSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.SignatureList SignatureList { get; set; }
@@ -107,7 +107,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChange
         public String Protect { get; set; }
         public String Value { get; set; }
     }
-    public class PdfViewModeList : DataModelsBase<PdfViewModeList> { public string ArraySize { get; set; } public string[] PdfViewMode { get; set; } }
+    public class PdfViewModeList : DataModelsBase<PdfViewModeList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("PdfViewMode")] public string[] PdfViewMode { get; set; } }
     public class PdfViewModeSelectionItem : DataModelsBase<PdfViewModeSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.PdfViewModeList PdfViewModeList { get; set; }
@@ -124,7 +124,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChange
         public String Protect { get; set; }
         public String Value { get; set; }
     }
-    public class SearchablePDFList : DataModelsBase<SearchablePDFList> { public string ArraySize { get; set; } public string[] LanguageSelection { get; set; } }
+    public class SearchablePDFList : DataModelsBase<SearchablePDFList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("LanguageSelection")] public string[] LanguageSelection { get; set; } }
     public class SearchablePDFSelectionItem : DataModelsBase<SearchablePDFSelectionItem>
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.SearchablePDFList SearchablePDFList { get; set; }
@@ -153,9 +153,9 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChange
         public string Protect { get; set; }
         public string AdjustRotation { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.OcrSelectionItem OcrSelectionItem { get; set; }
-        public string Value { get; set; }
         public string LanguageSelection { get; set; }
         public string OutputMethod { get; set; }
+        public string Value { get; set; }
     }
     public class FileTypeSetting : DataModelsBase<FileTypeSetting>
     {
@@ -207,7 +207,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChange
         public string X { get; set; }
         public string Y { get; set; }
     }
-    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList> { public string ArraySize { get; set; } public string[] FixedFormSize { get; set; } }
+    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("FixedFormSize")] public string[] FixedFormSize { get; set; } }
     public class ScanSizeVaueList : DataModelsBase<ScanSizeVaueList>
     {
         public string ArraySize { get; set; }
@@ -289,8 +289,8 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChange
     public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting>
     {
         public string Protect { get; set; }
-        public string Value { get; set; }
         public string PhotoType { get; set; }
+        public string Value { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.OriginalTypeSelectionItem OriginalTypeSelectionItem { get; set; }
     }
     public class DensitySetting : DataModelsBase<DensitySetting>
@@ -344,8 +344,8 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChange
     {
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.EntireFrame EntireFrame { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_5Library.IF.AppReqExtChangeScreenNS.Separate Separate { get; set; }
-        public string Value { get; set; }
         public string FrameEraseType { get; set; }
+        public string Value { get; set; }
     }
     public class CenterErase : DataModelsBase<CenterErase>
     {

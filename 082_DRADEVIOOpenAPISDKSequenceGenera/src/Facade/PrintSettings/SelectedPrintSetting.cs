@@ -7,7 +7,8 @@ using IF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF;
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.PrintSettings
 {
     /// <summary>
-    /// The print settings a user picked. Every part is set, so a new instance can be converted at once.
+    /// The print settings a user picked. Every part is set, so a new instance can be converted at once; a value not
+    /// picked is Undefined.
     /// </summary>
     public class SelectedPrintSetting
     {
@@ -47,74 +48,74 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.PrintSettings
 
     public class SelectedPrintMediaSourceSetting
     {
-        public PrintMediaSourceType Value { get; set; }
+        public PrintMediaSourceType Value { get; set; } = PrintMediaSourceType.Undefined;
     }
 
     public class SelectedPrintDuplexSetting
     {
-        public PrintDuplexType Value { get; set; }
+        public PrintDuplexType Value { get; set; } = PrintDuplexType.Undefined;
     }
 
     public class SelectedPrintStapleSetting
     {
-        public PrintStapleType Value { get; set; }
+        public PrintStapleType Value { get; set; } = PrintStapleType.Undefined;
     }
 
     public class SelectedPrintPunchSetting
     {
-        public PrintPunchType Value { get; set; }
+        public PrintPunchType Value { get; set; } = PrintPunchType.Undefined;
     }
 
     public class SelectedPrintColorSetting
     {
-        public PrintColorType Value { get; set; }
+        public PrintColorType Value { get; set; } = PrintColorType.Undefined;
     }
 
     public class SelectedPrintBindSetting
     {
-        public PrintBindType Value { get; set; }
+        public PrintBindType Value { get; set; } = PrintBindType.Undefined;
     }
 
     public class SelectedPrintAssortmentSetting
     {
-        public PrintAssortmentType Value { get; set; }
+        public PrintAssortmentType Value { get; set; } = PrintAssortmentType.Undefined;
     }
 
     public class SelectedPrintOutputStyleSetting
     {
-        public PrintOutputStyleType Value { get; set; }
+        public PrintOutputStyleType Value { get; set; } = PrintOutputStyleType.Undefined;
     }
 
     public class SelectedPrintOutputTraySetting
     {
-        public PrintOutputTrayType Value { get; set; }
+        public PrintOutputTrayType Value { get; set; } = PrintOutputTrayType.Undefined;
     }
 
     public class SelectedPrintPaperFoldSetting
     {
-        public PrintPaperFoldType Value { get; set; }
-        public PrintPaperZFoldType ZFold { get; set; }
+        public PrintPaperFoldType Value { get; set; } = PrintPaperFoldType.Undefined;
+        public PrintPaperZFoldType ZFold { get; set; } = PrintPaperZFoldType.Undefined;
     }
 
     public class SelectedPrintPageStampSetting
     {
-        public PrintOnOffType Value { get; set; }
-        public PrintStampPositionType Position { get; set; }
-        public PrintPageStampCoverSheetType CoverSheet { get; set; }
+        public PrintOnOffType Value { get; set; } = PrintOnOffType.Undefined;
+        public PrintStampPositionType Position { get; set; } = PrintStampPositionType.Undefined;
+        public PrintPageStampCoverSheetType CoverSheet { get; set; } = PrintPageStampCoverSheetType.Undefined;
         public int StartingPageNumber { get; set; }
         public int StartingChapterNumber { get; set; }
-        public PrintPageStampNumberType NumberType { get; set; }
-        public PrintStampColorType Color { get; set; }
+        public PrintPageStampNumberType NumberType { get; set; } = PrintPageStampNumberType.Undefined;
+        public PrintStampColorType Color { get; set; } = PrintStampColorType.Undefined;
     }
 
     public class SelectedPrintDateStampSetting
     {
-        public PrintOnOffType Value { get; set; }
-        public PrintDateFormatType DateFormat { get; set; }
-        public PrintTimeFormatType TimeFormat { get; set; }
-        public PrintStampPositionType Position { get; set; }
-        public PrintDateStampPagesType Pages { get; set; }
-        public PrintStampColorType Color { get; set; }
+        public PrintOnOffType Value { get; set; } = PrintOnOffType.Undefined;
+        public PrintDateFormatType DateFormat { get; set; } = PrintDateFormatType.Undefined;
+        public PrintTimeFormatType TimeFormat { get; set; } = PrintTimeFormatType.Undefined;
+        public PrintStampPositionType Position { get; set; } = PrintStampPositionType.Undefined;
+        public PrintDateStampPagesType Pages { get; set; } = PrintDateStampPagesType.Undefined;
+        public PrintStampColorType Color { get; set; } = PrintStampColorType.Undefined;
     }
 
     /// <summary>
@@ -129,11 +130,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.PrintSettings
             PasswordCopy = new SelectedPrintCopyProtectPasswordCopySetting();
         }
 
-        public PrintOnOffType Value { get; set; }
+        public PrintOnOffType Value { get; set; } = PrintOnOffType.Undefined;
         public SelectedPrintCopyProtectPatternSetting Pattern { get; set; }
         public SelectedPrintCopyProtectDetailSetting Detail { get; set; }
         public int Langcode { get; set; }
-        public PrintOnOffType CopyGuard { get; set; }
+        public PrintOnOffType CopyGuard { get; set; } = PrintOnOffType.Undefined;
         public SelectedPrintCopyProtectPasswordCopySetting PasswordCopy { get; set; }
     }
 
@@ -153,32 +154,32 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.PrintSettings
         }
 
         public SelectedPrintCopyProtectPresetStampSetting PresetStamp { get; set; }
-        public PrintDateFormatType DateFormat { get; set; }
-        public PrintTimeFormatType TimeFormat { get; set; }
+        public PrintDateFormatType DateFormat { get; set; } = PrintDateFormatType.Undefined;
+        public PrintTimeFormatType TimeFormat { get; set; } = PrintTimeFormatType.Undefined;
         public SelectedPrintCopyProtectDistributionNumberSetting DistributionNumber { get; set; }
-        public PrintCopyProtectAngleType Angle { get; set; }
+        public PrintCopyProtectAngleType Angle { get; set; } = PrintCopyProtectAngleType.Undefined;
     }
 
     public class SelectedPrintCopyProtectDistributionNumberSetting
     {
-        public PrintCopyProtectDistributionNumberType Value { get; set; }
+        public PrintCopyProtectDistributionNumberType Value { get; set; } = PrintCopyProtectDistributionNumberType.Undefined;
         public int Number { get; set; }
     }
 
     public class SelectedPrintCopyProtectDetailSetting
     {
-        public PrintCopyProtectEffectType Effect { get; set; }
-        public PrintCopyProtectBackgroundType Background { get; set; }
-        public PrintCopyProtectColorType Color { get; set; }
-        public PrintCopyProtectTextSizeType TextSize { get; set; }
-        public PrintCopyProtectCompositionType Composition { get; set; }
-        public PrintCopyProtectDensityType Density { get; set; }
-        public PrintCopyProtectContrastType Contrast { get; set; }
+        public PrintCopyProtectEffectType Effect { get; set; } = PrintCopyProtectEffectType.Undefined;
+        public PrintCopyProtectBackgroundType Background { get; set; } = PrintCopyProtectBackgroundType.Undefined;
+        public PrintCopyProtectColorType Color { get; set; } = PrintCopyProtectColorType.Undefined;
+        public PrintCopyProtectTextSizeType TextSize { get; set; } = PrintCopyProtectTextSizeType.Undefined;
+        public PrintCopyProtectCompositionType Composition { get; set; } = PrintCopyProtectCompositionType.Undefined;
+        public PrintCopyProtectDensityType Density { get; set; } = PrintCopyProtectDensityType.Undefined;
+        public PrintCopyProtectContrastType Contrast { get; set; } = PrintCopyProtectContrastType.Undefined;
     }
 
     public class SelectedPrintCopyProtectPasswordCopySetting
     {
-        public PrintOnOffType Value { get; set; }
+        public PrintOnOffType Value { get; set; } = PrintOnOffType.Undefined;
         public string Password { get; set; }
     }
 
@@ -187,7 +188,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.PrintSettings
     /// </summary>
     public class SelectedPrintCopyProtectPresetStampSetting
     {
-        public PrintCopyProtectPresetStampType Value { get; set; }
+        public PrintCopyProtectPresetStampType Value { get; set; } = PrintCopyProtectPresetStampType.Undefined;
         public int[] UserRegisteredStampIndex { get; set; }
 
         /// <summary>

@@ -133,6 +133,8 @@ namespace Mps.Client.Mfp.Host
 
         public string DeviceAuthenticationBaseAddress => Get("DeviceAuthenticationBaseAddress", "");
 
+        public string AuthenticationCallbackClientSecret => Get("HpCallbackClientSecret", "");
+
         public bool? UseTemporaryFileStorage => GetBool("UseTemporaryFileStorage");
 
         public bool IsStreamingEncryptionEnabled => GetBool("IsStreamingEncryptionEnabled");

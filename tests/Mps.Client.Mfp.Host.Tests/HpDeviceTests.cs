@@ -1,6 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
 using Autofac;
 using System.ServiceModel;
 using ElteLix.Mps.Client.Mfp.Interfaces;
@@ -23,12 +30,17 @@ namespace Mps.Client.Mfp.Host.Tests
 
         public HpDeviceTests()
         {
+            _container = Composition.BuildContainer(Settings());
+        }
+
+        private NameValueCollection Settings()
+        {
             var settings = TestHost.Settings();
             settings["HpDeviceUrlFormat"] = "http://{0}:" + _printer.Port;
             settings["AuthenticationServiceAddress"] = settings["BaseUrl"] + "hp/authentication/";
             settings["AuthorizationServiceAddress"] = settings["BaseUrl"] + "hp/authorization/";
             settings["AuthSessionAddress"] = settings["BaseUrl"] + "hp/authsession";
-            _container = Composition.BuildContainer(settings);
+            return settings;
         }
 
         public void Dispose()
@@ -37,7 +49,10 @@ namespace Mps.Client.Mfp.Host.Tests
             _printer.Dispose();
         }
 
-        private IDeviceSetupHandler Hp => _container.Resolve<IEnumerable<IVendorSpecificSetupProvider>>().Single(p => p.SupportsVendor("HP")).GetVendorSpecificHandler();
+        private IDeviceSetupHandler Hp => HpOf(_container);
+
+        private static IDeviceSetupHandler HpOf(IContainer container) =>
+            container.Resolve<IEnumerable<IVendorSpecificSetupProvider>>().Single(p => p.SupportsVendor("HP")).GetVendorSpecificHandler();
 
         private Dictionary<string, string> Setup(string password = null) => new Dictionary<string, string>
         {
@@ -92,6 +107,44 @@ namespace Mps.Client.Mfp.Host.Tests
                 installed = Deployment(address, d => d.IsInstalled(new IsInstalledRequest { setupDetails = setup }).checkInstallResult);
                 Assert.False(installed.IsInstalled);
             }
+        }
+
+        [Fact]
+        public void Deployment_Install_PushesTheCertificateOfTheProgramsHttpsAddressToThePrinter()
+        {
+            // The program's deployment address over HTTPS, played by a TLS port with the accounting stand-in's certificate.
+            X509Certificate2 certificate;
+            using (var pfx = typeof(DeviceStandIn.AccountingPrinter).Assembly.GetManifestResourceStream("DeviceStandIn.printer.pfx"))
+            using (var bytes = new MemoryStream())
+            {
+                pfx.CopyTo(bytes);
+                certificate = new X509Certificate2(bytes.ToArray(), "");
+            }
+            var tls = new TcpListener(IPAddress.Loopback, 0);
+            tls.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (var client = tls.AcceptTcpClient())
+                        using (var ssl = new SslStream(client.GetStream()))
+                            ssl.AuthenticateAsServer(certificate);
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+
+            var settings = Settings();
+            settings["DeploymentServiceAddress"] = $"https://127.0.0.1:{((IPEndPoint)tls.LocalEndpoint).Port}/deployment/";
+            using (var container = Composition.BuildContainer(settings))
+            {
+                // As at the program's start, the HP web app's address is known before any install.
+                container.Resolve<Mps.Client.Mfp.Hp.Auth.WebApi.Interfaces.IHpWebEnvironment>();
+                HpOf(container).Install(Setup(), out var install);
+                Assert.True(install.IsInstalled, install.Error);
+                Assert.Contains(_printer.Certificates, c => c.SequenceEqual(certificate.RawData));
+            }
+            tls.Stop();
         }
 
         [Fact]

@@ -11,5 +11,6 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Commons.Interfaces
         string AuthorizationServiceAddress { get; }
         bool UsePermissionsStore { get; }
         string DeviceAuthenticationBaseAddress { get; }
+        string AuthenticationCallbackClientSecret { get; }
     }
 }

@@ -1,15 +1,20 @@
 // Stand-in for an HP printer (no real device here): it serves the discovery tree, the OXPd SOAP
 // services that the program calls and the Workpath provisioning endpoint on http://127.0.0.1:<port>,
 // keeps what it is given (agents, buttons, certificates, accessories) in memory, and posts the
-// callbacks a printer sends (end of job, card reader attach and detach, HID reports).
+// callbacks a printer sends (end of job, card reader attach and detach, HID reports, the callback
+// operations of its callback agents, signed with the agent's secret).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Text;
+using Evritro.MpsClientMfpHpOxpdLib.OXPd.Service.CallbackOperation;
+using Newtonsoft.Json;
 using OXPd.Common;
 using OXPd.Service.Accessories;
 using OXPd.Service.StatisticsAgent;
@@ -240,6 +245,69 @@ namespace HpPrinter
                 ordinal = System.Threading.Interlocked.Increment(ref _hidReportOrdinal),
                 reports = reports.Select(r => new HidReport { reportType = HidReportType.Input, data = r }).ToArray()
             }));
+        }
+
+        /// <summary>
+        /// Fires a trigger: each callback agent registered for it is sent the request, and when it
+        /// is accepted, the outcome of the operations it answered with (the stand-in runs none: each
+        /// fails as unsupported). Gives the status of every call made.
+        /// </summary>
+        public List<HttpStatusCode> FireCallbackTrigger(string triggerName, string payloadType, object payload)
+        {
+            CallbackAgentConfiguration[] agents;
+            lock (this)
+                agents = Agents.Values.OfType<CallbackAgentConfiguration>().Where(a => a.triggers.Any(t => t.triggerName == triggerName)).ToArray();
+
+            var statuses = new List<HttpStatusCode>();
+            foreach (var agent in agents)
+            {
+                var request = new CallbackRequest { AgentContext = agent.agentContext, TriggerName = triggerName, TriggerPayloadType = payloadType, TriggerPayloadValue = payload };
+                var answer = PostCallback(agent.requestTarget, request, statuses);
+                if (answer == null)
+                    continue;
+
+                var operations = JsonConvert.DeserializeObject<CallbackRequestResponse>(answer);
+                PostCallback(agent.responseTarget, new CallbackResponse
+                {
+                    AgentContext = agent.agentContext,
+                    OperationId = operations.OperationId.ToString(),
+                    OperationResults = (operations.Operations ?? new List<CallbackOperation>()).Select(o => new CallbackOperationResult
+                    {
+                        ServiceOperation = o.ServiceOperation,
+                        ServiceOperationResultType = o.ServiceOperationResultType,
+                        ServiceOperationException = OxpCallbackException.ExceptionCodes.UnsupportedFeature.ToString()
+                    }).ToList()
+                }, statuses);
+            }
+            return statuses;
+        }
+
+        /// <summary>
+        /// Posts a callback message as JSON, signed as the target's authorization says; the answer's
+        /// body, or null when it was refused.
+        /// </summary>
+        private static string PostCallback(CallbackTarget target, object message, List<HttpStatusCode> statuses)
+        {
+            var uri = new Uri(target.uri);
+            var body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(message));
+            using (var client = new HttpClient())
+            using (var request = new HttpRequestMessage(HttpMethod.Post, uri) { Content = new ByteArrayContent(body) })
+            {
+                request.Content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+                var authorization = target.authorization;
+                if (authorization?.authorizationType == CallbackTargetAuthorizationType.OXPdHMAC)
+                {
+                    var requestTime = DateTime.UtcNow.ToString(OXPdHMAC.OXPD_HMAC_DATE_HEADER_FORMAT, System.Globalization.CultureInfo.InvariantCulture);
+                    var headers = new Dictionary<string, string> { ["Host"] = uri.Authority, [OXPdHMAC.OXPD_HMAC_DATE_HEADER_KEY] = requestTime };
+                    request.Headers.Add(OXPdHMAC.OXPD_HMAC_DATE_HEADER_KEY, requestTime);
+                    request.Headers.Authorization = new AuthenticationHeaderValue(OXPdHMAC.OXPD_HMAC_SCHEME, new OXPdHMAC().CreateSchemeFormattedSignature(
+                        authorization.clientId, authorization.clientSecret, "POST", uri, headers, body, requestTime));
+                }
+
+                var response = client.SendAsync(request).GetAwaiter().GetResult();
+                statuses.Add(response.StatusCode);
+                return response.IsSuccessStatusCode ? response.Content.ReadAsStringAsync().GetAwaiter().GetResult() : null;
+            }
         }
 
         public static void Main(string[] args)

@@ -98,8 +98,19 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
 				{
 					new CallbackTrigger { triggerName = HpConstants.HidReportEventCallbackTrigger, triggerFilterType = CallbackTriggerFilterType.Unfiltered }
 				},
-				requestTarget = new CallbackTarget(),
-				responseTarget = new CallbackTarget()
+				requestTarget = Target(),
+				responseTarget = Target()
+			};
+		}
+
+		/// <summary>
+		/// The device signs what it sends to a target with the agent's id and the secret the registrant fills in.
+		/// </summary>
+		private static CallbackTarget Target()
+		{
+			return new CallbackTarget
+			{
+				authorization = new CallbackTargetAuthorization { authorizationType = CallbackTargetAuthorizationType.OXPdHMAC, clientId = HpConstants.GuidHpMpsCallbackOperationAgent }
 			};
 		}
 	}

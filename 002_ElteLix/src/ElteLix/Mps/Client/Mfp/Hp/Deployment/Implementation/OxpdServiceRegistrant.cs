@@ -356,10 +356,13 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
 			return Run(nameof(RegisterCallbackAgent), true, h =>
 			{
 				var configuration = _recordProvider.GetDefaultCallbackAgentConfiguration();
-				var baseUrl = _webServiceEnvironment.BaseUrl.TrimEnd('/');
+				// The HP web app serves the callbacks, under its own address.
+				var webAddress = _authServiceEnvironment.AuthenticationWebAddress.TrimEnd('/');
 				configuration.agentContext = h.ServerContextId;
-				configuration.requestTarget.uri = baseUrl + HpConstants.AuthenticationCallbackRequesUri;
-				configuration.responseTarget.uri = baseUrl + HpConstants.AuthenticationCallbackResponseUri;
+				configuration.requestTarget.uri = webAddress + HpConstants.AuthenticationCallbackRequesUri;
+				configuration.responseTarget.uri = webAddress + HpConstants.AuthenticationCallbackResponseUri;
+				configuration.requestTarget.authorization.clientSecret = _authServiceEnvironment.AuthenticationCallbackClientSecret;
+				configuration.responseTarget.authorization.clientSecret = _authServiceEnvironment.AuthenticationCallbackClientSecret;
 				return h.DeviceManager.RegisterCallbackAgent(configuration);
 			});
 		}

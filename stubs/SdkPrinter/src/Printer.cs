@@ -4,11 +4,13 @@
 //   name (Answer), with a SOAP Fault (AnswerFault), or not at all within the client's timeout (Silence).
 // - SendToApplication posts a device request or report (DevReqExt*, DevRptExt*) to the program's listening port and
 //   returns the message the program answered with.
+// - StartRawPort opens a raw print port (the port print data is streamed to); each connection's bytes are one job.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -24,7 +26,9 @@ namespace SdkPrinter
         private readonly ConcurrentDictionary<string, string> _faults = new ConcurrentDictionary<string, string>();
         private readonly ConcurrentDictionary<string, bool> _silent = new ConcurrentDictionary<string, bool>();
         private readonly List<ReceivedRequest> _received = new List<ReceivedRequest>();
+        private readonly List<byte[]> _rawJobs = new List<byte[]>();
         private Thread _thread;
+        private TcpListener _rawListener;
 
         public Printer(string address, int port, string applicationAddress)
         {
@@ -64,6 +68,46 @@ namespace SdkPrinter
             _listener.Start();
             _thread = new Thread(Listen) { IsBackground = true, Name = "SdkPrinter:" + Address.Port };
             _thread.Start();
+        }
+
+        /// <summary>The print jobs received on the raw print port so far, in order.</summary>
+        public IReadOnlyList<byte[]> RawJobs
+        {
+            get { lock (_rawJobs) return _rawJobs.ToArray(); }
+        }
+
+        /// <summary>Opens the raw print port on the printer's address: every connection's bytes, read to their end, are one job.</summary>
+        public void StartRawPort(int port)
+        {
+            _rawListener = new TcpListener(IPAddress.Parse(Address.Host), port);
+            _rawListener.Start();
+            new Thread(ListenRaw) { IsBackground = true, Name = "SdkPrinter raw:" + port }.Start();
+        }
+
+        private void ListenRaw()
+        {
+            while (true)
+            {
+                TcpClient client;
+                try
+                {
+                    client = _rawListener.AcceptTcpClient();
+                }
+                catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException || ex is InvalidOperationException)
+                {
+                    return;
+                }
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    using (client)
+                    using (var job = new MemoryStream())
+                    {
+                        client.GetStream().CopyTo(job);
+                        lock (_rawJobs)
+                            _rawJobs.Add(job.ToArray());
+                    }
+                });
+            }
         }
 
         /// <summary>
@@ -184,6 +228,7 @@ namespace SdkPrinter
 
         public void Dispose()
         {
+            _rawListener?.Stop();
             if (_listener.IsListening)
                 _listener.Stop();
             _listener.Close();

@@ -50,10 +50,19 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests
             this.m_MessageName = "DevResExtConnect";
         }
 
+        /// <summary>The session ID the application gives the session; when empty, the SDK numbers it.</summary>
+        public string SessionID { get; set; }
+
         public ResConnect ToResConnect()
         {
             ResConnect resCon = new ResConnect();
             resCon.Result = this.ToResult();
+            // The session goes back only on success, as the Scan library's connect response has it.
+            if (this.Result)
+            {
+                resCon.Session = new IF.Common.SessionNS.Session();
+                resCon.Session.ID = this.SessionID;
+            }
             return resCon;
         }
 

@@ -27,8 +27,8 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         OAPIV4 = 15,
         EnhancedStandardApp = 16,
         APPTYPE_SCAN = 17,
-        Browser = 18,
-        GENERALBROWSER = 19
+        Browser = GeneralBrowser,
+        GENERALBROWSER = GeneralBrowser
     }
 
     /// <summary>

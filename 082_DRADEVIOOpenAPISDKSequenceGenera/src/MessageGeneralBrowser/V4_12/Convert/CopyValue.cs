@@ -578,6 +578,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                                 // place.
                                 if (AToB(infoA.GetValue(objA, null), ref input))
                                 {
+                                    // An enum this library keeps in the common library's type (the SSL flags) takes the value by number.
+                                    if (input is Enum && infoB.PropertyType.IsEnum && input.GetType() != infoB.PropertyType)
+                                    {
+                                        input = Enum.ToObject(infoB.PropertyType, System.Convert.ToInt64(input));
+                                    }
                                     infoB.SetValue(objB, input, null);
                                 }
                             }

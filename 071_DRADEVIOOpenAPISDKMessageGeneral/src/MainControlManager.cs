@@ -126,6 +126,11 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library
         }
     
 
+        /// <summary>A manager that only prints to the raw port of the device at ipAddress (SendToRaw to another address).</summary>
+        public MainControlManager(string ipAddress) : this(new IF.AddressInfoNS.AddressInfo { IPAddress = ipAddress })
+        {
+        }
+
         /// <summary>The time (ms) a raw print connection stays open after the data is written, for the device to read it.</summary>
         public int SendToRawDelayTime { get; set; }
 

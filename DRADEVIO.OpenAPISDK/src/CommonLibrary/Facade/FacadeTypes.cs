@@ -27,8 +27,8 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         OAPIV4 = 15,
         EnhancedStandardApp = 16,
         APPTYPE_SCAN = 17,
-        Browser = 18,
-        GENERALBROWSER = 19
+        Browser = GeneralBrowser,
+        GENERALBROWSER = GeneralBrowser
     }
 
     /// <summary>
@@ -110,7 +110,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         public string Code { get; private set; }
         public string Description { get; private set; }
 
-        public static explicit operator NackError(SDKLibraryNackException e)
+        public static implicit operator NackError(SDKLibraryNackException e)
         {
             return e == null ? null : new NackError(e.ProcessName, e.Code, e.Description);
         }

@@ -88,7 +88,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Extraction Extraction { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.ChangePermissionLevelSetting ChangePermissionLevelSetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EncryptionType EncryptionType { get; set; }
-        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EncryptionLevelSetting EncryptionLevelSetting { get; set; }
     }
     public class SignatureList : DataModelsBase<SignatureList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("SignatureType")] public string[] SignatureType { get; set; } }
     public class SignatureSelectionItem : DataModelsBase<SignatureSelectionItem>
@@ -147,7 +146,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public String SubTitle { get; set; }
         public String Keyword { get; set; }
     }
-    public class OcrSelectionItem : DataModelsBase<OcrSelectionItem> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OcrList OcrList { get; set; } }
+    public class OcrSelectionItem : DataModelsBase<OcrSelectionItem> { }
     public class OcrSetting : DataModelsBase<OcrSetting>
     {
         public string Protect { get; set; }
@@ -291,7 +290,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public string Protect { get; set; }
         public string PhotoType { get; set; }
         public string Value { get; set; }
-        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeSelectionItem OriginalTypeSelectionItem { get; set; }
     }
     public class DensitySetting : DataModelsBase<DensitySetting>
     {
@@ -303,7 +301,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public string Protect { get; set; }
         public string Value { get; set; }
     }
-    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { public string Protect { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.SettingDetails SettingDetails { get; set; } }
+    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { public string Protect { get; set; } }
     public class Despeckle : DataModelsBase<Despeckle>
     {
         public string Protect { get; set; }
@@ -338,7 +336,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Bottom Bottom { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Left Left { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Right Right { get; set; }
-        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Top Top { get; set; }
     }
     public class FrameErase : DataModelsBase<FrameErase>
     {
@@ -392,7 +389,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChang
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.ScanDuplex ScanDuplex { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BindingPositionSetting BindingPositionSetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeSetting OriginalTypeSetting { get; set; }
-        public BackgroundRemovalSetting BackgroundRemovalSetting { get; set; }
+        public string BackgroundRemovalSetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.DensitySetting DensitySetting { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.Sharpness Sharpness { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalsSetting OriginalsSetting { get; set; }
@@ -894,7 +891,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStart
     {
         public string Value { get; set; }
         public string RemovalLevel { get; set; }
-        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.BackgroundRemovalType BackgroundRemovalType { get; set; }
     }
     public class DensitySetting : DataModelsBase<DensitySetting>
     {
@@ -935,7 +931,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStart
         public string OutputMethod { get; set; }
         public string OpeningMethod { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.CenterErase CenterErase { get; set; }
-        public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.FrameErase FrameErase { get; set; }
     }
     public class SeparateScan : DataModelsBase<SeparateScan>
     {
@@ -969,7 +964,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStart
     public class ControlFileSetting : DataModelsBase<ControlFileSetting>
     {
         public string CategoryNode { get; set; }
-        public JobTicket JobTicket { get; set; }
+        public string JobTicket { get; set; }
         public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.CustomValueNS.CustomValue CustomValue { get; set; }
     }
     public class AppReqExtStartJob : DataModelsBase<AppReqExtStartJob>
@@ -1113,51 +1108,4 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.DevResExtStart
         [System.Xml.Serialization.XmlIgnore]
         public System.IO.Stream PJLStream { get; set; }
     }
-}
-
-namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS
-{
-    public class OcrList : DataModelsBase<OcrList> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OcrSettingDetails OcrSettingDetails { get; set; } }
-    public class OcrSettingDetails : DataModelsBase<OcrSettingDetails> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OutputMethodList OutputMethodList { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.LanguageSelectionList LanguageSelectionList { get; set; } }
-    public class OutputMethodList : DataModelsBase<OutputMethodList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("OutputMethod")] public string[] OutputMethod { get; set; } }
-    public class LanguageSelectionList : DataModelsBase<LanguageSelectionList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("LanguageSelection")] public string[] LanguageSelection { get; set; } }
-    public class OriginalTypeSelectionItem : DataModelsBase<OriginalTypeSelectionItem> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeList OriginalTypeList { get; set; } }
-    public class OriginalTypeList : DataModelsBase<OriginalTypeList> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeSettingDetails OriginalTypeSettingDetails { get; set; } }
-    public class OriginalTypeSettingDetails : DataModelsBase<OriginalTypeSettingDetails> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.PhotoTypeList PhotoTypeList { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalTypeValueList OriginalTypeValueList { get; set; } }
-    public class PhotoTypeList : DataModelsBase<PhotoTypeList> { [System.Xml.Serialization.XmlElement("PhotoType")] public string[] PhotoType { get; set; } public string ArraySize { get; set; } }
-    public class OriginalTypeValueList : DataModelsBase<OriginalTypeValueList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("OriginalType")] public string[] OriginalType { get; set; } }
-    public class SettingDetails : DataModelsBase<SettingDetails> { public string MixedOriginal { get; set; } public string ThinPaperOriginal { get; set; } public string ZFoldedOriginal { get; set; } public string LongOriginal { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalsSettingSelectionItem OriginalsSettingSelectionItem { get; set; } }
-    public class OriginalsSettingSelectionItem : DataModelsBase<OriginalsSettingSelectionItem> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.OriginalsSettingList OriginalsSettingList { get; set; } }
-    public class OriginalsSettingList : DataModelsBase<OriginalsSettingList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("MixedOriginal")] public string[] MixedOriginal { get; set; } }
-    public class EncryptionLevelSetting : DataModelsBase<EncryptionLevelSetting> { public string Protect { get; set; } public string Value { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EncryptionLevelSelectionItem EncryptionLevelSelectionItem { get; set; } }
-    public class EncryptionLevelSelectionItem : DataModelsBase<EncryptionLevelSelectionItem> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.EncryptionLevelList EncryptionLevelList { get; set; } }
-    public class EncryptionLevelList : DataModelsBase<EncryptionLevelList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("EncryptionLevel")] public string[] EncryptionLevel { get; set; } }
-    public class Top : DataModelsBase<Top> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting> { public string Value { get; set; } public string Protect { get; set; } public string RemovalLevel { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BackgroundRemovalType BackgroundRemovalType { get; set; } }
-    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType> { public string Protect { get; set; } public string Value { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BackgroundRemovalTypeSelectionItem BackgroundRemovalTypeSelectionItem { get; set; } }
-    public class BackgroundRemovalTypeSelectionItem : DataModelsBase<BackgroundRemovalTypeSelectionItem> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtChangeScreenNS.BackgroundRemovalTypeList BackgroundRemovalTypeList { get; set; } }
-    public class BackgroundRemovalTypeList : DataModelsBase<BackgroundRemovalTypeList> { public string ArraySize { get; set; } [System.Xml.Serialization.XmlElement("Value")] public string[] Value { get; set; } }
-}
-
-namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS
-{
-    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType> { public string Value { get; set; } }
-    public class FrameErase : DataModelsBase<FrameErase> { public string Value { get; set; } public string FrameEraseType { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.EntireFrame EntireFrame { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Separate Separate { get; set; } }
-    public class EntireFrame : DataModelsBase<EntireFrame> { public string EraseAmount { get; set; } }
-    public class Separate : DataModelsBase<Separate> { public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Top Top { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Bottom Bottom { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Left Left { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.AppReqExtStartJobNS.Right Right { get; set; } }
-    public class Top : DataModelsBase<Top> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Bottom : DataModelsBase<Bottom> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Left : DataModelsBase<Left> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Right : DataModelsBase<Right> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class JobTicket : DataModelsBase<JobTicket> { public string ID { get; set; } }
-}
-
-namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.ResultNS
-{
-    public class InvalidCombination : DataModelsBase<InvalidCombination> { public string Combination1 { get; set; } public string Combination2 { get; set; } }
-}
-
-namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_12Library.IF.Common.ScreenNS
-{
-    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
 }

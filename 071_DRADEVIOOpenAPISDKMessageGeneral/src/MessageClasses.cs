@@ -123,7 +123,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.Common.PrintSet
 
 namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.Common.ResultNS
 {
-    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } public global::DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.Common.ResultNS.InvalidCombination InvalidCombination { get; set; } }
+    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } }
     public class Result : DataModelsBase<Result> { public string ResultInfo { get; set; } public ErrorInfo ErrorInfo { get; set; } }
 }
 
@@ -690,7 +690,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.DevResExtGetScr
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
-        public Common.ScreenNS.Screen Screen { get; set; }
+        public Common.EventInfoNS.Screen Screen { get; set; }
     }
 }
 

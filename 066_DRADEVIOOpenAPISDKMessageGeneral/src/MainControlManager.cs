@@ -9,8 +9,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_0Library
     /// </summary>
     public class MainControlManager : MessageControlBase
     {
-        public MainControlManager(string ipAddress) : this(new IF.AddressInfoNS.AddressInfo { IPAddress = ipAddress }) { }
-
         public MainControlManager(IF.AddressInfoNS.AddressInfo addressInfo) : base(addressInfo)
         {
             Dispatcher.AddRequest<DevExtAuthenticateEventArgs>("DevReqExtAuthenticate");

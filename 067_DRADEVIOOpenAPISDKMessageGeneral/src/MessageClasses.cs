@@ -709,7 +709,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevResExtGetSc
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
-        public Common.EventInfoNS.Screen Screen { get; set; }
+        public Common.ScreenNS.Screen Screen { get; set; }
     }
 }
 
@@ -842,4 +842,9 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.StatusInfoNS
     }
     public class ErrorInfoList : DataModelsBase<ErrorInfoList> { [XmlElement("StatusErrorInfo")] public StatusErrorInfo[] StatusErrorInfo { get; set; } }
     public class StatusInfo : DataModelsBase<StatusInfo> { public string TotalStatus { get; set; } public ErrorInfoList ErrorInfoList { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.Common.ScreenNS
+{
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
 }

@@ -4,31 +4,31 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
     using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
     using DRADEVIO.OpenAPISDK.SequenceCommonLibrary;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.FunctionVersionNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqAuthenticateNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetDataNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetControlDataNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptDisconnectNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetApplicationConfigurationNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmStartJobNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmSettingNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqNotifyScreenDataNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResAuthenticateNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetDataNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetControlDataNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetApplicationConfigurationNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmStartJobNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmSettingNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResNotifyScreenDataNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ResultNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ResultNS;
 
     /// <summary>
     /// Manager class for device requests.
@@ -192,7 +192,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
             // RptDisconnect
             //---------------------------------------------------------
             RptDisconnect rptdisconnect = new RptDisconnect();
-            rptdisconnect.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptDisconnectNS.DeviceInformation();
+            rptdisconnect.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS.DeviceInformation();
             rptdisconnect.XmlDeserialize(rptdisconnect.XmlSerialize());
             //---------------------------------------------------------
             // ReqGetApplicationConfiguration
@@ -210,13 +210,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
             // RptJobStatus
             //---------------------------------------------------------
             RptJobStatus rptjobstatus = new RptJobStatus();
-            rptjobstatus.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.DeviceInformation();
+            rptjobstatus.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.DeviceInformation();
             rptjobstatus.XmlDeserialize(rptjobstatus.XmlSerialize());
             //---------------------------------------------------------
             // ReqCloseScreen
             //---------------------------------------------------------
             ReqCloseScreen reqclosescreen = new ReqCloseScreen();
-            reqclosescreen.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS.DeviceInformation();
+            reqclosescreen.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.DeviceInformation();
             reqclosescreen.XmlDeserialize(reqclosescreen.XmlSerialize());
             //---------------------------------------------------------
             // ResCloseScreen
@@ -231,7 +231,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
             // ReqConfirmStartJob and RptNotifyCloseScreen are filled with a User object instead of
             // DeviceInformation. ReqNotifyScreenData is filled with an ApplicationRegistration
             // object.
-            reqconfirmstartjob.User = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmStartJobNS.User();
+            reqconfirmstartjob.User = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.User();
             reqconfirmstartjob.XmlDeserialize(reqconfirmstartjob.XmlSerialize());
             //---------------------------------------------------------
             // ResConfirmStartJob
@@ -255,7 +255,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
             // RptNotifyCloseScreen
             //---------------------------------------------------------
             RptNotifyCloseScreen rptnotifyclosescreen = new RptNotifyCloseScreen();
-            rptnotifyclosescreen.User = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS.User();
+            rptnotifyclosescreen.User = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.User();
             rptnotifyclosescreen.XmlDeserialize(rptnotifyclosescreen.XmlSerialize());
             //---------------------------------------------------------
             // ReqNotifyScreenData

@@ -1,5 +1,5 @@
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS;
 using System;
 using System.Reflection;
 

@@ -136,7 +136,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
 		/// With a null setting the interval stays -1 and sessions are never swept. Example: 30000
 		/// checks every 30 s and drops idle sessions whose confirm fails.
 		/// </summary>
-		public SessionManager(SequenceScanIF.DeviceCommunicationSettingNS.SessionSetting session)
+		public SessionManager(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.SessionSetting session)
 			:this()
 		{
 			if (session != null) 

@@ -1,5 +1,5 @@
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.FunctionVersionNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqAuthenticateNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade

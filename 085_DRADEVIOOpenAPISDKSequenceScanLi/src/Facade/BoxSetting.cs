@@ -51,9 +51,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// IF層への変換
 		/// </summary>
 		/// <returns>変換結果</returns>
-		public IF.Common.BoxSettingNS.BoxSetting ToBoxSetting()
+		public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.BoxSettingNS.BoxSetting ToBoxSetting()
 		{
-			IF.Common.BoxSettingNS.BoxSetting target = new IF.Common.BoxSettingNS.BoxSetting();
+			DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.BoxSettingNS.BoxSetting target = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.BoxSettingNS.BoxSetting();
 
 			target.BoxID = m_BoxID.ToString();
 			target.DocID = m_DocumentID.ToString();
@@ -66,7 +66,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// </summary>
 		/// <param name="source">i/f層の構造体</param>
 		/// <exception cref="System.ArgumentNullException">source is null</exception>
-		public void Parse(IF.Common.BoxSettingNS.BoxSetting source)
+		public void Parse(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.BoxSettingNS.BoxSetting source)
 		{
 			if (source == null)
 			{

@@ -1,6 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ImageTransferProtocolSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ImageTransferProtocolSettingNS;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade

@@ -2,7 +2,7 @@ using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.FunctionVersionNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqNotifyScreenDataNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResNotifyScreenDataNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;

@@ -1,5 +1,5 @@
 using System;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.FunctionVersionNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// <param name="macAddress">MACアドレス</param>
 		/// <param name="functionVersion">適合しているOpenAPIのバージョン情報</param>
 		/// <param name="applicationSettingInfo">アプリケーション設定情報</param>
-		public ScanDevRequestEventArgs(string ipAddress,string macAddress,IF.Common.FunctionVersionNS.FunctionVersion functionVersion,ScanApplicationSettingInfo applicationSettingInfo):base(ipAddress,macAddress,ToFunctionVersion(functionVersion))
+		public ScanDevRequestEventArgs(string ipAddress,string macAddress,DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion functionVersion,ScanApplicationSettingInfo applicationSettingInfo):base(ipAddress,macAddress,ToFunctionVersion(functionVersion))
 		{
 			m_ApplicationSettingInfo = applicationSettingInfo;
 		}
@@ -38,7 +38,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// <param name="source">IF層の構造</param>
 		/// <returns>Facade層の構造</returns>
 		/// <exception cref="System.ArgumentNullException">source is null</exception>
-		private static FunctionVersion ToFunctionVersion(IF.Common.FunctionVersionNS.FunctionVersion source)
+		private static FunctionVersion ToFunctionVersion(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion source)
 		{
 			// Static because it runs inside the base constructor call, where instance members
 			// cannot be used. A null version throws before the base constructor runs.

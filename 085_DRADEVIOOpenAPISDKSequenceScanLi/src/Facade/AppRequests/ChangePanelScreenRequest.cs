@@ -1,5 +1,5 @@
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
 using System;
 
 using SequencePanelIF = DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF;

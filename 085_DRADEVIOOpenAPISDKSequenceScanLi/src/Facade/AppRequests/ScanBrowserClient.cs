@@ -7,7 +7,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.MainControl;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.MessageNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.MessageNS.CommonNS.Setting;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.MessageNS.NotifyNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
 using System.Threading;
 using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Facade.MainControl;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.Notifications;

@@ -1,6 +1,6 @@
 using System;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.BoxSettingNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.BoxSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
 {
@@ -36,7 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
 			//BoxSetting must not be NULL
 			reqObject.StartJobType = "3";
 			// A box setting is always sent here, so IDs that were never set go out as "0".
-			reqObject.BoxSetting = new IF.Common.BoxSettingNS.BoxSetting();
+			reqObject.BoxSetting = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.BoxSettingNS.BoxSetting();
 			reqObject.BoxSetting.BoxID = this.m_BoxID.ToString();
 			reqObject.BoxSetting.DocID = this.m_DocumentID.ToString();
 
@@ -48,7 +48,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
 		/// </summary>
 		/// <param name="source">i/f層の構造体</param>
 		/// <exception cref="System.ArgumentNullException">source is null</exception>
-		public override void Parse(IF.ReqStartJobNS.ReqStartJob source)
+		public override void Parse(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob source)
 		{
 			if (source == null)
 			{

@@ -64,7 +64,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
 			inner.ApplicationRegistration.Node=m_MfpNode;
 
 			//Set Session
-			inner.Session=new IF.Common.SessionNS.Session();
+			inner.Session=new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.SessionNS.Session();
 			inner.Session.ID=m_SessionID;
 
 			//Set User

@@ -60,7 +60,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
 			inner.ApplicationRegistration.Node = this.m_MfpNode;
 		
 			//Set Session
-			inner.Session = new IF.Common.SessionNS.Session();
+			inner.Session = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.SessionNS.Session();
 			inner.Session.ID = this.m_SessionID;
 
 			//Set CustomAuthValue with PanelScreenValue

@@ -5,8 +5,8 @@ using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
 {
@@ -65,11 +65,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
             ReqConnect reqConnect = new ReqConnect();
 
             // 装置情報
-            reqConnect.DeviceInformation = new IF.ReqConnectNS.DeviceInformation();
+            reqConnect.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.DeviceInformation();
             reqConnect.DeviceInformation.DeviceID = m_MacAddress;
 
             // アプリケーション登録情報
-            reqConnect.ApplicationRegistration = new IF.ReqConnectNS.ApplicationRegistration();
+            reqConnect.ApplicationRegistration = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ApplicationRegistration();
             reqConnect.ApplicationRegistration.Name = m_ApplicationName;
             reqConnect.ApplicationRegistration.Node = m_MfpNode;
             // The number goes back as a decimal string, for example 12 becomes "12".
@@ -251,7 +251,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
             if (Result)
             {
                 // セッション情報
-                resConnect.Session = new IF.Common.SessionNS.Session();
+                resConnect.Session = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.SessionNS.Session();
                 resConnect.Session.ID = m_SessionID;
 
                 // セッション情報データ

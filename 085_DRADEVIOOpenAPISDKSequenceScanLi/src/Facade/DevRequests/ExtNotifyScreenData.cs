@@ -74,7 +74,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
             reqScreenData.ApplicationRegistration.Node = m_MfpNode;
 
             // セッション情報
-            reqScreenData.Session = new IF.Common.SessionNS.Session();
+            reqScreenData.Session = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.SessionNS.Session();
             reqScreenData.Session.ID = m_SessionID;
 
             // 利用者情報

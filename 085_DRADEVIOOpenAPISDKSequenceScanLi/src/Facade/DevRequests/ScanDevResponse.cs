@@ -1,6 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ResultNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ResultNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
 {

@@ -3,8 +3,8 @@ using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.MessageScanLibrary;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
 {

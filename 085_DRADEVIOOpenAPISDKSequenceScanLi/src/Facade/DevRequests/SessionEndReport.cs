@@ -1,6 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptDisconnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
@@ -55,15 +55,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
             RptDisconnect rptDisconnect = new RptDisconnect();
 
             // 装置情報
-            rptDisconnect.DeviceInformation = new IF.RptDisconnectNS.DeviceInformation();
+            rptDisconnect.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS.DeviceInformation();
             rptDisconnect.DeviceInformation.DeviceID = m_MacAddress;
 
             // アプリケーション登録情報
-            rptDisconnect.ApplicationRegistration = new IF.RptDisconnectNS.ApplicationRegistration();
+            rptDisconnect.ApplicationRegistration = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS.ApplicationRegistration();
             rptDisconnect.ApplicationRegistration.Node = m_MfpNode;
 
             // セッション情報
-            rptDisconnect.Session = new IF.Common.SessionNS.Session();
+            rptDisconnect.Session = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.SessionNS.Session();
             rptDisconnect.Session.ID = m_SessionID;
 
             return rptDisconnect;

@@ -13,3 +13,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqJobStatusNS { }
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqNotifyCloseScreenNS { }
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResDisconnectNS { }
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetDeviceInfoNS { }
+namespace DRADEVIO.OpenAPISDK.CommonLibrary.Start { }
+namespace DRADEVIO.OpenAPISDK.CommonLibrary.Validation { }
+namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.ErrorNS { }
+namespace DRADEVIO.OpenAPISDK.CommonLibrary.ID { }
+namespace DRADEVIO.OpenAPISDK.MessageScanLibrary { }
+namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Facade.MainControl { }
+namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.FileExport { }
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.MainControl { }
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.MainControl.ConnectionEventHandles { }
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.Notifications { }

@@ -25,7 +25,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// <param name="functionVersion">適合しているOpenAPIのバージョン情報</param>
 		/// <param name="request">機器アプリケーション認証要求（画面情報なし）</param>
 		/// <param name="applicationSetting">アプリケーション設定情報</param>
-        public ApplicationAuthenticateEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, ReqAuthenticate request, CommonLibrary.Facade.ScanApplicationSettingInfo applicationSetting)
+        public ApplicationAuthenticateEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, ReqAuthenticate request, CommonLibrary.Facade.GeneralBrowserApplicationSettingInfo applicationSetting)
             : base(ipAddress, macAddress, functionVersion, applicationSetting)
         {
 			// A null request throws ArgumentNullException from the request's Parse. The base

@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// <param name="functionVersion">適合しているOpenAPIのバージョン情報</param>
 		/// <param name="request">機器アプリケーション認証要求（画面情報あり）</param>
 		/// <param name="applicationSetting">アプリケーション設定情報</param>
-		public ApplicationAuthenticateWithScreenEventArgs(string ipAddress, string macAddress, DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion functionVersion, ReqAuthenticate request, ScanApplicationSettingInfo applicationSetting) : base(ipAddress, macAddress, functionVersion,  applicationSetting)
+		public ApplicationAuthenticateWithScreenEventArgs(string ipAddress, string macAddress, DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion functionVersion, ReqAuthenticate request, GeneralBrowserApplicationSettingInfo applicationSetting) : base(ipAddress, macAddress, functionVersion,  applicationSetting)
 		{
 			// The base constructor has already run, so a null function version throws first. A
 			// null request throws ArgumentNullException from the request's Parse.

@@ -1,3 +1,4 @@
+using BoxSettingScreenCloseEventArgs = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.BoxSettingScreenCloseEventArgs;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
 	/// <summary>

@@ -7,6 +7,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqNotifyScreenDataNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResNotifyScreenDataNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;
 
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
     #region クラス定義
@@ -39,7 +40,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
         /// <param name="request">ReqNotifyScreenData。</param>
         /// <param name="applicationSettingInfo">アプリケーション設定情報。</param>
         /// <since>1.3</since>
-        public PanelScreenValidateEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, ReqNotifyScreenData request, ScanApplicationSettingInfo applicationSettingInfo)
+        public PanelScreenValidateEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, ReqNotifyScreenData request, GeneralBrowserApplicationSettingInfo applicationSettingInfo)
             : base(ipAddress, macAddress, functionVersion, applicationSettingInfo)
         {
             // メンバに値を設定

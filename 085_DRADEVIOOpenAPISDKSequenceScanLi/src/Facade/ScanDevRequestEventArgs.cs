@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// <summary>
 		/// アプリケーション設定情報
 		/// </summary>
-		private ScanApplicationSettingInfo m_ApplicationSettingInfo;
+		private GeneralBrowserApplicationSettingInfo m_ApplicationSettingInfo;
 		#endregion
 
 		#region 生成
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// <param name="macAddress">MACアドレス</param>
 		/// <param name="functionVersion">適合しているOpenAPIのバージョン情報</param>
 		/// <param name="applicationSettingInfo">アプリケーション設定情報</param>
-		public ScanDevRequestEventArgs(string ipAddress,string macAddress,DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion functionVersion,ScanApplicationSettingInfo applicationSettingInfo):base(ipAddress,macAddress,ToFunctionVersion(functionVersion))
+		public ScanDevRequestEventArgs(string ipAddress,string macAddress,DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion functionVersion,GeneralBrowserApplicationSettingInfo applicationSettingInfo):base(ipAddress,macAddress,ToFunctionVersion(functionVersion))
 		{
 			m_ApplicationSettingInfo = applicationSettingInfo;
 		}
@@ -61,7 +61,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 		/// <summary>
 		/// アプリケーション設定情報
 		/// </summary>
-		public ScanApplicationSettingInfo ApplicationSettingInfo
+		public GeneralBrowserApplicationSettingInfo ApplicationSettingInfo
 		{
 			get
 			{

@@ -48,14 +48,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
         public ScanServer(string ipAddress)
             : base(ipAddress, s_ApplicationType)
         {
-            // These device operations have no overridable base handler here, so the manager's
-            // events are wired to private handlers; the getscreen, authenticate and getdata
-            // operations are handled by overrides instead.
+            // The manager's events are wired here to this server's handlers; getscreen and
+            // authenticate go to overrides of the base's handlers, getdata is wired by the base.
             m_MainControlManager.EventGetApplicationConfiguration += new GetApplicationConfigurationEventHandler(OnEventGetApplicationConfiguration);
             m_MainControlManager.EventAuthenticate += new AuthenticateEventHandler(OnEventAuthenticate);
             m_MainControlManager.EventGetControlData += new GetControlDataEventHandler(OnEventGetControlData);
             m_MainControlManager.EventNotifyScreenData += new NotifyScreenDataEventHandler(OnEventNotifyScreenData);
             m_MainControlManager.EventConfirmSetting += new ConfirmSettingEventHandler(OnEventConfirmSetting);
+            m_MainControlManager.EventGetScreen += new GetScreenEventHandler(OnEventGetScreen);
         }
 
         #region event handlers

@@ -7,6 +7,8 @@ using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.JobSettingNS;
 
+using ScanSettingScreenCloseRequest = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests.ScanSettingScreenCloseRequest;
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
     #region クラス定義
@@ -39,7 +41,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
         /// <param name="request">ReqCloseScreen。</param>
         /// <param name="applicationSetting">アプリケーション設定情報。</param>
         /// <since>1.3</since>
-        public ScanSettingScreenCloseEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, ReqCloseScreen request, ScanApplicationSettingInfo applicationSetting)
+        public ScanSettingScreenCloseEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, ReqCloseScreen request, GeneralBrowserApplicationSettingInfo applicationSetting)
             : base(ipAddress, macAddress, functionVersion, applicationSetting)
         {
             // メンバに値を設定

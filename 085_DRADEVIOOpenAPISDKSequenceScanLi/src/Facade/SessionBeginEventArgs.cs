@@ -7,6 +7,7 @@ using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;
 
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
     #region クラス定義
@@ -39,7 +40,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
         /// <param name="request">ReqConnect。</param>
         /// <param name="appllcationSettingInfo">アプリケーション設定情報。</param>
         /// <since>1.3</since>
-        public SessionBeginEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, ReqConnect request, ScanApplicationSettingInfo appllcationSettingInfo)
+        public SessionBeginEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, ReqConnect request, GeneralBrowserApplicationSettingInfo appllcationSettingInfo)
             : base(ipAddress, macAddress, functionVersion, appllcationSettingInfo)
         {
             // メンバに値を設定

@@ -7,6 +7,7 @@ using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.ErrorNS;
 
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
     #region クラス定義
@@ -36,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
         /// <param name="report">アプリケーション切断データ。</param>
         /// <param name="applicationSettingInfo">アプリケーション設定情報。</param>
         /// <since>1.3</since>
-        public SessionEndEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, RptDisconnect report, ScanApplicationSettingInfo applicationSettingInfo)
+        public SessionEndEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, RptDisconnect report, GeneralBrowserApplicationSettingInfo applicationSettingInfo)
             : base(ipAddress, macAddress, functionVersion, applicationSettingInfo)
 
         {

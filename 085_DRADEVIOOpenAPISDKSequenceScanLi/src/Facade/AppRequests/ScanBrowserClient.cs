@@ -16,6 +16,8 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DebugNS.ScanNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DebugNS.ScanBrowserNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.MainControl.ConnectionEventHandles;
 
+using CloseBrowserApplicationRequest = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests.CloseBrowserApplicationRequest;
+using ChangeStartKeyStatusRequest = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests.ChangeStartKeyStatusRequest;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
 {
     internal class ScanBrowserClient: ScanClientBase 

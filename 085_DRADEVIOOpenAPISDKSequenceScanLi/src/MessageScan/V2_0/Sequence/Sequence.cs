@@ -3,6 +3,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan2_0Library.MainControlManager;
     /// <summary>
     /// V2.0用のシーケンス処理部クラス
     /// </summary>

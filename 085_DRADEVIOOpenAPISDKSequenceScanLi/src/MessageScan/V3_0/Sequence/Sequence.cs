@@ -10,6 +10,7 @@ using MessageScanInterface = DRADEVIO.OpenAPISDK.MessageScan3_0Library.IF;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan3_0Library.MainControlManager;
     /// <summary>
     /// Adapts the SDK's scan requests to the version 3.0 message protocol: each call builds a
     /// protocol request, stamps it with the configured function version, sends it through the main

@@ -10,6 +10,7 @@ using MessageStatusInfo = DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.StatusInf
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan3_1Library.MainControlManager;
     /// <summary>
     /// Adapts the version 3.1 device message calls to the SequenceManager operations, turning each
     /// message status into a single SequenceStatusInfo.

@@ -17,6 +17,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan3_6Library.MainControlManager;
     /// <summary>
     /// 外部I/F SequenceのMessageScan3.6バージョン処理クラス
     /// </summary>

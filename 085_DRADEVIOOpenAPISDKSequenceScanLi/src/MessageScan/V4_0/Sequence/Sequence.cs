@@ -16,6 +16,7 @@ using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.AppResExtGetDeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan4_0Library.MainControlManager;
     /// <summary>
     /// Sequenceクラス
     /// </summary>

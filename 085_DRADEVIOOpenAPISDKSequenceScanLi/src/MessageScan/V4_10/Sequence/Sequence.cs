@@ -21,6 +21,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan4_10Library.MainControlManager;
     /// <summary>
     /// Sequence Control
     /// </summary>

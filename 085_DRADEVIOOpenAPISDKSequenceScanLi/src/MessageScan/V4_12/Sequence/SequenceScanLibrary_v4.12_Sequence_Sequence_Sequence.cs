@@ -9,6 +9,7 @@ using SdkMsConv = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Conv
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan4_12Library.MainControlManager;
     class Sequence : SequenceManager
     {
         MainControlManager m_Main;

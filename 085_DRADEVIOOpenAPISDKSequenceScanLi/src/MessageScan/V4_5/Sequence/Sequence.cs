@@ -9,6 +9,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan4_5Library.MainControlManager;
     /// <summary>
     /// Version 4.5 sequence layer: each public call builds a message-layer request, sends it
     /// through the main control object and reports the outcome as one StatusInfo.

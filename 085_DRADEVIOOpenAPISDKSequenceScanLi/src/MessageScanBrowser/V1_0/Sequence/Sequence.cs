@@ -26,6 +26,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.MainControlManager;
     /// <summary>
     /// sequenceクラス
     /// </summary>

@@ -12,6 +12,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.MainControlManager;
 	/// <summary>
 	/// スキャンシーケンス（MessageScanBrowser V1.1）
 	/// </summary>

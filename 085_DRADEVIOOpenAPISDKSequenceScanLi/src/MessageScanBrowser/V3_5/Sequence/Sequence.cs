@@ -30,6 +30,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Convert;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.MainControlManager;
     /// <summary>
     /// シーケンスの応答メッセージを作成するクラス。
     /// </summary>

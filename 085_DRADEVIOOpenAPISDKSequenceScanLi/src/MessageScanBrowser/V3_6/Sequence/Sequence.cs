@@ -20,6 +20,7 @@ using DRADEVIO.OpenAPISDK.MessageScanBrowser3_6Library.IF.AppResExtStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScanBrowser3_6Library.MainControlManager;
     /// <summary>
     /// Adapter for the 3.6 message library: each public override builds a device request, sends it
     /// through the main control manager and returns a status in the SequenceScanLibrary format,

@@ -5,6 +5,7 @@ using SequencePanelLibrary = DRADEVIO.OpenAPISDK.SequencePanelLibrary;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.MainControlManager;
     /// <summary>
     /// Sequence実装クラスです。
     /// </summary>

@@ -28,6 +28,7 @@ using DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.AppReqExtStartStopPol
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.MainControlManager;
     /// <summary>
     /// Seqence classClass that handles the API call of MessageScanLibrary.
     /// </summary>

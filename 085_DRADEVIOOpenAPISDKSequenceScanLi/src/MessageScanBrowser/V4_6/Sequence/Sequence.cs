@@ -7,6 +7,7 @@ using DRADEVIO.OpenAPISDK.MessageScanBrowser4_6Library;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScanBrowser4_6Library.MainControlManager;
   /// <summary>
   /// Adapts the device-independent scan sequence calls to the browser-scan message library imported
   /// here, turning each request into a message, calling the main control, and folding the reply

@@ -25,6 +25,7 @@ using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.AppResExtStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequence
 {
+    using MainControlManager = DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.MainControlManager;
     /// <summary>
     /// シーケンス実行クラス
     /// </summary>

@@ -7,6 +7,8 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 
+using BoxSettingScreenCloseEventArgs = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.BoxSettingScreenCloseEventArgs;
+using ScanUser = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.GeneralBrowserUser;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
     /// <summary>

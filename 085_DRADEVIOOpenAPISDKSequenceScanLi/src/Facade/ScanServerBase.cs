@@ -8,6 +8,7 @@ using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingN
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
@@ -51,7 +52,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
             m_ListenSetting.ReceiveSetting.KeepAliveTimeout = SDKServicePointManager.Server.KeepAliveTimeout;
             m_ListenSetting.ReceiveSetting.CertificateFilePath = SDKServicePointManager.Server.CertificateFilePath;
             m_ListenSetting.ReceiveSetting.ClientCertificateRequired = SDKServicePointManager.Server.ClientCertificateRequired;
-            m_ListenSetting.ReceiveSetting.SslProtocolType = SDKServicePointManager.Server.SslProtocolType;
+            m_ListenSetting.ReceiveSetting.SslProtocolType = (SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.SslProtocolType)SDKServicePointManager.Server.SslProtocolType;
             m_ListenSetting.ReceiveSetting.UseProxy = SDKServicePointManager.Server.UseProxy;
             m_ListenSetting.FunctionVersionSetting = new FunctionVersionSetting();
             m_ListenSetting.SendSetting = new SendSetting();

@@ -12,6 +12,19 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens
     }
 
     /// <summary>
+    /// The kind of a panel screen of the Scan library (its screen type on the device).
+    /// </summary>
+    public enum PanelScreenType
+    {
+        PanelScan = 0,
+        PanelBoxSetting = 1,
+        TOPAUTH = 2,
+        MESSAGE = 3,
+        SELECT = 4,
+        ENTRY = 5,
+    }
+
+    /// <summary>
     /// What on a screen caused the device to send the screen's data: the screen and the control.
     /// </summary>
     public class ScreenEventInfo
@@ -24,5 +37,18 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens
 
         public string ScreenID { get; private set; }
         public string ControlID { get; private set; }
+    }
+
+    /// <summary>
+    /// A panel screen that shows a message.
+    /// </summary>
+    public class MessageScreen : PanelScreen
+    {
+        public MessageScreen()
+        {
+            Type = PanelScreenType.MESSAGE;
+        }
+
+        public string Message { get; set; }
     }
 }

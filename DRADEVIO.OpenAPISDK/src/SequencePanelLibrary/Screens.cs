@@ -42,6 +42,8 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens
     public class PanelScreen
     {
         public string ID { get; set; }
+
+        public PanelScreenType Type { get; set; }
     }
 
     /// <summary>
@@ -57,6 +59,15 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Screens
     public class PanelScreenValue
     {
         private readonly InputControlValueCollection m_InputControlValues = new InputControlValueCollection();
+
+        public PanelScreenValue()
+        {
+        }
+
+        public PanelScreenValue(string screenID)
+        {
+            ScreenID = screenID;
+        }
 
         public string ScreenID { get; set; }
 

@@ -465,10 +465,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests
             {
                 m_MfpNode = report.ApplicationRegistration.Node;
             }
-            if (report.Session != null)
-            {
-                m_SessionID = report.Session.ID;
-            }
         }
 
         public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen BaseObject

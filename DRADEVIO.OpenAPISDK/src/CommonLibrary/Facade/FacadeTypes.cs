@@ -28,7 +28,12 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         EnhancedStandardApp = 16,
         APPTYPE_SCAN = 17,
         Browser = 18,
-        GENERALBROWSER = 19
+        GENERALBROWSER = 19,
+        AppTypeScanBrowser = ScanBrowser,
+        ScanBrowserApplication = ScanBrowser,
+        Scan = ScanTypeD,
+        txSample = ScanTypeD,
+        MFP = 0
     }
 
     /// <summary>

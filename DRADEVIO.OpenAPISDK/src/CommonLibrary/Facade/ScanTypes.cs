@@ -4,6 +4,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 {
     public enum ScanBackgroundRemovalType
     {
+        Invalid = -1,
         ManaulLevel = 0,
         Manual = 1,
     }
@@ -19,6 +20,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 
     public enum ScanBookOriginalOutputMethodType
     {
+        Invalid = -1,
     }
 
     public enum ScanChangePermissionLevelType
@@ -33,6 +35,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 
     public enum ScanDeleteBlankPageType
     {
+        Invalid = -1,
     }
 
     public enum ScanDensityType
@@ -57,6 +60,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 
     public enum ScanEraseType
     {
+        Invalid = -1,
     }
 
     public enum ScanExtractionType
@@ -105,6 +109,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 
     public enum ScanMixedOriginalType
     {
+        Invalid = -1,
     }
 
     public enum ScanOcrOutputMethodType
@@ -118,6 +123,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 
     public enum ScanOpeningMethodType
     {
+        Invalid = -1,
     }
 
     public enum ScanOriginalDirectionType
@@ -127,6 +133,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 
     public enum ScanOriginalType
     {
+        Invalid = -1,
         DigitalCamera_Print = 0,
         Photo = 1,
         PhotoChargeIncluded = 2,
@@ -157,6 +164,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 
     public enum ScanPhotoType
     {
+        Invalid = -1,
     }
 
     public enum ScanPrintingAllowedLevelType
@@ -171,6 +179,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 
     public enum ScanSeparateType
     {
+        Invalid = -1,
     }
 
     public enum ScanSharpnessType

@@ -8,8 +8,53 @@ namespace DRADEVIO.OpenAPISDK.MessageScan3_5Library
     /// </summary>
     public class MainControlManager : MessageControlBase
     {
+        private System.Threading.Timer m_KeepAliveTimer;
+
         public MainControlManager(IF.AddressInfoNS.AddressInfo addressInfo) : base(addressInfo)
         {
+        }
+
+        /// <summary>
+        /// Starts, once, the keep-alive: every KeepAliveSetting.RequestTimeOut milliseconds a device
+        /// information request tells the device that the application is still there. It ends with
+        /// StopReceiveEventControl (and so with Dispose).
+        /// </summary>
+        public void StartKeepAliveThread()
+        {
+            int period = DeviceCommunicationSetting.KeepAliveSetting.RequestTimeOut;
+            lock (this)
+            {
+                if (m_KeepAliveTimer == null && period > 0)
+                {
+                    m_KeepAliveTimer = new System.Threading.Timer(state => KeepAlive(), null, period, period);
+                }
+            }
+        }
+
+        private void KeepAlive()
+        {
+            try
+            {
+                IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo response = new IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
+                AppReqExtGetDeviceInfo(new IF.AppReqExtGetDeviceInfoNS.AppReqExtGetDeviceInfo { FunctionVersion = DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion }, ref response);
+            }
+            catch (SDKLibraryException)
+            {
+                // A missed keep-alive is not an error of the request that started it; the next one tries again.
+            }
+        }
+
+        public override void StopReceiveEventControl()
+        {
+            lock (this)
+            {
+                if (m_KeepAliveTimer != null)
+                {
+                    m_KeepAliveTimer.Dispose();
+                    m_KeepAliveTimer = null;
+                }
+            }
+            base.StopReceiveEventControl();
         }
 
         public IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting DeviceCommunicationSetting

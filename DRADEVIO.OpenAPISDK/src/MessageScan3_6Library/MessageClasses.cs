@@ -116,3 +116,381 @@ namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.StatusInfoNS
     public class ErrorInfoList : DataModelsBase<ErrorInfoList> { [XmlElement("StatusErrorInfo")] public StatusErrorInfo[] StatusErrorInfo { get; set; } }
     public class StatusInfo : DataModelsBase<StatusInfo> { public string TotalStatus { get; set; } public ErrorInfoList ErrorInfoList { get; set; } }
 }
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.Common.ApplicationRegistrationNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string Name { get; set; }
+        public string ID { get; set; }
+        public string Node { get; set; }
+        public string No { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.Common.CustomValueNS
+{
+    public class CustomValue : DataModelsBase<CustomValue> { public String ID { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.Common.EventInfoNS
+{
+    public class Screen : DataModelsBase<Screen> { public String ID { get; set; } }
+    public class EventInfo : DataModelsBase<EventInfo> { public String Type { get; set; } public Screen Screen { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.Common.ImageTransferProtocolSettingNS
+{
+    public class Encription : DataModelsBase<Encription>
+    {
+        public string Enable { get; set; }
+        public string Key { get; set; }
+        public string Iv { get; set; }
+    }
+    public class Security : DataModelsBase<Security> { public Encription Encription { get; set; } }
+    public class ImageTransfer : DataModelsBase<ImageTransfer> { public Security Security { get; set; } }
+    public class FtpConfiguration : DataModelsBase<FtpConfiguration>
+    {
+        public string Address { get; set; }
+        public string PortNo { get; set; }
+        public string Folder { get; set; }
+        public string User { get; set; }
+        public string Password { get; set; }
+        public string Anonymous { get; set; }
+        public string Proxy { get; set; }
+        public string Passive { get; set; }
+    }
+    public class WebDavSslSetting : DataModelsBase<WebDavSslSetting> { public string Enable { get; set; } }
+    public class WebDavConfiguration : DataModelsBase<WebDavConfiguration>
+    {
+        public string Address { get; set; }
+        public string PortNo { get; set; }
+        public string Folder { get; set; }
+        public string User { get; set; }
+        public string Password { get; set; }
+        public string Proxy { get; set; }
+        public WebDavSslSetting WebDavSslSetting { get; set; }
+    }
+    public class ImageTransferProtocolSetting : DataModelsBase<ImageTransferProtocolSetting>
+    {
+        public ImageTransfer ImageTransfer { get; set; }
+        public string Type { get; set; }
+        public FtpConfiguration FtpConfiguration { get; set; }
+        public WebDavConfiguration WebDavConfiguration { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.Common.MessageNS
+{
+    public class Message : DataModelsBase<Message> {  }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtAuthenticateNS
+{
+    public class AuthenticationDevice : DataModelsBase<AuthenticationDevice>
+    {
+        public string Product { get; set; }
+        public string Manufacturer { get; set; }
+        public string SerialNum { get; set; }
+        public string FwVersion { get; set; }
+        public string CardType { get; set; }
+    }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class ExtUserAttributeInfo : DataModelsBase<ExtUserAttributeInfo>
+    {
+        public string EmployeeId { get; set; }
+        public string UserName { get; set; }
+        public string DivisionName { get; set; }
+        public string CompanyName { get; set; }
+        public string MailAddress { get; set; }
+        public string PhoneNumber { get; set; }
+    }
+    public class LoginInfo : DataModelsBase<LoginInfo> { public string ID { get; set; } }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string Password { get; set; }
+        public string ServerName { get; set; }
+        public string ServerInfo { get; set; }
+        public string External { get; set; }
+    }
+    public class DevReqExtAuthenticate : DataModelsBase<DevReqExtAuthenticate>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public AuthenticationDevice AuthenticationDevice { get; set; }
+        public string AuthenticationType { get; set; }
+        public Common.CustomValueNS.CustomValue CustomValue { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public ExtUserAttributeInfo ExtUserAttributeInfo { get; set; }
+        public string FileName { get; set; }
+        public string Langcode { get; set; }
+        public LoginInfo LoginInfo { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+        public string theSignedForm { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtConfirmSettingNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class DevReqExtConfirmSetting : DataModelsBase<DevReqExtConfirmSetting>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public Common.CustomValueNS.CustomValue CustomValue { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtConnectNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string Name { get; set; }
+        public string Node { get; set; }
+        public string No { get; set; }
+    }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class DevReqExtConnect : DataModelsBase<DevReqExtConnect>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public string Langcode { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtGetApplicationConfigurationNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class DevReqExtGetApplicationConfiguration : DataModelsBase<DevReqExtGetApplicationConfiguration>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtGetControlDataNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class DevReqExtGetControlData : DataModelsBase<DevReqExtGetControlData>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public string Langcode { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtGetDataNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string ServerName { get; set; }
+        public string ServerInfo { get; set; }
+    }
+    public class DevReqExtGetData : DataModelsBase<DevReqExtGetData>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public string Langcode { get; set; }
+        public Screen Screen { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtGetScreenNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string ServerName { get; set; }
+        public string ServerInfo { get; set; }
+    }
+    public class DevReqExtGetScreen : DataModelsBase<DevReqExtGetScreen>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public Common.EventInfoNS.EventInfo EventInfo { get; set; }
+        public string Langcode { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtNotifyScreenDataNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class DevReqExtNotifyScreenData : DataModelsBase<DevReqExtNotifyScreenData>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public Common.EventInfoNS.Screen Screen { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtAuthenticateNS
+{
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class DevResExtAuthenticate : DataModelsBase<DevResExtAuthenticate>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public string GUID { get; set; }
+        public Common.MessageNS.Message Message { get; set; }
+        public string RequestInfo { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+        public string Track { get; set; }
+        public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtConfirmSettingNS
+{
+    public class DevResExtConfirmSetting : DataModelsBase<DevResExtConfirmSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } public Common.ResultNS.Result Result { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtConnectNS
+{
+    public class DevResExtConnect : DataModelsBase<DevResExtConnect>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtGetApplicationConfigurationNS
+{
+    public class DevResExtGetApplicationConfiguration : DataModelsBase<DevResExtGetApplicationConfiguration>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ImageTransferProtocolSettingNS.ImageTransferProtocolSetting ImageTransferProtocolSetting { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtGetControlDataNS
+{
+    public class DevResExtGetControlData : DataModelsBase<DevResExtGetControlData> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } public Common.ResultNS.Result Result { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtGetDataNS
+{
+    public class Icon : DataModelsBase<Icon> { public string No { get; set; } }
+    public class MessageButton : DataModelsBase<MessageButton> { public string Name { get; set; } public string ID { get; set; } }
+    public class OptionalMessageList : DataModelsBase<OptionalMessageList> { public string ArraySize { get; set; } [XmlElement("MessageButton")] public MessageButton[] MessageButton { get; set; } }
+    public class OptionalMessageData : DataModelsBase<OptionalMessageData>
+    {
+        public string Value { get; set; }
+        public Icon Icon { get; set; }
+        public OptionalMessageList OptionalMessageList { get; set; }
+    }
+    public class DevResExtGetData : DataModelsBase<DevResExtGetData>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.MessageNS.Message Message { get; set; }
+        public OptionalMessageData OptionalMessageData { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+        public string State { get; set; }
+        public string Type { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtGetScreenNS
+{
+    public class DevResExtGetScreen : DataModelsBase<DevResExtGetScreen>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+        public Common.EventInfoNS.Screen Screen { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtNotifyScreenDataNS
+{
+    public class DevResExtNotifyScreenData : DataModelsBase<DevResExtNotifyScreenData> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } public Common.ResultNS.Result Result { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevRptExtJobStatusNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class BasicInformation : DataModelsBase<BasicInformation> { public string JobID { get; set; } public string DriverJobID { get; set; } }
+    public class Configuration : DataModelsBase<Configuration>
+    {
+        public string Status { get; set; }
+        public string ScanEvent { get; set; }
+        public string PullPrintEvent { get; set; }
+        public string ResultInformation { get; set; }
+        public string StoppedState { get; set; }
+    }
+    public class OriginalInformation : DataModelsBase<OriginalInformation> { public string NoOfStes { get; set; } public string NoOfOriginals { get; set; } }
+    public class JobInformation : DataModelsBase<JobInformation>
+    {
+        public BasicInformation BasicInformation { get; set; }
+        public Configuration Configuration { get; set; }
+        public OriginalInformation OriginalInformation { get; set; }
+        public string JobType { get; set; }
+    }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class DevRptExtJobStatus : DataModelsBase<DevRptExtJobStatus>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public JobInformation JobInformation { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevRptExtNotifyCloseScreenNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } }
+    public class Source : DataModelsBase<Source> { public string ID { get; set; } }
+    public class EventInfo : DataModelsBase<EventInfo> { public Screen Screen { get; set; } public Source Source { get; set; } }
+    public class CloseInfo : DataModelsBase<CloseInfo> { public string Reason { get; set; } public EventInfo EventInfo { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class DevRptExtNotifyCloseScreen : DataModelsBase<DevRptExtNotifyCloseScreen>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public CloseInfo CloseInfo { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public User User { get; set; }
+    }
+}

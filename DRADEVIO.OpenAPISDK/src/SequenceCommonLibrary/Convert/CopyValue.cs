@@ -58,6 +58,20 @@ namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Convert
             }
         }
 
+        /// <summary>
+        /// Replaces objB with a copy of objA in objB's type (objA's type when objB is null), properties
+        /// matched by name; false when there is nothing to copy.
+        /// </summary>
+        public bool AToB(object objA, ref object objB)
+        {
+            if (objA == null)
+            {
+                return false;
+            }
+            objB = ConvertTo(objA, objB != null ? objB.GetType() : objA.GetType());
+            return objB != null;
+        }
+
         public object ConvertTo(object value, Type type)
         {
             if (value == null)

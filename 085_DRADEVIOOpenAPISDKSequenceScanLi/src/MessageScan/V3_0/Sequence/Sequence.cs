@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Convert;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Exception;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Convert;
 using DRADEVIO.OpenAPISDK.MessageScan3_0Library;
@@ -17,9 +15,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
     /// </summary>
     internal class Sequence: SequenceManager
     {
-        private MainControlManager m_Main;
+        private MessageScan3_0Library.MainControlManager m_Main;
 
-        public Sequence(MainControlManager main)
+        public Sequence(MessageScan3_0Library.MainControlManager main)
         {
             this.m_Main = main;
         }

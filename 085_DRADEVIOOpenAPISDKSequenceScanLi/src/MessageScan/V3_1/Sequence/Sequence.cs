@@ -16,9 +16,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
     /// </summary>
     class Sequence : SequenceManager
     {
-        MainControlManager m_Main;
+        MessageScan3_1Library.MainControlManager m_Main;
 
-        public Sequence(MainControlManager main)
+        public Sequence(MessageScan3_1Library.MainControlManager main)
         {
             m_Main = main;
         }

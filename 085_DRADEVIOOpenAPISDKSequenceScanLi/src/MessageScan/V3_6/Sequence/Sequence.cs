@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         /// <summary>
         /// MessageScan External I/F クラス
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageScan3_6Library.MainControlManager m_Main;
 
         #endregion
 
@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         /// コンストラクタ
         /// </summary>
         /// <param name="main">External I/F クラス</param>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageScan3_6Library.MainControlManager main)
         {
             // The main control object is held, not copied; every request and its function version
             // go through it.

@@ -24,14 +24,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
         /// <summary>
         /// MessageManagerのメンバ
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageScan4_0Library.MainControlManager m_Main;
 
         /// <summary>
         /// Sequenceクラスのコンストラクタ
         /// 通信のメインとなるメッセージのマネージャクラスを設定する
         /// </summary>
         /// <param name="main">MessageManager</param>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageScan4_0Library.MainControlManager main)
         {
             // The manager supplies the function version stamped on every request and performs the
             // device exchanges.

@@ -30,7 +30,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
         /// <summary>
         /// Main Control Manager
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageScan4_10Library.MainControlManager m_Main;
         #endregion
 
         #region Constructor
@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
         /// Create a  instance of the Sequence class.
         /// </remarks>
         public Sequence(
-            MainControlManager main)
+            MessageScan4_10Library.MainControlManager main)
         {
             // Every request in this class goes through this manager and reads its function version
             // setting, so it must be set before any public method is called.

@@ -11,8 +11,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
 {
     class Sequence : SequenceManager
     {
-        MainControlManager m_Main;
-        public Sequence(MainControlManager main)
+        MessageScan4_12Library.MainControlManager m_Main;
+        public Sequence(MessageScan4_12Library.MainControlManager main)
         {
             m_Main = main;
         }

@@ -18,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Sequence
         /// <summary>
         /// メインクラス
         /// </summary>
-        private MainControlManager m_Main = null;
+        private MessageScan4_5Library.MainControlManager m_Main = null;
 
         /// <summary>
         /// コンストラクタ情報
@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Sequence
         /// 以下はバージョン4.5のため、バージョン4.5のインスタンスを生成するクラスを指定している。
         /// </summary>
         /// <param name="main">バージョン別のインスタンスを生成するクラス</param>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageScan4_5Library.MainControlManager main)
         {
             m_Main = main;
         }

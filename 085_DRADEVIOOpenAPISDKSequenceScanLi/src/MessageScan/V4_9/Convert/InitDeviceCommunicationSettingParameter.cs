@@ -51,7 +51,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
 
             // CopyParameter, BasicConvert(TypeConvert)による、基本項目のコピー
             // SendSetting, ReceiveSetting, FunctionVersionSettingのコピーは除く
-            new CopyParameterImpl.CopyValue().CopyTo(true, m_parameterNameMap, input, output);
+            new CopyValue().CopyTo(true, m_parameterNameMap, input, output);
 
             // The sending setting may be absent from the input; in that case its SSL protocol type
             // is not carried over.

@@ -1,0 +1,151 @@
+// Application-request message classes and the common parts they use of MessageScan4_10Library, in the shape of the sequence library classes they are converted from.
+using System;
+using System.Xml.Serialization;
+using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.Common.AuthenticationDeviceNS
+{
+    public class AuthenticationDevice : DataModelsBase<AuthenticationDevice>
+    {
+        public string Installed { get; set; }
+        public string Product { get; set; }
+        public string Manufacturer { get; set; }
+        public string SerialNum { get; set; }
+        public string FwVersion { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.Common.AuthenticationInformationNS
+{
+    public class AuthenticationServerInformation : DataModelsBase<AuthenticationServerInformation>
+    {
+        public string Index { get; set; }
+        public string ServerName { get; set; }
+    }
+    public class AuthenticationServerInformationList : DataModelsBase<AuthenticationServerInformationList>
+    {
+        [XmlElement("AuthenticationServerInformation")] public AuthenticationServerInformation[] AuthenticationServerInformation { get; set; }
+    }
+    public class AuthenticationInformation : DataModelsBase<AuthenticationInformation>
+    {
+        public string AuthSetting { get; set; }
+        public string TrackSetting { get; set; }
+        public AuthenticationServerInformationList AuthenticationServerInformationList { get; set; }
+        public string RenewalFlug { get; set; }
+        public string PublicSetting { get; set; }
+        public string BoxAdmin { get; set; }
+        public string PublicInfo { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.Common.PrintFunctionInformationNS
+{
+    public class RawPortInfo : DataModelsBase<RawPortInfo> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class Queue : DataModelsBase<Queue> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class PrinterUri : DataModelsBase<PrinterUri> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class Operation : DataModelsBase<Operation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class InterpreterInfo : DataModelsBase<InterpreterInfo> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class PrintFunctionInformation : DataModelsBase<PrintFunctionInformation>
+    {
+        [XmlElement("RawPortInfo")] public RawPortInfo[] RawPortInfo { get; set; }
+        [XmlElement("Queue")] public Queue[] Queue { get; set; }
+        [XmlElement("PrinterUri")] public PrinterUri[] PrinterUri { get; set; }
+        [XmlElement("Operation")] public Operation[] Operation { get; set; }
+        [XmlElement("InterpreterInfo")] public InterpreterInfo[] InterpreterInfo { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppReqExtChangeScreenNS
+{
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
+    public class OptionalMessageInfo : DataModelsBase<OptionalMessageInfo> { public string Type { get; set; } public string ID { get; set; } }
+    public class AppReqExtChangeScreen : DataModelsBase<AppReqExtChangeScreen>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public Screen Screen { get; set; }
+        public OptionalMessageInfo OptionalMessageInfo { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppReqExtConfirmNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string Name { get; set; }
+        public string ID { get; set; }
+        public string Node { get; set; }
+        public string No { get; set; }
+    }
+    public class AppReqExtConfirm : DataModelsBase<AppReqExtConfirm>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public string Item { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppReqExtGetDeviceInfoNS
+{
+    public class AppReqExtGetDeviceInfo : DataModelsBase<AppReqExtGetDeviceInfo> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppResExtChangeScreenNS
+{
+    public class AppResExtChangeScreen : DataModelsBase<AppResExtChangeScreen>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppResExtConfirmNS
+{
+    public class AppResExtConfirm : DataModelsBase<AppResExtConfirm>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+        public string Item { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppResExtGetDeviceInfoNS
+{
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class ScannerInformation : DataModelsBase<ScannerInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class OpenAPIInformation : DataModelsBase<OpenAPIInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class PanelInformation : DataModelsBase<PanelInformation> { public string Enable { get; set; } [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class NetworkInformation : DataModelsBase<NetworkInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class ScanFunctionInformation : DataModelsBase<ScanFunctionInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class UserContact : DataModelsBase<UserContact> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class SupportFunction : DataModelsBase<SupportFunction> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class HDD : DataModelsBase<HDD> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class AuthenticationDeviceList : DataModelsBase<AuthenticationDeviceList>
+    {
+        [XmlElement("AuthenticationDevice")] public Common.AuthenticationDeviceNS.AuthenticationDevice[] AuthenticationDevice { get; set; }
+    }
+    public class Capability : DataModelsBase<Capability> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class InputStringLimitation : DataModelsBase<InputStringLimitation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class JobLogInformation : DataModelsBase<JobLogInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class AppResExtGetDeviceInfo : DataModelsBase<AppResExtGetDeviceInfo>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public ScannerInformation ScannerInformation { get; set; }
+        public OpenAPIInformation OpenAPIInformation { get; set; }
+        public Common.AuthenticationInformationNS.AuthenticationInformation AuthenticationInformation { get; set; }
+        public PanelInformation PanelInformation { get; set; }
+        public NetworkInformation NetworkInformation { get; set; }
+        public ScanFunctionInformation ScanFunctionInformation { get; set; }
+        public UserContact UserContact { get; set; }
+        public SupportFunction SupportFunction { get; set; }
+        public HDD HDD { get; set; }
+        public AuthenticationDeviceList AuthenticationDeviceList { get; set; }
+        public Capability Capability { get; set; }
+        public InputStringLimitation InputStringLimitation { get; set; }
+        public JobLogInformation JobLogInformation { get; set; }
+        public Common.PrintFunctionInformationNS.PrintFunctionInformation PrintFunctionInformation { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
+{
+    /// <summary>
+    /// Copies values between the MessageScan3_1Library message classes and the sequence IF classes.
+    /// </summary>
+    internal class CopyValue : SequenceCommonLibrary.Convert.CopyValue
+    {
+    }
+}

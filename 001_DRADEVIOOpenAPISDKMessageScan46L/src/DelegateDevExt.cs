@@ -37,6 +37,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtConnectEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtConnectNS.DevReqExtConnect Request;
+	    public IF.DevResExtConnectNS.DevResExtConnect Response;
 	}
 
 	/// <summary>
@@ -49,6 +52,8 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtDisconnectEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevRptExtDisconnectNS.DevRptExtDisconnect Report;
 	}
 
 	/// <summary>
@@ -61,6 +66,8 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtJobStatusEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevRptExtJobStatusNS.DevRptExtJobStatus Report;
 	}
 
 	/// <summary>
@@ -73,6 +80,8 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtNotifyCloseScreenEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen Report;
 	}
 
 	/// <summary>
@@ -85,6 +94,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtNotifyScreenDataEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtNotifyScreenDataNS.DevReqExtNotifyScreenData Request;
+	    public IF.DevResExtNotifyScreenDataNS.DevResExtNotifyScreenData Response;
 	}
 
 	/// <summary>
@@ -97,6 +109,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtGetDataEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtGetDataNS.DevReqExtGetData Request;
+	    public IF.DevResExtGetDataNS.DevResExtGetData Response;
 		/// <summary>
 		/// Request message data.
 		/// </summary>
@@ -117,6 +132,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtAuthenticateEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtAuthenticateNS.DevReqExtAuthenticate Request;
+	    public IF.DevResExtAuthenticateNS.DevResExtAuthenticate Response;
 		/// <summary>
 		/// Request message data.
 		/// </summary>
@@ -137,6 +155,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtGetScreenEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtGetScreenNS.DevReqExtGetScreen Request;
+	    public IF.DevResExtGetScreenNS.DevResExtGetScreen Response;
 		/// <summary>
 		/// Request message data.
 		/// </summary>
@@ -175,6 +196,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtGetControlDataEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtGetControlDataNS.DevReqExtGetControlData Request;
+	    public IF.DevResExtGetControlDataNS.DevResExtGetControlData Response;
 		/// <summary>
 		/// Request message data.
 		/// </summary>
@@ -195,6 +219,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtConfirmSettingEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtConfirmSettingNS.DevReqExtConfirmSetting Request;
+	    public IF.DevResExtConfirmSettingNS.DevResExtConfirmSetting Response;
 		/// <summary>
 		/// Request message data.
 		/// </summary>
@@ -214,6 +241,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library {
 	[Serializable]
 	public class DevExtGetApplicationConfigurationEventArgs : DevExtEventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtGetApplicationConfigurationNS.DevReqExtGetApplicationConfiguration Request;
+	    public IF.DevResExtGetApplicationConfigurationNS.DevResExtGetApplicationConfiguration Response;
 		/// <summary>
 		/// Request message data.
 		/// </summary>

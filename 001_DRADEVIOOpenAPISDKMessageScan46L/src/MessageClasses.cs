@@ -129,7 +129,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.Common.ApplicationRegistr
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.Common.CustomValueNS
 {
-    public class CustomValue : DataModelsBase<CustomValue> { public String ID { get; set; } }
+    public class CustomValue : DataModelsBase<CustomValue> { public String ID { get; set; } public ValueListListNS.ValueListList ValueListList { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.Common.EventInfoNS
@@ -181,11 +181,17 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.Common.ImageTransferProto
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.Common.MessageNS
 {
-    public class Message : DataModelsBase<Message> {  }
+    public class Message : DataModelsBase<Message> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtAuthenticateNS
 {
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string Name { get; set; }
+        public string Node { get; set; }
+        public string No { get; set; }
+    }
     public class AuthenticationDevice : DataModelsBase<AuthenticationDevice>
     {
         public string Product { get; set; }
@@ -217,18 +223,20 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtAuthenticateNS
     public class DevReqExtAuthenticate : DataModelsBase<DevReqExtAuthenticate>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
-        public AuthenticationDevice AuthenticationDevice { get; set; }
-        public string AuthenticationType { get; set; }
-        public Common.CustomValueNS.CustomValue CustomValue { get; set; }
-        public DeviceInformation DeviceInformation { get; set; }
-        public ExtUserAttributeInfo ExtUserAttributeInfo { get; set; }
-        public string FileName { get; set; }
-        public string Langcode { get; set; }
-        public LoginInfo LoginInfo { get; set; }
         public Common.SessionNS.Session Session { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
+        public AuthenticationDevice AuthenticationDevice { get; set; }
+        public string FileName { get; set; }
         public string theSignedForm { get; set; }
+        [XmlIgnore] public System.IO.Stream FileStream { get; set; }
+        public LoginInfo LoginInfo { get; set; }
+        public ExtUserAttributeInfo ExtUserAttributeInfo { get; set; }
+        public string AuthenticationType { get; set; }
+        public Common.CustomValueNS.CustomValue CustomAuthValue { get; set; }
+        public Common.CustomValueNS.CustomValue CustomValue { get; set; }
+        public string Langcode { get; set; }
     }
 }
 
@@ -236,15 +244,23 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtConfirmSettingNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string ServerName { get; set; }
+        public string ServerInfo { get; set; }
+    }
     public class DevReqExtConfirmSetting : DataModelsBase<DevReqExtConfirmSetting>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
-        public Common.CustomValueNS.CustomValue CustomValue { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public Common.SessionNS.Session Session { get; set; }
         public User User { get; set; }
+        [XmlElement("JobTicket")] public Common.JobTicketNS.JobTicket[] JobTicket { get; set; }
+        [XmlElement("CategoryNode")] public Common.CategoryNS.Category[] CategoryNode { get; set; }
+        public Common.CustomValueNS.CustomValue CustomValue { get; set; }
     }
 }
 
@@ -270,7 +286,13 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtGetApplicationCo
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string ServerName { get; set; }
+        public string ServerInfo { get; set; }
+    }
     public class DevReqExtGetApplicationConfiguration : DataModelsBase<DevReqExtGetApplicationConfiguration>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
@@ -285,23 +307,6 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtGetControlDataNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
-    public class DevReqExtGetControlData : DataModelsBase<DevReqExtGetControlData>
-    {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public ApplicationRegistration ApplicationRegistration { get; set; }
-        public DeviceInformation DeviceInformation { get; set; }
-        public string Langcode { get; set; }
-        public Common.SessionNS.Session Session { get; set; }
-        public User User { get; set; }
-    }
-}
-
-namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtGetDataNS
-{
-    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
-    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
     public class User : DataModelsBase<User>
     {
         public string ID { get; set; }
@@ -309,15 +314,55 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtGetDataNS
         public string ServerName { get; set; }
         public string ServerInfo { get; set; }
     }
+    public class ObtainCondition : DataModelsBase<ObtainCondition>
+    {
+        public string Keyword { get; set; }
+        [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; }
+    }
+    public class DevReqExtGetControlData : DataModelsBase<DevReqExtGetControlData>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+        public ObtainCondition ObtainCondition { get; set; }
+        public string Langcode { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtGetDataNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class Screen : DataModelsBase<Screen>
+    {
+        public string ID { get; set; }
+        public string Type { get; set; }
+    }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string ServerName { get; set; }
+        public string ServerInfo { get; set; }
+    }
+    public class ObtainCondition : DataModelsBase<ObtainCondition>
+    {
+        public string Keyword { get; set; }
+        [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; }
+    }
     public class DevReqExtGetData : DataModelsBase<DevReqExtGetData>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
-        public string Langcode { get; set; }
-        public Screen Screen { get; set; }
         public Common.SessionNS.Session Session { get; set; }
         public User User { get; set; }
+        public Screen Screen { get; set; }
+        public string Langcode { get; set; }
+        public ObtainCondition ObtainCondition { get; set; }
+        public Common.ValueListListNS.ValueListList ControlValueList { get; set; }
     }
 }
 
@@ -348,30 +393,48 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtNotifyScreenData
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string ServerName { get; set; }
+        public string ServerInfo { get; set; }
+    }
+    public class Screen : DataModelsBase<Screen>
+    {
+        public string ID { get; set; }
+        public string Type { get; set; }
+    }
     public class DevReqExtNotifyScreenData : DataModelsBase<DevReqExtNotifyScreenData>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
-        public Common.EventInfoNS.Screen Screen { get; set; }
         public Common.SessionNS.Session Session { get; set; }
         public User User { get; set; }
+        public Screen Screen { get; set; }
+        public Common.ValueListListNS.ValueListList ControlValueList { get; set; }
     }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevResExtAuthenticateNS
 {
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+    }
+    public class UserInformation : DataModelsBase<UserInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
     public class DevResExtAuthenticate : DataModelsBase<DevResExtAuthenticate>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public string GUID { get; set; }
-        public Common.MessageNS.Message Message { get; set; }
-        public string RequestInfo { get; set; }
         public Common.ResultNS.Result Result { get; set; }
-        public string Track { get; set; }
         public User User { get; set; }
+        public string RequestInfo { get; set; }
+        public string GUID { get; set; }
+        public string Message { get; set; }
+        public string Track { get; set; }
+        public UserInformation UserInformation { get; set; }
     }
 }
 
@@ -395,45 +458,90 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevResExtGetApplicationCo
     public class DevResExtGetApplicationConfiguration : DataModelsBase<DevResExtGetApplicationConfiguration>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public Common.ImageTransferProtocolSettingNS.ImageTransferProtocolSetting ImageTransferProtocolSetting { get; set; }
         public Common.ResultNS.Result Result { get; set; }
+        public Common.ImageTransferProtocolSettingNS.ImageTransferProtocolSetting ImageTransferProtocolSetting { get; set; }
     }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevResExtGetControlDataNS
 {
-    public class DevResExtGetControlData : DataModelsBase<DevResExtGetControlData> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } public Common.ResultNS.Result Result { get; set; } }
+    public class DevResExtGetControlData : DataModelsBase<DevResExtGetControlData>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.ResultNS.Result Result { get; set; }
+        public Common.SelectionDataNS.SelectionData SelectionData { get; set; }
+    }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevResExtGetDataNS
 {
     public class Icon : DataModelsBase<Icon> { public string No { get; set; } }
-    public class MessageButton : DataModelsBase<MessageButton> { public string Name { get; set; } public string ID { get; set; } }
-    public class OptionalMessageList : DataModelsBase<OptionalMessageList> { public string ArraySize { get; set; } [XmlElement("MessageButton")] public MessageButton[] MessageButton { get; set; } }
+    public class MessageButton : DataModelsBase<MessageButton>
+    {
+        public string Name { get; set; }
+        public string ID { get; set; }
+    }
+    public class OptionalMessageList : DataModelsBase<OptionalMessageList>
+    {
+        public string ArraySize { get { return MessageButton == null ? "0" : MessageButton.Length.ToString(); } set { } }
+        [XmlElement("MessageButton")] public MessageButton[] MessageButton { get; set; }
+    }
     public class OptionalMessageData : DataModelsBase<OptionalMessageData>
     {
         public string Value { get; set; }
         public Icon Icon { get; set; }
         public OptionalMessageList OptionalMessageList { get; set; }
     }
+    public class CategoryList : DataModelsBase<CategoryList>
+    {
+        [XmlElement("Category")] public Common.CategoryNS.Category[] Category { get; set; }
+    }
+    public class ControlList : DataModelsBase<ControlList>
+    {
+        [XmlElement("Control")] public Common.ControlNS.Control[] Control { get; set; }
+    }
+    public class JobTicketData : DataModelsBase<JobTicketData>
+    {
+        [XmlElement("JobTicket")] public Common.JobTicketNS.JobTicket[] JobTicket { get; set; }
+    }
+    public class ReturnScreen : DataModelsBase<ReturnScreen>
+    {
+        public string ID { get; set; }
+        public string Type { get; set; }
+    }
+    public class DisusedControl : DataModelsBase<DisusedControl> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class MustUsedControl : DataModelsBase<MustUsedControl> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class DisplayControl : DataModelsBase<DisplayControl>
+    {
+        [XmlElement("DisusedControl")] public DisusedControl[] DisusedControl { get; set; }
+        [XmlElement("MustUsedControl")] public MustUsedControl[] MustUsedControl { get; set; }
+    }
     public class DevResExtGetData : DataModelsBase<DevResExtGetData>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public Common.MessageNS.Message Message { get; set; }
-        public OptionalMessageData OptionalMessageData { get; set; }
         public Common.ResultNS.Result Result { get; set; }
-        public string State { get; set; }
         public string Type { get; set; }
+        public OptionalMessageData OptionalMessageData { get; set; }
+        public CategoryList CategoryList { get; set; }
+        public ControlList ControlList { get; set; }
+        public JobTicketData JobTicketData { get; set; }
+        public Common.MessageNS.Message Message { get; set; }
+        public ReturnScreen ReturnScreen { get; set; }
+        public DisplayControl DisplayControl { get; set; }
+        public string State { get; set; }
     }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevResExtGetScreenNS
 {
+    public class PreCheck : DataModelsBase<PreCheck> { public string Enable { get; set; } }
     public class DevResExtGetScreen : DataModelsBase<DevResExtGetScreen>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
-        public Common.EventInfoNS.Screen Screen { get; set; }
+        public Common.ScreenNS.Screen Screen { get; set; }
+        public PreCheck PreCheck { get; set; }
+        public string LoginFromAuthDevice { get; set; }
     }
 }
 
@@ -491,5 +599,18 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevRptExtNotifyCloseScree
         public CloseInfo CloseInfo { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevRptExtDisconnectNS
+{
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class DevRptExtDisconnect : DataModelsBase<DevRptExtDisconnect>
+    {
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
     }
 }

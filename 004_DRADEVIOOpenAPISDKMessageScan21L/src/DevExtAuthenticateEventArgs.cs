@@ -5,6 +5,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan2_1Library
     /// <summary>Contains the arguments for <see cref="MessageScan2_1Service.AuthenticateEvent" /> event.</summary>
 	public class DevExtAuthenticateEventArgs : EventArgs
 	{
+	    public string IPAddress;
+	    public IF.DevReqExtAuthenticateNS.DevReqExtAuthenticate Request;
+	    public IF.DevResExtAuthenticateNS.DevResExtAuthenticate Response;
 		/// <summary>Gets the account of the user information delivered from a MFP.</summary>	
 		public string Account
 		{

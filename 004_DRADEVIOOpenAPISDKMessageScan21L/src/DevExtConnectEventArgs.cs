@@ -7,6 +7,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan2_1Library
 	/// <summary>Contains the arguments for <see cref="MessageScan2_1Service.ConnectEvent" /> event.</summary>
 	public class DevExtConnectEventArgs : EventArgs
     {
+        public string IPAddress;
+        public IF.DevReqExtConnectNS.DevReqExtConnect Request;
+        public IF.DevResExtConnectNS.DevResExtConnect Response;
         /// <summary>Gets the client path.</summary>	
         public string ClientPath
         {

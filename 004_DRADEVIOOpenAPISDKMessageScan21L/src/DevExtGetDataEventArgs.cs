@@ -5,6 +5,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan2_1Library
     /// <summary>Contains the arguments for <see cref="MessageScan2_1Service.GetDataEvent"/> event.</summary>
     public class DevExtGetDataEventArgs : EventArgs
     {
+        public string IPAddress;
+        public IF.DevReqExtGetDataNS.DevReqExtGetData Request;
+        public IF.DevResExtGetDataNS.DevResExtGetData Response;
         /// <summary>Gets the user information account of the user to acquire the information for.</summary>
         public string Account
         {

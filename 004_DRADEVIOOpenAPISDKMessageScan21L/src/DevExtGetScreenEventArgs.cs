@@ -6,6 +6,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan2_1Library
     /// <summary>Contains the arguments for <see cref="MessageScan2_1Service.GetScreenEvent"/> event.</summary>
     public class DevExtGetScreenEventArgs : EventArgs
     {
+        public string IPAddress;
+        public IF.DevReqExtGetScreenNS.DevReqExtGetScreen Request;
+        public IF.DevResExtGetScreenNS.DevResExtGetScreen Response;
         /// <summary>Gets the user information account of the user to acquire the information for.</summary>
         public string Account
         {

@@ -7,6 +7,8 @@ namespace DRADEVIO.OpenAPISDK.MessageScan2_1Library
     /// <summary>Contains the arguments for <see cref="MessageScan2_1Service.JobStatusEvent"/> event.</summary>
     public class DevExtJobStatusEventArgs : EventArgs
     {
+        public string IPAddress;
+        public IF.DevRptExtJobStatusNS.DevRptExtJobStatus Report;
         /// <summary>Gets the account used for the operation to acquire the information for.</summary>
         public string Account
         {

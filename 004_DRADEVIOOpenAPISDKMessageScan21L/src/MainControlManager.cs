@@ -10,11 +10,74 @@ namespace DRADEVIO.OpenAPISDK.MessageScan2_1Library
     {
         public MainControlManager(IF.AddressInfoNS.AddressInfo addressInfo) : base(addressInfo)
         {
+            Dispatcher.AddRequest<DevExtAuthenticateEventArgs>("DevReqExtAuthenticate");
+            Dispatcher.AddRequest<DevExtConfirmSettingEventArgs>("DevReqExtConfirmSetting");
+            Dispatcher.AddRequest<DevExtConnectEventArgs>("DevReqExtConnect");
+            Dispatcher.AddRequest<DevExtGetApplicationConfigurationEventArgs>("DevReqExtGetApplicationConfiguration");
+            Dispatcher.AddRequest<DevExtGetControlDataEventArgs>("DevReqExtGetControlData");
+            Dispatcher.AddRequest<DevExtGetDataEventArgs>("DevReqExtGetData");
+            Dispatcher.AddRequest<DevExtGetScreenEventArgs>("DevReqExtGetScreen");
+            Dispatcher.AddReport<DevExtDisconnectEventArgs>("DevRptExtDisconnect");
+            Dispatcher.AddReport<DevExtJobStatusEventArgs>("DevRptExtJobStatus");
         }
 
         public IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting DeviceCommunicationSetting
         {
             get { return (IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting)Setting; }
+        }
+
+        public event AuthenticateEventHandler EventAuthenticate
+        {
+            add { Dispatcher.Subscribe("DevReqExtAuthenticate", value); }
+            remove { Dispatcher.Unsubscribe("DevReqExtAuthenticate", value); }
+        }
+
+        public event ConfirmSettingEventHandler EventConfirmSetting
+        {
+            add { Dispatcher.Subscribe("DevReqExtConfirmSetting", value); }
+            remove { Dispatcher.Unsubscribe("DevReqExtConfirmSetting", value); }
+        }
+
+        public event ConnectEventHandler EventConnect
+        {
+            add { Dispatcher.Subscribe("DevReqExtConnect", value); }
+            remove { Dispatcher.Unsubscribe("DevReqExtConnect", value); }
+        }
+
+        public event DisconnectEventHandler EventDisconnect
+        {
+            add { Dispatcher.Subscribe("DevRptExtDisconnect", value); }
+            remove { Dispatcher.Unsubscribe("DevRptExtDisconnect", value); }
+        }
+
+        public event GetApplicationConfigurationEventHandler EventGetApplicationConfiguration
+        {
+            add { Dispatcher.Subscribe("DevReqExtGetApplicationConfiguration", value); }
+            remove { Dispatcher.Unsubscribe("DevReqExtGetApplicationConfiguration", value); }
+        }
+
+        public event GetControlDataEventHandler EventGetControlData
+        {
+            add { Dispatcher.Subscribe("DevReqExtGetControlData", value); }
+            remove { Dispatcher.Unsubscribe("DevReqExtGetControlData", value); }
+        }
+
+        public event GetDataEventHandler EventGetData
+        {
+            add { Dispatcher.Subscribe("DevReqExtGetData", value); }
+            remove { Dispatcher.Unsubscribe("DevReqExtGetData", value); }
+        }
+
+        public event GetScreenEventHandler EventGetScreen
+        {
+            add { Dispatcher.Subscribe("DevReqExtGetScreen", value); }
+            remove { Dispatcher.Unsubscribe("DevReqExtGetScreen", value); }
+        }
+
+        public event JobStatusEventHandler EventJobStatus
+        {
+            add { Dispatcher.Subscribe("DevRptExtJobStatus", value); }
+            remove { Dispatcher.Unsubscribe("DevRptExtJobStatus", value); }
         }
 
         public IF.StatusInfoNS.StatusInfo AppReqExtConfirm<TRes>(DataModelsBase request, ref TRes response) where TRes : DataModelsBase, new()

@@ -40,24 +40,24 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.AuthenticationInfo
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.CategoryNS
 {
-    public class Category : DataModelsBase<Category> { }
+    public class Category : DataModelsBase<Category> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.ControlNS
 {
-    public class Selection : DataModelsBase<Selection> { }
-    public class DynamicSelection : DataModelsBase<DynamicSelection> { }
-    public class Control : DataModelsBase<Control> { }
+    public class Selection : DataModelsBase<Selection> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class DynamicSelection : DataModelsBase<DynamicSelection> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class Control : DataModelsBase<Control> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.JobTicketNS
 {
-    public class JobTicket : DataModelsBase<JobTicket> { }
+    public class JobTicket : DataModelsBase<JobTicket> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.LinkButtonNS
 {
-    public class LinkButton : DataModelsBase<LinkButton> { }
+    public class LinkButton : DataModelsBase<LinkButton> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.PrintFunctionInformationNS
@@ -79,12 +79,25 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.PrintFunctionInfor
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.SelectionDataNS
 {
-    public class Selection : DataModelsBase<Selection> { }
+    public class Selection : DataModelsBase<Selection> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class SelectionData : DataModelsBase<SelectionData>
+    {
+        [XmlElement("Selection")] public Selection[] Selection { get; set; }
+    }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.ValueListListNS
 {
-    public class ValueList : DataModelsBase<ValueList> { }
+    public class ValueList : DataModelsBase<ValueList>
+    {
+        [XmlElement("Value")] public string[] Value { get; set; }
+        public string ArraySize { get { return Value == null ? "0" : Value.Length.ToString(); } set { } }
+    }
+    public class ValueListList : DataModelsBase<ValueListList>
+    {
+        [XmlElement("ValueList")] public ValueList[] ValueList { get; set; }
+        public string ArraySize { get { return ValueList == null ? "0" : ValueList.Length.ToString(); } set { } }
+    }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.AppReqExtChangeScreenNS
@@ -180,4 +193,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.AppResExtGetDeviceInfoNS
         public JobLogInformation JobLogInformation { get; set; }
         public Common.PrintFunctionInformationNS.PrintFunctionInformation PrintFunctionInformation { get; set; }
     }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.Common.ScreenNS
+{
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
 }

@@ -149,3 +149,48 @@ namespace DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.AppResExtGetDeviceInfoNS
         public Common.PrintFunctionInformationNS.PrintFunctionInformation PrintFunctionInformation { get; set; }
     }
 }
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.Common.ScreenNS
+{
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.Common.ValueListListNS
+{
+    public class ValueList : DataModelsBase<ValueList>
+    {
+        [XmlElement("Value")] public string[] Value { get; set; }
+        public string ArraySize { get { return Value == null ? "0" : Value.Length.ToString(); } set { } }
+    }
+    public class ValueListList : DataModelsBase<ValueListList>
+    {
+        [XmlElement("ValueList")] public ValueList[] ValueList { get; set; }
+        public string ArraySize { get { return ValueList == null ? "0" : ValueList.Length.ToString(); } set { } }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.Common.CategoryNS
+{
+    public class Category : DataModelsBase<Category> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.Common.ControlNS
+{
+    public class Selection : DataModelsBase<Selection> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class DynamicSelection : DataModelsBase<DynamicSelection> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class Control : DataModelsBase<Control> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.Common.JobTicketNS
+{
+    public class JobTicket : DataModelsBase<JobTicket> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.Common.SelectionDataNS
+{
+    public class Selection : DataModelsBase<Selection> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+    public class SelectionData : DataModelsBase<SelectionData>
+    {
+        [XmlElement("Selection")] public Selection[] Selection { get; set; }
+    }
+}

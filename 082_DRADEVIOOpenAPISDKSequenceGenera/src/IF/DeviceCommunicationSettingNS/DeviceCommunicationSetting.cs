@@ -39,6 +39,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicati
     public class FunctionVersionSetting : DataModelsBase<FunctionVersionSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
     public class DeviceCommunicationSetting : DataModelsBase<DeviceCommunicationSetting>
     {
+        public const string PARAMETER_NAME_SENDSETTING = "DeviceCommunicationSetting.SendSetting";
+        public const string PARAMETER_NAME_RECEIVESETTING = "DeviceCommunicationSetting.ReceiveSetting";
+        public const string PARAMETER_NAME_FUNCTIONVERSIONSETTING = "DeviceCommunicationSetting.FunctionVersionSetting";
         public SendSetting SendSetting { get; set; }
         public ReceiveSetting ReceiveSetting { get; set; }
         public FunctionVersionSetting FunctionVersionSetting { get; set; }

@@ -8,8 +8,8 @@ using DRADEVIO.OpenAPISDK.MessageScan2_0Library;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.CommonUtil;
 using DRADEVIO.OpenAPISDK.MessageScan2_0Library.IF.AppReqExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan2_0Library.IF.AppResExtConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert

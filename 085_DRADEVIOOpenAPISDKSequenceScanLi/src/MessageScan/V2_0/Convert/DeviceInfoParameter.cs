@@ -47,11 +47,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
         /// </summary>
         /// <param name="input">デバイス情報取得入力情報</param>
         /// <returns>デバイス情報取得情報</returns>
-        public DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(OpenAPISDK.MessageScan2_0Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
+        public DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(OpenAPISDK.MessageScan2_0Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             // A new result is built on every call, so members that no table row names keep their
             // constructor defaults.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo result = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo result = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
 
             // The false flag tells CopyTo the direction: here the first column (message side) is
             // read and the second (SDK side) is written.

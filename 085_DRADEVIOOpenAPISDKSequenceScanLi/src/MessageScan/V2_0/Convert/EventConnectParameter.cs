@@ -45,10 +45,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
         /// </summary>
         /// <param name="input">ログイン入力情報</param>
         /// <returns>ログイン情報</returns>
-        public DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(OpenAPISDK.MessageScan2_0Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
+        public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(OpenAPISDK.MessageScan2_0Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
         {
             // Only the three listed members of ReqConnect are set; the rest keep their defaults.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect result = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect result = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
 
             // The false flag copies from the message request into the SDK request.
             CopyValue cpValue = new CopyValue();
@@ -66,7 +66,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
         /// </summary>
         /// <param name="input">ログイン情報</param>
         /// <returns>ログイン入力情報</returns>
-        public OpenAPISDK.MessageScan2_0Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS.ResConnect input)
+        public OpenAPISDK.MessageScan2_0Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
         {
             // Session is copied back along with Result, so the session the SDK side sets reaches
             // the device reply.

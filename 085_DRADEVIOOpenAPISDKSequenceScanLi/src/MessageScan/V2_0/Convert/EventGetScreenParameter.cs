@@ -48,10 +48,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
         /// </summary>
         /// <param name="input">画面取得入力情報</param>
         /// <returns>画面取得情報</returns>
-        public DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(OpenAPISDK.MessageScan2_0Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
+        public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(OpenAPISDK.MessageScan2_0Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
         {
             // Members of ReqGetScreen not named in the table keep their defaults.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen result = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen result = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
 
             // The false flag copies from the message request into the SDK request.
             CopyValue cpValue = new CopyValue();

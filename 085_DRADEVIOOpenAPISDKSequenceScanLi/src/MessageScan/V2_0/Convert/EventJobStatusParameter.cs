@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
 using DRADEVIO.OpenAPISDK.MessageScan2_0Library.IF.DevRptExtJobStatusNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
@@ -39,11 +39,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
         /// </summary>
         /// <param name="input">ジョブ状態通知入力情報</param>
         /// <returns>ジョブ状態通知情報</returns>
-        public DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(OpenAPISDK.MessageScan2_0Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
+        public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(OpenAPISDK.MessageScan2_0Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
         {
             // Only the five listed members are copied into the report; any others keep their
             // defaults.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus result = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus result = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
 
             // The false flag copies from the message report into the SDK report.
             CopyValue cpValue = new CopyValue();

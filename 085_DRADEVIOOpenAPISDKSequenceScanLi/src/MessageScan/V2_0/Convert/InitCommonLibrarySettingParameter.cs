@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
         /// </summary>
         /// <param name="input">OpenAPISDKLibrary系ライブラリの設定値</param>
         /// <returns>MessageLibrary系ライブラリの設定値</returns>
-        public CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             //メッセージ用成果物作成
             CommonLibrarySetting result = new CommonLibrarySetting();

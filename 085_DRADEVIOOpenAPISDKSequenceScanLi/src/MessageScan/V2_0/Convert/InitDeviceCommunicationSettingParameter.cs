@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
         /// </summary>
         /// <param name="input">OpenAPISDKLibrary系ライブラリの設定値</param>
         /// <returns>MessageLibrary系ライブラリの設定値</returns>
-        public DeviceCommunicationSetting ToMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+        public DeviceCommunicationSetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             //メッセージ用成果物作成
             DeviceCommunicationSetting result = new DeviceCommunicationSetting();
@@ -55,7 +55,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
                 // The code writes to result.SendSetting without checking it, so it relies on the
                 // table copy having filled that member whenever the input's SendSetting is not
                 // null.
-                result.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                result.SendSetting.SslProtocolType = (MessageScan2_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             // The same rule applies to the receive side: a null ReceiveSetting skips this step.
@@ -63,7 +63,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Convert
             {
                 // This likewise relies on result.ReceiveSetting having been filled by the table
                 // copy above.
-                result.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                result.ReceiveSetting.SslProtocolType = (MessageScan2_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             //戻す

@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Sequence
         /// <summary>
         /// 内部検知したエラーをユーザ返却用リストに格納
         /// </summary>
-        private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageScan2_0Library.IF.StatusInfoNS.StatusInfo errorInfo, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo)
+        private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageScan2_0Library.IF.StatusInfoNS.StatusInfo errorInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo)
         {
             // A null result or a TotalStatus of "1" adds nothing, so the caller's status stays as
             // it was, still "1" when set by the public methods.
@@ -40,19 +40,19 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Sequence
                     statusInfo.TotalStatus = errorInfo.TotalStatus;
                     if (statusInfo.ErrorInfoList == null)
                     {
-                        statusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();
+                        statusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                     }
 
                     foreach (var error in errorInfo.ErrorInfoList.StatusErrorInfo)
                     {
                         object outValue = error;
-                        object convert = new IF.StatusInfoNS.StatusErrorInfo();
+                        object convert = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                         // An entry that CopyValue cannot map is left out without notice, so the
                         // returned list can hold fewer errors than the device sent.
                         if (new CopyValue().AToB(outValue, ref convert))
                         {
                             // The returned list receives the clone, not the converted object.
-                            IF.StatusInfoNS.StatusErrorInfo temp = ((IF.StatusInfoNS.StatusErrorInfo)convert).Clone();
+                            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo temp = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)convert).Clone();
                             statusInfo.ErrorInfoList.Add(temp);
                         }
                     }
@@ -65,10 +65,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Sequence
         /// </summary>
         /// <param name="deviceInfo">デバイスの情報</param>
         /// <returns>デバイスア情報取得の最終結果</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             //戻り値のレスポンスを定義。
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo responce = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo responce = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Starts as "1" and is changed only by AddErrorInfo, so it stays "1" unless the device
             // reports a status other than "1" with an error list.
             responce.TotalStatus = "1";
@@ -103,10 +103,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Sequence
         /// <param name="reqConfirm">リクエスト値</param>
         /// <param name="resConfirm">レスポンス値</param>
         /// <returns>処理結果</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             //戻り値のレスポンスを定義。
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo responce = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo responce = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Same rule as in GetDeviceInfo: AddErrorInfo alone can move this away from "1".
             responce.TotalStatus = "1";
 

@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert
         /// <summary>引数変換処理</summary>
         /// <param name="input">引数</param>
         /// <returns>引数(MFP-SDK変換後)</returns>
-        public DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+        public DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // A new object is made on every call, so each request starts with empty members before
             // the table copy fills them.
@@ -45,11 +45,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert
         /// <summary>戻り値変換処理</summary>
         /// <param name="input">戻り値(MFP-SDK変換後)</param>
         /// <returns>戻り値</returns>
-        public DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+        public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // The first CopyTo argument is false here and true in ToReqMessage, so it selects the
             // direction the table is read in.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
 
             (new CopyValue()).CopyTo(false, m_ResParameterTable, input, output);
 

@@ -39,11 +39,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert
         /// </summary>
         /// <param name="input">input parameter(AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo)</param>
         /// <returns>DeviceInfo object</returns>
-        public IF.DeviceInfoNS.DeviceInfo ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
+        public DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             // A fresh result is built on each call, so no state carries over between conversions.
             // Fields not listed in the table keep the defaults of a new DeviceInfo.
-            IF.DeviceInfoNS.DeviceInfo oFResult = new IF.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo oFResult = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
             
             CopyValue objCopy = new CopyValue();
             // The first argument is false on this device-to-host path, while the host-to-device

@@ -36,11 +36,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert
         /// </summary>
         /// <param name="input">input parameter(DevReqExtConnectNS.DevReqExtConnect)</param>
         /// <returns>RequestExtConnect object(EventConnect)</returns>
-        public IF.ReqConnectNS.ReqConnect ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
+        public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
         {
             // Only ApplicationRegistration, DeviceInformation and Langcode are copied from the
             // device request.
-            IF.ReqConnectNS.ReqConnect oFResult = new IF.ReqConnectNS.ReqConnect();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect oFResult = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
 
             CopyValue objCopy = new CopyValue();
             // Device-to-SDK direction, so the flag is false.
@@ -54,7 +54,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert
         /// </summary>
         /// <param name="input">input parameter (EventConnect)</param>
         /// <returns>DevResExtConnect object</returns>
-        public DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS.ResConnect input)
+        public DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
         {
             // The message object starts with defaults, so a Session left unset on ResConnect
             // reaches the device unset.

@@ -39,10 +39,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert
         /// </summary>
         /// <param name="input">input parameter(DevReqExtGetScreenNS.DevReqExtGetScreen)</param>
         /// <returns>RequestExtGetScreen object(EventGetScreen)</returns>
-        public IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
+        public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
         {
             // Six request fields are mapped, including EventInfo and Langcode.
-            IF.ReqGetScreenNS.ReqGetScreen oFResult = new IF.ReqGetScreenNS.ReqGetScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen oFResult = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
 
             CopyValue objCopy = new CopyValue();
             // Device-to-SDK direction, so the flag is false.

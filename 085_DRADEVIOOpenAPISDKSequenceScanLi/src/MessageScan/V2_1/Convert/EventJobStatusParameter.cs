@@ -30,11 +30,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert
         /// </summary>
         /// <param name="input">input parameter(DevRptExtJobStatusNS.DevRptExtJobStatus)</param>
         /// <returns>ReportExtJobStatus object(EventJobStatus)</returns>
-        public IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
+        public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
         {
             // Session, ApplicationRegistration, DeviceInformation, User and JobInformation are the
             // only fields carried.
-            IF.RptJobStatusNS.RptJobStatus oFResult = new IF.RptJobStatusNS.RptJobStatus();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus oFResult = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
 
             CopyValue objCopy = new CopyValue();
             // Device-to-SDK direction, so the flag is false.

@@ -25,7 +25,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert
         /// </summary>
         /// <param name="input">input parameter(SGL.CommonLibrarySetting)</param>
         /// <returns>Message libary CommonLibrarySetting object</returns>
-        public DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // The fully qualified names are needed because two CommonLibrarySetting types share
             // the simple name.

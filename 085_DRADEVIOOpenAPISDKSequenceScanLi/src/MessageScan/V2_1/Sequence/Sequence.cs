@@ -1,9 +1,9 @@
 using System;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan2_1Library;
 using DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.StatusInfoNS;
@@ -23,7 +23,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Sequence
             this.m_Main = main;
         }
 
-        private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.StatusInfoNS.StatusInfo errorInfo, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo)
+        private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.StatusInfoNS.StatusInfo errorInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo)
         {
             // Only a failing status with a non-null error list is merged; a null errorInfo, a
             // status of "1" or a missing list leaves statusInfo as it was, so the caller's preset
@@ -35,27 +35,27 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Sequence
                 statusInfo.TotalStatus = errorInfo.TotalStatus;
                 if (statusInfo.ErrorInfoList == null)
                 {
-                    statusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                    statusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
                 foreach (DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.StatusInfoNS.StatusErrorInfo info in errorInfo.ErrorInfoList.StatusErrorInfo)
                 {
-                    object objB = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    object objB = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     // Entries that CopyValue cannot map are dropped silently, so the combined list
                     // can be shorter than the device's list.
                     if (new DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert.CopyValue().AToB(info, ref objB))
                     {
                         // A clone is stored so the returned list does not share the converted
                         // object.
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo item = ((DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)objB).Clone();
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo item = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)objB).Clone();
                         statusInfo.ErrorInfoList.Add(item);
                     }
                 }
             }
         }
 
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DeviceInfo deviceInfo)
         {
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo si = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo si = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Success is preset; only AddErrorInfo can change it, so a call that reports no errors
             // counts as success.
             si.TotalStatus = "1";
@@ -78,9 +78,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Sequence
             return si;
         }
 
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm(ReqConfirm reqConfirm, ref ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(ReqConfirm reqConfirm, ref ResConfirm resConfirm)
         {
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo si = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo si = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             si.TotalStatus = "1";
             DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.StatusInfoNS.StatusInfo errorInfo = null;
             DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert.ConfirmParameter convert = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Convert.ConfirmParameter();

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 
 using APP_REQ_EXT_CONFIRM_IF = DRADEVIO.OpenAPISDK.MessageScan2_2Library.IF.AppReqExtConfirmNS.AppReqExtConfirm;
 using APP_RES_EXT_CONFIRM_IF = DRADEVIO.OpenAPISDK.MessageScan2_2Library.IF.AppResExtConfirmNS.AppResExtConfirm;

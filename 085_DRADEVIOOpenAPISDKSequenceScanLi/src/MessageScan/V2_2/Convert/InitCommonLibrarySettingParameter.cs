@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Convert
         /// <param name="input">SDK定義のメッセージ通信共通ライブラリ初期化値</param>
         /// 
         /// <returns>処理系定義のメッセージ通信共通ライブラリ初期化値</returns>
-        public CommonLibrarySetting ToMessage(SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public CommonLibrarySetting ToMessage(SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // A new device-side setting object is created per call.
             CommonLibrarySetting res = new CommonLibrarySetting();

@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Convert
         /// <param name="input">SDK定義のデバイス通信共通ライブラリ初期化値</param>
         /// 
         /// <returns>処理系定義のデバイス通信共通ライブラリ初期化値</returns>
-        public DeviceCommunicationSetting ToMessage(SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+        public DeviceCommunicationSetting ToMessage(SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // A new device-side setting object is created per call.
             DeviceCommunicationSetting res = new DeviceCommunicationSetting();
@@ -55,13 +55,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Convert
             // the copy whenever input.SendSetting is not null.
             if (input.SendSetting != null)
             {
-                res.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                res.SendSetting.SslProtocolType = (MessageScan2_2Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // The same explicit assignment is made for the receive side. It is skipped when the
             // SDK receive setting is null.
             if (input.ReceiveSetting != null)
             {
-                res.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                res.ReceiveSetting.SslProtocolType = (MessageScan2_2Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
             // The result holds the copied settings plus both protocol types.
             return res;

@@ -23,20 +23,20 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Convert
     using DRADEVIO.OpenAPISDK.MessageScan2_2Library.IF.DevReqExtGetScreenNS;
     using DRADEVIO.OpenAPISDK.MessageScan2_2Library.IF.DevResExtGetScreenNS;
     using DRADEVIO.OpenAPISDK.MessageScan2_2Library.IF.AppResExtGetDeviceInfoNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqAuthenticateNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResAuthenticateNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmSettingNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmSettingNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetControlDataNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetControlDataNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetDataNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetDataNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetApplicationConfigurationNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetApplicationConfigurationNS;
-    using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+    using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
     using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 
     #region 各定義データ変換のパラメータクラス
@@ -735,11 +735,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Convert
             /// <param name="input">処理系のデバイス情報取得</param>
             /// 
             /// <returns>デバイス情報取得(SDK版)</returns>
-        public IF.DeviceInfoNS.DeviceInfo ToResSdkIF(AppResExtGetDeviceInfo input)
+        public DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(AppResExtGetDeviceInfo input)
         {
             // The target is the SDK device-info type from this library's IF namespace. It is built
             // fresh for each conversion.
-            IF.DeviceInfoNS.DeviceInfo deviceInfo = new IF.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
             // Although this converts a response, it uses the false flag because the copy runs from
             // the device message into the SDK type. Capabirity is mapped with its spelling as
             // declared on both sides.

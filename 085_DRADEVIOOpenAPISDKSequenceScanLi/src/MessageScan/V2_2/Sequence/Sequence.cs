@@ -1,6 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using KMSI = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
+using KMSI = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
 using CV = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Convert;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Sequence
@@ -42,7 +42,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Sequence
                         foreach (MessageScan2_2Library.IF.StatusInfoNS.StatusErrorInfo input in errorInfo.ErrorInfoList.StatusErrorInfo)
                         {
                             object asrcobj = input;
-                            object adstobj = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                            object adstobj = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                             // Each device entry is converted field by field into the application's
                             // type. An entry whose copy fails is dropped silently, and the
@@ -65,7 +65,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Sequence
         /// "1". On failure the caller's value is left untouched and the returned status carries the
         /// device errors.
         /// </summary>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             KMSI.StatusInfo iF_StatusInfo = new KMSI.StatusInfo();
             // Start from success. AddErrorInfo changes this only when the device reports a non-"1"
@@ -96,7 +96,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Sequence
         /// Sends a confirmation to the device. As in GetDeviceInfo, resConfirm is assigned only
         /// when the merged status is still "1".
         /// </summary>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             KMSI.StatusInfo iF_StatusInfo = new KMSI.StatusInfo();
             iF_StatusInfo.TotalStatus = "1";

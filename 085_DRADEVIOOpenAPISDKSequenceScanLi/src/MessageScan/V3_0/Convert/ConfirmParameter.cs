@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using RC = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using RP = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using RC = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using RP = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Convert
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan3_0Library.IF.AppResExtGetDeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Convert

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan3_0Library.IF.DevReqExtConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScan3_0Library.IF.DevResExtConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Convert

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan3_0Library.IF.DevRptExtNotifyCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Convert

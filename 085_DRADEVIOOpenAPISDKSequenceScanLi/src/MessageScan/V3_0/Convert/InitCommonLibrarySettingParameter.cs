@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 using MessageCommonLibrarySetting = DRADEVIO.OpenAPISDK.MessageScan3_0Library.IF.CommonLibrarySettingNS.CommonLibrarySetting;
-using SdkCommonLibrarySetting = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting;
+using SdkCommonLibrarySetting = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Convert
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 using MessageDeviceCommunicationSetting = DRADEVIO.OpenAPISDK.MessageScan3_0Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting;
-using SdkDeviceCommunicationSetting = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting;
+using SdkDeviceCommunicationSetting = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Convert
 {
@@ -41,13 +41,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Convert
             // whenever input.SendSetting is non-null; otherwise this assignment throws.
             if (input.SendSetting != null)
                 responseMessage.SendSetting.SslProtocolType =
-                    input.SendSetting.SslProtocolType;
+                    (MessageScan3_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
 
             // The same rule applies to ReceiveSetting: when input.ReceiveSetting is non-null,
             // responseMessage.ReceiveSetting must be non-null here.
             if (input.ReceiveSetting != null)
                 responseMessage.ReceiveSetting.SslProtocolType =
-                    input.ReceiveSetting.SslProtocolType;
+                    (MessageScan3_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
 
             return responseMessage;
         }

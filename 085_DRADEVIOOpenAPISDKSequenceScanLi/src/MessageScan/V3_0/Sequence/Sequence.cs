@@ -25,7 +25,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
         // +++
         // StatusInfoつけかえ(アプリ→SDK)
         private void AddErrorInfo(MessageScanInterface.StatusInfoNS.StatusInfo messageStatusInfo,
-            ref SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+            ref SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
             
@@ -41,19 +41,19 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
                 // of replacing them.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
-                    sequenceStatusInfo.ErrorInfoList = new SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
                 foreach (MessageScanInterface.StatusInfoNS.StatusErrorInfo tempErrorInfo in
                     messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object ObjInput = tempErrorInfo;
-                    object ObjOutput = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    object ObjOutput = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                     // An entry whose copy fails is dropped silently; the rest are still added.
                     if (new Convert.CopyValue().AToB(ObjInput, ref ObjOutput))
                     {
-                        SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo tempErrorInfo2 =
-                            ((SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)ObjOutput).Clone();
+                        SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo tempErrorInfo2 =
+                            ((SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)ObjOutput).Clone();
                         sequenceStatusInfo.ErrorInfoList.Add(tempErrorInfo2);
                     }
                 }
@@ -61,7 +61,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
         }
         // ---
 
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             // The trace goes to the log info of the base manager; this class only holds the main
             // control manager.
@@ -78,7 +78,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
             MessageScanInterface.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo sdkResMessage =
                   new MessageScanInterface.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Seeded as "1" because the error mapping only writes the total status on a device
             // error, so a clean call leaves it at "1".
             statusInfo.TotalStatus = "1";
@@ -98,9 +98,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
             return statusInfo;
         }
 
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm(
-                SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref
-                SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(
+                SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref
+                SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "."
               + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
@@ -115,7 +115,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
             MessageScanInterface.AppResExtConfirmNS.AppResExtConfirm sdkResMessage =
               new MessageScanInterface.AppResExtConfirmNS.AppResExtConfirm();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
 
             // +++
@@ -133,8 +133,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
             return statusInfo;
         }
 
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(
-          SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(
+          SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "."
               + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
@@ -147,7 +147,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
             MessageScanInterface.AppResExtChangeScreenNS.AppResExtChangeScreen sdkResMessage =
               new MessageScanInterface.AppResExtChangeScreenNS.AppResExtChangeScreen();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // There is no response data to pass back here; the caller gets only the status.
             statusInfo.TotalStatus = "1";
 

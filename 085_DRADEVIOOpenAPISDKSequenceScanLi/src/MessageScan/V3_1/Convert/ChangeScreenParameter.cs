@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         private ChangeScreenParameter() {}
 
         public static DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen
-          ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
+          ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
 
             // Each row pairs a protocol field path with an SDK field path; adding a field means
@@ -32,7 +32,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
 
             // Called with true for this SDK-to-protocol request, while the response mapping in the
             // confirm converter passes false.
-            new CopyValue().CopyTo<DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen,
+            new CopyValue().CopyTo<DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen,
               DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen>
               (true, copyInfo, input, output);
 

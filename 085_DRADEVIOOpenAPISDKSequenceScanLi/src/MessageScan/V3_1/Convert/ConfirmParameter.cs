@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         public ConfirmParameter() {}
 
         public static DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppReqExtConfirmNS.AppReqExtConfirm
-          ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+          ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // Rows pair protocol paths with SDK paths; the first dimension must match the row
             // count or the initializer fails to compile.
@@ -26,14 +26,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
             DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppReqExtConfirmNS.AppReqExtConfirm output =
               new DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppReqExtConfirmNS.AppReqExtConfirm();
 
-            new CopyValue().CopyTo<DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm,
+            new CopyValue().CopyTo<DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm,
               DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppReqExtConfirmNS.AppReqExtConfirm>
               (true, copyInfo, input, output);
 
             return output;
         }
 
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm
           ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // Only the result and the items are mapped back; any other response field is left at
@@ -44,13 +44,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
            {            "AppResExtConfirm.Item",   "ResConfirm.Item" } 
         };
 
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm output =
-              new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output =
+              new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
 
             // Called with false for the protocol-to-SDK direction, unlike the request mapping,
             // which passes true.
             new CopyValue().CopyTo<DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppResExtConfirmNS.AppResExtConfirm,
-              DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm>
+              DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm>
               (false, copyInfo, input, output);
 
             return output;

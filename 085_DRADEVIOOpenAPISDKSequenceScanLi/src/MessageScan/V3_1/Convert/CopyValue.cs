@@ -5,5 +5,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
     /// </summary>
     internal class CopyValue : SequenceCommonLibrary.Convert.CopyValue
     {
+        public void CopyTo<TInput, TOutput>(bool bTo, string[,] table, TInput input, TOutput output)
+        {
+            base.CopyTo(bTo, table, input, output);
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         /// </summary>
         /// <param name="input">Response parameter MessageScanLibrary AppResExtGetDeviceInfo</param>
         /// <returns>Response parameter SdkIF = AppGetDeviceInfo = Class DeviceInfo</returns>
-        public static IF.DeviceInfoNS.DeviceInfo ToResSdkIF(MessageScan3_1Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
+        public static DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(MessageScan3_1Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             // Each row pairs a source member path with a target member path. The left column is
             // prefixed with the input type name, the right with the output type name. Adding a
@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
             };
             // A fresh output instance is created for every call, so the result never shares its
             // top-level object with an earlier conversion.
-            IF.DeviceInfoNS.DeviceInfo output = new IF.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo output = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
             CopyValue copier = new CopyValue();
             // The first argument is false, as in every other message-to-SDK conversion in these
             // files. The SDK-to-message conversions pass true.

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         /// </summary>
         /// <param name="input">Request parameter MessageScanLibrary DevReqExtConnect</param>
         /// <returns>Request parameter SdkIF = AppEventConnect = Class ReqConnect</returns>
-        public static IF.ReqConnectNS.ReqConnect ToReqSdkIF(MessageScan3_1Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(MessageScan3_1Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
         {
             // MessageScanLibrary.DevReqExtConnect member and SdkIF.ReqConnect member correspondence table.
             string[,] copyFields =
@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
             };
 
             // Execute copy by corresponding member.
-            IF.ReqConnectNS.ReqConnect output = new IF.ReqConnectNS.ReqConnect();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
             // Both conversions in this class build the output from a new default instance.
             CopyValue copier = new CopyValue();
             // The flag is false for the request direction, from message library to SDK.
@@ -46,7 +46,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         /// </summary>
         /// <param name="input">Response parameter SdkIF = AppEventConnect = Class ResConnect</param>
         /// <returns>Response parameter MessageScanLibrary DevResExtConnect</returns>
-        public static MessageScan3_1Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(IF.ResConnectNS.ResConnect input)
+        public static MessageScan3_1Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
         {
             // MessageScanLibrary.DevResExtConnect member and SdkIF.ResConnect member correspondence table.
             string[,] copyFields =

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         /// </summary>
         /// <param name="input">Request parameter MessageScanLibrary DevReqExtGetScreen</param>
         /// <returns>Request parameter SdkIF = AppEventGetScreen = Class ReqGetScreen</returns>
-        public static IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(MessageScan3_1Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(MessageScan3_1Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
         {
             // MessageScanLibrary.DevReqExtGetScreen member and SdkIF.ReqGetScreen member correspondence table.
             string[,] copyFields =
@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
             };
 
             // Execute copy by corresponding member.
-            IF.ReqGetScreenNS.ReqGetScreen output = new IF.ReqGetScreenNS.ReqGetScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
             // The flag is false for the request direction.
             CopyValue copier = new CopyValue();
             copier.CopyTo(false, copyFields, input, output);

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         /// </summary>
         /// <param name="input">Report parameter MessageScanLibrary DevRptExtJobStatus</param>
         /// <returns>Report parameter SdkIF = AppEventJobStatus = Class RptJobStatus</returns>
-        public static IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(MessageScan3_1Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(MessageScan3_1Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
         {
             // MessageScanLibrary.DevRptExtJobStatus member and SdkIF.RptJobStatus member correspondence table.
             string[,] copyFields =
@@ -33,7 +33,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
             };
             // JobInformation is the only member specific to this report. The others are the shared
             // session, registration, device and user data.
-            IF.RptJobStatusNS.RptJobStatus output = new IF.RptJobStatusNS.RptJobStatus();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
             CopyValue copier = new CopyValue();
             // The flag is false, the same as for requests coming from the message library.
             copier.CopyTo(false, copyFields, input, output);

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         /// </summary>
         /// <param name="input">Request parameter SdkIF = Class CommonLibrarySetting</param>
         /// <returns>Request parameter MessageScanLibrary CommonLibrarySetting</returns>
-        public static MessageScan3_1Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public static MessageScan3_1Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // MessageScanLibrary.CommonLibrarySetting member and SdkIF.CommonLibrarySetting member correspondence table.
             string[,] copyFields =

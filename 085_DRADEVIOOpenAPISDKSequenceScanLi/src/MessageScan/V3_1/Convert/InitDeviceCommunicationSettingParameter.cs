@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
         /// </summary>
         /// <param name="input">Request parameter SdkIF = Class DeviceCommunicationSetting</param>
         /// <returns>Request parameter MessageScanLibrary DeviceCommunicationSetting</returns>
-        public static MessageScan3_1Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+        public static MessageScan3_1Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // MessageScanLibrary.DeviceCommunicationSetting member and SdkIF.DeviceCommunicationSetting member correspondence table.
             string[,] copyFields =
@@ -44,14 +44,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Convert
             if (input.SendSetting != null)
             {
                 // Send protocol is copied.
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageScan3_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             // Be copied including the value of the element of ReceiveSetting.
             if (input.ReceiveSetting != null)
             {
                 // Receipt protocol is copied.
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScan3_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
             
             // Each SslProtocolType assignment is guarded by its own input null check, so a null

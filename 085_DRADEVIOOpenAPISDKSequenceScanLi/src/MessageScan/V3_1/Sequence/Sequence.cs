@@ -5,7 +5,7 @@ using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.MessageScan3_1Library;
 using AppReqExtGetDeviceInfo = DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppReqExtGetDeviceInfoNS.AppReqExtGetDeviceInfo;
 using AppResExtGetDeviceInfo = DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo;
-using SequenceStatusInfo = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo;
+using SequenceStatusInfo = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo;
 using MessageStatusInfo = DRADEVIO.OpenAPISDK.MessageScan3_1Library.IF.StatusInfoNS.StatusInfo;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
@@ -50,12 +50,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
                             // replacing it.
                             if (null == sequenceStatusInfo.ErrorInfoList)
                             {
-                                sequenceStatusInfo.ErrorInfoList = new SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                                sequenceStatusInfo.ErrorInfoList = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                             }
                             foreach (var messageObj in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                             {
                                 object fromValue = messageObj;
-                                object toValue = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                                object toValue = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                                 Convert.CopyValue cnv = new SequenceScanLibrary.MessageScan.V3_1.Convert.CopyValue();
                                 // An entry that fails to convert is dropped without notice, so the
                                 // list can hold fewer entries than the device reported.
@@ -63,7 +63,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
                                 {
                                     // The converted copy is cloned before it is added, so the list
                                     // does not hold the object that the converter filled.
-                                    var sequenceObj = ((SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)toValue).Clone();
+                                    var sequenceObj = ((SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)toValue).Clone();
                                     sequenceStatusInfo.ErrorInfoList.Add(sequenceObj);
                                 }
                             }
@@ -82,7 +82,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
         /// deviceInfo is assigned only when the combined status stays "1"; on failure the caller's
         /// value is left unchanged.
         /// </summary>
-        public override SequenceStatusInfo GetDeviceInfo(ref SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override SequenceStatusInfo GetDeviceInfo(ref SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -91,7 +91,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
             req.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
 
             AppResExtGetDeviceInfo res = new AppResExtGetDeviceInfo();
-            SequenceStatusInfo sequenceStatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceStatusInfo sequenceStatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Set to "1" before the call because AddErrorInfo changes it only when the device
             // reports errors.
             sequenceStatusInfo.TotalStatus = "1";
@@ -113,7 +113,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
         /// <summary>
         /// Same flow as GetDeviceInfo: resConfirm is replaced only when the status is still "1".
         /// </summary>
-        public override SequenceStatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override SequenceStatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -122,7 +122,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
             req.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
 
             var res = new MessageScan3_1Library.IF.AppResExtConfirmNS.AppResExtConfirm();
-            SequenceStatusInfo sequenceStatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceStatusInfo sequenceStatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             sequenceStatusInfo.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtConfirm(req, ref res), ref sequenceStatusInfo);
             if (sequenceStatusInfo.TotalStatus.Equals("1"))
@@ -139,7 +139,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
         /// <summary>
         /// No response is passed back to the caller; only the combined status is returned.
         /// </summary>
-        public override SequenceStatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override SequenceStatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -148,7 +148,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
             req.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
 
             var res = new MessageScan3_1Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen();
-            SequenceStatusInfo sequenceStatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceStatusInfo sequenceStatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             sequenceStatusInfo.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtChangeScreen(req, ref res), ref sequenceStatusInfo);
             return sequenceStatusInfo;

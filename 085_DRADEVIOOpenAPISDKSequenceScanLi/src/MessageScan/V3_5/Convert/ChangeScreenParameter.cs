@@ -1,8 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using AppReqExtChangeScreen = DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen;
 using AppResExtChangeScreen = DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen;
-using ReqChangeScreen = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen;
-using ResChangeScreen = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResChangeScreenNS.ResChangeScreen;
+using ReqChangeScreen = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen;
+using ResChangeScreen = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResChangeScreenNS.ResChangeScreen;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
 {

@@ -1,8 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using AppReqExtConfirm = DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.AppReqExtConfirmNS.AppReqExtConfirm;
 using AppResExtConfirm = DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.AppResExtConfirmNS.AppResExtConfirm;
-using ReqConfirm = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm;
-using ResConfirm = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm;
+using ReqConfirm = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm;
+using ResConfirm = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
 {

@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
         /// </summary>
         /// <param name="input">入力パラメータ</param>
         /// <returns>出力パラメータ</returns>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
+        public static DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             // Each row pairs a message-side path with a library-side path, and the first column
             // always names the message-side type, whichever way the copy runs. Only the listed
@@ -48,8 +48,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
 
             // A fresh output object is created on every call, so no state is shared between
             // conversions.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo output =
-                new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo output =
+                new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
             CopyValue copy = new CopyValue();
             // The flag is false in every conversion whose input is a device message and true in
             // every conversion whose input is a library object. Passing false here keeps this call

@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
         /// </summary>
         /// <param name="input">入力パラメータ</param>
         /// <returns>出力パラメータ</returns>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
         {
             // EventInfo and Langcode are copied with the identity members.
             string[,] COPY_TABLE = new string[,] {
@@ -35,8 +35,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
             };
 
             // A new request object is built per call.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen output =
-                new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen output =
+                new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
             CopyValue copy = new CopyValue();
             // False marks the device-message-to-library direction.
             copy.CopyTo(false, COPY_TABLE, input, output);

@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
         /// </summary>
         /// <param name="input">入力パラメータ</param>
         /// <returns>出力パラメータ</returns>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
         {
             // This report has a single direction: it is converted from the device message only,
             // and no response conversion exists for it in this class.
@@ -35,8 +35,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
             };
 
             // A new report object is built per call.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus output =
-                new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus output =
+                new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
             CopyValue copy = new CopyValue();
             // False marks the device-message-to-library direction.
             copy.CopyTo(false, COPY_TABLE, input, output);

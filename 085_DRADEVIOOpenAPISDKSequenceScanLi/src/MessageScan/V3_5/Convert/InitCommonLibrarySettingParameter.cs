@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Convert
         /// </summary>
         /// <param name="input">入力パラメータ</param>
         /// <returns>出力パラメータ</returns>
-        public static DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public static DRADEVIO.OpenAPISDK.MessageScan3_5Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // Both columns name the same type, but the first is the message library's type and the
             // second is this library's type. LogInfo and CheckDataInfo are the only members

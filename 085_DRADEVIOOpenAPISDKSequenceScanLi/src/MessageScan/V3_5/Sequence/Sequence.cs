@@ -32,7 +32,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
         /// <summary>
         /// メッセージ部の処理結果を、sequence部の処理結果(エラー情報)リストに格納する
         /// </summary>
-        private void AddErrorInfo(MsgIF.StatusInfoNS.StatusInfo messageStatusInfo, ref SeqIF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(MsgIF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             string METHOD_NAME = GetType().Name + "." + MethodBase.GetCurrentMethod().Name;
             SDKTrace.Trace("Call " + METHOD_NAME + " Method", m_MFPLogInfo);
@@ -53,20 +53,20 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
                 // ones are appended.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
-                    sequenceStatusInfo.ErrorInfoList = new SeqIF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 foreach (MsgIF.StatusInfoNS.StatusErrorInfo MessageSatausErrorInfo in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object srcobj = MessageSatausErrorInfo;
-                    object dstobj = new SeqIF.StatusInfoNS.StatusErrorInfo();
+                    object dstobj = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     CopyValue CopyValue = new CopyValue();
                     // An entry that fails to copy is skipped without notice, so the returned list
                     // can hold fewer entries than the device reported.
                     if (CopyValue.AToB(srcobj, ref dstobj))
                     {
                         //コピー出来たら、エラー情報リストに格納する
-                        SeqIF.StatusInfoNS.StatusErrorInfo SequenceSatausErrorInfo = ((SeqIF.StatusInfoNS.StatusErrorInfo)dstobj).Clone();
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo SequenceSatausErrorInfo = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)dstobj).Clone();
                         sequenceStatusInfo.ErrorInfoList.Add(SequenceSatausErrorInfo);
                     }
                 }
@@ -74,7 +74,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
 
         }
 
-        public override SeqIF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SeqIF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             string METHOD_NAME = GetType().Name + "." + MethodBase.GetCurrentMethod().Name;
             SDKTrace.Trace("Call " + METHOD_NAME + " Method", m_MFPLogInfo);
@@ -92,7 +92,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
                 m_Main.StartKeepAliveThread();
             }
 
-            SeqIF.StatusInfoNS.StatusInfo sequenceStatus = new SeqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatus = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // The status starts as success so that it stays "1" unless the device status carries
             // errors.
             sequenceStatus.TotalStatus = "1";
@@ -110,7 +110,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
             return sequenceStatus;
         }
 
-        public override SeqIF.StatusInfoNS.StatusInfo Confirm(SeqIF.ReqConfirmNS.ReqConfirm reqConfirm, ref SeqIF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             string METHOD_NAME = GetType().Name + "." + MethodBase.GetCurrentMethod().Name;
             SDKTrace.Trace("Call " + METHOD_NAME + " Method", m_MFPLogInfo);
@@ -127,7 +127,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
                 m_Main.StartKeepAliveThread();
             }
 
-            SeqIF.StatusInfoNS.StatusInfo sequenceStatus = new SeqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatus = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             sequenceStatus.TotalStatus = "1";
 
             AddErrorInfo(m_Main.AppReqExtConfirm(requestAppReq, ref responseAppRes), ref sequenceStatus);
@@ -143,7 +143,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
             return sequenceStatus;
         }
 
-        public override SeqIF.StatusInfoNS.StatusInfo ChangeScreen(SeqIF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             string METHOD_NAME = GetType().Name + "." + MethodBase.GetCurrentMethod().Name;
             SDKTrace.Trace("Call " + METHOD_NAME + " Method", m_MFPLogInfo);
@@ -160,7 +160,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
                 m_Main.StartKeepAliveThread();
             }
 
-            SeqIF.StatusInfoNS.StatusInfo sequenceStatus = new SeqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatus = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             sequenceStatus.TotalStatus = "1";
 
             // No response fields are mapped back for a screen change, so only the status is

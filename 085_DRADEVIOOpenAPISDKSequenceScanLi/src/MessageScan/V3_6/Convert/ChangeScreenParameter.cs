@@ -19,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
         }
 
         public static MsgIF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(
-                                               SeqIF.ReqChangeScreenNS.ReqChangeScreen input)
+                                               DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // Each row pairs a message-side field path with the sequence-side path it is filled
             // from; adding a request field means adding a row here.

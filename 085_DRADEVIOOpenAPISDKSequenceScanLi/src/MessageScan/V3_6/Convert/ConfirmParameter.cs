@@ -17,7 +17,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
         }
 
         public static MsgIF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(
-                                                SeqIF.ReqConfirmNS.ReqConfirm input)
+                                                DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // The first column names the message field and the second the sequence field it is
             // read from. The item row uses the "ReqConfirmNS" prefix, unlike the other rows.
@@ -39,7 +39,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
              return output;
         }
 
-        public static SeqIF.ResConfirmNS.ResConfirm ToResSdkIF(MsgIF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MsgIF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // Only the result and item fields are mapped back, so other response fields do not
             // reach the caller.
@@ -48,7 +48,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
                                                              { "AppResExtConfirm.Item",      "ResConfirm.Item"}
                                                          };
 
-            SeqIF.ResConfirmNS.ResConfirm output = new SeqIF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
             CopyValue CopyValue = new CopyValue();
             CopyValue.CopyTo(
                                             false, //戻り値の場合は常にfalse

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevReqExtGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevResExtGetScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DevRptExtNotifyCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
 {

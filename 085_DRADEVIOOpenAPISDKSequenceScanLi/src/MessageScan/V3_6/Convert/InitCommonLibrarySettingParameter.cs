@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
         /// <param name="input">Library control setting</param>
         /// <returns>Library control setting(IF for MessageScan)</returns>
         public static CommonLibrarySetting ToMessage(
-            SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+            SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // Conversion list setting
             string[,] convList = new string[,] 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.DeviceCommunicationSettingNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
 {
@@ -17,7 +17,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
         /// <param name="input">Communication setting with device</param>
         /// <returns>Communication setting with device(IF for MessageScan)</returns>
         public static MessageScan3_6Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(
-            SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+            SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // Conversion list setting
             string[,] convList = new string[,] 
@@ -49,13 +49,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
             {
                 // Needs retVal.SendSetting to be non-null here, which means the copy above must
                 // set it whenever input.SendSetting is set. A null input section skips this step.
-                retVal.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                retVal.SendSetting.SslProtocolType = (MessageScan3_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if (input.ReceiveSetting != null)
             {
                 // The same rule applies to the receive side: retVal.ReceiveSetting must already be
                 // filled by the copy.
-                retVal.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                retVal.ReceiveSetting.SslProtocolType = (MessageScan3_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
             return retVal;
         }

@@ -9,11 +9,11 @@ using DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.AppResExtChangeScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.AppReqExtChangeScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.AppResExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.StatusInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
 {
@@ -53,7 +53,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         /// </summary>
         /// <param name="messageStatusInfo">MESメッセージ形式ステータス情報クラス</param>
         /// <param name="sequenceStatusInfo">SDK独自IF形式ステータス情報クラス</param>
-        private void AddErrorInfo(MessageScan3_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(MessageScan3_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             //SDK内部トレース
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
@@ -68,21 +68,21 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
                 {
                     // Created only when there is an error to add, so a successful call returns a
                     // status whose ErrorInfoList stays null.
-                    sequenceStatusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
                 // Each device error entry becomes an SDK error entry; an entry whose copy fails is
                 // skipped and the rest are still added.
                 foreach (StatusErrorInfo statusErrorInfo in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object input1 = statusErrorInfo;
-                    object output1 = new IF.StatusInfoNS.StatusErrorInfo();
+                    object output1 = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     CopyValue copyValue1 = new CopyValue();
                     // The SDK object is created first, because AToB fills the object passed by
                     // reference and reports through its result whether the copy worked.
                     if (copyValue1.AToB(input1, ref output1))
                     {
                         // A clone is added, not the copy target itself.
-                        sequenceStatusInfo.ErrorInfoList.Add(((IF.StatusInfoNS.StatusErrorInfo)output1).Clone());
+                        sequenceStatusInfo.ErrorInfoList.Add(((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)output1).Clone());
                     }
                 }
             }
@@ -99,7 +99,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         /// </summary>
         /// <param name="deviceInfo">デバイス情報</param>
         /// <returns>ステータス情報</returns>
-        public override IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             // The status starts as "1" and stays "1" unless AddErrorInfo finds a device status
             // that differs from "1" and carries an error list.
@@ -107,7 +107,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
             AppReqExtGetDeviceInfo reqMessage = new AppReqExtGetDeviceInfo();
             reqMessage.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtGetDeviceInfo resMessage = new AppResExtGetDeviceInfo();
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // A device status other than "1" with no error list is not copied, so the result still
             // reads "1" and the reply is converted.
             statusInfo.TotalStatus = "1";
@@ -133,7 +133,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         /// <param name="reqConfirm">SDK外部I/F要求パラメーター</param>
         /// <param name="resConfirm">SDK外部I/F応答パラメーター</param>
         /// <returns>ステータス情報</returns>
-        public override IF.StatusInfoNS.StatusInfo Confirm(ReqConfirm reqConfirm, ref ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(ReqConfirm reqConfirm, ref ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
             // The function version is set after the table copy, so the configured setting wins
@@ -141,7 +141,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
             AppReqExtConfirm reqMessage = ConfirmParameter.ToReqMessage(reqConfirm);
             reqMessage.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtConfirm resMessage = new AppResExtConfirm();
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtConfirm(reqMessage, ref resMessage), ref statusInfo);
             if (statusInfo.TotalStatus.Equals("1"))
@@ -162,7 +162,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         /// </summary>
         /// <param name="reqChangeScreen">SDK外部I/F要求パラメーター</param>
         /// <returns>ステータス情報</returns>
-        public override IF.StatusInfoNS.StatusInfo ChangeScreen(ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(ReqChangeScreen reqChangeScreen)
         {
             // ChangeScreen has no reply data for the caller; only the status is returned, and the
             // filled resMessage is dropped.
@@ -170,7 +170,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
             AppReqExtChangeScreen reqMessage = ChangeScreenParameter.ToReqMessage(reqChangeScreen);
             reqMessage.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtChangeScreen resMessage = new AppResExtChangeScreen();
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtChangeScreen(reqMessage, ref resMessage), ref statusInfo);
             return statusInfo;

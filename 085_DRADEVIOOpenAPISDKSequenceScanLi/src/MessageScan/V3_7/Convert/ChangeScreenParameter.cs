@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.AppReqExtChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
 
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.AppReqExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.AppResExtConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 
 
 

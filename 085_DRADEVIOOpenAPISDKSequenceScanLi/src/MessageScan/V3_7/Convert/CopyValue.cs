@@ -93,7 +93,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                 {
                     names[2] = SEQUENCE_HEADER;
                 }
-                else if (names[2].Equals(SEQUENCE_HEADER))
+                else if (names[2].Equals(SEQUENCE_HEADER) || names[2].Equals("SequenceGeneralBrowserLibrary") || names[2].Equals("SequenceJobLibrary"))
                 {
                     names[2] = MESSAGE_HEADER;
                 }
@@ -272,18 +272,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                             SequenceCommonSelectionDataNS_Selection[i] = (SequenceScanLibrary.IF.Common.SelectionDataNS.Selection)ar[i];
                         }
                         return SequenceCommonSelectionDataNS_Selection;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo":
-                        SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo[] SequenceStatusInfoNS_StatusErrorInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo":
+                        SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo[] SequenceStatusInfoNS_StatusErrorInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceStatusInfoNS_StatusErrorInfo[i] = (SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)ar[i];
+                            SequenceStatusInfoNS_StatusErrorInfo[i] = (SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)ar[i];
                         }
                         return SequenceStatusInfoNS_StatusErrorInfo;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList":
-                        SequenceScanLibrary.IF.Common.ValueListListNS.ValueList[] SequenceCommonValueListListNS_ValueList = new SequenceScanLibrary.IF.Common.ValueListListNS.ValueList[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList":
+                        SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList[] SequenceCommonValueListListNS_ValueList = new SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceCommonValueListListNS_ValueList[i] = (SequenceScanLibrary.IF.Common.ValueListListNS.ValueList)ar[i];
+                            SequenceCommonValueListListNS_ValueList[i] = (SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList)ar[i];
                         }
                         return SequenceCommonValueListListNS_ValueList;
                     case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.CategoryNS.Category":
@@ -335,11 +335,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                             MessageScan3_7Library_IF_StatusInfoNS_StatusErrorInfo[i] = (MessageScan3_7Library.IF.StatusInfoNS.StatusErrorInfo)ar[i];
                         }
                         return MessageScan3_7Library_IF_StatusInfoNS_StatusErrorInfo;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
-                        SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice = new SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
+                        SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice = new SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice[i] = (SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i];
+                            SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice[i] = (SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i];
                         }
                         return SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice;
                     case "DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
@@ -349,11 +349,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                             MessageScan3_7Library_IF_Common_AuthenticationDeviceNS_AuthenticationDevice[i] = (MessageScan3_7Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i];
                         }
                         return MessageScan3_7Library_IF_Common_AuthenticationDeviceNS_AuthenticationDevice;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
-                        SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation = new SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
+                        SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation = new SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation[i] = (SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i];
+                            SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation[i] = (SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i];
                         }
                         return SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation;
                     case "DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
@@ -363,11 +363,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                             MessageScan3_7Library_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation[i] = (MessageScan3_7Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i];
                         }
                         return MessageScan3_7Library_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i];
+                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i];
                         }
                         return SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo;
                     case "DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
@@ -377,11 +377,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                             MessageScan3_7Library_IF_Common_PrintFunctionInformationNS_InterpreterInfo[i] = (MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i];
                         }
                         return MessageScan3_7Library_IF_Common_PrintFunctionInformationNS_InterpreterInfo;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i];
+                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i];
                         }
                         return SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo;
                     case "DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.RawPortInfo":
@@ -391,11 +391,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                             MessageScan3_7Library_IF_Common_PrintFunctionInformationNS_RawPortInfo[i] = (MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i];
                         }
                         return MessageScan3_7Library_IF_Common_PrintFunctionInformationNS_RawPortInfo;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue)ar[i];
+                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue)ar[i];
                         }
                         return SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue;
                     case "DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.Queue":
@@ -405,11 +405,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                             MessageScan3_7Library_IF_Common_PrintFunctionInformationNS_Queue[i] = (MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.Queue)ar[i];
                         }
                         return MessageScan3_7Library_IF_Common_PrintFunctionInformationNS_Queue;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i];
+                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i];
                         }
                         return SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri;
                     case "DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.PrinterUri":
@@ -419,11 +419,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                             MessageScan3_7Library_IF_Common_PrintFunctionInformationNS_PrinterUri[i] = (MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i];
                         }
                         return MessageScan3_7Library_IF_Common_PrintFunctionInformationNS_PrinterUri;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation[] SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation)ar[i];
+                            SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation)ar[i];
                         }
                         return SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation;
                     case "DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.Common.PrintFunctionInformationNS.Operation":

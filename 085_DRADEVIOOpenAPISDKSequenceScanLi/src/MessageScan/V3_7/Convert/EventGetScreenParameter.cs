@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.DevReqExtGetScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.DevResExtGetScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 using DRADEVIO.OpenAPISDK;

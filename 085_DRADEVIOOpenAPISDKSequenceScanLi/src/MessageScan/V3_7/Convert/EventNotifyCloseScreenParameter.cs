@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.DevRptExtNotifyCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
 
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ApplicationRegistrationNS;
 using DRADEVIO.OpenAPISDK;

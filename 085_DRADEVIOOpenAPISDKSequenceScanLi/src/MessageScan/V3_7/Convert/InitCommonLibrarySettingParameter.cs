@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK;
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.CommonLibrarySettingNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS;
 using System.Xml.Serialization;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
         /// <param name="value">CommonLibrarySetting</param>
         /// <returns>CommonLibrarySetting</returns>
         public static MessageScan3_7Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(
-            IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // The type names match on both sides, so each path is valid for either namespace. Only
             // LogInfo and CheckDataInfo are carried over.

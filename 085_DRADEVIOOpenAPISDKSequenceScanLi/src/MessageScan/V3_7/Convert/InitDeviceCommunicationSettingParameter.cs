@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK;
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library.IF.DeviceCommunicationSettingNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS;
 using System.Xml.Serialization;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
@@ -21,7 +21,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
         /// <summary>Convert from DeviceCommunicationSetting SEQUENCE to MessageScan.</summary>
         /// <param name="value">DeviceCommunicationSetting</param>
         /// <returns>DeviceCommunicationSetting</returns>
-        public static MessageScan3_7Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+        public static MessageScan3_7Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // The type names are identical on both sides. The SSL protocol type is assigned
             // separately below.
@@ -39,13 +39,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
             // at this point, the assignment throws NullReferenceException.
             if (input.SendSetting != null)
             {
-                outPut.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                outPut.SendSetting.SslProtocolType = (MessageScan3_7Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // The same direct assignment and the same dependency on outPut.ReceiveSetting being
             // non-null apply to the receive side.
             if (input.ReceiveSetting != null)
             {
-                outPut.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                outPut.ReceiveSetting.SslProtocolType = (MessageScan3_7Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return outPut;

@@ -1,11 +1,11 @@
 using System;
 using System.Reflection;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert;
 using DRADEVIO.OpenAPISDK.MessageScan3_7Library;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
@@ -83,7 +83,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Sequence
                         // itself.
                         StatusErrorInfo addErrorInfo = ((StatusErrorInfo)sequenceStatusErrorInfo).Clone();
 
-                        // Add an error information acquired to SequenceScanLibrary.IF.StatusInfoNS,IF.StatusInfoNS.StatusErrorInfo
+                        // Add an error information acquired to SequenceGeneralBrowserLibrary.IF.StatusInfoNS,DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo
                         sequenceStatusInfo.ErrorInfoList.Add(addErrorInfo);
                     }
                 }
@@ -96,8 +96,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Sequence
         /// </summary> 
         /// <param name="deviceInfo">Device information</param>
         /// <returns>Process result</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
-            GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
+            GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             //--- Called Log output ---
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
@@ -141,9 +141,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Sequence
         /// <param name="reqConfirm">Request message of Confirm Method.</param>
         /// <param name="resConfirm">Response message of Confirm Method.</param>
         /// <returns>Process result</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
-            Confirm(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm,
-                    ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
+            Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm,
+                    ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             //--- Called Log output ---
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
@@ -186,8 +186,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Sequence
         /// </summary>
         /// <param name="reqChangeScreen">Request message of ChangeScreen Method.</param>
         /// <returns>Process result</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
-            ChangeScreen(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
+            ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             //--- Called Log output ---
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);

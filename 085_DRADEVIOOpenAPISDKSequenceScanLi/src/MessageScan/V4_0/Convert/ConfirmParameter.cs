@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.AppReqExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.AppResExtConfirmNS;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;

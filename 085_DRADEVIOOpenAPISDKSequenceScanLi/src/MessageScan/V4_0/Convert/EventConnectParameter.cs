@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.DevReqExtConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.DevResExtConnectNS;
 

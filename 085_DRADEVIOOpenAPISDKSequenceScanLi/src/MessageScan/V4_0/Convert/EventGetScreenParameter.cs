@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.DevReqExtGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.DevResExtGetScreenNS;

@@ -1,10 +1,10 @@
 using System.Reflection;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Convert;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library;
 using DRADEVIO.OpenAPISDK.MessageScan4_0Library.IF.AppReqExtChangeScreenNS;
@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
         /// </summary>
         /// <param name="messageStatusInfo"></param>
         /// <param name="sequenceStatusInfo"></param>
-        private void AddErrorInfo(MessageScan4_0Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(MessageScan4_0Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodInfo.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -74,14 +74,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
                         object errorInfo = messageStatusErrorInfo;
 
                         // 格納先オブジェクトを生成
-                        object convertErrorInfo = new IF.StatusInfoNS.StatusErrorInfo();
+                        object convertErrorInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                         // メッセージスキャン結果(オブジェクト型)とSDKの格納先オブジェクトを引数で渡して変換し、
                         // 返り値の受け取りでの受け取りで格納先オブジェクトに値が設定される。
                         if (new CopyValue().AToB(errorInfo, ref convertErrorInfo))
                         {
                             // 格納先オブジェクトの値を変換
-                            IF.StatusInfoNS.StatusErrorInfo statusErrorInfo = ((IF.StatusInfoNS.StatusErrorInfo)convertErrorInfo).Clone();
+                            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo statusErrorInfo = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)convertErrorInfo).Clone();
 
                             sequenceStatusInfo.ErrorInfoList.Add(statusErrorInfo);
                         }
@@ -95,7 +95,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
         /// </summary>
         /// <param name="deviceInfo">インターフェイスのGetDeviceInfo参照</param>
         /// <returns>インターフェイスのGetDeviceInfo参照</returns>
-        public override IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             // Shared pattern of the public methods: stamp the version, send, merge errors, and
             // convert the response only when the status is still "1".
@@ -106,7 +106,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
 
             AppResExtGetDeviceInfo appResExtGetDeviceInfo = new AppResExtGetDeviceInfo();
 
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Start as success so AddErrorInfo only needs to overwrite on failure.
             statusInfo.TotalStatus = "1";
             
@@ -127,7 +127,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
         /// <param name="reqConfirm">インターフェイスのConfirm参照</param>
         /// <param name="resConfirm">インターフェイスのConfirm参照</param>
         /// <returns>インターフェイスのConfirm参照</returns>
-        public override IF.StatusInfoNS.StatusInfo Confirm(ReqConfirm reqConfirm, ref ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(ReqConfirm reqConfirm, ref ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodInfo.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -136,7 +136,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
 
             AppResExtConfirm appResExtConfirm = new AppResExtConfirm();
 
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
 
             this.AddErrorInfo(m_Main.AppReqExtConfirm(appReqExtConfirm, ref appResExtConfirm), ref statusInfo);
@@ -156,7 +156,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
         /// </summary>
         /// <param name="reqChangeScreen">インターフェイスのchengeScreeen参照</param>
         /// <returns>インターフェイスのchengeScreeen参照</returns>
-        public override IF.StatusInfoNS.StatusInfo ChangeScreen(ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(ReqChangeScreen reqChangeScreen)
         {
             // The response carries nothing converted back; only the status is returned.
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodInfo.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
@@ -166,7 +166,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
 
             AppResExtChangeScreen appResExtChangeScreen = new AppResExtChangeScreen();
 
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
 
             this.AddErrorInfo(m_Main.AppReqExtChangeScreen(appReqExtChangeScreen, ref appResExtChangeScreen), ref statusInfo);

@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
 
         // SDKシーケンス用I／F（ReqChangeScreen）からSDKメッセージ用I／F（AppReqExtChangeScreen）への変換する関数
 
-        public static SdkMsIF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(SdkSqIF.ReqChangeScreenNS.ReqChangeScreen input)
+        public static SdkMsIF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // 対応表を記述。これは仕様書と等価。　動的ＡＰМＦＰＳＳＬを参照のこと。
             string[,] copyTable = new string[3, 2] {

@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         }
 
         // SDKシーケンス用I／F（ReqConfirm）からSDKメッセージ用I／F（AppReqExtConfirm）への変換する関数
-        public static SdkMsIF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(SdkSqIF.ReqConfirmNS.ReqConfirm input)
+        public static SdkMsIF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // 対応表を記述。これは仕様書と等価。　動的ＡＰМＦＰＳＳＬを参照のこと。
             string[,] copyTable = new string[3, 2] {
@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         }
 
         // SDKメッセージ用I／F（AppResExtConfirm）からSDKシーケンス用I／F（ResConfirm）への変換する関数
-        public static SdkSqIF.ResConfirmNS.ResConfirm ToResSdkIF(SdkMsIF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(SdkMsIF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // 対応表を記述。これは仕様書と等価。　動的ＡＰМＦＰＳＳＬを参照のこと。
             string[,] copyTable = new string[2, 2] {
@@ -45,7 +45,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
                         "ResConfirm.Item"   }
             };
 
-            SdkSqIF.ResConfirmNS.ResConfirm output = new SdkSqIF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
             // The first argument is false for this message-to-sequence direction. The table still
             // lists the message path first.
             new CopyValue().CopyTo(false, copyTable, input, output);

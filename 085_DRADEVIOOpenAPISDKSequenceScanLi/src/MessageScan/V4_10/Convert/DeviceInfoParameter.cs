@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         //***************************************************
         // Method 
         //***************************************************
-        public static IF.DeviceInfoNS.DeviceInfo ToResSdkIF(
+        public static DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(
                 MessageScan4_10Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             //**************************************************
@@ -75,7 +75,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
             MessageScan4_10Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo s = input;
             // A new DeviceInfo is created for every call. The caller never gets back an object
             // that is shared with the input message.
-            IF.DeviceInfoNS.DeviceInfo d = new IF.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo d = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
 
             // Copy Param
             CopyValue cpy = new CopyValue();

@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         //***************************************************
         // Method 
         //***************************************************
-        public static IF.ReqConnectNS.ReqConnect ToReqSdkIF(MessageScan4_10Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(MessageScan4_10Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
         {
             //**************************************************
             // EventConnectParameter.ToReqSdkIF
@@ -61,7 +61,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
             // device information and language code.
             MessageScan4_10Library.IF.DevReqExtConnectNS.DevReqExtConnect s = input;
             // A new ReqConnect is created for each connection request.
-            IF.ReqConnectNS.ReqConnect d = new IF.ReqConnectNS.ReqConnect();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect d = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
 
             // Copy Param
             CopyValue cpy = new CopyValue();
@@ -88,7 +88,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         //***************************************************
         // Method 
         //***************************************************
-        public static MessageScan4_10Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(IF.ResConnectNS.ResConnect input)
+        public static MessageScan4_10Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
         {
             //**************************************************
             // EventConnectParameter.ToResMessage
@@ -101,7 +101,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
                            };
 
             // The library's connect response is the source for the device reply.
-            IF.ResConnectNS.ResConnect s = input;
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect s = input;
             // A new device reply is created on every call.
             MessageScan4_10Library.IF.DevResExtConnectNS.DevResExtConnect d = new MessageScan4_10Library.IF.DevResExtConnectNS.DevResExtConnect();
 

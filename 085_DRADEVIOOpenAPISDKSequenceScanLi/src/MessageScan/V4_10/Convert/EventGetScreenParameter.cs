@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         //***************************************************
         // Method 
         //***************************************************
-        public static IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(
                 MessageScan4_10Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
         {
             //**************************************************
@@ -64,8 +64,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
             MessageScan4_10Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen s
                                 = input;
             // A new ReqGetScreen is created per request.
-            IF.ReqGetScreenNS.ReqGetScreen d
-                     = new IF.ReqGetScreenNS.ReqGetScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen d
+                     = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
 
             // Copy Param
             CopyValue cpy = new CopyValue();

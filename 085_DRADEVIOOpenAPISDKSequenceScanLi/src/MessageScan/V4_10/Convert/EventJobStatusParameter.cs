@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         //***************************************************
         // Method 
         //***************************************************
-        public static IF.RptJobStatusNS.RptJobStatus ToRptSdkIF
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF
                 (MessageScan4_10Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
         {
             //**************************************************
@@ -65,8 +65,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
             MessageScan4_10Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus s
                      = input;
             // A new RptJobStatus is created per report.
-            IF.RptJobStatusNS.RptJobStatus d
-                     = new IF.RptJobStatusNS.RptJobStatus();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus d
+                     = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
 
             // Copy Param
             CopyValue cpy = new CopyValue();

@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         //***************************************************
         // Method 
         //***************************************************
-        public static IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen ToRptSdkIF(
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen ToRptSdkIF(
                 MessageScan4_10Library.IF.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen input)
         {
             //**************************************************
@@ -63,8 +63,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
             MessageScan4_10Library.IF.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen s
                      = input;
             // A new RptNotifyCloseScreen is created per report.
-            IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen d
-                     = new IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen d
+                     = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen();
 
             // Copy Param
             CopyValue cpy = new CopyValue();

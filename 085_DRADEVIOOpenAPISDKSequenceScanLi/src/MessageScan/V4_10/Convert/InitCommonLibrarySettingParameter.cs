@@ -41,7 +41,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
         /// </remarks> 
         //***************************************************
         public static MessageScan4_10Library.IF.CommonLibrarySettingNS.CommonLibrarySetting
-                            ToMessage(SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+                            ToMessage(SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
 
             //**************************************************
@@ -56,7 +56,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert
             // The source is the library's own CommonLibrarySetting, a different type from the
             // target even though both have the same simple name. The namespace prefixes tell them
             // apart.
-            IF.CommonLibrarySettingNS.CommonLibrarySetting s
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting s
                      = input;
             // A new setting object of the message library's type is created per call.
             MessageScan4_10Library.IF.CommonLibrarySettingNS.CommonLibrarySetting d

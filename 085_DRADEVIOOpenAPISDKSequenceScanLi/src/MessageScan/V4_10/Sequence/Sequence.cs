@@ -13,11 +13,11 @@ using DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppResExtChangeScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppReqExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_10Library.IF.AppResExtConfirmNS;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
 {
@@ -63,7 +63,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
         /// </remarks>
         private void AddErrorInfo(
             MessageScan4_10Library.IF.StatusInfoNS.StatusInfo messageStatusInfo,
-            ref SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+            ref SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             // Trace
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);           
@@ -85,7 +85,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
                 // holds.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
-                    sequenceStatusInfo.ErrorInfoList = new SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 // Each message-library error is converted on its own. An entry that AToB cannot
@@ -93,14 +93,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
                 foreach (MessageScan4_10Library.IF.StatusInfoNS.StatusErrorInfo error in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     serverError = error;
-                    clientError = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    clientError = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     // A new CopyValue is created for each entry, so no converter state carries
                     // over between errors.
                     if (new DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Convert.CopyValue().AToB(serverError, ref clientError))
                     {
                         // The clone is added, not the converted object, so later entries never
                         // share an instance with the list.
-                        sequenceStatusInfo.ErrorInfoList.Add(((SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)clientError).Clone());
+                        sequenceStatusInfo.ErrorInfoList.Add(((SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)clientError).Clone());
                     }
                 }
             }

@@ -18,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
         /// 変換元のメッセージオブジェクトに定義されているパラメータを変換する
         /// </summary>
         /// <param name="input">変換元</param>
-        static public K.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(L.ReqChangeScreenNS.ReqChangeScreen input)
+        static public K.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // レイアウト({転写先パラメーターXPath,転写元パラメーターXPath})
             string[, ] parameterTable = { 

@@ -18,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
         /// 変換元のメッセージオブジェクトに定義されているパラメータを変換する
         /// </summary>
         /// <param name="input">変換元</param>
-        static public K.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(L.ReqConfirmNS.ReqConfirm input)
+        static public K.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // レイアウト({転写先パラメーターXPath,転写元パラメーターXPath})
             string[, ] parameterTable = { 
@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
             return output;
         }
 
-        static public L.ResConfirmNS.ResConfirm ToResSdkIF(K.AppResExtConfirmNS.AppResExtConfirm input)
+        static public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(K.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // レイアウト({転写先パラメーターXPath,転写元パラメーターXPath})
             string[, ] parameterTable = { 
@@ -42,7 +42,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                 { "AppResExtConfirm.Item",            "ResConfirm.Item" }
             };
 
-            L.ResConfirmNS.ResConfirm output = new L.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
 
             // Runs with false, unlike the request conversion, matching the other reply
             // conversions.

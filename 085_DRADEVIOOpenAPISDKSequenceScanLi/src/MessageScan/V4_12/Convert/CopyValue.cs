@@ -76,7 +76,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
         /// Maps a full type name to its counterpart in the other library, in both directions.
         /// Segment 2 swaps between the two library headers, and segment 4 swaps between the short
         /// and "Ext" namespace forms. For example,
-        /// "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.X" becomes
+        /// "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.X" becomes
         /// "DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.DevReqExtConnectNS.X". Names with fewer
         /// segments are rebuilt unchanged.
         /// </summary>
@@ -92,13 +92,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                 {
                     sa[2] = SEQUENCE_HEADER;
                 }
-                else if(sa[2].Equals(SEQUENCE_HEADER))
+                else if(sa[2].Equals(SEQUENCE_HEADER) || sa[2].Equals("SequenceGeneralBrowserLibrary") || sa[2].Equals("SequenceJobLibrary"))
                 {
                     sa[2] = MESSAGE_HEADER;
                 }
             }
             // The namespace is only rewritten when a type name follows it at index 5 or beyond. A
-            // type sitting directly under IF, such as IF.StatusInfoNS.StatusErrorInfo with five
+            // type sitting directly under IF, such as DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo with five
             // segments, keeps its namespace unchanged.
             if (sa.Length > 5)
             {
@@ -271,18 +271,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                             selSequenceAryConType2[i] = (SequenceScanLibrary.IF.Common.SelectionDataNS.Selection)ar[i];
                         }
                         return selSequenceAryConType2;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo":
-                        SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo[] sequenceConInfoAryCont2 = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo":
+                        SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo[] sequenceConInfoAryCont2 = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            sequenceConInfoAryCont2[i] = (SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)ar[i];
+                            sequenceConInfoAryCont2[i] = (SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)ar[i];
                         }
                         return sequenceConInfoAryCont2;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList":
-                        SequenceScanLibrary.IF.Common.ValueListListNS.ValueList[] sequenceValueListAryValueList = new SequenceScanLibrary.IF.Common.ValueListListNS.ValueList[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList":
+                        SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList[] sequenceValueListAryValueList = new SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            sequenceValueListAryValueList[i] = (SequenceScanLibrary.IF.Common.ValueListListNS.ValueList)ar[i];
+                            sequenceValueListAryValueList[i] = (SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList)ar[i];
                         }
                         return sequenceValueListAryValueList;
                     case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.CategoryNS.Category":
@@ -334,11 +334,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                             messageConInfoAryCont3[i] = (MessageScan4_12Library.IF.StatusInfoNS.StatusErrorInfo)ar[i];
                         }
                         return messageConInfoAryCont3;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
-                        SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] sequenceConInfoAryCont4 = new SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
+                        SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] sequenceConInfoAryCont4 = new SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            sequenceConInfoAryCont4[i] = (SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i];
+                            sequenceConInfoAryCont4[i] = (SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i];
                         }
                         return sequenceConInfoAryCont4;
                     case "DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
@@ -348,11 +348,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                             messageConInfoAryCont4[i] = (MessageScan4_12Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i];
                         }
                         return messageConInfoAryCont4;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
-                        SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] selMessageAryConType3 = new SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
+                        SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] selMessageAryConType3 = new SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            selMessageAryConType3[i] = (SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i];
+                            selMessageAryConType3[i] = (SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i];
                         }
                         return selMessageAryConType3;
                     case "DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
@@ -362,11 +362,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                             selSequenceAryConType3[i] = (MessageScan4_12Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i];
                         }
                         return selSequenceAryConType3;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] sequenceArray = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] sequenceArray = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            sequenceArray[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i];
+                            sequenceArray[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i];
                         }
                         return sequenceArray;
                     case "DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
@@ -376,11 +376,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                             messageArray[i] = (MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i];
                         }
                         return messageArray;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[] sequenceArray2 = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[] sequenceArray2 = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            sequenceArray2[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i];
+                            sequenceArray2[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i];
                         }
                         return sequenceArray2;
                     case "DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.RawPortInfo":
@@ -390,11 +390,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                             messageArray2[i] = (MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i];
                         }
                         return messageArray2;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue[] sequenceArray3 = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue[] sequenceArray3 = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            sequenceArray3[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue)ar[i];
+                            sequenceArray3[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue)ar[i];
                         }
                         return sequenceArray3;
                     case "DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.Queue":
@@ -404,11 +404,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                             messageArray3[i] = (MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.Queue)ar[i];
                         }
                         return messageArray3;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[] sequenceArray4 = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[] sequenceArray4 = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            sequenceArray4[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i];
+                            sequenceArray4[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i];
                         }
                         return sequenceArray4;
                     case "DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.PrinterUri":
@@ -418,11 +418,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                             messageArray4[i] = (MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i];
                         }
                         return messageArray4;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation":
-                        SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation[] sequenceArray5 = new SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation":
+                        SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation[] sequenceArray5 = new SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];
                         for (int i = 0; i < ar.Count; i++)
                         {
-                            sequenceArray5[i] = (SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation)ar[i];
+                            sequenceArray5[i] = (SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation)ar[i];
                         }
                         return sequenceArray5;
                     case "DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.Common.PrintFunctionInformationNS.Operation":

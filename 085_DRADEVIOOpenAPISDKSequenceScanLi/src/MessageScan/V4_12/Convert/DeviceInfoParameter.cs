@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.Common;
 using AppResExtGetDeviceInfoNS = DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.AppResExtGetDeviceInfoNS;
-using DeviceInfoNS = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using DeviceInfoNS = DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
 {

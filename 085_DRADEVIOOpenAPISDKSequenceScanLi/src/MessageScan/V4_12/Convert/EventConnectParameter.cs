@@ -7,8 +7,8 @@ using DRADEVIO.OpenAPISDK.Common;
 
 using RequestMessage         = DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.DevReqExtConnectNS.DevReqExtConnect;
 using ResponseMessage        = DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.DevResExtConnectNS.DevResExtConnect;
-using ReqConnect        = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect;
-using ResConnect        = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS.ResConnect;
+using ReqConnect        = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect;
+using ResConnect        = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
 {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.Common;
 
 using RequestMessage         = DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus;
-using RptJobStatus        = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus;
+using RptJobStatus        = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
 {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.Common;
 
 using RequestMessage         = DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen;
-using RptNotifyCloseScreen        = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen;
+using RptNotifyCloseScreen        = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
 {

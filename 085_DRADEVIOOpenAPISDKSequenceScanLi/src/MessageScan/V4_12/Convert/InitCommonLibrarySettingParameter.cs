@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.Common;
 
-using SdkCommonLibrarySetting = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting;
+using SdkCommonLibrarySetting = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting;
 using CommonLibrarySetting = DRADEVIO.OpenAPISDK.MessageScan4_12Library.IF.CommonLibrarySettingNS.CommonLibrarySetting;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert

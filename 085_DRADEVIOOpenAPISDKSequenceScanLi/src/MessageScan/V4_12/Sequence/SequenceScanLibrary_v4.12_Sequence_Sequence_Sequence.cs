@@ -18,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
         }
 
         // レスポンスのエラー情報をシーケンスに返却するエラー情報にセットする。
-        private void AddErrorInfo(SdkMsIF.StatusInfoNS.StatusInfo messageStatusInfo, ref SdkSqIF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(SdkMsIF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -32,13 +32,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
                 // Existing entries are kept. New device errors are appended after them.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
-                    sequenceStatusInfo.ErrorInfoList = new SdkSqIF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 foreach (SdkMsIF.StatusInfoNS.StatusErrorInfo errInfo in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object objIn = errInfo;
-                    object objOut = new SdkSqIF.StatusInfoNS.StatusErrorInfo();
+                    object objOut = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                     // An entry that fails conversion is skipped without notice. TotalStatus has
                     // still been copied, so the result can report failure with fewer errors than
@@ -47,7 +47,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
                     {
                         // The clone is stored, not the conversion target, so each list entry is
                         // its own object.
-                        SdkSqIF.StatusInfoNS.StatusErrorInfo resErrorInfo = ((SdkSqIF.StatusInfoNS.StatusErrorInfo)objOut).Clone();
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo resErrorInfo = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)objOut).Clone();
                         sequenceStatusInfo.ErrorInfoList.Add(resErrorInfo);
                     }
                 }
@@ -58,7 +58,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
         /// デバイス情報の取得を行う。
         /// </summary>
         /// <returns>ステータス情報</returns>
-        public override SdkSqIF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SdkSqIF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -69,7 +69,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
 
             SdkMsIF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo appResExtGetDeviceInfo = new SdkMsIF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
 
-            SdkSqIF.StatusInfoNS.StatusInfo sequenceStatusInfo = new SdkSqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // The status starts as success so that a reply without errors leaves it at "1".
             // AddErrorInfo only overwrites it on failure.
             sequenceStatusInfo.TotalStatus = "1";
@@ -88,7 +88,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
         /// デバイスから送られるイベントの確認
         /// </summary>
         /// <returns>ステータス情報</returns>
-        public override SdkSqIF.StatusInfoNS.StatusInfo Confirm(SdkSqIF.ReqConfirmNS.ReqConfirm reqConfirm, ref SdkSqIF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -99,7 +99,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
 
             SdkMsIF.AppResExtConfirmNS.AppResExtConfirm appResExtConfirm = new SdkMsIF.AppResExtConfirmNS.AppResExtConfirm();
 
-            SdkSqIF.StatusInfoNS.StatusInfo sequenceStatusInfo = new SdkSqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Same rule as GetDeviceInfo: the status stays "1" unless the device reports errors.
             sequenceStatusInfo.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtConfirm(appReqExtConfirm, ref appResExtConfirm), ref sequenceStatusInfo);
@@ -118,7 +118,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
         /// 操作パネルの画面を遷移させる。
         /// </summary>
         /// <returns>ステータス情報</returns>
-        public override SdkSqIF.StatusInfoNS.StatusInfo ChangeScreen(SdkSqIF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -129,7 +129,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
 
             SdkMsIF.AppResExtChangeScreenNS.AppResExtChangeScreen appResExtChangeScreen = new SdkMsIF.AppResExtChangeScreenNS.AppResExtChangeScreen();
 
-            SdkSqIF.StatusInfoNS.StatusInfo sequenceStatusInfo = new SdkSqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             sequenceStatusInfo.TotalStatus = "1";
             // Only the status is returned. The reply object is filled by the call, but nothing
             // from it is converted back to the caller.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_5Library.IF.AppReqExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_5Library.IF.AppResExtConfirmNS;
 
@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
         /// </summary>
         /// <param name="input">sdkのconfirm参照</param>
         /// <returns>バージョン内変換のconfirm参照</returns>
-        public static AppReqExtConfirm ToReqMessage(IF.ReqConfirmNS.ReqConfirm input)
+        public static AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // The Item row names its source with the namespace prefix "ReqConfirmNS" rather than
             // the type "ReqConfirm"; how CopyValue resolves it decides whether Item is copied.

@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
         /// <summary>
         /// SDKのReqParameter引数格納クラス →　SDKのReqParameter新規生成
         /// </summary>
-        public static IF.DeviceInfoNS.DeviceInfo ToResSdkIF(MessageScan4_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
+        public static DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(MessageScan4_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             // Each row pairs a source member path with a destination member path, and CopyTo
             // resolves both by name. A member of DeviceInfo that has no row here is left at its
@@ -37,9 +37,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
 
             // The first argument to CopyTo is false here, as in every conversion from message to
             // SDK. The response and settings conversions pass true.
-            SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo output = new SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo();
+            SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo output = new SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
             (new CopyValue()).CopyTo<MessageScan4_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo,
-                                      SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo>(
+                                      SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo>(
                 false, relations, input, output);
             // A new object is returned on every call, so the caller never shares an instance with
             // another conversion.

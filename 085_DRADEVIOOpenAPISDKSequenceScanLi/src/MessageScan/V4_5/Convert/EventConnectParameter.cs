@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
         /// <summary>
         /// SDKのReqParameter引数格納クラス →　SDKのReqParameter新規生成
         /// </summary>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(DevReqExtConnect input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(DevReqExtConnect input)
         {
             // Connect carries no Session or User yet. Later requests carry the Session that
             // ResConnect returns.
@@ -26,9 +26,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
             };
 
             // The new request object is filled by path name.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect output = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
             (new CopyValue()).CopyTo<DevReqExtConnect,
-                                      DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect>(
+                                      DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect>(
                                             false, relations, input, output);
             return output;
         }
@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
         /// <summary>
         /// SDKのIF戻り値クラス → SDKのMessageクラス新規生成
         /// </summary>
-        public static DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS.ResConnect input)
+        public static DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
         {
             // Session must stay in this table. Without it the device receives no session value for
             // the requests that follow.
@@ -48,7 +48,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
 
             // The device response is created here and filled only from the two rows above.
             DevResExtConnect output = new DevResExtConnect();
-            (new CopyValue()).CopyTo<DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS.ResConnect,
+            (new CopyValue()).CopyTo<DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect,
                                       DevResExtConnect>(
                                             true, relations, input, output);
             return output;

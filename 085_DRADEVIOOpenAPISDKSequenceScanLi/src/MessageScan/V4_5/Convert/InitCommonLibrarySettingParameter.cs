@@ -14,7 +14,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
         /// <summary>
         /// SDK(I/F)のParameter引数格納クラス →　SDKのReqParameter新規生成
         /// </summary>
-        public static CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public static CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // Both types share the name CommonLibrarySetting, so the left and right paths read the
             // same even though they belong to different namespaces.
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Convert
             // with the SDK type of the same name.
             DRADEVIO.OpenAPISDK.MessageScan4_5Library.IF.CommonLibrarySettingNS.CommonLibrarySetting output =
                 new MessageScan4_5Library.IF.CommonLibrarySettingNS.CommonLibrarySetting();
-            (new CopyValue()).CopyTo<DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting,
+            (new CopyValue()).CopyTo<DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting,
                                       MessageScan4_5Library.IF.CommonLibrarySettingNS.CommonLibrarySetting>(
                                             true, relations, input, output);
 

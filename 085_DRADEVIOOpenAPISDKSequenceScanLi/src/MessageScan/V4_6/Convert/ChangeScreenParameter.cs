@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.AppReqExtChangeScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
@@ -18,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
         /// </summary>
         /// <param name="input">Changescreen情報</param>
         /// <returns>変換したアプリ要求拡張Changescreen(メッセージ層)</returns>
-        public static AppReqExtChangeScreen ToReqMessage(IF.ReqChangeScreenNS.ReqChangeScreen input)
+        public static AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // Each row pairs a message-layer path with a sequence-layer path; the left type name
             // matches reqMessage and the right one matches input.

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.AppReqExtConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.AppResExtConfirmNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
         /// </summary>
         /// <param name="input">Confirm情報</param>
         /// <returns>変換したアプリ要求拡張Confirm(メッセージ層)</returns>
-        public static AppReqExtConfirm ToReqMessage(IF.ReqConfirmNS.ReqConfirm input)
+        public static AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // Rows pair the message-layer path on the left with the sequence-layer path on the
             // right; only these three members are copied.

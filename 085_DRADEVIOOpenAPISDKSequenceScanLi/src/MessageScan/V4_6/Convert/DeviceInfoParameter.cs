@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
         /// fifteen sections listed are carried over, so a section added to either type is dropped
         /// until a row is added here.
         /// </summary>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(MessageScan4_6Lib.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
+        public static DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(MessageScan4_6Lib.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             string[,] propertyMap = 
             { 
@@ -41,7 +41,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
                 { "AppResExtGetDeviceInfo.JobLogInformation", "DeviceInfo.JobLogInformation" } 
             };
 
-            SequenceLib.DeviceInfoNS.DeviceInfo output = new SequenceLib.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo output = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
             CopyValue copy = new CopyValue();
             // The false flag is used in every message-to-application conversion in this folder.
             // The reverse direction passes true.

@@ -14,7 +14,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
         {
         }
 
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
         {
             // Session is absent from this request. It first appears in the reply below and is
             // carried by the later requests.
@@ -24,13 +24,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
                 { "DevReqExtConnect.Langcode", "ReqConnect.Langcode" }
             };
 
-            SequenceLib.ReqConnectNS.ReqConnect output = new SequenceLib.ReqConnectNS.ReqConnect();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
             new CopyValue().CopyTo(false, propertyMap, input, output);
 
             return output;
         }
 
-        public static DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS.ResConnect input)
+        public static DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
         {
             // The Session copied back here is the value the device presents in subsequent
             // requests.

@@ -14,7 +14,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
         {
         }
 
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
         {
             // EventInfo describes what triggered the request and is copied unchanged.
             string[,] propertyMap = {
@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
                 { "DevReqExtGetScreen.Langcode", "ReqGetScreen.Langcode" }
             };
 
-            SequenceLib.ReqGetScreenNS.ReqGetScreen output = new SequenceLib.ReqGetScreenNS.ReqGetScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
             new CopyValue().CopyTo(false, propertyMap, input, output);
 
             return output;

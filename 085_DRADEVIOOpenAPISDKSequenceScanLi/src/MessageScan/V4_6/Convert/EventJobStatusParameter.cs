@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
         {
         }
 
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(DRADEVIO.OpenAPISDK.MessageScan4_6Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
         {
             // JobInformation carries the status. The other sections identify the session, user and
             // device.
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Convert
                 { "DevRptExtJobStatus.JobInformation", "RptJobStatus.JobInformation" } 
             };
 
-            SequenceLib.RptJobStatusNS.RptJobStatus output = new SequenceLib.RptJobStatusNS.RptJobStatus();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
             new CopyValue().CopyTo(false, propertyMap, input, output);
 
             return output;

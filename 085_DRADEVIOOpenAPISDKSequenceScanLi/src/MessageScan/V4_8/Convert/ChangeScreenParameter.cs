@@ -19,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
         /// "Class.Member". Passing true as the first CopyTo argument selects the request direction,
         /// from the SDK interface to the message.
         /// </summary>
-        public static MessageScan4_8Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
+        public static MessageScan4_8Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // 各メンバの対応付けをここで行う
             // SDKのIFのメンバ名と、Message毎クラスライブラリのメンバ名の対応付け

@@ -19,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
         /// "ReqConfirmNS.Item" rather than with the class name.
         /// </summary>
         public static MessageScan4_8Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // 各メンバの対応付けをここで行う
             // SDKのIFのメンバ名と、Message毎クラスライブラリのメンバ名の対応付け
@@ -47,7 +47,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
         /// interface. Only Result and Item are mapped; all other members of ResConfirm keep their
         /// constructor defaults.
         /// </summary>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(
             MessageScan4_8Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // 各メンバの対応付けをここで行う
@@ -59,8 +59,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
                                    };
 
             // 変数宣言
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm toMember =
-                                                   new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm toMember =
+                                                   new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
 
             // クラス間のコピー
             new CopyValue().CopyTo(false, memberList, input, toMember);

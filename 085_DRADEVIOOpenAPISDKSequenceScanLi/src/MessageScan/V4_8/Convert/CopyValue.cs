@@ -120,7 +120,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
             if (separateString.Length > 3) {
                 if (separateString[2].Equals(MESSAGE_HEADER)) {
                     separateString[2] = SEQUENCE_HEADER;
-                } else if (separateString[2].Equals(SEQUENCE_HEADER)) {
+                } else if (separateString[2].Equals(SEQUENCE_HEADER) || separateString[2].Equals("SequenceGeneralBrowserLibrary") || separateString[2].Equals("SequenceJobLibrary")) {
                     separateString[2] = MESSAGE_HEADER;
                 }
                 
@@ -234,14 +234,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
                         for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_SelectionDataNS_Selection[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.SelectionDataNS.Selection)ar[i]; }
                         return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_SelectionDataNS_Selection;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_StatusInfoNS_StatusErrorInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_StatusInfoNS_StatusErrorInfo[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo":
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_StatusInfoNS_StatusErrorInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_StatusInfoNS_StatusErrorInfo[i] = (DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)ar[i]; }
                         return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_StatusInfoNS_StatusErrorInfo;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_ValueListListNS_ValueList = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_ValueListListNS_ValueList[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList)ar[i]; } 
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList":
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_ValueListListNS_ValueList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_ValueListListNS_ValueList[i] = (DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList)ar[i]; } 
                         return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_ValueListListNS_ValueList;
 
                     case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.CategoryNS.Category":
@@ -272,57 +272,57 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
                         DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.StatusInfoNS.StatusErrorInfo[] tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_StatusInfoNS_StatusErrorInfo = new DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_StatusInfoNS_StatusErrorInfo[i] = (DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.StatusInfoNS.StatusErrorInfo)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_StatusInfoNS_StatusErrorInfo;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice;
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationDeviceNS_AuthenticationDevice;
 
                     case "DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
                         DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_AuthenticationDeviceNS_AuthenticationDevice = new DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_AuthenticationDeviceNS_AuthenticationDevice[i] = (DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_AuthenticationDeviceNS_AuthenticationDevice;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation;
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation;
 
                     case "DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
                         DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation = new DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation[i] = (DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_AuthenticationInformationNS_AuthenticationServerInformation;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo;
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_InterpreterInfo;
 
                     case "DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
                         DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_InterpreterInfo = new DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_InterpreterInfo[i] = (DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_InterpreterInfo;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo;
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_RawPortInfo;
 
                     case "DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.RawPortInfo":
                         DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.RawPortInfo[] tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_RawPortInfo = new DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_RawPortInfo[i] = (DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_RawPortInfo;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue;
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Queue;
 
                     case "DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.Queue":
                         DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.Queue[] tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_Queue = new DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_Queue[i] = (DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.Queue)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_Queue;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri;
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_PrinterUri;
 
                     case "DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.PrinterUri":
                         DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.PrinterUri[] tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_PrinterUri = new DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_PrinterUri[i] = (DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_PrinterUri;
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation;
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation[] tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation)ar[i]; } return tbl_DRADEVIO_OpenAPISDK_SequenceScanLibrary_IF_Common_PrintFunctionInformationNS_Operation;
 
                     case "DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.Operation":
                         DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.Operation[] tbl_DRADEVIO_OpenAPISDK_MessageScan4_8Library_IF_Common_PrintFunctionInformationNS_Operation = new DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.AppResExtGetDeviceInfoNS;
-using MESS_SCAN_IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using MESS_SCAN_IF = DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MESS_SCAN_CMD_RPT = DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.DevRptExtJobStatusNS;
-using MESS_SCAN_IF_RPT = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
+using MESS_SCAN_IF_RPT = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
 {

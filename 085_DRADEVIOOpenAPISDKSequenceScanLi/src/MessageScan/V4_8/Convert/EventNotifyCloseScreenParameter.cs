@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MESS_SCAN_CMD_RPT = DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.DevRptExtNotifyCloseScreenNS;
-using MESS_SCAN_IF_RPT = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+using MESS_SCAN_IF_RPT = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
 {

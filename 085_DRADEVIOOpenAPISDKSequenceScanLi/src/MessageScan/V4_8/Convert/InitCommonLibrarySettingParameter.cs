@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using MESS_SCAN_CMD = DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.CommonLibrarySettingNS;
-using MESS_SCAN_IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS;
+using MESS_SCAN_IF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
 {

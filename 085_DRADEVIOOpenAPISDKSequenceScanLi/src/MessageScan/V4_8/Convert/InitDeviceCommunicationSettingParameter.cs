@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Security.Authentication;
 
 using MESS_SCAN_CMD = DRADEVIO.OpenAPISDK.MessageScan4_8Library.IF.DeviceCommunicationSettingNS;
-using MESS_SCAN_IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS;
+using MESS_SCAN_IF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
 {
@@ -52,14 +52,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
                 // SslProtocolType is set directly because no table row names it. It is guarded on
                 // the input group only, so it relies on output.SendSetting being present whenever
                 // input.SendSetting is.
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageScan4_8Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             if (input.ReceiveSetting != null)
             {
                 // This is the same hand copy for the receive side, with the same reliance on
                 // output.ReceiveSetting being present.
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScan4_8Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             // When a setting group is null on input, its SslProtocolType is left as the table copy

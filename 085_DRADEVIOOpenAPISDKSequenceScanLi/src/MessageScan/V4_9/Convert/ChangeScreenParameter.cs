@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
         /// </summary>
         /// <param name="input">SequenceScan interface (ReqChangeScreen)</param>
         /// <returns>MessageScan interface (AppReqExtChangeScreen)</returns>
-        public static MessageScan4_9Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(IF.ReqChangeScreenNS.ReqChangeScreen input)
+        public static MessageScan4_9Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // Each row pairs a message path (left) with the SDK path it is filled from (right);
             // adding a field to either side needs a row here.

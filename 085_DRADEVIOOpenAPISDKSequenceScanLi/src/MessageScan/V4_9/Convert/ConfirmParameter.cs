@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
         {
         }
 
-        public static MessageScan4_9Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(IF.ReqConfirmNS.ReqConfirm input)
+        public static MessageScan4_9Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // Left column is the message-side path, right column the SDK-side source path for the
             // same value.
@@ -28,7 +28,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
             return outputValue;
         }
 
-        public static IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScan4_9Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScan4_9Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // Same layout as the request table: left is the message reply path, right the SDK
             // result path it fills.
@@ -38,7 +38,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
             {"AppResExtConfirm.Item"		,"ResConfirm.Item"}
             };
 
-            IF.ResConfirmNS.ResConfirm outputValue = new IF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm outputValue = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
             // Passing false selects the reply direction, unlike ToReqMessage which passes true.
             new CopyValue().CopyTo(false, pathInfo, input, outputValue);
             return outputValue;

@@ -1,6 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.AppResExtGetDeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
 {

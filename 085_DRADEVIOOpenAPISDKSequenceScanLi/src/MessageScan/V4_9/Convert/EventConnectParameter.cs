@@ -1,8 +1,8 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DevReqExtConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DevResExtConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
 {

@@ -1,7 +1,7 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DevReqExtGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DevResExtGetScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert

@@ -1,6 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DevRptExtJobStatusNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
 {

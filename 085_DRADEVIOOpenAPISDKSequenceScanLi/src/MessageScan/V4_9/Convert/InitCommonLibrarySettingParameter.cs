@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
         /// <summary>
         /// メッセージのための、値設定を行います。
         /// </summary>
-        public static CommonLibrarySetting ToMessage(SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public static CommonLibrarySetting ToMessage(SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // Both columns read "CommonLibrarySetting" because the source and target types share a
             // name and differ only in namespace. The text alone does not show which side is which,

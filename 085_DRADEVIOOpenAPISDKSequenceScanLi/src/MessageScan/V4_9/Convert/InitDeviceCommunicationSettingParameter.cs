@@ -25,22 +25,22 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
         /// </returns>
         public static DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DeviceCommunicationSettingNS.
             DeviceCommunicationSetting ToMessage(
-                DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+                DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // Each row pairs a parameter name in the sequence library's format with the matching
             // name in the message format, so that the generic copy can address the sending,
             // receiving and function-version settings by name on both sides.
             string[,] m_parameterNameMap = new string[,] {
                 {
-                    DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_SENDSETTING,
+                    DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_SENDSETTING,
                     DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_SENDSETTING
                 },
                 {
-                    DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_RECEIVESETTING,
+                    DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_RECEIVESETTING,
                     DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_RECEIVESETTING
                 },
                 {
-                    DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_FUNCTIONVERSIONSETTING,
+                    DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_FUNCTIONVERSIONSETTING,
                     DRADEVIO.OpenAPISDK.MessageScan4_9Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting.PARAMETER_NAME_FUNCTIONVERSIONSETTING
                 }
             };
@@ -59,13 +59,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Convert
             {
                 // Only the SSL protocol type is assigned here; this relies on the output's sending
                 // setting already existing after the copy.
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageScan4_9Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // The same null rule applies to the receiving setting, independently of the sending
             // setting.
             if (input.ReceiveSetting != null)
             {
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScan4_9Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return output;

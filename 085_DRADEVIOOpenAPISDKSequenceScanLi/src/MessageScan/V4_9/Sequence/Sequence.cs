@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
 
         //**********Auto-Generation Block Start. Don't edit!!**********
         private void AddErrorInfo(MessageScanIF.StatusInfoNS.StatusInfo messageStatusInfo, 
-            ref SequenceScanIF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+            ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         //**********Auto-Generation Block End. Don't edit!!**********
         {
             //**********Auto-Generation Block Start. Don't edit!!**********
@@ -47,7 +47,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
                 // Created only when needed, so errors already in the result are kept and new ones
                 // are appended.
                 if (sequenceStatusInfo.ErrorInfoList == null) {
-                    sequenceStatusInfo.ErrorInfoList = new SequenceScanIF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
                 //**********Auto-Generation Block Start. Don't edit!!**********
                 foreach (MessageScanIF.StatusInfoNS.StatusErrorInfo messageStatusErrorInfo in
@@ -55,12 +55,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
                     // The copier works on object references, so both sides are passed as Object
                     // and the target is passed by ref.
                     Object oMessageStatusErrorInfo = (Object)messageStatusErrorInfo;
-                    Object oSequenceStatusErrorInfo = (Object)new SequenceScanIF.StatusInfoNS.StatusErrorInfo();
+                    Object oSequenceStatusErrorInfo = (Object)new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     // An entry whose copy fails is skipped and the rest are still copied, so the
                     // list may be shorter than the device's.
                     if (new Convert.CopyValue().AToB(oMessageStatusErrorInfo, ref oSequenceStatusErrorInfo)) {
                     //**********Auto-Generation Block End. Don't edit!!**********
-                        SequenceScanIF.StatusInfoNS.StatusErrorInfo sequenceStatusErrorInfo = ((SequenceScanIF.StatusInfoNS.StatusErrorInfo)oSequenceStatusErrorInfo).Clone();
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo sequenceStatusErrorInfo = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)oSequenceStatusErrorInfo).Clone();
                         // A clone is added, not the object that was copied into.
                         sequenceStatusInfo.ErrorInfoList.Add(sequenceStatusErrorInfo);
                     }
@@ -72,7 +72,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
         /// On failure deviceInfo is left exactly as the caller passed it; check the returned status
         /// before using it.
         /// </summary>
-        public override SequenceScanIF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceScanIF.DeviceInfoNS.DeviceInfo deviceInfo) {
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo) {
             //**********Auto-Generation Block Start. Don't edit!!**********
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodInfo.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -85,8 +85,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
             MessageScanIF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo appResExtGetDeviceInfo =
                     new MessageScanIF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
 
-            SequenceScanIF.StatusInfoNS.StatusInfo sequenceStatusInfo =
-                    new SequenceScanIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo =
+                    new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             // "1" is the success value; AddErrorInfo only overwrites it with a device status other
             // than "1".
@@ -107,7 +107,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
         }
 
         //**********Auto-Generation Block Start. Don't edit!!**********
-        public override SequenceScanIF.StatusInfoNS.StatusInfo Confirm(SequenceScanIF.ReqConfirmNS.ReqConfirm reqConfirm, ref SequenceScanIF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         //**********Auto-Generation Block End. Don't edit!!**********
         {
             //**********Auto-Generation Block Start. Don't edit!!**********
@@ -119,8 +119,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
             appReqExtConfirm.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             MessageScanIF.AppResExtConfirmNS.AppResExtConfirm appResExtConfirm = 
                 new MessageScanIF.AppResExtConfirmNS.AppResExtConfirm();
-            SequenceScanIF.StatusInfoNS.StatusInfo sequenceStatusInfo = 
-                new SequenceScanIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = 
+                new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             sequenceStatusInfo.TotalStatus = "1";
 
             // resConfirm is replaced only when the status is still "1".
@@ -135,7 +135,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
         }
 
         //**********Auto-Generation Block Start. Don't edit!!**********
-        public override SequenceScanIF.StatusInfoNS.StatusInfo ChangeScreen(SequenceScanIF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         //**********Auto-Generation Block End. Don't edit!!**********
         {
             //**********Auto-Generation Block Start. Don't edit!!**********
@@ -147,8 +147,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
             appReqExtChangeScreen.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             MessageScanIF.AppResExtChangeScreenNS.AppResExtChangeScreen appResExtChangeScreen = 
                 new MessageScanIF.AppResExtChangeScreenNS.AppResExtChangeScreen();
-            SequenceScanIF.StatusInfoNS.StatusInfo sequenceStatusInfo = 
-                new SequenceScanIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = 
+                new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             sequenceStatusInfo.TotalStatus = "1";
 
             AddErrorInfo(m_Main.AppReqExtChangeScreen(appReqExtChangeScreen, ref appResExtChangeScreen), ref sequenceStatusInfo);

@@ -73,7 +73,6 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_1Library.IF.DeviceCommunicatio
         public string ProxyAddress { get; set; }
         [XmlIgnore] public System.Net.NetworkCredential Credentials { get; set; }
     }
-    [Flags] public enum SslProtocolType { Ssl3 = 1, Tls = 2, Tls11 = 4, Tls12 = 8 }
     public class SendSetting : DataModelsBase<SendSetting>
     {
         public int Port { get; set; }
@@ -83,7 +82,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_1Library.IF.DeviceCommunicatio
         public OpenAPIVersion OpenAPIVersion { get; set; }
         public OpenAPIAuthentication OpenAPIAuthentication { get; set; }
         public ProxySetting ProxySetting { get; set; }
-        public SslProtocolType SslProtocolType { get; set; }
+        public SocketLibrary.SslProtocolType SslProtocolType { get; set; }
     }
     public class ReceiveSetting : DataModelsBase<ReceiveSetting>
     {
@@ -93,7 +92,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_1Library.IF.DeviceCommunicatio
         public bool ClientCertificateRequired { get; set; }
         public int Timeout { get; set; }
         public int KeepAliveTimeout { get; set; }
-        public SslProtocolType SslProtocolType { get; set; }
+        public SocketLibrary.SslProtocolType SslProtocolType { get; set; }
     }
     public class FunctionVersionSetting : DataModelsBase<FunctionVersionSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
     public class DeviceCommunicationSetting : DataModelsBase<DeviceCommunicationSetting>

@@ -96,6 +96,13 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DeviceCommunicatio
         public SslProtocolType SslProtocolType { get; set; }
     }
     public class FunctionVersionSetting : DataModelsBase<FunctionVersionSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
+    /// <summary>The names of DeviceCommunicationSetting's properties, for the converters' copy tables.</summary>
+    public static class DeviceCommunicationSettingPropertyNames
+    {
+        public const string SendSetting = "SendSetting";
+        public const string ReceiveSetting = "ReceiveSetting";
+        public const string FunctionVersionSetting = "FunctionVersionSetting";
+    }
     public class DeviceCommunicationSetting : DataModelsBase<DeviceCommunicationSetting>
     {
         public SendSetting SendSetting { get; set; }

@@ -58,6 +58,20 @@ namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Convert
             }
         }
 
+        /// <summary>
+        /// Copies objA into a new object of the type objB holds (a message class into its sequence IF
+        /// counterpart, or back); false, leaving objB as it was, when either is null.
+        /// </summary>
+        public bool AToB(object objA, ref object objB)
+        {
+            if (objA == null || objB == null)
+            {
+                return false;
+            }
+            objB = ConvertTo(objA, objB.GetType());
+            return objB != null;
+        }
+
         public object ConvertTo(object value, Type type)
         {
             if (value == null)

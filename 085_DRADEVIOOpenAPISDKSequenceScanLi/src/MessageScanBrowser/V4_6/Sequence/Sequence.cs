@@ -18,9 +18,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Sequen
     /// Main control that sends each message and supplies the function version stamped on every
     /// request.
     /// </summary>
-    private MainControlManager m_Main;
+    private MessageScanBrowser4_6Library.MainControlManager m_Main;
 
-    public Sequence(MainControlManager main)
+    public Sequence(MessageScanBrowser4_6Library.MainControlManager main)
     {
       m_Main = main;
     }

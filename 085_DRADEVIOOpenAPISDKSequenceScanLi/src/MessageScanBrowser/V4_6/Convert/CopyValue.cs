@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Convert
+{
+    /// <summary>
+    /// Copies values between the MessageScanBrowser4_6Library message classes and the sequence IF classes.
+    /// </summary>
+    internal class CopyValue : SequenceCommonLibrary.Convert.CopyValue
+    {
+    }
+}

@@ -24,7 +24,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
         /// </summary>
         /// <param name="input">入力</param>
         /// <returns>出力値</returns>
-        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
+        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // The first column is the message path and the second the SDK path. The rows match the
             // 3.7 converter.

@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
         /// </summary>
         /// <param name="input">入力</param>
         /// <returns>出力値</returns>
-        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // The message field comes first and the SDK field second. The rows match the 3.7
             // converter.
@@ -62,7 +62,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
         /// </summary>
         /// <param name="input">入力</param>
         /// <returns>出力値</returns>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // For the response the message path comes first and the ResConfirm path second.
             string[,] mapKeysPairs =
@@ -72,7 +72,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
                         };
 
             //変数初期化処理
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
 
             //変換処理
             DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Convert.CopyValue copy = new CopyValue();

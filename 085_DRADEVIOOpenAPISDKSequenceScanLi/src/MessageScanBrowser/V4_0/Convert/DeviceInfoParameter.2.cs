@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppResExtGetDeviceInfoNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.Convert;

@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
         /// </summary>
         /// <param name="input">入力</param>
         /// <returns>出力値</returns>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
+        public static DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             // Any field left out of this map stays at its default on the returned DeviceInfo.
             string[,] mapKeysPairs =
@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
                         };
 
             //変数初期化処理
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo output = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo output = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
 
             //変換処理
             DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Convert.CopyValue copy = new CopyValue();

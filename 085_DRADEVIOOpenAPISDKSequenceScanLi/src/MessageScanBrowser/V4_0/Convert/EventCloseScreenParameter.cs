@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevReqExtCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevResExtCloseScreenNS;

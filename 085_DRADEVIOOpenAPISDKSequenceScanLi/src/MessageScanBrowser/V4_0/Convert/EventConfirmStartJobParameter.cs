@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevReqExtConfirmStartJobNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevResExtConfirmStartJobNS;

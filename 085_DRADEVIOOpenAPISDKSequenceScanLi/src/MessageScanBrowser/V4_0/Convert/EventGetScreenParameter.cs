@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevReqExtGetScreenNS;

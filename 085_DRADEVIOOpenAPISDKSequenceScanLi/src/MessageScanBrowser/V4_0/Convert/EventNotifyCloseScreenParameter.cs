@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevRptExtNotifyCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.Convert;

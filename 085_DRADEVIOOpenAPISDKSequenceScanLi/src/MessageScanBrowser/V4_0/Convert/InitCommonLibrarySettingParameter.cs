@@ -18,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
         /// To変換メソッド
         /// </summary>
         /// <param name="input">CommonLibrarySetting</param>
-        public static CommonLibrarySetting ToMessage(IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public static CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // Both sides use the type name CommonLibrarySetting, and the source and target live in
             // different namespaces. The row names alone cannot tell them apart, so the parameter

@@ -18,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
         /// To変換メソッド
         /// </summary>
         /// <param name="input">DeviceCommunicationSetting</param>
-        public static DeviceCommunicationSetting ToMessage(IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+        public static DeviceCommunicationSetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // The SDK and library types share the name DeviceCommunicationSetting; the input is
             // the IF-qualified type.

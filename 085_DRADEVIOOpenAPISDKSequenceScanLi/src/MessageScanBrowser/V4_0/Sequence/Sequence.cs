@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
         /// </summary>
         /// <param name="messageStatusInfo">内部のエラー情報</param>
         /// <param name="sequenceStatusInfo">エラー情報</param>
-        private void AddErrorInfo(MessageScanBrowser4_0Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(MessageScanBrowser4_0Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             // Copies the device's error details into the caller's status only when the device
             // reports a total status other than "1" and sends an error list. Otherwise the
@@ -45,7 +45,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
                 // An error list the caller already holds is kept and appended to, not replaced.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
-                    sequenceStatusInfo.ErrorInfoList = new SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 foreach (MessageScanBrowser4_0Library.IF.StatusInfoNS.StatusErrorInfo entity in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
@@ -53,14 +53,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
                     // AToB takes its target by ref as object, so both sides are held as object
                     // here and cast back afterwards.
                     object source = entity;
-                    object dest = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    object dest = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                     // An entry that fails to convert is dropped silently while the remaining
                     // entries are still copied. The target is a fresh object for each entry, so
                     // one entry's values never carry into the next.
                     if (new Convert.CopyValue().AToB(source, ref dest))
                     {
-                        SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo clone = (SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)dest;
+                        SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo clone = (SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)dest;
                         // A clone is added rather than the converted object itself.
                         sequenceStatusInfo.ErrorInfoList.Add(clone.Clone());
                     }
@@ -75,7 +75,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
         /// <param name="reqConfirm">確認要求メッセージデータ</param>
         /// <param name="resConfirm">確認応答メッセージデータ</param>
         /// <returns>ステータス情報</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm( SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm( SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
 		{
 			// Converts the request, stamps the configured function version, sends it, and folds
 			// any device error into the returned status. The reply is converted into resConfirm
@@ -91,7 +91,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
             MessageScanBrowser4_0Library.IF.AppResExtConfirmNS.AppResExtConfirm result = new MessageScanBrowser4_0Library.IF.AppResExtConfirmNS.AppResExtConfirm();
             // The status starts at "1", so it reads as success unless AddErrorInfo copies in a
             // different total status.
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             status.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtConfirm(request, ref result), ref status);
 
@@ -111,7 +111,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
 		/// </summary>
         /// <param name="deviceInfo">デバイス情報データ</param>
 		/// <returns>ステータス情報</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo )
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo )
 		{
 			// Same flow as Confirm, but this request carries no caller input beyond the function
 			// version. deviceInfo is replaced only when the status is "1".
@@ -122,7 +122,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
             request.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
 
             MessageScanBrowser4_0Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo result = new MessageScanBrowser4_0Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             status.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtGetDeviceInfo(request, ref result), ref status);
 
@@ -141,7 +141,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
 		/// </summary>
         /// <param name="reqChangeScreen">画面遷移要求メッセージデータ</param>
 		/// <returns>ステータス情報</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen )
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen )
 		{
 			// The device reply is created so it can be passed by ref, but nothing from it is
 			// returned. The caller sees only the status.
@@ -152,7 +152,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
             request.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
 
             MessageScanBrowser4_0Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen result = new MessageScanBrowser4_0Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             status.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtChangeScreen(request, ref result), ref status);
 
@@ -165,7 +165,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
 		/// </summary>
         /// <param name="reqCloseApplication">終了要求メッセージデータ</param>
 		/// <returns>ステータス情報</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
 		{
 			// Same shape as ChangeScreen: the request is converted, stamped with the function
 			// version and sent, and only the status is returned.
@@ -176,7 +176,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
             request.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
 
             MessageScanBrowser4_0Library.IF.AppResExtCloseApplicationNS.AppResExtCloseApplication result = new MessageScanBrowser4_0Library.IF.AppResExtCloseApplicationNS.AppResExtCloseApplication();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             status.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtCloseApplication(request, ref result), ref status);
 
@@ -189,7 +189,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
 		/// </summary>
         /// <param name="reqSetJobReceiptState">ジョブ受付状態変更要求メッセージデータ</param>
 		/// <returns>ステータス情報</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(SequenceScanLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
 		{
 			// Only the status is returned. The reply object exists to satisfy the by-ref parameter
 			// of the send call.
@@ -200,7 +200,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
             request.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
 
             MessageScanBrowser4_0Library.IF.AppResExtSetJobReceiptStateNS.AppResExtSetJobReceiptState result = new MessageScanBrowser4_0Library.IF.AppResExtSetJobReceiptStateNS.AppResExtSetJobReceiptState();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             status.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtSetJobReceiptState(request, ref result), ref status);
 
@@ -213,7 +213,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
 		/// </summary>
         /// <param name="reqStartJob">ジョブ開始要求メッセージデータ</param>
 		/// <returns>ステータス情報</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StartJob(SequenceScanLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob(SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
 		{
 			// Only the status is returned. A status of "1" means the device reported no error for
 			// the start request.
@@ -224,7 +224,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
             request.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
 
             MessageScanBrowser4_0Library.IF.AppResExtStartJobNS.AppResExtStartJob result = new MessageScanBrowser4_0Library.IF.AppResExtStartJobNS.AppResExtStartJob();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             status.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtStartJob(request, ref result), ref status);
 

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Conver
         /// </summary>
         /// <param name="input">設定値</param>
         /// <returns>下位層用のメッセージデータ</returns>
-        public static MessageScanBrowser4_1Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
+        public static MessageScanBrowser4_1Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // Each row names a target member first and a source member second. The leading type
             // names match the retValue and input types here.

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Conver
         /// </summary>
         /// <param name="input">設定値</param>
         /// <returns>下位層用のメッセージデータ</returns>
-        public static MessageScanBrowser4_1Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
+        public static MessageScanBrowser4_1Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
         {
             // Only the registration and session are carried into the close request. Rows pair a
             // target member with a source member, in that order.

@@ -21,7 +21,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Conver
         /// </summary>
         /// <param name="input">設定値</param>
         /// <returns>下位層用のメッセージデータ</returns>
-        public static MessageScanBrowser4_1Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+        public static MessageScanBrowser4_1Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // Rows pair a target member of the device request with a source member of the caller's
             // request, target first.
@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Conver
         /// </summary>
         /// <param name="input">応答値</param>
         /// <returns>確認情報</returns>
-        public static SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser4_1Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser4_1Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // Only Result and Item are copied back. Any other reply member stays at its default on
             // the returned object.
@@ -53,7 +53,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Conver
                 { "AppResExtConfirm.Item", "ResConfirm.Item" }
                 };
 
-            SequenceScanLibrary.IF.ResConfirmNS.ResConfirm retValue = new SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+            SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm retValue = new SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
             // The result is always a new object, even when input carries nothing to copy.
             new CopyValue().CopyTo(false, keyPair, input, retValue);
 

@@ -1,6 +1,6 @@
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_1Library.IF.DevReqExtGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_1Library.IF.DevResExtGetScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Convert

@@ -1,5 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_1Library.IF.DevRptExtNotifyCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Convert
 {

@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Conver
         /// </summary>
         /// <param name="input">The input.</param>
         /// <returns>CommonLibrarySetting.</returns>
-        public static CommonLibrarySetting ToMessage(SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public static CommonLibrarySetting ToMessage(SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // Both the input type and the output type are named CommonLibrarySetting, so the two
             // columns read alike. The left column names the protocol message's type, which is the

@@ -13,7 +13,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Conver
         /// </summary>
         /// <param name="input">The input.</param>
         /// <returns>DeviceCommunicationSetting.</returns>
-        public static DeviceCommunicationSetting ToMessage(SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+        public static DeviceCommunicationSetting ToMessage(SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // Both the input type and the output type are named DeviceCommunicationSetting. The
             // left column names the protocol message's type, which is the output.

@@ -1,5 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_1Library.IF.AppReqExtStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Convert
 {

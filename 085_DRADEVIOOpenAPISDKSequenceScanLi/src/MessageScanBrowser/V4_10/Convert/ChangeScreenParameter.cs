@@ -1,7 +1,7 @@
 using AppReqExtChangeScreenNS =
     DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.AppReqExtChangeScreenNS;
 using ReqChangeScreenNS =
-    DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
+    DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
 using ReqKeyPair = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Convert.KeyPair;
 
 using System.Collections.Generic;

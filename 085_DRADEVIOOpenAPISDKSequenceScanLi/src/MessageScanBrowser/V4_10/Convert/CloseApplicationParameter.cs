@@ -1,7 +1,7 @@
 using AppReqExtCloseApplicationNS =
     DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.AppReqExtCloseApplicationNS;
 using ReqCloseApplicationNS =
-    DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
+    DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
 using ReqKeyPair = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Convert.KeyPair;
 
 using System.Collections.Generic;

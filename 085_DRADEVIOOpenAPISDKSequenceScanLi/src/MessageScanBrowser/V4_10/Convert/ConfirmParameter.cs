@@ -3,9 +3,9 @@ using AppReqExtConfirmNS =
 using AppResExtConfirmNS =
     DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.AppResExtConfirmNS;
 using ReqConfirmNS =
-    DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
+    DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
 using ResConfirmNS =
-    DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+    DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using ReqKeyPair = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Convert.KeyPair;
 using System.Collections.Generic;
 

@@ -16,10 +16,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// Copies five fields by name, including Preview. The flag is false because the message
 		/// type is the source.
 		/// </summary>
-		public static SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob ToReqSdkIF(MessageScanBrowser4_10Library.IF.DevReqExtConfirmStartJobNS.DevReqExtConfirmStartJob input)
+		public static SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob ToReqSdkIF(MessageScanBrowser4_10Library.IF.DevReqExtConfirmStartJobNS.DevReqExtConfirmStartJob input)
 		{
 			string[,] array = new string[,] { { "DevReqExtConfirmStartJob.ApplicationRegistration", "ReqConfirmStartJob.ApplicationRegistration" }, { "DevReqExtConfirmStartJob.DeviceInformation", "ReqConfirmStartJob.DeviceInformation" }, { "DevReqExtConfirmStartJob.User", "ReqConfirmStartJob.User" }, { "DevReqExtConfirmStartJob.Session", "ReqConfirmStartJob.Session" }, { "DevReqExtConfirmStartJob.Preview", "ReqConfirmStartJob.Preview" } };
-			SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob reqConfirmStartJob = new SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob();
+			SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob reqConfirmStartJob = new SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob();
 			(new CopyValue()).CopyTo(false, array, input, reqConfirmStartJob);
 			return reqConfirmStartJob;
 		}
@@ -28,7 +28,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// Only Result and DisplayError are returned. The flag is true because the message type is
 		/// the target.
 		/// </summary>
-		public static MessageScanBrowser4_10Library.IF.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob ToResMessage(SequenceScanLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob input)
+		public static MessageScanBrowser4_10Library.IF.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob ToResMessage(SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob input)
 		{
 			string[,] array = new string[,] { { "DevResExtConfirmStartJob.Result", "ResConfirmStartJob.Result" }, { "DevResExtConfirmStartJob.DisplayError", "ResConfirmStartJob.DisplayError" } };
 			MessageScanBrowser4_10Library.IF.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob devResExtConfirmStartJob = new MessageScanBrowser4_10Library.IF.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob();

@@ -16,10 +16,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// Only ApplicationRegistration, DeviceInformation and Langcode are carried over. The flag
 		/// is false because the message type is the source.
 		/// </summary>
-		public static SequenceScanLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(MessageScanBrowser4_10Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
+		public static SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(MessageScanBrowser4_10Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
 		{
 			string[,] array = new string[,] { { "DevReqExtConnect.ApplicationRegistration", "ReqConnect.ApplicationRegistration" }, { "DevReqExtConnect.DeviceInformation", "ReqConnect.DeviceInformation" }, { "DevReqExtConnect.Langcode", "ReqConnect.Langcode" } };
-			SequenceScanLibrary.IF.ReqConnectNS.ReqConnect reqConnect = new SequenceScanLibrary.IF.ReqConnectNS.ReqConnect();
+			SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect reqConnect = new SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
 			(new CopyValue()).CopyTo(false, array, input, reqConnect);
 			return reqConnect;
 		}
@@ -28,7 +28,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// The answer carries Result and the Session. The flag is true because the message type is
 		/// the target.
 		/// </summary>
-		public static MessageScanBrowser4_10Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(SequenceScanLibrary.IF.ResConnectNS.ResConnect input)
+		public static MessageScanBrowser4_10Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
 		{
 			string[,] array = new string[,] { { "DevResExtConnect.Result", "ResConnect.Result" }, { "DevResExtConnect.Session", "ResConnect.Session" } };
 			MessageScanBrowser4_10Library.IF.DevResExtConnectNS.DevResExtConnect devResExtConnect = new MessageScanBrowser4_10Library.IF.DevResExtConnectNS.DevResExtConnect();

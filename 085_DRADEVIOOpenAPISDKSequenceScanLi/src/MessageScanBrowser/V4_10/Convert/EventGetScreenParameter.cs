@@ -16,10 +16,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// Copies six fields by name, including EventInfo. The flag is false because the message
 		/// type is the source.
 		/// </summary>
-		public static SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(MessageScanBrowser4_10Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
+		public static SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(MessageScanBrowser4_10Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
 		{
 			string[,] array = new string[,] { { "DevReqExtGetScreen.ApplicationRegistration", "ReqGetScreen.ApplicationRegistration" }, { "DevReqExtGetScreen.DeviceInformation", "ReqGetScreen.DeviceInformation" }, { "DevReqExtGetScreen.Session", "ReqGetScreen.Session" }, { "DevReqExtGetScreen.User", "ReqGetScreen.User" }, { "DevReqExtGetScreen.EventInfo", "ReqGetScreen.EventInfo" }, { "DevReqExtGetScreen.Langcode", "ReqGetScreen.Langcode" } };
-			SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen reqGetScreen = new SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen();
+			SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen reqGetScreen = new SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
 			(new CopyValue()).CopyTo(false, array, input, reqGetScreen);
 			return reqGetScreen;
 		}

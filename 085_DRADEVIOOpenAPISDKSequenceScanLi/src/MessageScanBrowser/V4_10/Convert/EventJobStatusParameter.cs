@@ -15,10 +15,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// <summary>
 		/// Copies five fields by name. The flag is false because the message type is the source.
 		/// </summary>
-		public static SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(MessageScanBrowser4_10Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
+		public static SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(MessageScanBrowser4_10Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
 		{
 			string[,] array = new string[,] { { "DevRptExtJobStatus.Session", "RptJobStatus.Session" }, { "DevRptExtJobStatus.ApplicationRegistration", "RptJobStatus.ApplicationRegistration" }, { "DevRptExtJobStatus.DeviceInformation", "RptJobStatus.DeviceInformation" }, { "DevRptExtJobStatus.User", "RptJobStatus.User" }, { "DevRptExtJobStatus.JobInformation", "RptJobStatus.JobInformation" } };
-			SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus rptJobStatus = new SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus();
+			SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus rptJobStatus = new SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
 			(new CopyValue()).CopyTo(false, array, input, rptJobStatus);
 			return rptJobStatus;
 		}

@@ -16,10 +16,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// Copies four fields by name, CloseInfo among them. Unlike the other tables, Session is
 		/// not one of them.
 		/// </summary>
-		public static SequenceScanLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen ToRptSdkIF(MessageScanBrowser4_10Library.IF.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen input)
+		public static SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen ToRptSdkIF(MessageScanBrowser4_10Library.IF.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen input)
 		{
 			string[,] array = new string[,] { { "DevRptExtNotifyCloseScreen.ApplicationRegistration", "RptNotifyCloseScreen.ApplicationRegistration" }, { "DevRptExtNotifyCloseScreen.DeviceInformation", "RptNotifyCloseScreen.DeviceInformation" }, { "DevRptExtNotifyCloseScreen.User", "RptNotifyCloseScreen.User" }, { "DevRptExtNotifyCloseScreen.CloseInfo", "RptNotifyCloseScreen.CloseInfo" } };
-			SequenceScanLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen rptNotifyCloseScreen = new SequenceScanLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen();
+			SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen rptNotifyCloseScreen = new SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen();
 			(new CopyValue()).CopyTo(false, array, input, rptNotifyCloseScreen);
 			return rptNotifyCloseScreen;
 		}

@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// Both sides are named CommonLibrarySetting, so each row pairs identical names. The flag
 		/// is true because the message type is the target.
 		/// </summary>
-		public static MessageScanBrowser4_10Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+		public static MessageScanBrowser4_10Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
 		{
 			string[,] array = new string[,] { { "CommonLibrarySetting.LogInfo", "CommonLibrarySetting.LogInfo" }, { "CommonLibrarySetting.CheckDataInfo", "CommonLibrarySetting.CheckDataInfo" } };
 			MessageScanBrowser4_10Library.IF.CommonLibrarySettingNS.CommonLibrarySetting commonLibrarySetting = new MessageScanBrowser4_10Library.IF.CommonLibrarySettingNS.CommonLibrarySetting();

@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// The flag is true because the message type is the target. The table copies only the three
 		/// top-level settings.
 		/// </summary>
-		public static MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+		public static MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
 		{
 			string[,] array = new string[,] { { "DeviceCommunicationSetting.SendSetting", "DeviceCommunicationSetting.SendSetting" }, { "DeviceCommunicationSetting.ReceiveSetting", "DeviceCommunicationSetting.ReceiveSetting" }, { "DeviceCommunicationSetting.FunctionVersionSetting", "DeviceCommunicationSetting.FunctionVersionSetting" } };
 			MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting deviceCommunicationSetting = new MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting();

@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// Copies ApplicationRegistration, Session and StartKeyState. The flag is true because the
 		/// message type is the target.
 		/// </summary>
-		public static MessageScanBrowser4_10Library.IF.AppReqExtSetJobReceiptStateNS.AppReqExtSetJobReceiptState ToReqMessage(SequenceScanLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState input)
+		public static MessageScanBrowser4_10Library.IF.AppReqExtSetJobReceiptStateNS.AppReqExtSetJobReceiptState ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState input)
 		{
 			string[,] array = new string[,] { { "AppReqExtSetJobReceiptState.ApplicationRegistration", "ReqSetJobReceiptState.ApplicationRegistration" }, { "AppReqExtSetJobReceiptState.Session", "ReqSetJobReceiptState.Session" }, { "AppReqExtSetJobReceiptState.StartKeyState", "ReqSetJobReceiptState.StartKeyState" } };
 			MessageScanBrowser4_10Library.IF.AppReqExtSetJobReceiptStateNS.AppReqExtSetJobReceiptState appReqExtSetJobReceiptState = new MessageScanBrowser4_10Library.IF.AppReqExtSetJobReceiptStateNS.AppReqExtSetJobReceiptState();

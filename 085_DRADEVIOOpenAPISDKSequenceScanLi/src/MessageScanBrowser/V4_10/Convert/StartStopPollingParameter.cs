@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// Copies four fields by name, with Session first. The flag is true because the message
 		/// type is the target.
 		/// </summary>
-		public static MessageScanBrowser4_10Library.IF.AppReqExtStartStopPollingNS.AppReqExtStartStopPolling ToReqMessage(SequenceScanLibrary.IF.ReqStartStopPollingNS.ReqStartStopPolling input)
+		public static MessageScanBrowser4_10Library.IF.AppReqExtStartStopPollingNS.AppReqExtStartStopPolling ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqStartStopPollingNS.ReqStartStopPolling input)
 		{
 			string[,] array = new string[,] { { "AppReqExtStartStopPolling.Session", "ReqStartStopPolling.Session" }, { "AppReqExtStartStopPolling.ApplicationRegistration", "ReqStartStopPolling.ApplicationRegistration" }, { "AppReqExtStartStopPolling.StartStopUserDataScanSetting", "ReqStartStopPolling.StartStopUserDataScanSetting" }, { "AppReqExtStartStopPolling.UserDataScanInfo", "ReqStartStopPolling.UserDataScanInfo" } };
 			MessageScanBrowser4_10Library.IF.AppReqExtStartStopPollingNS.AppReqExtStartStopPolling appReqExtStartStopPolling = new MessageScanBrowser4_10Library.IF.AppReqExtStartStopPollingNS.AppReqExtStartStopPolling();

@@ -1,16 +1,16 @@
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library;
 using System.Reflection;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.AppResExtConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartStopPollingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartStopPollingNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.AppResExtGetDeviceInfoNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.AppResExtChangeScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.AppResExtCloseApplicationNS;
@@ -53,7 +53,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
         /// <param name="sequenceStatusInfo">Response StatusInfo.</param>
         private void
             AddErrorInfo(MessageScanBrowser4_10Library.IF.StatusInfoNS.StatusInfo messageStatusInfo,
-            ref SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+            ref SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             // Every call into this class writes a trace line naming the runtime type and method,
             // so the log shows which sequence version handled the request.
@@ -81,7 +81,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
                             if (sequenceStatusInfo.ErrorInfoList == null)
                             {
                                 sequenceStatusInfo.ErrorInfoList =
-                                    new SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                                    new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                             }
                             foreach (MessageScanBrowser4_10Library.IF.StatusInfoNS.StatusErrorInfo messageError in
                                 messageStatusInfo.ErrorInfoList.StatusErrorInfo)
@@ -92,7 +92,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
                                 object fromObj = (object)(messageError);
 
                                 object ToObj =
-                                    new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                                    new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                                 // An entry whose copy fails is skipped without notice, so the
                                 // returned list can hold fewer errors than the device reported.
@@ -100,8 +100,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
                                 {
                                     // A clone is added rather than the copy target itself, so the
                                     // list never shares the object that was built during the copy.
-                                    SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo
-                                        tmpSceError = ((SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)ToObj).Clone();
+                                    SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo
+                                        tmpSceError = ((SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)ToObj).Clone();
                                     sequenceStatusInfo.ErrorInfoList.Add(tmpSceError);
                                 }
                             }
@@ -118,7 +118,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
         /// <param name="reqConfirm">Confirm parameters passed from the application.</param>
         /// <param name="resConfirm">Confirmation response to be returned to the application.</param>
         /// <returns>Response StatusInfo</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
             Confirm(ReqConfirm reqConfirm, ref ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." +
@@ -130,7 +130,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
             appReqConfirm.FunctionVersion = m_Main.DeviceCommunicationSetting.
                 FunctionVersionSetting.FunctionVersion;
             AppResExtConfirm appResConfirm = new AppResExtConfirm();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo st = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo st = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
 
             // The status starts as success; AddErrorInfo only replaces it when the device reports
@@ -157,7 +157,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
         /// </summary>
         /// <param name="deviceInfo">Device Information to be Devolved.</param>
         /// <returns>Response StatusInfo</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
              GetDeviceInfo(ref DeviceInfo deviceInfo)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." +
@@ -168,7 +168,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
             appReqGetDevice.FunctionVersion = m_Main.DeviceCommunicationSetting.
                FunctionVersionSetting.FunctionVersion;
             AppResExtGetDeviceInfo appResGetDeviceInfo = new AppResExtGetDeviceInfo();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo st = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo st = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             st.TotalStatus = "1";
 
@@ -188,7 +188,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
         /// </summary>
         /// <param name="reqChangeScreen">callback parameter.</param>
         /// <returns>Response StatusInfo</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
              ChangeScreen(ReqChangeScreen reqChangeScreen)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." +
@@ -199,8 +199,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
                 m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtChangeScreen appResChangeScreen =
                 new AppResExtChangeScreen();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo st =
-                new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo st =
+                new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // No response data is returned to the caller here; only the status is reported, so the
             // device response object is discarded after the call.
             st.TotalStatus = "1";
@@ -214,7 +214,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
         /// </summary>
         /// <param name="reqCloseApplication">Event occurred.</param>
         /// <returns>Response StatusInfo</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
              CloseApplication(ReqCloseApplication reqCloseApplication)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." +
@@ -225,8 +225,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
                 m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtCloseApplication appResCloseApplication =
                 new AppResExtCloseApplication();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo st =
-                new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo st =
+                new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // As with ChangeScreen, only the status is passed back and the device response is not
             // converted.
             st.TotalStatus = "1";
@@ -240,7 +240,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
         /// </summary>
         /// <param name="reqSetJobReceiptState">Event occurred.</param>	
         /// <returns>Response StatusInfo</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
              SetJobReceiptState(ReqSetJobReceiptState reqSetJobReceiptState)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." +
@@ -250,7 +250,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
             appReqSetJobReceiptState.FunctionVersion = m_Main.DeviceCommunicationSetting.
                 FunctionVersionSetting.FunctionVersion;
             AppResExtSetJobReceiptState appResSetJobRecepitState = new AppResExtSetJobReceiptState();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo st = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo st = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // The status starts as "1" and is overwritten only by device errors that AddErrorInfo
             // accepts.
             st.TotalStatus = "1";
@@ -264,7 +264,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
         /// </summary>
         /// <param name="reqStartJob">Event occurred.</param>
         /// <returns>Response StatusInfo</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StartJob(ReqStartJob reqStartJob)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob(ReqStartJob reqStartJob)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." +
                   MethodInfo.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
@@ -273,7 +273,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
             appReqStartJob.FunctionVersion = m_Main.DeviceCommunicationSetting.
                 FunctionVersionSetting.FunctionVersion;
             AppResExtStartJob appResStartJob = new AppResExtStartJob();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo st = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo st = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Only the status is returned; any data in the device response stays unused.
             st.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtStartJob(appReqStartJob, ref appResStartJob), ref st);
@@ -285,7 +285,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
         /// </summary>
         /// <param name="reqStartStopPolling">Event occurred.</param>
         /// <returns>Response StatusInfo</returns>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo
             StartStopPolling(ReqStartStopPolling reqStartStopPolling)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." +
@@ -296,8 +296,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
                 FunctionVersionSetting.FunctionVersion;
             AppResExtStartStopPolling appResStartStopPolling =
                 new AppResExtStartStopPolling();
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo st =
-                new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo st =
+                new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Only the status reaches the caller; the device response is not converted.
             st.TotalStatus = "1";
 

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 
 
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.AppResExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.AppReqExtConfirmNS;
 

@@ -1,4 +1,4 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.AppResExtGetDeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Convert
@@ -10,7 +10,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Conve
     /// </summary>
     class DeviceInfoParameter
     {
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(
+        public static DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(
             AppResExtGetDeviceInfo input)
         {
             // Each row is { message-side path, SDK-side path }. The first segment of each path is

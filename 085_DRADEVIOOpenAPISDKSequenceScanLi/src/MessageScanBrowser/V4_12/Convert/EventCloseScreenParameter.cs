@@ -1,6 +1,6 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.DevReqExtCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.DevResExtCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Convert
@@ -11,7 +11,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Conve
     /// </summary>
     class EventCloseScreenParameter
     {
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS.ReqCloseScreen ToReqSdkIF(
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen ToReqSdkIF(
             DevReqExtCloseScreen input)
         {
             // A member missing from this list is not carried over, even if both types have it.

@@ -1,6 +1,6 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.DevReqExtConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.DevResExtConnectNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Convert
@@ -11,7 +11,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Conve
     /// </summary>
     class EventConnectParameter
     {
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(
             DevReqExtConnect input)
         {
             // This request has no Session or User row, unlike the later event requests.

@@ -1,4 +1,4 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.CommonLibrarySettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Convert
@@ -10,7 +10,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Conve
     class InitCommonLibrarySettingParameter
     {
         public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // Both columns start with "CommonLibrarySetting" because the two types share that
             // simple name.

@@ -1,4 +1,4 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.DeviceCommunicationSettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Convert
@@ -9,7 +9,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Conve
     class InitDeviceCommunicationSettingParameter
     {
         public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // SslProtocolType is not among the rows and is assigned separately below.
             string[,] settingList = {

@@ -1,4 +1,4 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.AppReqExtStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Convert

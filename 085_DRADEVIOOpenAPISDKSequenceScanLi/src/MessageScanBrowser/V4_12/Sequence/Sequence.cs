@@ -1,21 +1,21 @@
 using System;
 
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseApplicationNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseApplicationNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetDeviceInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetDeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResSetJobReceiptStateNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartStopPollingNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResStartStopPollingNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartStopPollingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResStartStopPollingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
 using MessageScanBrowserLibrary4_12API = DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.MainControlManager;
 using StatusInfoNS =
     DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.StatusInfoNS;
@@ -93,7 +93,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
                     sequenceStatusInfo.ErrorInfoList =
-                        new IF.StatusInfoNS.ErrorInfoList();
+                        new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 // Each message error entry is copied field by field into the sequence type,
@@ -106,15 +106,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
                     // StatusErrorInfoクラス構造は同一なので、
                     // CopyValue.AToB()で構造を生成してから返す。
                     object inputs = (object)messageErrorInfo;
-                    object outputs = (object)new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    object outputs = (object)new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     var operation = new Convert.CopyValue();
                     // An entry whose copy fails is skipped without any error of its own, so the
                     // returned list can be shorter than the message list.
                     if (operation.AToB(inputs, ref outputs))
                     {
                         // A clone of the copied object is stored rather than the copy itself.
-                        IF.StatusInfoNS.StatusErrorInfo temp =
-                            ((IF.StatusInfoNS.StatusErrorInfo)outputs).Clone();
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo temp =
+                            ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)outputs).Clone();
                         sequenceStatusInfo.ErrorInfoList.Add(temp);
                     }
                 }
@@ -123,9 +123,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
 
         #region SDK I/F
         // Confirmメソッド
-        public override IF.StatusInfoNS.StatusInfo Confirm(
-            IF.ReqConfirmNS.ReqConfirm reqConfirm,
-            ref IF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm,
+            ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
         // Traces the call by runtime type and method name before any work is done.
         string method = "Call " + this.GetType().Name + "." +
@@ -173,7 +173,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
         /// Reads device information. Unlike the other calls it builds an empty request, since there
         /// is no SDK input to convert.
         /// </summary>
-        public override IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             string method = "Call " + this.GetType().Name + "." +
                 System.Reflection.MethodBase.GetCurrentMethod().Name + " Method";
@@ -213,7 +213,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
         /// Change screen, close application, set job receipt state, start job and start/stop
         /// polling return only a status, so there is no response conversion step.
         /// </summary>
-        public override IF.StatusInfoNS.StatusInfo ChangeScreen(IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             string method = "Call " + this.GetType().Name + "." +
                 System.Reflection.MethodBase.GetCurrentMethod().Name + " Method";
@@ -241,7 +241,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
             return sequenceStatusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo CloseApplication(IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
         {
             string method = "Call " + this.GetType().Name + "." +
                 System.Reflection.MethodBase.GetCurrentMethod().Name + " Method";
@@ -269,7 +269,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
             return sequenceStatusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo SetJobReceiptState(IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
         {
             string method = "Call " + this.GetType().Name + "." +
                 System.Reflection.MethodBase.GetCurrentMethod().Name + " Method";
@@ -297,7 +297,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
             return sequenceStatusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo StartJob(IF.ReqStartJobNS.ReqStartJob reqStartJob)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
         {
             string method = "Call " + this.GetType().Name + "." +
                 System.Reflection.MethodBase.GetCurrentMethod().Name + " Method";
@@ -325,7 +325,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
             return sequenceStatusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo StartStopPolling(IF.ReqStartStopPollingNS.ReqStartStopPolling reqStartStopPolling)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartStopPolling(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartStopPollingNS.ReqStartStopPolling reqStartStopPolling)
         {
             string method = "Call " + this.GetType().Name + "." +
                 System.Reflection.MethodBase.GetCurrentMethod().Name + " Method";

@@ -17,7 +17,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
         /// </summary>
         /// <param name="input">IF.ReqChangeScreenType type.</param>
         /// <returns>DRADEVIO.OpenAPISDKMessageScanBrowserLibrary.V4_5.IF.AppReqExtChangeScreen type.</returns>
-        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
+        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
         {
             // Each row pairs a device message property path (first) with the generic request
             // property path (second). The array size must match the row count, 6 here.

@@ -17,7 +17,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
         /// </summary>
         /// <param name="input">IF.ReqCloseApplicationType type.</param>
         /// <returns>DRADEVIO.OpenAPISDKMessageScanBrowserLibrary.V4_5.IF.AppReqExtCloseApplication type.</returns>
-        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
+        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
         {
             // Maps only the registration and session properties; anything else on the generic
             // request is not sent. The size 2 must match the row count.

@@ -46,7 +46,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
         /// </summary>
         /// <param name="input">IF.ReqConfirmType type.</param>
         /// <returns>DRADEVIO.OpenAPISDKMessageScanBrowserLibrary.V4_5.IF.AppReqExtConfirm type.</returns>
-        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+        public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // Rows are given as message path and then generic path. The third row's generic path
             // names the ReqConfirmNS namespace and not the ReqConfirm type, so the mapping depends
@@ -71,7 +71,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
         /// </summary>
         /// <param name="input">DRADEVIO.MessageScanBrowser_4_5Library.IF.AppResExtConfirmType type.</param>
         /// <returns>IF.ResConfirmType type.</returns>
-        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // Copies only Result and Item from the device reply; other reply properties do not
             // reach ResConfirm.
@@ -80,7 +80,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
                         { "AppResExtConfirm.Item", "ResConfirm.Item"}
                     };
 
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
             CopyValue valueConvert = new CopyValue();
             // The flag is false for the reply direction, from the message type to the generic
             // type, the reverse of ToReqMessage.

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevReqExtCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevResExtCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Convert
 {

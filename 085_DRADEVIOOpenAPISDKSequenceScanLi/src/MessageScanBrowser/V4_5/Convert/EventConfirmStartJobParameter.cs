@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevReqExtConfirmStartJobNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevResExtConfirmStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Convert
 {

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevReqExtConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevResExtConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Convert
 {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevReqExtGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevResExtGetScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Convert

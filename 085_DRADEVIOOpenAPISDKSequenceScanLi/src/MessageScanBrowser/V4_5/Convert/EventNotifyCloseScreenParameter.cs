@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_5Library.IF.DevRptExtNotifyCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Convert
 {

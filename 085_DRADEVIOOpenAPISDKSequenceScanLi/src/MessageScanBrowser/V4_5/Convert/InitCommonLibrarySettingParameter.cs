@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
         /// written fully qualified to tell the two apart.
         /// </summary>
         public static CommonLibrarySetting ToMessage(
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input){
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input){
             string[,] copyList = { 
                 {"CommonLibrarySetting.LogInfo", "CommonLibrarySetting.LogInfo"},
                 {"CommonLibrarySetting.CheckDataInfo", "CommonLibrarySetting.CheckDataInfo"},

@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
         }
 
         public static DeviceCommunicationSetting ToMessage(
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input){
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input){
 
             // SslProtocolType is set separately below, after the bulk copy, so it ends up with the
             // value taken straight from input.

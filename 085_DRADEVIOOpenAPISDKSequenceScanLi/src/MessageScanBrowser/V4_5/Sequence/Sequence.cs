@@ -30,7 +30,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
     /// </summary>
     /// <param name="messageStatusInfo">(入力)エラー情報</param>
     /// <param name="sequenceStatusInfo">(出力)エラー情報</param>
-    private void AddErrorInfo(MessageScanBrowser4_5Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+    private void AddErrorInfo(MessageScanBrowser4_5Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
     {
       SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -46,13 +46,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
         {
           // Created lazily so a caller-supplied list keeps its existing entries and new ones are
           // appended after them.
-          sequenceStatusInfo.ErrorInfoList = new SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+          sequenceStatusInfo.ErrorInfoList = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
         }
 
         foreach (MessageScanBrowser4_5Library.IF.StatusInfoNS.StatusErrorInfo t_elem in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
         {
           object obj = (object)t_elem;
-          object cloneObj = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+          object cloneObj = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
           // Entries that fail to copy are skipped silently; the list can end up shorter than the
           // device's list or empty while TotalStatus still reports failure.
@@ -60,7 +60,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
           {
             // The clone is added instead of the copy target so the stored entry shares no instance
             // with the conversion step.
-            SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo statusErrorInfo = ((SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)cloneObj).Clone();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo statusErrorInfo = ((SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)cloneObj).Clone();
             sequenceStatusInfo.ErrorInfoList.Add(statusErrorInfo);
           }
         }
@@ -74,7 +74,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
     /// <param name="reqConfirm">入力パラメータ</param>
     /// <param name="resConfirm">出力パラメータ</param>
     /// <returns>ステータス情報</returns>
-    public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm(SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+    public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
     {
       SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -88,7 +88,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
       MessageScanBrowser4_5Library.IF.AppResExtConfirmNS.AppResExtConfirm resMessage = new MessageScanBrowser4_5Library.IF.AppResExtConfirmNS.AppResExtConfirm();
 
       //ステータス情報の変換
-      SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+      SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
       // Preset to success; only a failing reply carrying error details changes it.
       statusInfo.TotalStatus = "1";
 
@@ -113,7 +113,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
     /// </summary>
     /// <param name="deviceInfo">出力パラメータ</param>
     /// <returns>ステータス情報</returns>
-    public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+    public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
     {
       SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -125,7 +125,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
       MessageScanBrowser4_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo resMessage = new MessageScanBrowser4_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
 
       //ステータス情報の変換
-      SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+      SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
       statusInfo.TotalStatus = "1";
 
       // The same rule applies here: deviceInfo is only replaced when the status is still "1".
@@ -147,7 +147,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
     /// </summary>
     /// <param name="reqChangeScreen">入力パラメータ</param>
     /// <returns>ステータス情報</returns>
-    public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+    public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
     {
       SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -159,7 +159,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
       MessageScanBrowser4_5Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen resMessage = new MessageScanBrowser4_5Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen();
 
       //ステータス情報の変換
-      SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+      SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
       statusInfo.TotalStatus = "1";
 
       // There is no response payload to convert; only the status is returned.
@@ -175,7 +175,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
     /// </summary>
     /// <param name="reqCloseApplication">入力パラメータ</param>
     /// <returns>ステータス情報</returns>
-    public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
+    public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
     {
       SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -187,7 +187,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
       MessageScanBrowser4_5Library.IF.AppResExtCloseApplicationNS.AppResExtCloseApplication resMessage = new MessageScanBrowser4_5Library.IF.AppResExtCloseApplicationNS.AppResExtCloseApplication();
 
       //ステータス情報の変換
-      SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+      SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
       statusInfo.TotalStatus = "1";
 
       // Only the status is reported back, and the reply message is discarded.
@@ -203,7 +203,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
     /// </summary>
     /// <param name="reqSetJobReceiptState">入力パラメータ</param>
     /// <returns>ステータス情報</returns>
-    public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(SequenceScanLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
+    public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
     {
       SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -215,7 +215,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
       MessageScanBrowser4_5Library.IF.AppResExtSetJobReceiptStateNS.AppResExtSetJobReceiptState resMessage = new MessageScanBrowser4_5Library.IF.AppResExtSetJobReceiptStateNS.AppResExtSetJobReceiptState();
 
       //ステータス情報の変換
-      SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+      SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
       statusInfo.TotalStatus = "1";
 
       // The reply body is not converted; success or failure is carried by the status alone.
@@ -231,7 +231,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
     /// </summary>
     /// <param name="reqStartJob">入力パラメータ</param>
     /// <returns>ステータス情報</returns>
-    public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StartJob(SequenceScanLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
+    public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob(SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
     {
       SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -243,7 +243,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
       MessageScanBrowser4_5Library.IF.AppResExtStartJobNS.AppResExtStartJob resMessage = new MessageScanBrowser4_5Library.IF.AppResExtStartJobNS.AppResExtStartJob();
 
       //ステータス情報の変換
-      SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+      SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
       statusInfo.TotalStatus = "1";
 
       // A job start is reported only through the status; the caller gets no job data from the

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
     /// </summary>
     /// <param name="input">変換元の値</param>
     /// <returns>変換後の値</returns>
-    public static MessageScanBrowser4_6Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
+    public static MessageScanBrowser4_6Library.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen input)
     {
       // Each row pairs a destination path with a source path in the form "Type.Member"; the member
       // names must match the properties on both types or that field is not copied.

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
     /// </summary>
     /// <param name="input">変換元の値</param>
     /// <returns>変換後の値</returns>
-    public static MessageScanBrowser4_6Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
+    public static MessageScanBrowser4_6Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
     {
       // Only the registration and session are carried over; any other fields on the request keep
       // their defaults.

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
     /// </summary>
     /// <param name="input">変換元の値</param>
     /// <returns>変換後の値</returns>
-    public static MessageScanBrowser4_6Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+    public static MessageScanBrowser4_6Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
     {
       // The Item row names its source with the namespace-style prefix "ReqConfirmNS" instead of
       // the type name used by the other rows.
@@ -42,14 +42,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
     /// </summary>
     /// <param name="input">変換元の値</param>
     /// <returns>変換後の値</returns>
-    public static SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser4_6Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+    public static SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser4_6Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
     {
       string[,] conversionListA2B = {
         { "AppResExtConfirm.Result", "ResConfirm.Result" },
         { "AppResExtConfirm.Item", "ResConfirm.Item" }
       };
 
-      SequenceScanLibrary.IF.ResConfirmNS.ResConfirm output = new SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+      SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
 
       // The false flag selects the response direction, the opposite of ToReqMessage.
       new Convert.CopyValue().CopyTo(false, conversionListA2B, input, output);

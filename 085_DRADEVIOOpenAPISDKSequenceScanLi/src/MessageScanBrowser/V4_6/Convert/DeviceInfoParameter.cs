@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKIFのパラメータ</returns>
-        static public IFSDKSequenceScan.DeviceInfoNS.DeviceInfo ToResSdkIF(IFSDKMessageScanBrowser46.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo
+        static public DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(IFSDKMessageScanBrowser46.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo
             input)
         {
             // Each row pairs a message-side field path (left) with the SDK-side path (right). The
@@ -40,7 +40,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
             };
             // A new object is filled on every call, so the caller owns the result and the input is
             // only read.
-            IFSDKSequenceScan.DeviceInfoNS.DeviceInfo output = new IFSDKSequenceScan.DeviceInfoNS.DeviceInfo();
+            DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo output = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
             // The flag is false here, as in every other device-to-SDK conversion in this folder.
             // The SDK-to-message conversions pass true.
             new CopyValue().CopyTo(false, Reference, input, output);

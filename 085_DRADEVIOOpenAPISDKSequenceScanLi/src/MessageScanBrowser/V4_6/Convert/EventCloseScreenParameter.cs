@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKIFのパラメータ</returns>
-        static public IFSDKSequenceScan.ReqCloseScreenNS.ReqCloseScreen ToReqSdkIF(IFSDKMessageScanBrowser46.DevReqExtCloseScreenNS.DevReqExtCloseScreen
+        static public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen ToReqSdkIF(IFSDKMessageScanBrowser46.DevReqExtCloseScreenNS.DevReqExtCloseScreen
             input)
         {
             // Rows map close-screen request fields one to one. Adding a field to either type needs
@@ -29,7 +29,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
               {"DevReqExtCloseScreen.Screen", "ReqCloseScreen.Screen"},
               {"DevReqExtCloseScreen.BoxSetting", "ReqCloseScreen.BoxSetting"}
             };
-            IFSDKSequenceScan.ReqCloseScreenNS.ReqCloseScreen output = new IFSDKSequenceScan.ReqCloseScreenNS.ReqCloseScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen();
             // Device-to-SDK direction, so the flag is false.
             new CopyValue().CopyTo(false, Reference, input, output);
 
@@ -42,7 +42,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.DevResExtCloseScreenNS.DevResExtCloseScreen ToResMessage(IFSDKSequenceScan.ResCloseScreenNS.ResCloseScreen
+        static public IFSDKMessageScanBrowser46.DevResExtCloseScreenNS.DevResExtCloseScreen ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS.ResCloseScreen
              input)
         {
             // Only the result and display error travel back to the device. Other response fields

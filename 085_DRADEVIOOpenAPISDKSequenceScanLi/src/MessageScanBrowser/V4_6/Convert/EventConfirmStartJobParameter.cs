@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKIFのパラメータ</returns>
-        static public IFSDKSequenceScan.ReqConfirmStartJobNS.ReqConfirmStartJob ToReqSdkIF(IFSDKMessageScanBrowser46.DevReqExtConfirmStartJobNS.DevReqExtConfirmStartJob
+        static public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob ToReqSdkIF(IFSDKMessageScanBrowser46.DevReqExtConfirmStartJobNS.DevReqExtConfirmStartJob
             input)
         {
             // The preview field is carried together with the session and user identity the device
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
               {"DevReqExtConfirmStartJob.Session", "ReqConfirmStartJob.Session"},
               {"DevReqExtConfirmStartJob.Preview", "ReqConfirmStartJob.Preview"}
             };
-            IFSDKSequenceScan.ReqConfirmStartJobNS.ReqConfirmStartJob output = new IFSDKSequenceScan.ReqConfirmStartJobNS.ReqConfirmStartJob();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob();
             // Device request to SDK request, so the flag is false.
             new CopyValue().CopyTo(false, Reference, input, output);
 
@@ -40,7 +40,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob ToResMessage(IFSDKSequenceScan.ResConfirmStartJobNS.ResConfirmStartJob
+        static public IFSDKMessageScanBrowser46.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob
              input)
         {
             // The reply carries only the result and a display error.

@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKIFのパラメータ</returns>
-        static public IFSDKSequenceScan.ReqConnectNS.ReqConnect ToReqSdkIF(IFSDKMessageScanBrowser46.DevReqExtConnectNS.DevReqExtConnect
+        static public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(IFSDKMessageScanBrowser46.DevReqExtConnectNS.DevReqExtConnect
             input)
         {
             // The language code comes in with the connect request, before any session exists.
@@ -24,7 +24,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
               {"DevReqExtConnect.DeviceInformation", "ReqConnect.DeviceInformation"},
               {"DevReqExtConnect.Langcode", "ReqConnect.Langcode"}
             };
-            IFSDKSequenceScan.ReqConnectNS.ReqConnect output = new IFSDKSequenceScan.ReqConnectNS.ReqConnect();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
             // Device-to-SDK direction, so the flag is false.
             new CopyValue().CopyTo(false, Reference, input, output);
 
@@ -37,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.DevResExtConnectNS.DevResExtConnect ToResMessage(IFSDKSequenceScan.ResConnectNS.ResConnect
+        static public IFSDKMessageScanBrowser46.DevResExtConnectNS.DevResExtConnect ToResMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect
              input)
         {
             // The session is first returned to the device in this reply. Later requests in this

@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKIFのパラメータ</returns>
-        static public IFSDKSequenceScan.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(IFSDKMessageScanBrowser46.DevReqExtGetScreenNS.DevReqExtGetScreen
+        static public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(IFSDKMessageScanBrowser46.DevReqExtGetScreenNS.DevReqExtGetScreen
             input)
         {
             // EventInfo is passed through alongside the session and user fields.
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
               {"DevReqExtGetScreen.EventInfo", "ReqGetScreen.EventInfo"},
               {"DevReqExtGetScreen.Langcode", "ReqGetScreen.Langcode"}
             };
-            IFSDKSequenceScan.ReqGetScreenNS.ReqGetScreen output = new IFSDKSequenceScan.ReqGetScreenNS.ReqGetScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
             // Device-to-SDK direction, so the flag is false.
             new CopyValue().CopyTo(false, Reference, input, output);
 

@@ -17,7 +17,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKIFのパラメータ</returns>
-        static public IFSDKSequenceScan.RptJobStatusNS.RptJobStatus ToRptSdkIF(IFSDKMessageScanBrowser46.DevRptExtJobStatusNS.DevRptExtJobStatus
+        static public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(IFSDKMessageScanBrowser46.DevRptExtJobStatusNS.DevRptExtJobStatus
             input)
         {
             // This is a one-way status report, so only a device-to-SDK conversion exists here and
@@ -29,7 +29,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
               {"DevRptExtJobStatus.User", "RptJobStatus.User"},
               {"DevRptExtJobStatus.JobInformation", "RptJobStatus.JobInformation"}
             };
-            IFSDKSequenceScan.RptJobStatusNS.RptJobStatus output = new IFSDKSequenceScan.RptJobStatusNS.RptJobStatus();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
             // Device-to-SDK direction, so the flag is false.
             new CopyValue().CopyTo(false, Reference, input, output);
 

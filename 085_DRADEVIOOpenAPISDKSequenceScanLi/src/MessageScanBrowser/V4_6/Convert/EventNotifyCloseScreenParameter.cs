@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKIFのパラメータ</returns>
-        static public IFSDKSequenceScan.RptNotifyCloseScreenNS.RptNotifyCloseScreen ToRptSdkIF(IFSDKMessageScanBrowser46.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen
+        static public DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen ToRptSdkIF(IFSDKMessageScanBrowser46.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen
             input)
         {
             // CloseInfo is copied with the identity fields that the device sent.
@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
               {"DevRptExtNotifyCloseScreen.User", "RptNotifyCloseScreen.User"},
               {"DevRptExtNotifyCloseScreen.CloseInfo", "RptNotifyCloseScreen.CloseInfo"}
             };
-            IFSDKSequenceScan.RptNotifyCloseScreenNS.RptNotifyCloseScreen output = new IFSDKSequenceScan.RptNotifyCloseScreenNS.RptNotifyCloseScreen();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen();
             // Device-to-SDK direction, so the flag is false.
             new CopyValue().CopyTo(false, Reference, input, output);
 

@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(IFSDKSequenceScan.CommonLibrarySettingNS.CommonLibrarySetting
+        static public IFSDKMessageScanBrowser46.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting
             input)
         {
             // Both sides use the same type name, so each row maps a field to its namesake.
@@ -42,7 +42,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(IFSDKSequenceScan.DeviceCommunicationSettingNS.DeviceCommunicationSetting
+        static public IFSDKMessageScanBrowser46.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting
             input)
         {
             // The SSL protocol type is not in these rows. It is set by hand after the copy.

@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.AppReqExtSetJobReceiptStateNS.AppReqExtSetJobReceiptState ToReqMessage(IFSDKSequenceScan.ReqSetJobReceiptStateNS.ReqSetJobReceiptState
+        static public IFSDKMessageScanBrowser46.AppReqExtSetJobReceiptStateNS.AppReqExtSetJobReceiptState ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState
              input)
         {
             // The private constructor leaves only the static conversion in use. The start key

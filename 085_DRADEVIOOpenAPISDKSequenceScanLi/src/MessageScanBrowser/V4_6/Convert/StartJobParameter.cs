@@ -22,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.AppReqExtStartJobNS.AppReqExtStartJob ToReqMessage(IFSDKSequenceScan.ReqStartJobNS.ReqStartJob
+        static public IFSDKMessageScanBrowser46.AppReqExtStartJobNS.AppReqExtStartJob ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob
              input)
         {
             //パラメータの変換

@@ -17,7 +17,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
     /// </summary>
     /// <param name="input">SDK I/Fの型</param>
     /// <returns>MessageScanBrowserの型</returns>
-    public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_7Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
+    public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_7Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
     {
       // 変換テーブルからパラメータ名変換テーブルを作成する
       string[,] nameConvertTable =

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
     /// </summary>
     /// <param name="input">SDK I/Fの型</param>
     /// <returns>MessageScanBrowserの型</returns>
-    public static AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+    public static AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
     {
       // 変換テーブルからパラメータ名変換テーブルを作成する
       string[,] nameConvertTable =
@@ -47,7 +47,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
     /// </summary>
     /// <param name="input">MessageScanBrowserの型</param>
     /// <returns>SDK I/Fの型</returns>
-    public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser4_7Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+    public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser4_7Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
     {
       // 変換テーブルからパラメータ名変換テーブルを作成する
       string[,] nameConvertTable =
@@ -57,7 +57,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
       };
 
       // コピー先クラスを作成する
-      DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm tmpMessage = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+      DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm tmpMessage = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
 
       // コピー先(tmpMessage)にコピー元(input)を変換テーブルの規則にしたがってコピーする
       new CopyValue().CopyTo(false, nameConvertTable, input, tmpMessage);

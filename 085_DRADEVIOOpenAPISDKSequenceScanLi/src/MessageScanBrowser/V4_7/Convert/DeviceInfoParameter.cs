@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input">Object DeviceInformation</param>
         /// <returns>SequenceScanLibrary.DeviceInfo.DeviceInfo</returns> 
-        public static SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(MessageScanBrowser4_7Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
+        public static SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(MessageScanBrowser4_7Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo input)
         {
             // Each row pairs a message-side path with an SDK-side path, and every path starts with
             // its own root type name. The declared size [15, 2] must match the row count, or the
@@ -45,7 +45,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
                 };
             // A fresh SDK object is built for every call, so nothing is shared between
             // conversions.
-            SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo output = new SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo();
+            SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo output = new SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
 
             // False is passed here, where the output is the SDK object and the input is the device
             // message. Every converter in this folder that produces an SDK object passes false.

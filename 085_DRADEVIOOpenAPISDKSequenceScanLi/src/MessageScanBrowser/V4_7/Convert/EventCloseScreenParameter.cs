@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Notification of screen change</returns>
-        public static SequenceScanLibrary.IF.ReqCloseScreenNS.ReqCloseScreen ToReqSdkIF(MessageScanBrowser4_7Library.IF.DevReqExtCloseScreenNS.DevReqExtCloseScreen input)
+        public static SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen ToReqSdkIF(MessageScanBrowser4_7Library.IF.DevReqExtCloseScreenNS.DevReqExtCloseScreen input)
         {
             // These are seven top-level parts of a close-screen request, including scan and box
             // settings. The size [7, 2] must match the row count, and any member left out here is
@@ -36,7 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
             };
 
             // A new SDK request object is created for each message.
-            SequenceScanLibrary.IF.ReqCloseScreenNS.ReqCloseScreen output = new SequenceScanLibrary.IF.ReqCloseScreenNS.ReqCloseScreen();
+            SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen output = new SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen();
 
             // False is passed because the output is the SDK interface object.
             new SequenceScanLibrary.MessageScanBrowser.V4_7.Convert.CopyValue().CopyTo(false, copySrcDestList, input, output);
@@ -48,7 +48,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Notification of screen change</returns>
-        public static MessageScanBrowser4_7Library.IF.DevResExtCloseScreenNS.DevResExtCloseScreen ToResMessage(SequenceScanLibrary.IF.ResCloseScreenNS.ResCloseScreen input)
+        public static MessageScanBrowser4_7Library.IF.DevResExtCloseScreenNS.DevResExtCloseScreen ToResMessage(SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS.ResCloseScreen input)
         {
             // Only the result and the display error are sent back to the device for a close-screen
             // response. The size [2, 2] must match the row count.

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Confirm the start of the job</returns>
-        public static SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob ToReqSdkIF(MessageScanBrowser4_7Library.IF.DevReqExtConfirmStartJobNS.DevReqExtConfirmStartJob input)
+        public static SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob ToReqSdkIF(MessageScanBrowser4_7Library.IF.DevReqExtConfirmStartJobNS.DevReqExtConfirmStartJob input)
         {
             // These are five top-level parts of the confirm-start-job request, including the
             // preview flag. The size [5, 2] must match the row count.
@@ -33,7 +33,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
             };
 
             // A new SDK request object is created for every call.
-            SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob output = new SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob();
+            SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob output = new SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob();
 
             // False selects message-to-SDK, in the same way as the other request converters.
             new SequenceScanLibrary.MessageScanBrowser.V4_7.Convert.CopyValue().CopyTo(false, copySrcDestList, input, output);
@@ -45,7 +45,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Confirm the start of the job</returns>
-        public static MessageScanBrowser4_7Library.IF.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob ToResMessage(SequenceScanLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob input)
+        public static MessageScanBrowser4_7Library.IF.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob ToResMessage(SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob input)
         {
             // The response carries only the result and the display error back to the device. The
             // size [2, 2] must match the row count.

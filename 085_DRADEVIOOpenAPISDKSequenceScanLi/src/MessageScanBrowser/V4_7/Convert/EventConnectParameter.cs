@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Get application information</returns>
-        public static SequenceScanLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(MessageScanBrowser4_7Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
+        public static SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(MessageScanBrowser4_7Library.IF.DevReqExtConnectNS.DevReqExtConnect input)
         {
             // A connect request passes only the registration, the device information and the
             // language code. The size [3, 2] must match the row count.
@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
             };
 
             // A new SDK request object is created for each connect message.
-            SequenceScanLibrary.IF.ReqConnectNS.ReqConnect output = new SequenceScanLibrary.IF.ReqConnectNS.ReqConnect();
+            SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect output = new SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
 
             // False is passed because the output is the SDK object.
             new SequenceScanLibrary.MessageScanBrowser.V4_7.Convert.CopyValue().CopyTo(false, copySrcDestList, input, output);
@@ -43,7 +43,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Get application information</returns>
-        public static MessageScanBrowser4_7Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(SequenceScanLibrary.IF.ResConnectNS.ResConnect input)
+        public static MessageScanBrowser4_7Library.IF.DevResExtConnectNS.DevResExtConnect ToResMessage(SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
         {
             // The connect response returns the result and the session to the device. The size [2,
             // 2] must match the row count.

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Notification of showing screen</returns>
-        public static SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(MessageScanBrowser4_7Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
+        public static SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(MessageScanBrowser4_7Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen input)
         {
             // These are six top-level parts of a get-screen request, including the event
             // information. The size [6, 2] must match the row count.
@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
             };
 
             // A new SDK request object is created for each message.
-            SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen output = new SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen();
+            SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen output = new SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
 
             // False is passed because the output is the SDK object.
             new SequenceScanLibrary.MessageScanBrowser.V4_7.Convert.CopyValue().CopyTo(false, copySrcDestList, input, output);

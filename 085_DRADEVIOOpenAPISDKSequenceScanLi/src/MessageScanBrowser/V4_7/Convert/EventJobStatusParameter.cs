@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Notification of status of job</returns>
-        public static SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(MessageScanBrowser4_7Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
+        public static SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus ToRptSdkIF(MessageScanBrowser4_7Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus input)
         {
             // A job status report passes these five top-level parts, including the job
             // information. The size [5, 2] must match the row count.
@@ -33,7 +33,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
             };
 
             // A new SDK report object is created for each incoming report.
-            SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus output = new SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus();
+            SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus output = new SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus();
 
             // False is passed, as for the other message-to-SDK converters.
             new SequenceScanLibrary.MessageScanBrowser.V4_7.Convert.CopyValue().CopyTo(false, copySrcDestList, input, output);

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input"></param>
         /// <returns>Notification of screen change</returns>
-        public static SequenceScanLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen ToRptSdkIF(MessageScanBrowser4_7Library.IF.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen input)
+        public static SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen ToRptSdkIF(MessageScanBrowser4_7Library.IF.DevRptExtNotifyCloseScreenNS.DevRptExtNotifyCloseScreen input)
         {
             // A close-screen notification passes these four parts, including the close
             // information. It carries no session part. The size [4, 2] must match the row count.
@@ -32,7 +32,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
                     };
 
             // A new SDK report object is built for each notification.
-            SequenceScanLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen output = new SequenceScanLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen();
+            SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen output = new SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS.RptNotifyCloseScreen();
 
             // False selects the message-to-SDK direction.
             new SequenceScanLibrary.MessageScanBrowser.V4_7.Convert.CopyValue().CopyTo(false, copySrcDestList, input, output);

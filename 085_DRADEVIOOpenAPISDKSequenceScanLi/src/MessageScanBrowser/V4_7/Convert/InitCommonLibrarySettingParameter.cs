@@ -19,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input">Object DeviceInformation</param>
         /// <returns>MessageScanBrowser4_7Library.IF.CommonLibrarySettingNS.CommonLibrarySetting</returns> 
-        public static MessageScanBrowser4_7Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public static MessageScanBrowser4_7Library.IF.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // The root type name is the same on both sides, so the bool argument alone decides
             // which object is read and which is written. The size [2, 2] must match the row count.

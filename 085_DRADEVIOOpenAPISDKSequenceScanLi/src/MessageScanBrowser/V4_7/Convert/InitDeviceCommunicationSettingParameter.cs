@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input">Object DeviceInformation</param>
         /// <returns>MessageScanBrowser4_7Library.IF.DeviceCommunicationSetting.DeviceCommunicationSetting</returns> 
-        public static MessageScanBrowser4_7Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+        public static MessageScanBrowser4_7Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // The type name is the same on both sides, as with the common library settings. The
             // size [3, 2] must match the row count.

@@ -20,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Conver
         /// </summary>
         /// <param name="input">Request :From SDKIF to Message</param>
         /// <returns>Response : StartJob</returns>
-        public static MessageScanBrowser4_7Library.IF.AppReqExtStartJobNS.AppReqExtStartJob ToReqMessage(SequenceScanLibrary.IF.ReqStartJobNS.ReqStartJob input)
+        public static MessageScanBrowser4_7Library.IF.AppReqExtStartJobNS.AppReqExtStartJob ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob input)
 		{
 		    //setting ReqStartJob
 		    string[,] copySrcDestList = new string[9, 2]{

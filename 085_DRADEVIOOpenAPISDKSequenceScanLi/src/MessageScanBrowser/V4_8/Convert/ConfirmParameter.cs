@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.AppReqExtConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert
@@ -60,7 +60,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
 		/// 引数     : input               [IN]  : SDK内部層 認証応答パラメータ
 		/// 戻り値   : SDK IF層 認証応答パラメータ
 		/// </summary>
-		public static IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser4_8Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+		public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser4_8Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
 		{
 			// 移送元、移送先情報(MessageScanBrowser4.8Library.NS ⇔ SequenceScanLibrary.NS)
 			string[,] map =
@@ -72,7 +72,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
 
 			// The response direction passes false to CopyTo, the opposite of the request
 			// conversions, with the source given as the device response.
-			var output = new IF.ResConfirmNS.ResConfirm();
+			var output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
 			new CopyValue().CopyTo(false, map, input, output);
 
 			return output;

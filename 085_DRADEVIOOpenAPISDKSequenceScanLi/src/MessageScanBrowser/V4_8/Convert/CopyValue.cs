@@ -11,17 +11,17 @@ using JobTicketMSB = DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.Common.
 using PrintInformationMSB = DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.Common.PrintFunctionInformationNS;
 using StatusInfoMSB = DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.StatusInfoNS;
 using ValueListListMSB = DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.Common.ValueListListNS;
-using AuthenticationDeviceSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS;
-using AuthenticationInformationSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS;
+using AuthenticationDeviceSDK = DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS;
+using AuthenticationInformationSDK = DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS;
 using CategorySDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.CategoryNS;
 using ControlSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ControlNS;
 using CtrlDataSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.SelectionDataNS;
 using JobTicketInfoSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.JobTicketNS;
 using LinkButtonSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.LinkButtonNS;
-using PrintInformationSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS;
+using PrintInformationSDK = DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS;
 using ResGetDataSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetDataNS;
-using StatusInfoSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
-using ValueListListSDK = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS;
+using StatusInfoSDK = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
+using ValueListListSDK = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert
 {
@@ -307,7 +307,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo":
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo":
                     {
                         StatusInfoSDK.StatusErrorInfo[] obj = new StatusInfoSDK.StatusErrorInfo[ar.Count];
 
@@ -319,7 +319,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList":
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList":
                     {
                         ValueListListSDK.ValueList[] obj = new ValueListListSDK.ValueList[ar.Count];
 
@@ -394,7 +394,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
                     {
                         AuthenticationDeviceSDK.AuthenticationDevice[] obj = new AuthenticationDeviceSDK.AuthenticationDevice[ar.Count];
 
@@ -419,7 +419,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
                     {
                         AuthenticationInformationSDK.AuthenticationServerInformation[] obj = new AuthenticationInformationSDK.AuthenticationServerInformation[ar.Count];
 
@@ -444,7 +444,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
                     {
                         PrintInformationSDK.InterpreterInfo[] obj = new PrintInformationSDK.InterpreterInfo[ar.Count];
 
@@ -468,7 +468,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
                     {
                         PrintInformationSDK.RawPortInfo[] obj = new PrintInformationSDK.RawPortInfo[ar.Count];
 
@@ -492,7 +492,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue":
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue":
                     {
                         PrintInformationSDK.Queue[] obj = new PrintInformationSDK.Queue[ar.Count];
 
@@ -516,7 +516,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
                     {
                         PrintInformationSDK.PrinterUri[] obj = new PrintInformationSDK.PrinterUri[ar.Count];
 
@@ -540,7 +540,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                         return obj;
                     }
 
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation":
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation":
                     {
                         PrintInformationSDK.Operation[] obj = new PrintInformationSDK.Operation[ar.Count];
 

@@ -2,8 +2,8 @@ using System;
 
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.DevReqExtCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.DevResExtCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert
 {

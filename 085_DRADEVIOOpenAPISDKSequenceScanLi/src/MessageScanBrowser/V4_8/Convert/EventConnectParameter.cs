@@ -2,8 +2,8 @@ using System;
 
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.DevReqExtConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.DevResExtConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert
 {

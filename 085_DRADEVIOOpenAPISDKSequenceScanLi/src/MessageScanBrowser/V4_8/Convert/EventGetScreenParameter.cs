@@ -2,7 +2,7 @@ using System;
 
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.DevReqExtGetScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.DevResExtGetScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert

@@ -1,7 +1,7 @@
 using System;
 
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.DevRptExtJobStatusNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert
 {

@@ -1,5 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.AppReqExtSetJobReceiptStateNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
 using System;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert

@@ -1,5 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.AppReqExtStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
 using System;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert

@@ -2,14 +2,14 @@ using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Convert;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.AppReqExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.AppResExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_8Library.IF.AppReqExtGetDeviceInfoNS;
@@ -51,7 +51,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         /// <summary>
         /// 各メッセージステータスクラス→シーケンスステータスクラスのerrorInfoを生成する
         /// </summary>
-        private void AddErrorInfo(MessageScanBrowser4_8Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(MessageScanBrowser4_8Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -65,7 +65,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
                 // The list is created lazily so that a status still at success never gains an
                 // empty error list.
                 if (sequenceStatusInfo.ErrorInfoList == null) {
-                    sequenceStatusInfo.ErrorInfoList = new SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
                 foreach (MessageScanBrowser4_8Library.IF.StatusInfoNS.StatusErrorInfo statusErrorInfo in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
@@ -73,7 +73,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
                     // object; the two StatusErrorInfo types share a name but live in different
                     // namespaces.
                     object obj1 = (object)statusErrorInfo;
-                    object obj2 = (object)new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    object obj2 = (object)new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     CopyValue copyValue = new CopyValue();
                     // An entry that fails to copy is skipped silently, so the list can hold fewer
                     // errors than the device reported while TotalStatus still shows failure.
@@ -81,7 +81,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
                     {
                         // Clone gives the list its own instance, detached from the object the copy
                         // filled in.
-                        SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo sequenceStatusErrorInfo = ((SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)obj2).Clone();
+                        SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo sequenceStatusErrorInfo = ((SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)obj2).Clone();
                         sequenceStatusInfo.ErrorInfoList.Add(sequenceStatusErrorInfo);
                     }
                 }
@@ -94,7 +94,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         /// </summary>
         /// <param name="reqConfirm">確認要求</param>
         /// <param name="resConfirm">確認応答</param>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm(SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -105,7 +105,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
 
             MessageScanBrowser4_8Library.IF.AppResExtConfirmNS.AppResExtConfirm messageResConfirm = new MessageScanBrowser4_8Library.IF.AppResExtConfirmNS.AppResExtConfirm();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Starting at "1" means a device call that returns no error status counts as success.
             StatusInfo.TotalStatus = "1";   // 成功初期化
             // The device call fills messageResConfirm through ref; AddErrorInfo then merges only
@@ -124,7 +124,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         /// シーケンス実行機能・機種情報取得要求
         /// </summary>
         /// <param name="deviceInfo">応答先機種情報</param>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -133,7 +133,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
 
             AppResExtGetDeviceInfo messageResGetDeviceInfo = new AppResExtGetDeviceInfo();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             StatusInfo.TotalStatus = "1";   // 成功初期化
             // Unlike the other requests, this one has no request converter because it carries no
             // caller data, only the function version.
@@ -151,7 +151,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         /// シーケンス実行機能・画面遷移要求
         /// </summary>
         /// <param name="reqChangeScreen">画面遷移要求</param>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -160,7 +160,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
 
             MessageScanBrowser4_8Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen messageResChangeScreen = new MessageScanBrowser4_8Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             StatusInfo.TotalStatus = "1";   // 成功初期化
             // The device response object is filled but never converted; only the status reaches
             // the caller.
@@ -172,7 +172,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         /// シーケンス実行機能・アプリケーション終了要求
         /// </summary>
         /// <param name="reqCloseApplication">アプリケーション終了要求</param>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -181,7 +181,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
                    
             MessageScanBrowser4_8Library.IF.AppResExtCloseApplicationNS.AppResExtCloseApplication messageResCloseApplication = new MessageScanBrowser4_8Library.IF.AppResExtCloseApplicationNS.AppResExtCloseApplication();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             StatusInfo.TotalStatus = "1";   // 成功初期化
             // As with ChangeScreen, only the status is returned and the response object is
             // dropped.
@@ -193,7 +193,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         /// シーケンス実行機能・ジョブ受付状態変更要求
         /// </summary>
         /// <param name="reqSetJobReceiptState">ジョブ受付状態変更要求</param>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(SequenceScanLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -202,7 +202,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
 
             MessageScanBrowser4_8Library.IF.AppResExtSetJobReceiptStateNS.AppResExtSetJobReceiptState messageResSetJobReceiptState = new MessageScanBrowser4_8Library.IF.AppResExtSetJobReceiptStateNS.AppResExtSetJobReceiptState();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             StatusInfo.TotalStatus = "1";   // 成功初期化
             // Only the status is returned; the response object is not passed back.
             AddErrorInfo(this.m_Main.AppReqExtSetJobReceiptState(messageReqSetJobReceiptState, ref messageResSetJobReceiptState), ref StatusInfo);
@@ -213,7 +213,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         /// シーケンス実行機能・ジョブ開始要求
         /// </summary>
         /// <param name="reqStartJob">ジョブ開始要求</param>
-        public override SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StartJob(SequenceScanLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
+        public override SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob(SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -222,7 +222,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
                    
             MessageScanBrowser4_8Library.IF.AppResExtStartJobNS.AppResExtStartJob messageResStartJob = new MessageScanBrowser4_8Library.IF.AppResExtStartJobNS.AppResExtStartJob();
 
-            SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StatusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             StatusInfo.TotalStatus = "1";   // 成功初期化
             // Only the status is returned; the response object is not passed back.
             AddErrorInfo(this.m_Main.AppReqExtStartJob(messageReqStartJob, ref messageResStartJob), ref StatusInfo);

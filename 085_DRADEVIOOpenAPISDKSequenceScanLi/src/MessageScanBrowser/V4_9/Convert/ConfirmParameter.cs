@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
 {
@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Conver
         /// <summary>
         /// AppReqExtConfirm
         /// </summary>
-        public static MessageScanBrowser4_9Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
+        public static MessageScanBrowser4_9Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // Each row pairs a device message field with a request field. The third row uses the
             // prefix "ReqConfirmNS" rather than "ReqConfirm", unlike the other rows.
@@ -56,7 +56,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Conver
         /// <summary>
         /// ResConfirm
         /// </summary>
-        public static SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser4_9Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser4_9Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // Here the table maps device response fields onto SDK response fields, so data flows
             // the opposite way to ToReqMessage.
@@ -66,7 +66,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Conver
             };
 
             //変換を実施
-            SequenceScanLibrary.IF.ResConfirmNS.ResConfirm output = new SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
+            SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
             CopyValue copyValue = new CopyValue();
 
             // 同名異クラスをコピー

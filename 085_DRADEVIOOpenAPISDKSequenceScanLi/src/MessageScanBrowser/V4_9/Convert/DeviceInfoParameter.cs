@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using HL = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo;
-using ML = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo;
+using ML = DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
 {

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using HEG = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevResExtCloseScreenNS;
 using HL = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevReqExtCloseScreenNS.DevReqExtCloseScreen;
 using HG = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevResExtCloseScreenNS.DevResExtCloseScreen;
-using ML = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS.ReqCloseScreen;
-using MG = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS.ResCloseScreen;
+using ML = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen;
+using MG = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS.ResCloseScreen;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
 {

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using HEG = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevResExtConfirmStartJobNS;
 using HL = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevReqExtConfirmStartJobNS.DevReqExtConfirmStartJob;
 using HG = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevResExtConfirmStartJobNS.DevResExtConfirmStartJob;
-using ML = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob;
-using MG = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob;
+using ML = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob;
+using MG = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
 {

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using HEG = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevResExtConnectNS;
 using HL = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevReqExtConnectNS.DevReqExtConnect;
 using HG = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevResExtConnectNS.DevResExtConnect;
-using ML = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS.ReqConnect;
-using MG = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS.ResConnect;
+using ML = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect;
+using MG = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
 {

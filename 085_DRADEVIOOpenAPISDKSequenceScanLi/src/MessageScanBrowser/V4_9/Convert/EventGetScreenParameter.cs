@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using HEG = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevResExtGetScreenNS;
 using HL = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevReqExtGetScreenNS.DevReqExtGetScreen;
 using HG = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevResExtGetScreenNS.DevResExtGetScreen;
-using ML = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen;
+using ML = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen;
 using MG = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS.ResGetScreen;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using HL_RPT = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DevRptExtJobStatusNS.DevRptExtJobStatus;
-using ML_RPT = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS.RptJobStatus;
+using ML_RPT = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS.RptJobStatus;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
 {

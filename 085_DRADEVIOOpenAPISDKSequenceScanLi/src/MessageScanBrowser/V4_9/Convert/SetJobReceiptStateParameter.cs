@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using HL_APP = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppReqExtSetJobReceiptStateNS;
-using ML_APP = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
+using ML_APP = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
 {

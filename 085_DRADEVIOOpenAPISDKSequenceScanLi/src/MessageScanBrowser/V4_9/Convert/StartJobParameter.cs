@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using HL_APP = DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppReqExtStartJobNS;
-using ML_APP = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
+using ML_APP = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Convert
 {

@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
         /// </summary>
         /// <param name="messageStatusInfo">変換元</param>
         /// <param name="sequenceStatusInfo">変換先</param>
-        private void AddErrorInfo(M.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(M.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -53,20 +53,20 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
                             // keeping any entries the caller already held.
                             if (sequenceStatusInfo.ErrorInfoList == null)
                             {
-                                sequenceStatusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();
+                                sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                             }
 
                             foreach (var inStatusErrorInfo in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                             {
                                 object sourceStatusErrorInfo = inStatusErrorInfo;
-                                object destStatusErrorInfo = new IF.StatusInfoNS.StatusErrorInfo();
+                                object destStatusErrorInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                                 // An entry that the copy cannot map is skipped silently; the
                                 // remaining entries are still added.
                                 if (new K.CopyValue().AToB( sourceStatusErrorInfo, ref destStatusErrorInfo))
                                 {
                                     // The clone is what gets stored, so later changes to the copy
                                     // target do not reach the list.
-                                    IF.StatusInfoNS.StatusErrorInfo statusErrorInfo = ((IF.StatusInfoNS.StatusErrorInfo)destStatusErrorInfo).Clone();
+                                    DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo statusErrorInfo = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)destStatusErrorInfo).Clone();
                                     sequenceStatusInfo.ErrorInfoList.Add(statusErrorInfo);
                                 }
                             }
@@ -78,18 +78,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
 
         #region SDKで提供しているシーケンスメソッド
 
-        public override IF.StatusInfoNS.StatusInfo Confirm
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm
         (
             // 入力パラメータ
-            IF.ReqConfirmNS.ReqConfirm reqConfirm,
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm,
             // 出力パラメータ
-            ref IF.ResConfirmNS.ResConfirm resConfirm
+            ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm
          )
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
             // ステータス情報格納用
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             // SDK I/F → MessageScanBrowserSDK内部
             M.IF.AppReqExtConfirmNS.AppReqExtConfirm appReqExtConfirm = K.ConfirmParameter.ToReqMessage(reqConfirm);
@@ -115,16 +115,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
             return statusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo GetDeviceInfo
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo
         (
             // 出力パラメータ
-            ref IF.DeviceInfoNS.DeviceInfo deviceInfo
+            ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo
         )
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
             // ステータス情報格納用
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             
             // SDK I/F → MessageScanBrowserSDK内部
             M.IF.AppReqExtGetDeviceInfoNS.AppReqExtGetDeviceInfo appReqExtGetDeviceInfo = new M.IF.AppReqExtGetDeviceInfoNS.AppReqExtGetDeviceInfo();
@@ -148,16 +148,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
             return statusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo ChangeScreen
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen
         (
             // 入力パラメータ
-            IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen
         )
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
             // ステータス情報格納用
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             // SDK I/F → MessageScanBrowserSDK内部
             M.IF.AppReqExtChangeScreenNS.AppReqExtChangeScreen appReqExtChangeScreen = K.ChangeScreenParameter.ToReqMessage(reqChangeScreen);
@@ -176,16 +176,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
             return statusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo CloseApplication
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo CloseApplication
         (
             // 入力パラメータ
-            IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication
         )
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
             // ステータス情報格納用
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             // SDK I/F → MessageScanBrowserSDK内部
             M.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication appReqExtCloseApplication = K.CloseApplicationParameter.ToReqMessage(reqCloseApplication);
@@ -205,16 +205,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
             return statusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo SetJobReceiptState
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState
         (
             // 入力パラメータ
-            IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState
         )
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
             // ステータス情報格納用
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             
             // SDK I/F → MessageScanBrowserSDK内部
             M.IF.AppReqExtSetJobReceiptStateNS.AppReqExtSetJobReceiptState appReqExtSetJobReceiptState = K.SetJobReceiptStateParameter.ToReqMessage(reqSetJobReceiptState);
@@ -233,16 +233,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
             return statusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo StartJob
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob
         (
             // 入力パラメータ
-            IF.ReqStartJobNS.ReqStartJob reqStartJob
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob
         )
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
             // ステータス情報格納用
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             // SDK I/F → MessageScanBrowserSDK内部
             M.IF.AppReqExtStartJobNS.AppReqExtStartJob appReqExtStartJob = K.StartJobParameter.ToReqMessage(reqStartJob);
@@ -261,16 +261,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
             return statusInfo;
         }
 
-        public override IF.StatusInfoNS.StatusInfo StartStopPolling
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartStopPolling
         (
             // 入力パラメータ
-            IF.ReqStartStopPollingNS.ReqStartStopPolling reqStartStopPolling
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartStopPollingNS.ReqStartStopPolling reqStartStopPolling
         )
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
             // ステータス情報格納用
-            IF.StatusInfoNS.StatusInfo statusInfo = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             // SDK I/F → MessageScanBrowserSDK内部
             M.IF.AppReqExtStartStopPollingNS.AppReqExtStartStopPolling appReqExtStartStopPolling = K.StartStopPollingParameter.ToReqMessage(reqStartStopPolling);

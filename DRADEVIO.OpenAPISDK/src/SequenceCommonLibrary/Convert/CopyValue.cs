@@ -59,16 +59,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Convert
         }
 
         /// <summary>
-        /// Copies objA into a new object of the type objB holds (a message class into its sequence IF
-        /// counterpart, or back); false, leaving objB as it was, when either is null.
+        /// Replaces objB with a copy of objA in objB's type (objA's type when objB is null), properties
+        /// matched by name; false when there is nothing to copy.
         /// </summary>
         public bool AToB(object objA, ref object objB)
         {
-            if (objA == null || objB == null)
+            if (objA == null)
             {
                 return false;
             }
-            objB = ConvertTo(objA, objB.GetType());
+            objB = ConvertTo(objA, objB != null ? objB.GetType() : objA.GetType());
             return objB != null;
         }
 

@@ -34,13 +34,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
         /// <summary>
         /// MainControlManagerクラス
         /// </summary>
-        private MainControlManager m_Main;
+        private MessageScanBrowser1_0Library.MainControlManager m_Main;
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="main"></param>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageScanBrowser1_0Library.MainControlManager main)
         {
             // The constructor never checks this for null; every request method reads m_Main
             // without a check, so a null here surfaces on the first call.

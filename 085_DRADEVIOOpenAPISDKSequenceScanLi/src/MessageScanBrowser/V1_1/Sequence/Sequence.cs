@@ -20,13 +20,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Sequen
 		/// <summary>
 		/// MainControlManagerクラスのインスタンス
 		/// </summary>
-		private MainControlManager m_Main;
+		private MessageScanBrowser1_1Library.MainControlManager m_Main;
 		
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
 		/// <param name="main">MainControlManager</param>
-		public Sequence(MainControlManager main)
+		public Sequence(MessageScanBrowser1_1Library.MainControlManager main)
 		{
 			// The device calls and the function version setting are read from this instance on
 			// every request, so it must be set before any sequence method runs.

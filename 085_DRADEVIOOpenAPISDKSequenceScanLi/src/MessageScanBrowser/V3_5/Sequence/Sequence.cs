@@ -41,7 +41,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequen
         // --------------------------
         #region 変数
 
-        MainControlManager m_Main;
+        MessageScanBrowser3_5Library.MainControlManager m_Main;
 
         #endregion/変数
 
@@ -54,7 +54,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequen
         /// コンストラクタ
         /// </summary>
         /// <param name="main">対応バージョン毎のメインコントロール</param>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageScanBrowser3_5Library.MainControlManager main)
         {
             this.m_Main = main;
         }

@@ -31,12 +31,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         /// Every request goes through this instance, and its function version is copied onto each
         /// outgoing message.
         /// </summary>
-        MainControlManager m_Main = null;
+        MessageScanBrowser3_6Library.MainControlManager m_Main = null;
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public Sequence(MainControlManager main)
+        public Sequence(MessageScanBrowser3_6Library.MainControlManager main)
         {
             m_Main = main;
         }

@@ -1,5 +1,5 @@
 using IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using SIF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
+using SIF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
 using RIF = DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.AppReqExtChangeScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert

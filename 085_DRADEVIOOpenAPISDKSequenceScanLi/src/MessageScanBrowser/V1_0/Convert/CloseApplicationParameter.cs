@@ -1,5 +1,5 @@
 using IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using SIF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
+using SIF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
 using RIF = DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.AppReqExtCloseApplicationNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert

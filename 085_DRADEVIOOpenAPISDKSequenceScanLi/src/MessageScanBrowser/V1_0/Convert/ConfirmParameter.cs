@@ -1,6 +1,6 @@
 using IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 using RIF = DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.AppReqExtConfirmNS;
-using SIF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
+using SIF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert
 {
@@ -49,7 +49,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Conver
         /// </summary>
         /// <param name="input">Parameters for Response Device Message API.</param>
         /// <returns>Parameters for Response SDK.</returns>
-        public static IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser1_0Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(MessageScanBrowser1_0Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
 
             // Only Result and Item are carried back; any other member of the response keeps its
@@ -60,7 +60,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Conver
             };
 
 
-            IF.ResConfirmNS.ResConfirm resConfirm = new IF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
             // The first argument is false here, giving the opposite direction from ToReqMessage
             // with the same table layout.
             new CopyValue().CopyTo(false, keyPair, input, resConfirm);

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 using messageIF = DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF;
-using IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS;
-using resIF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS;
+using resIF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert
 {
+    using IF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
     /// <summary>
     /// モデル変換クラス
     /// メッセージスキャン API

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 using messageIF = DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF;
-using IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqGetScreenNS;
 using resIF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResGetScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert
 {
+    using IF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS;
     /// <summary>
     /// モデル変換クラス
     /// メッセージスキャン API

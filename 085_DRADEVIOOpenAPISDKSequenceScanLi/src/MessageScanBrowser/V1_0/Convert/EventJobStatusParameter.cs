@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
 using messageIF = DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF;
-using IF = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert
 {
+    using IF = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
     /// <summary>
     /// モデル変換クラス
     /// メッセージスキャン API

@@ -16,13 +16,13 @@ using DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.AppReqExtSetJobReceipt
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.AppResExtSetJobReceiptStateNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.AppReqExtStartJobNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.AppResExtStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequence
 {
@@ -52,7 +52,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
         /// </summary>
         /// <param name="messageStatusInfo">メッセージレイヤのステータス情報</param>
         /// <param name="sequenceStatusInfo">シーケンスレイヤのステータス情報</param>
-        private void AddErrorInfo(StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             // Every method logs its own entry through the inherited m_MFPLogInfo, so the trace
             // names the concrete class and method.
@@ -71,22 +71,22 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
                 // holds entries; existing entries are kept, not replaced.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
-                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 foreach (StatusErrorInfo info in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object status = info;
-                    object obj = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    object obj = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                     // An entry whose copy fails is skipped silently, so the returned list can hold
                     // fewer errors than the device reported while TotalStatus still shows failure.
                     if (new DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert.CopyValue().AToB(status, ref obj) == true)
                     {
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo cast = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)obj;
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo cast = (DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)obj;
                         // Only the clone is stored, so the added entry is not the converted object
                         // itself.
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo clone = cast.Clone();
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo clone = cast.Clone();
                         sequenceStatusInfo.ErrorInfoList.Add(clone);
                     }
                 }
@@ -99,7 +99,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
         /// <param name="reqConfirm">Request parameter</param>
         /// <param name="resConfirm">Response parameter</param>
         /// <returns>StatusInfo</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -108,7 +108,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
             AppReqExtConfirm reqParam = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert.ConfirmParameter.ToReqMessage(reqConfirm);
             reqParam.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtConfirm resParam = new AppResExtConfirm();
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Status starts as "1" and stays so unless AddErrorInfo copies a failing status from
             // the message layer.
             statusInfo.TotalStatus = "1";
@@ -132,7 +132,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
         /// </summary>
         /// <param name="deviceInfo">Device Info</param>
         /// <returns>StatusInfo</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -141,7 +141,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
             // message.
             reqParam.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtGetDeviceInfo resParam = new AppResExtGetDeviceInfo();
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
 
             AddErrorInfo(m_Main.AppReqExtGetDeviceInfo(reqParam, ref resParam), ref statusInfo);
@@ -161,7 +161,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
         /// </summary>
         /// <param name="reqChangeScreen">Request parameter</param>
         /// <returns>StatusInfo</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -170,7 +170,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
             AppReqExtChangeScreen reqParam = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert.ChangeScreenParameter.ToReqMessage(reqChangeScreen);
             reqParam.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtChangeScreen resParam = new AppResExtChangeScreen();
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
 
             // resParam is filled by the device call but never read after it.
@@ -184,7 +184,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
         /// </summary>
         /// <param name="reqCloseApplication">Request parameter</param>
         /// <returns>StatusInfo</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -192,7 +192,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
             AppReqExtCloseApplication reqParam = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert.CloseApplicationParameter.ToReqMessage(reqCloseApplication);
             reqParam.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtCloseApplication resParam = new AppResExtCloseApplication();
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
 
             AddErrorInfo(m_Main.AppReqExtCloseApplication(reqParam, ref resParam), ref statusInfo);
@@ -205,7 +205,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
         /// </summary>
         /// <param name="reqSetJobReceiptState">Request parameter</param>
         /// <returns>StatusInfo</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -213,7 +213,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
             AppReqExtSetJobReceiptState reqParam = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert.SetJobReceiptStateParameter.ToReqMessage(reqSetJobReceiptState);
             reqParam.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtSetJobReceiptState resParam = new AppResExtSetJobReceiptState();
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
 
             AddErrorInfo(m_Main.AppReqExtSetJobReceiptState(reqParam, ref resParam), ref statusInfo);
@@ -226,7 +226,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
         /// </summary>
         /// <param name="reqStartJob">Request parameter</param>
         /// <returns>StatusInfo</returns>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StartJob(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
@@ -234,7 +234,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
             AppReqExtStartJob reqParam = DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Convert.StartJobParameter.ToReqMessage(reqStartJob);
             reqParam.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtStartJob resParam = new AppResExtStartJob();
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             statusInfo.TotalStatus = "1";
 
             AddErrorInfo(m_Main.AppReqExtStartJob(reqParam, ref resParam), ref statusInfo);

@@ -3,9 +3,9 @@ using System.Xml.Serialization;
 
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.Exceptions;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.AppReqExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.AppResExtConfirmNS;

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.DevReqExtCloseScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.DevResExtCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Convert
 {

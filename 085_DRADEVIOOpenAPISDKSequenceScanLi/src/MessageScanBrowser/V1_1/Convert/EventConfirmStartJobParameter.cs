@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.DevReqExtConfirmStartJobNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.DevResExtConfirmStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Convert
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.DevRptExtJobStatusNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Convert
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.DevRptExtNotifyCloseScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptNotifyCloseScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptNotifyCloseScreenNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Convert
 {

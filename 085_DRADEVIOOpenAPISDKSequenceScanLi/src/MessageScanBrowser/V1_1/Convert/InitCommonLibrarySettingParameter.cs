@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MessageCommonLibrarySetting = DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.CommonLibrarySettingNS.CommonLibrarySetting;
-using SdkCommonLibrarySetting = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting;
+using SdkCommonLibrarySetting = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Convert
 {

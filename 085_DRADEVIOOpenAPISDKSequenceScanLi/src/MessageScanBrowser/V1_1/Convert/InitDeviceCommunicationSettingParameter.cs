@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MessageDeviceCommunicationSetting = DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting;
-using SdkDeviceCommunicationSetting = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting;
+using SdkDeviceCommunicationSetting = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Convert
 {
@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Conver
             if (input.SendSetting != null)
             {
                 //固有設定配置(送信設定)
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageScanBrowser1_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             // The same step is applied to the receive side, guarded separately, so one side may be
@@ -52,7 +52,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Conver
             if (input.ReceiveSetting != null)
             {
                 //固有設定配置(受信設定)
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScanBrowser1_1Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             //戻り値

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser1_1Library.IF.AppReqExtSetJobReceiptStateNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Convert

@@ -1,7 +1,7 @@
 using System;
 // パラメータクラスの名前空間
-using ReqSdk = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using ResSdk = DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using ReqSdk = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using ResSdk = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using ReqMsg = DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtConfirmNS;
 using ResMsg = DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppResExtConfirmNS;
 

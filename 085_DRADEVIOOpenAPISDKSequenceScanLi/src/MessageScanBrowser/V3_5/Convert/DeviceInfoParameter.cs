@@ -1,5 +1,5 @@
 using System;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
 using SDK = DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppResExtGetDeviceInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Convert

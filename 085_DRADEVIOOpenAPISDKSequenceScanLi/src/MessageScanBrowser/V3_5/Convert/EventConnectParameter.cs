@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using SDKIF = DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.DevReqExtConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConnectNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConnectNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.DevResExtConnectNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Convert

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SDKIF = DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.DevRptExtJobStatusNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptJobStatusNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptJobStatusNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Convert
 {

@@ -1,4 +1,4 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS;
 using SDKIF = DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.DeviceCommunicationSettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Convert
@@ -27,11 +27,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Conver
             // null in the input, that side is skipped here.
             if (input.SendSetting != null)
             {
-                result.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                result.SendSetting.SslProtocolType = (MessageScanBrowser3_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if (input.ReceiveSetting != null)
             {
-                result.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                result.ReceiveSetting.SslProtocolType = (MessageScanBrowser3_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return result;

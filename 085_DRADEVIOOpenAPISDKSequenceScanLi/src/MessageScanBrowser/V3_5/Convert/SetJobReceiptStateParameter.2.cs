@@ -1,4 +1,4 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
 using SDKIF = DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtSetJobReceiptStateNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Convert

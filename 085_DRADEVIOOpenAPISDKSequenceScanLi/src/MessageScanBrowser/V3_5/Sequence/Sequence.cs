@@ -18,14 +18,14 @@ using DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppResExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppResExtGetDeviceInfoNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppResExtSetJobReceiptStateNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppResExtStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Convert;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequence
@@ -73,7 +73,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequen
         /// <param name="sequenceStatusInfo">登録先</param>
         private void AddErrorInfo(
             DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.StatusInfoNS.StatusInfo messageStatusInfo,
-            ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+            ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodInfo.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -89,7 +89,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequen
                 // and new ones are appended after them.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
-                    sequenceStatusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 // エラーリストを登録
@@ -100,7 +100,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequen
                     // The device and the interface error types are distinct classes, so each entry
                     // is copied field by field into a fresh interface object instead of being
                     // cast.
-                    object dest = new IF.StatusInfoNS.StatusErrorInfo();  //SDKMessageScan.*.SdkIFで生成したクラス
+                    object dest = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();  //SDKMessageScan.*.SdkIFで生成したクラス
 
                     //パラメータ変換処理（データを元に値の変換を行います。内容把握できない為、自動化します）
                     if (new CopyValue().AToB(src, ref dest))
@@ -108,7 +108,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequen
                         // An entry whose copy fails is dropped without notice, so the list can
                         // hold fewer entries than the device sent, down to none while the status
                         // still reports an error.
-                        sequenceStatusInfo.ErrorInfoList.Add(((IF.StatusInfoNS.StatusErrorInfo)dest).Clone());
+                        sequenceStatusInfo.ErrorInfoList.Add(((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)dest).Clone());
                     }
                 }
             }

@@ -46,7 +46,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         /// ステータスに変換し、引数のステータス情報にセットされている
         /// ステータス情報にエラー情報を追加する
         /// </summary>
-        private void AddErrorInfo(MessageScanBrowser3_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(MessageScanBrowser3_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             // Status "1" is treated as normal; only a non-normal status that carries a non-null
             // error list is merged, so a failed status without an error list leaves the caller's
@@ -63,7 +63,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
                 {
                     // The list is created only when absent, so errors already held by the caller
                     // are kept and the new ones are appended after them.
-                    sequenceStatusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 //エラーの数だけエラー情報を追加
@@ -73,13 +73,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
                     object srcStatusErrorInfo = errorInfo;
                     // The copy works on object references because the source and destination error
                     // types come from different libraries and share no type.
-                    object dstStatusErrorInfo = new IF.StatusInfoNS.StatusErrorInfo();
+                    object dstStatusErrorInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     // An error entry that fails to copy is skipped silently; the total status is
                     // still overwritten, so the call reports failure even when no entry was added.
                     if (new Convert.CopyValue().AToB(srcStatusErrorInfo, ref dstStatusErrorInfo))
                     {
                         //コピーが成功したらエラー情報リストに追加する。
-                        IF.StatusInfoNS.StatusErrorInfo statusErrorInfo = ((IF.StatusInfoNS.StatusErrorInfo)dstStatusErrorInfo).Clone();
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo statusErrorInfo = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)dstStatusErrorInfo).Clone();
                         // A clone is added rather than the copied instance, so the list does not
                         // share the temporary object.
                         sequenceStatusInfo.ErrorInfoList.Add(statusErrorInfo);
@@ -102,7 +102,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         ///    |                               |    .AppReqExtConfirm
         /// ---+-------------------------------+----------------------------
         ///</remarks>
-        public override IF.StatusInfoNS.StatusInfo Confirm(IF.ReqConfirmNS.ReqConfirm reqConfirm, ref IF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             // Converts the SDK request, stamps the function version, sends the recovery check and
             // maps the reply back only on success.
@@ -116,7 +116,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
             AppResExtConfirm appResExtConfirm = new AppResExtConfirm();
 
             //ステータス作成
-            IF.StatusInfoNS.StatusInfo status = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // The status starts as "1" and stays so unless the reply reports a non-normal status
             // with errors.
             status.TotalStatus = "1";
@@ -150,7 +150,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         ///    |                               |    .AppReqExtGetDeviceInfo
         /// ---+-------------------------------+----------------------------
         ///</remarks>
-        public override IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             // The device info request carries no caller data; only the function version is set on
             // it.
@@ -165,7 +165,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
             AppResExtGetDeviceInfo appResExtGetDeviceInfo = new AppResExtGetDeviceInfo();
 
             //ステータス作成
-            IF.StatusInfoNS.StatusInfo status = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Same start as the other calls: normal unless the reply says otherwise.
             status.TotalStatus = "1";
 
@@ -199,7 +199,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         ///    |                               |    .AppReqExtChangeScreen
         /// ---+-------------------------------+----------------------------
         ///</remarks>
-        public override IF.StatusInfoNS.StatusInfo ChangeScreen(IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             // The reply to a screen change is not returned; only its status is passed back.
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
@@ -212,7 +212,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
             AppResExtChangeScreen appResExtChangeScreen = new AppResExtChangeScreen();
 
             //ステータス作成
-            IF.StatusInfoNS.StatusInfo status = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Same start as the other calls: normal unless the reply says otherwise.
             status.TotalStatus = "1";
 
@@ -237,7 +237,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         ///    |                               |    .AppReqExtCloseApplication
         /// ---+-------------------------------+----------------------------
         ///</remarks>
-        public override IF.StatusInfoNS.StatusInfo CloseApplication(IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
         {
             // The reply to closing the application is not returned; only its status is passed
             // back.
@@ -252,7 +252,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
             AppResExtCloseApplication appResExtCloseApplication = new AppResExtCloseApplication();
 
             //ステータス作成
-            IF.StatusInfoNS.StatusInfo status = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Same start as the other calls: normal unless the reply says otherwise.
             status.TotalStatus = "1";
 
@@ -277,8 +277,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         ///    |                               |    .AppReqExtSetJobReceiptState
         /// ---+-------------------------------+----------------------------
         ///</remarks>
-        public override IF.StatusInfoNS.StatusInfo SetJobReceiptState(
-            IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
         {
             // The reply to setting the job receipt state is not returned; only its status is
             // passed back.
@@ -293,7 +293,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
             AppResExtSetJobReceiptState appResExtSetJobReceiptState = new AppResExtSetJobReceiptState();
 
             //ステータス作成
-            IF.StatusInfoNS.StatusInfo status = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Same start as the other calls: normal unless the reply says otherwise.
             status.TotalStatus = "1";
 
@@ -317,8 +317,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         ///    |                               |    .AppReqExtStartJob
         /// ---+-------------------------------+----------------------------
         ///</remarks>
-        public override IF.StatusInfoNS.StatusInfo StartJob(
-            IF.ReqStartJobNS.ReqStartJob reqStartJob)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob(
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
         {
             // The reply to the job start request is not returned; only its status is passed back.
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
@@ -331,7 +331,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
             AppResExtStartJob appResExtStartJob = new AppResExtStartJob();
 
             //ステータス作成
-            IF.StatusInfoNS.StatusInfo status = new IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Same start as the other calls: normal unless the reply says otherwise.
             status.TotalStatus = "1";
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtChangeScreenNS;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtCloseApplicationNS;

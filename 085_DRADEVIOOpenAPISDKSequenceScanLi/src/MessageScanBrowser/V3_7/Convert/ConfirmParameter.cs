@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtConfirmNS;

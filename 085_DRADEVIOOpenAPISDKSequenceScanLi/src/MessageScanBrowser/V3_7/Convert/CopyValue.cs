@@ -98,7 +98,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
                 {
                     ss[2] = SEQUENCE_HEADER;
                 }
-                else if (ss[2].Equals(SEQUENCE_HEADER))
+                else if (ss[2].Equals(SEQUENCE_HEADER) || ss[2].Equals("SequenceGeneralBrowserLibrary") || ss[2].Equals("SequenceJobLibrary"))
                 {
                     ss[2] = MESSAGE_HEADER;
                 }
@@ -110,7 +110,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
                 // column, so the constructor's registration order decides which pair wins.
                 // Example:
                 // "DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtConfirmNS.X"
-                // becomes "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.X".
+                // becomes "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.X".
                 foreach (KeyPair kp in m_NameSpaceKeyList)
                 {
                     //置き換え対象キーのチェック
@@ -230,13 +230,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
                         DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.SelectionDataNS.Selection[] mAA2 = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.SelectionDataNS.Selection[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { mAA2[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.SelectionDataNS.Selection)ar[i]; }
                         return mAA2;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo[] mAA3 = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { mAA3[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo":
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo[] mAA3 = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { mAA3[i] = (DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)ar[i]; }
                         return mAA3;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList[] mAA4 = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { mAA4[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.ValueListListNS.ValueList)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList":
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList[] mAA4 = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { mAA4[i] = (DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ValueListListNS.ValueList)ar[i]; }
                         return mAA4;
                     case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.CategoryNS.Category":
                         DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.CategoryNS.Category[] m001 = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.CategoryNS.Category[ar.Count];
@@ -258,57 +258,57 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
                         DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.StatusInfoNS.StatusErrorInfo[] m005 = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.StatusInfoNS.StatusErrorInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { m005[i] = (DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.StatusInfoNS.StatusErrorInfo)ar[i]; }
                         return m005;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] m91A = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { m91A[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] m91A = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { m91A[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i]; }
                         return m91A;
                     case "DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice":
                         DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[] m91B = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { m91B[i] = (DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationDeviceNS.AuthenticationDevice)ar[i]; }
                         return m91B;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] m91C = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { m91C[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] m91C = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { m91C[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i]; }
                         return m91C;
                     case "DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation":
                         DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[] m91D = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { m91D[i] = (DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationInformationNS.AuthenticationServerInformation)ar[i]; }
                         return m91D;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] m000a = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { m000a[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] m000a = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { m000a[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i]; }
                         return m000a;
                     case "DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo":
                         DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo[] m000b = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { m000b[i] = (DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.InterpreterInfo)ar[i]; }
                         return m000b;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[] m000c = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { m000c[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[] m000c = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { m000c[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i]; }
                         return m000c;
                     case "DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.RawPortInfo":
                         DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.RawPortInfo[] m000d = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.RawPortInfo[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { m000d[i] = (DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.RawPortInfo)ar[i]; }
                         return m000d;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue[] m000e = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { m000e[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Queue)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue[] m000e = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { m000e[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Queue)ar[i]; }
                         return m000e;
                     case "DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.Queue":
                         DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.Queue[] m000f = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.Queue[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { m000f[i] = (DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.Queue)ar[i]; }
                         return m000f;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[] m000g = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { m000g[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[] m000g = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { m000g[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i]; }
                         return m000g;
                     case "DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.PrinterUri":
                         DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.PrinterUri[] m000h = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.PrinterUri[ar.Count];
                         for (int i = 0; i < ar.Count; i++) { m000h[i] = (DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.PrinterUri)ar[i]; }
                         return m000h;
-                    case "DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation":
-                        DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation[] m000i = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];
-                        for (int i = 0; i < ar.Count; i++) { m000i[i] = (DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.PrintFunctionInformationNS.Operation)ar[i]; }
+                    case "DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation":
+                        DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation[] m000i = new DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];
+                        for (int i = 0; i < ar.Count; i++) { m000i[i] = (DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.Common.PrintFunctionInformationNS.Operation)ar[i]; }
                         return m000i;
                     case "DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.Operation":
                         DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.Operation[] m000j = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS.Operation[ar.Count];

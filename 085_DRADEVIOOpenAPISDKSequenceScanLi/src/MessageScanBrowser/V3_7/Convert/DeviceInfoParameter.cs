@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// section appears in the result only after a row is added here. The false flag matches the
         /// other message-to-SDK conversions in this folder.
         /// </summary>
-        public static SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(AppResExtGetDeviceInfo input)
+        public static SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo ToResSdkIF(AppResExtGetDeviceInfo input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {
@@ -38,7 +38,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
             };
 
             // ResSdkIFの値を保持するインスタンス イベントによって保持するパラメータが異なる
-            SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo output = new SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo();
+            SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo output = new SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo();
 
             // パラメータのコピー
             new CopyValue().CopyTo(false, paramMatchs, input, output);

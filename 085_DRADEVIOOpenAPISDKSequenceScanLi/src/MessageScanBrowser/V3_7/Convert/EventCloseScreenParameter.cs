@@ -14,7 +14,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// The trailing comma after the last row is allowed in a C# array initializer and adds no
         /// row. Seven sections are copied into the SDK request.
         /// </summary>
-        public static SequenceScanLibrary.IF.ReqCloseScreenNS.ReqCloseScreen ToReqSdkIF(DevReqExtCloseScreen input)
+        public static SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen ToReqSdkIF(DevReqExtCloseScreen input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {
@@ -28,7 +28,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
             };
 
             // ReqSdkIFの値を保持するインスタンス イベントによって保持するパラメータが異なる
-            SequenceScanLibrary.IF.ReqCloseScreenNS.ReqCloseScreen output = new SequenceScanLibrary.IF.ReqCloseScreenNS.ReqCloseScreen();
+            SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen output = new SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS.ReqCloseScreen();
 
             // パラメータのコピー
             new CopyValue().CopyTo(false, paramMatchs, input, output);
@@ -42,7 +42,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// Only Result and DisplayError go back to the device. The flag is true, as in every
         /// SDK-to-message conversion here.
         /// </summary>
-        public static DevResExtCloseScreen ToResMessage(SequenceScanLibrary.IF.ResCloseScreenNS.ResCloseScreen input)
+        public static DevResExtCloseScreen ToResMessage(SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS.ResCloseScreen input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {

@@ -14,7 +14,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// Five sections map one to one by name. The last row's trailing comma adds no entry. The
         /// false flag is used for the message-to-SDK direction.
         /// </summary>
-        public static SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob ToReqSdkIF(DevReqExtConfirmStartJob input)
+        public static SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob ToReqSdkIF(DevReqExtConfirmStartJob input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {
@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
             };
 
             // ReqSdkIFの値を保持するインスタンス イベントによって保持するパラメータが異なる
-            SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob output = new SequenceScanLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob();
+            SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob output = new SequenceGeneralBrowserLibrary.IF.ReqConfirmStartJobNS.ReqConfirmStartJob();
 
             // パラメータのコピー
             new CopyValue().CopyTo(false, paramMatchs, input, output);
@@ -40,7 +40,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// The reply carries only Result and DisplayError. The flag is true for the SDK-to-message
         /// direction.
         /// </summary>
-        public static DevResExtConfirmStartJob ToResMessage(SequenceScanLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob input)
+        public static DevResExtConfirmStartJob ToResMessage(SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {

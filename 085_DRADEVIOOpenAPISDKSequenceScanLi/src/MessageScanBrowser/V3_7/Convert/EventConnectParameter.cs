@@ -15,7 +15,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// Three sections are copied. The left column names the message side and the right the SDK
         /// side; false marks the message-to-SDK direction.
         /// </summary>
-        public static SequenceScanLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(DevReqExtConnect input)
+        public static SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect ToReqSdkIF(DevReqExtConnect input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {
@@ -25,7 +25,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
             };
 
             // ReqSdkIFの値を保持するインスタンス イベントによって保持するパラメータが異なる
-            SequenceScanLibrary.IF.ReqConnectNS.ReqConnect output = new SequenceScanLibrary.IF.ReqConnectNS.ReqConnect();
+            SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect output = new SequenceGeneralBrowserLibrary.IF.ReqConnectNS.ReqConnect();
 
             // パラメータのコピー
             new CopyValue().CopyTo(false, paramMatchs, input, output);
@@ -39,7 +39,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// Session is mapped in the reply, so the device receives whatever session value the SDK
         /// response holds.
         /// </summary>
-        public static DevResExtConnect ToResMessage(SequenceScanLibrary.IF.ResConnectNS.ResConnect input)
+        public static DevResExtConnect ToResMessage(SequenceGeneralBrowserLibrary.IF.ResConnectNS.ResConnect input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {

@@ -14,7 +14,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// EventInfo and Langcode are copied alongside the common sections. The false flag marks
         /// the message-to-SDK direction.
         /// </summary>
-        public static SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(DevReqExtGetScreen input)
+        public static SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen ToReqSdkIF(DevReqExtGetScreen input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
             };
 
             // ReqSdkIFの値を保持するインスタンス イベントによって保持するパラメータが異なる
-            SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen output = new SequenceScanLibrary.IF.ReqGetScreenNS.ReqGetScreen();
+            SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen output = new SequenceGeneralBrowserLibrary.IF.ReqGetScreenNS.ReqGetScreen();
 
             // パラメータのコピー
             new CopyValue().CopyTo(false, paramMatchs, input, output);

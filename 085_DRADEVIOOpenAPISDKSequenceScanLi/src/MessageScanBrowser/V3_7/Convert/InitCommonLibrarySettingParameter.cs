@@ -13,7 +13,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// Both columns read CommonLibrarySetting, but they name different types from two
         /// namespaces. The left is the message type and the right is the SDK type.
         /// </summary>
-        public static CommonLibrarySetting ToMessage(SequenceScanLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
+        public static CommonLibrarySetting ToMessage(SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {

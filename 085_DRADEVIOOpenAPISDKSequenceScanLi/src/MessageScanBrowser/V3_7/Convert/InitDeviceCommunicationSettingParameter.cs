@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// output, so they must come after it.
         /// </summary>
         public static DeviceCommunicationSetting ToMessage(
-            SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+            SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // パラメータの対応付け用配列
             string[,] paramMatchs = {
@@ -29,15 +29,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
             // it whenever the input section is present.
             if(input.SendSetting != null)
             {
-                // The enum is cast by its numeric value, so both SslProtocolList enums must keep
+                // The enum is cast by its numeric value, so both SslProtocolType enums must keep
                 // the same underlying numbers.
-                output.SendSetting.SslProtocolType = (IF.AddressNS.Address.SslProtocolList)input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             if (input.ReceiveSetting != null)
             {
-                // Same numeric-value rule applies to the receive-side SslProtocolList.
-                output.ReceiveSetting.SslProtocolType = (IF.ReceiveSettingNS.ReceiveSetting.SslProtocolList)input.ReceiveSetting.SslProtocolType;
+                // Same numeric-value rule applies to the receive side.
+                output.ReceiveSetting.SslProtocolType = (SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             // When an input section is null, its protocol type is left as the copy produced it.

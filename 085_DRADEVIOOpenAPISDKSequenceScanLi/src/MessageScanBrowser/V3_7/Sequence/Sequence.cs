@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
         /// This merges the device status into the SDK status. A TotalStatus of "1" counts as normal
         /// and is left alone. A null status also leaves sequenceStatusInfo unchanged.
         /// </summary>
-        private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -49,7 +49,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
                     // kept rather than replaced.
                     if (sequenceStatusInfo.ErrorInfoList == null)
                     {
-                        sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.ErrorInfoList();
+                        sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                     }
 
                     foreach (MessageScanBrowser3_7Library.IF.StatusInfoNS.StatusErrorInfo statusError in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
@@ -58,7 +58,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
                         object input = statusError;
                         // The target must already be the SDK StatusErrorInfo type, because AToB
                         // fills it through a ref object.
-                        object output = new SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                        object output = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                         CopyValue copy = new CopyValue();
                         // An entry that fails to convert is skipped without notice. The remaining
                         // entries are still added.
@@ -66,7 +66,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
                         {
                             // A clone is stored rather than the converted object itself, so the
                             // list holds its own copy of each entry.
-                            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo errorInfo = ((SequenceScanLibrary.IF.StatusInfoNS.StatusErrorInfo)output).Clone();
+                            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo errorInfo = ((SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)output).Clone();
                             sequenceStatusInfo.ErrorInfoList.Add(errorInfo);
                         }
                     }
@@ -80,7 +80,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
         /// 処理概要：関数名 Confirm　の内部処理<br/>
         /// 更新履歴：2014/03/17 初版<br/>
         /// </summary>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             // Every public sequence method traces its own name first, using the class and method
             // name found at run time.
@@ -96,14 +96,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
             MessageScanBrowser3_7Library.IF.AppResExtConfirmNS.AppResExtConfirm messageResConfirm = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtConfirmNS.AppResExtConfirm();
             // The status starts as normal ("1"). AddErrorInfo only ever moves it away from that
             // state.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // This value is compared against the device's TotalStatus, so both must use the same
             // encoding.
             statusInfo.TotalStatus = "1";
 
-            // The device call returns its status, and the response comes back through out. Both
+            // The device call returns its status, and the response comes back through ref. Both
             // are used only after this line.
-            AddErrorInfo(m_Main.AppReqExtConfirm(messageReqConfirm, out messageResConfirm), ref statusInfo);
+            AddErrorInfo(m_Main.AppReqExtConfirm(messageReqConfirm, ref messageResConfirm), ref statusInfo);
 
             // TotalStautsが1（正常）の時のみ、レスポンスの変換を行う
             if (statusInfo.TotalStatus.Equals("1"))
@@ -121,7 +121,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
         /// 処理概要：関数名 GetDeviceInfo　の内部処理<br/>
         /// 更新履歴：2014/03/17 初版<br/>
         /// </summary>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             // Trace entry as in the other sequence methods.
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
@@ -134,12 +134,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
             //　MFPアクセスロジック
             MessageScanBrowser3_7Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo messageResGetDeviceInfo = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
             // The status is preset to normal. Only a device error changes it.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // This preset "1" is what the success check below tests against.
             statusInfo.TotalStatus = "1";
 
             // The device status is merged first, and the device info is converted only afterwards.
-            AddErrorInfo(m_Main.AppReqExtGetDeviceInfo(messageReqGetDeviceInfo, out messageResGetDeviceInfo), ref statusInfo);
+            AddErrorInfo(m_Main.AppReqExtGetDeviceInfo(messageReqGetDeviceInfo, ref messageResGetDeviceInfo), ref statusInfo);
 
             // TotalStautsが1（正常）の時のみ、レスポンスの変換を行う
             if (statusInfo.TotalStatus.Equals("1"))
@@ -156,7 +156,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
         /// 処理概要：関数名 ChangeScreen　の内部処理<br/>
         /// 更新履歴：2014/03/17 初版<br/>
         /// </summary>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             // Trace entry as in the other sequence methods.
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
@@ -169,13 +169,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
             //　MFPアクセスロジック
             MessageScanBrowser3_7Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen messageResChangeScreen = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen();
             // The status starts as normal before the device call.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Only a device TotalStatus other than "1" changes this value.
             statusInfo.TotalStatus = "1";
 
             // The response message is received but never converted. Only the status reaches the
             // caller.
-            AddErrorInfo(m_Main.AppReqExtChangeScreen(messageReqChangeScreen, out messageResChangeScreen), ref statusInfo);
+            AddErrorInfo(m_Main.AppReqExtChangeScreen(messageReqChangeScreen, ref messageResChangeScreen), ref statusInfo);
             // On success the returned status is "1" with no error list.
             return statusInfo;
         }/// <summary>
@@ -184,7 +184,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
         /// 処理概要：関数名 CloseApplication　の内部処理<br/>
         /// 更新履歴：2014/03/17 初版<br/>
         /// </summary>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo CloseApplication(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication reqCloseApplication)
         {
             // Trace entry as in the other sequence methods.
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
@@ -197,12 +197,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
             //　MFPアクセスロジック
             MessageScanBrowser3_7Library.IF.AppResExtCloseApplicationNS.AppResExtCloseApplication messageResCloseApplication = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtCloseApplicationNS.AppResExtCloseApplication();
             // The status starts as normal before the device call.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // The preset "1" is kept unless the device reports an error.
             statusInfo.TotalStatus = "1";
 
             // The response body is discarded. Only the status is merged.
-            AddErrorInfo(m_Main.AppReqExtCloseApplication(messageReqCloseApplication, out messageResCloseApplication), ref statusInfo);
+            AddErrorInfo(m_Main.AppReqExtCloseApplication(messageReqCloseApplication, ref messageResCloseApplication), ref statusInfo);
             // The error details, if any, are in ErrorInfoList.
             return statusInfo;
         }/// <summary>
@@ -211,7 +211,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
         /// 処理概要：関数名 SetJobReceiptState　の内部処理<br/>
         /// 更新履歴：2014/03/17 初版<br/>
         /// </summary>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo SetJobReceiptState(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqSetJobReceiptStateNS.ReqSetJobReceiptState reqSetJobReceiptState)
         {
             // Trace entry as in the other sequence methods.
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
@@ -224,12 +224,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
             //　MFPアクセスロジック
             MessageScanBrowser3_7Library.IF.AppResExtSetJobReceiptStateNS.AppResExtSetJobReceiptState messageResSetJobReceiptState = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtSetJobReceiptStateNS.AppResExtSetJobReceiptState();
             // The status starts as normal before the device call.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Only a device TotalStatus other than "1" changes this value.
             statusInfo.TotalStatus = "1";
 
             // The response body is not used. The status alone reports the outcome.
-            AddErrorInfo(m_Main.AppReqExtSetJobReceiptState(messageReqSetJobReceiptState, out messageResSetJobReceiptState), ref statusInfo);
+            AddErrorInfo(m_Main.AppReqExtSetJobReceiptState(messageReqSetJobReceiptState, ref messageResSetJobReceiptState), ref statusInfo);
             // The status is returned whatever the result. The caller checks TotalStatus.
             return statusInfo;
         }/// <summary>
@@ -238,7 +238,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
         /// 処理概要：関数名 StartJob　の内部処理<br/>
         /// 更新履歴：2014/03/17 初版<br/>
         /// </summary>
-        public override DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo StartJob(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo StartJob(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartJobNS.ReqStartJob reqStartJob)
         {
             // Trace entry as in the other sequence methods.
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
@@ -251,12 +251,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
             //　MFPアクセスロジック
             MessageScanBrowser3_7Library.IF.AppResExtStartJobNS.AppResExtStartJob messageResStartJob = new DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtStartJobNS.AppResExtStartJob();
             // The status starts as normal before the device call.
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceScanLibrary.IF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Only a device TotalStatus other than "1" changes this value.
             statusInfo.TotalStatus = "1";
 
             // Only the device status reaches the caller. The response message is discarded.
-            AddErrorInfo(m_Main.AppReqExtStartJob(messageReqStartJob, out messageResStartJob), ref statusInfo);
+            AddErrorInfo(m_Main.AppReqExtStartJob(messageReqStartJob, ref messageResStartJob), ref statusInfo);
             // On failure the status carries the device TotalStatus and the converted errors.
             return statusInfo;
         }    }

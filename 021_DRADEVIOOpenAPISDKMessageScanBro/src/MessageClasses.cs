@@ -90,6 +90,12 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.CommonLibrarySetti
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtAuthenticateNS
 {
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration>
+    {
+        public string Name { get; set; }
+        public string Node { get; set; }
+        public string No { get; set; }
+    }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
     public class User : DataModelsBase<User>
     {
@@ -122,7 +128,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtAuthentic
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.SessionNS.Session Session { get; set; }
-        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
         public AuthenticationDevice AuthenticationDevice { get; set; }
@@ -428,6 +434,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtGetScreen
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtAuthenticateNS
 {
     public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class UserInformation : DataModelsBase<UserInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
     public class DevResExtAuthenticate : DataModelsBase<DevResExtAuthenticate>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
@@ -435,6 +442,9 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtAuthentic
         public User User { get; set; }
         public string RequestInfo { get; set; }
         public string GUID { get; set; }
+        public string Message { get; set; }
+        public string Track { get; set; }
+        public UserInformation UserInformation { get; set; }
     }
 }
 

@@ -190,7 +190,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtChangeScr
         public ScanDuplex ScanDuplex { get; set; }
         public BindingPositionSetting BindingPositionSetting { get; set; }
         public OriginalTypeSetting OriginalTypeSetting { get; set; }
-        public string BackgroundRemovalSetting { get; set; }
+        public BackgroundRemovalSetting BackgroundRemovalSetting { get; set; }
         public DensitySetting DensitySetting { get; set; }
         public Sharpness Sharpness { get; set; }
         public OriginalsSetting OriginalsSetting { get; set; }
@@ -242,6 +242,21 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtChangeScr
     }
     public class SignatureList : DataModelsBase<SignatureList> { }
     public class SignatureSelectionItem : DataModelsBase<SignatureSelectionItem> { public SignatureList SignatureList { get; set; } }
+    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public string RemovalLevel { get; set; }
+        public BackgroundRemovalType BackgroundRemovalType { get; set; }
+    }
+    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public BackgroundRemovalTypeSelectionItem BackgroundRemovalTypeSelectionItem { get; set; }
+    }
+    public class BackgroundRemovalTypeSelectionItem : DataModelsBase<BackgroundRemovalTypeSelectionItem> { public BackgroundRemovalTypeList BackgroundRemovalTypeList { get; set; } }
+    public class BackgroundRemovalTypeList : DataModelsBase<BackgroundRemovalTypeList> { public string ArraySize { get; set; } [XmlElement("Value")] public string[] Value { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtCloseApplicationNS
@@ -300,7 +315,8 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtStartJobN
         public string StartJobType { get; set; }
     }
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string ID { get; set; } public string No { get; set; } }
-    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting> { public string Value { get; set; } public string RemovalLevel { get; set; } }
+    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting> { public string Value { get; set; } public string RemovalLevel { get; set; } public BackgroundRemovalType BackgroundRemovalType { get; set; } }
+    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType> { public string Value { get; set; } }
     public class BindingPositionSetting : DataModelsBase<BindingPositionSetting> { public string Value { get; set; } }
     public class BlankPageRemoval : DataModelsBase<BlankPageRemoval> { public string Value { get; set; } }
     public class BookOriginal : DataModelsBase<BookOriginal>
@@ -308,6 +324,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtStartJobN
         public string Value { get; set; }
         public string OutputMethod { get; set; }
         public string OpeningMethod { get; set; }
+        public FrameErase FrameErase { get; set; }
         public CenterErase CenterErase { get; set; }
     }
     public class CenterErase : DataModelsBase<CenterErase> { public string Value { get; set; } public string EraseWidth { get; set; } }
@@ -316,7 +333,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtStartJobN
     public class ControlFileSetting : DataModelsBase<ControlFileSetting>
     {
         public string CategoryNode { get; set; }
-        public string JobTicket { get; set; }
+        public JobTicket JobTicket { get; set; }
         public Common.CustomValueNS.CustomValue CustomValue { get; set; }
     }
     public class CustomSize : DataModelsBase<CustomSize> { public string X { get; set; } public string Y { get; set; } }
@@ -422,6 +439,20 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtStartJobN
     public class Sharpness : DataModelsBase<Sharpness> { public string Value { get; set; } }
     public class Signature : DataModelsBase<Signature> { public string Value { get; set; } public string Type { get; set; } }
     public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class JobTicket : DataModelsBase<JobTicket> { public string ID { get; set; } }
+    public class FrameErase : DataModelsBase<FrameErase>
+    {
+        public string Value { get; set; }
+        public string FrameEraseType { get; set; }
+        public EntireFrame EntireFrame { get; set; }
+        public Separate Separate { get; set; }
+    }
+    public class EntireFrame : DataModelsBase<EntireFrame> { public string EraseAmount { get; set; } }
+    public class Separate : DataModelsBase<Separate> { public Top Top { get; set; } public Bottom Bottom { get; set; } public Left Left { get; set; } public Right Right { get; set; } }
+    public class Top : DataModelsBase<Top> { public string Value { get; set; } public string EraseAmount { get; set; } }
+    public class Bottom : DataModelsBase<Bottom> { public string Value { get; set; } public string EraseAmount { get; set; } }
+    public class Left : DataModelsBase<Left> { public string Value { get; set; } public string EraseAmount { get; set; } }
+    public class Right : DataModelsBase<Right> { public string Value { get; set; } public string EraseAmount { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtChangeScreenNS
@@ -492,7 +523,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtSetJobRec
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtStartJobNS
 {
-    public class AppResExtStartJob : DataModelsBase<AppResExtStartJob> { public string Result { get; set; } }
+    public class AppResExtStartJob : DataModelsBase<AppResExtStartJob> { public Common.ResultNS.Result Result { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.AuthenticationDeviceNS
@@ -573,7 +604,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.ImageTransf
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.JobTicketNS
 {
-    public class JobTicket : DataModelsBase<JobTicket> { }
+    public class JobTicket : DataModelsBase<JobTicket> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.PrintFunctionInformationNS

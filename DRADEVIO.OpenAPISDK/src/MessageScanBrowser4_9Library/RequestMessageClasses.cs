@@ -266,6 +266,11 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppReqExtConfirmNS
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string No { get; set; } }
 }
 
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppReqExtGetDeviceInfoNS
+{
+    public class AppReqExtGetDeviceInfo : DataModelsBase<AppReqExtGetDeviceInfo> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
+}
+
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppReqExtSetJobReceiptStateNS
 {
     public class AppReqExtSetJobReceiptState : DataModelsBase<AppReqExtSetJobReceiptState>
@@ -436,6 +441,16 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppReqExtStartStop
     }
 }
 
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppResExtChangeScreenNS
+{
+    public class AppResExtChangeScreen : DataModelsBase<AppResExtChangeScreen> { public Common.ResultNS.Result Result { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppResExtCloseApplicationNS
+{
+    public class AppResExtCloseApplication : DataModelsBase<AppResExtCloseApplication> { public Common.ResultNS.Result Result { get; set; } }
+}
+
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppResExtConfirmNS
 {
     public class AppResExtConfirm : DataModelsBase<AppResExtConfirm> { public Common.ResultNS.Result Result { get; set; } public string Item { get; set; } }
@@ -485,6 +500,21 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppResExtGetDevice
     public class ScannerInformation : DataModelsBase<ScannerInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
     public class SupportFunction : DataModelsBase<SupportFunction> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
     public class UserContact : DataModelsBase<UserContact> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppResExtSetJobReceiptStateNS
+{
+    public class AppResExtSetJobReceiptState : DataModelsBase<AppResExtSetJobReceiptState> { public Common.ResultNS.Result Result { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppResExtStartJobNS
+{
+    public class AppResExtStartJob : DataModelsBase<AppResExtStartJob> { public string Result { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.AppResExtStartStopPollingNS
+{
+    public class AppResExtStartStopPolling : DataModelsBase<AppResExtStartStopPolling> { public Common.ResultNS.Result Result { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.Common.ApplicationRegistrationNS

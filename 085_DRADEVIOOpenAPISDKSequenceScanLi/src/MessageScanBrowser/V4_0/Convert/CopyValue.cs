@@ -109,7 +109,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
                     // Messageの場合はSequenceに指定
                     ss[2] = SEQUENCE_HEADER;
                 }
-                else if (ss[2].Equals(SEQUENCE_HEADER))
+                else if (ss[2].Equals(SEQUENCE_HEADER) || ss[2].Equals("SequenceGeneralBrowserLibrary") || ss[2].Equals("SequenceJobLibrary"))
                 {
                     // Sequenceの場合はMessageに指定
                     ss[2] = MESSAGE_HEADER;
@@ -465,7 +465,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
             }
             else if (typeName.Contains("DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library"))
             {
-                MessageScanBrowser.V4_0.Instance inst = new MessageScanBrowser.V4_0.Instance();
+                SequenceScanLibrary.Instance inst = new SequenceScanLibrary.Instance();
                 return inst.Create(ConvertFullName(typeName));
             }
             else
@@ -493,7 +493,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
             }
             else if (obj.GetType().FullName.Contains("DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library"))
             {
-                MessageScanBrowser.V4_0.Instance inst = new MessageScanBrowser.V4_0.Instance();
+                SequenceScanLibrary.Instance inst = new SequenceScanLibrary.Instance();
                 return inst.Separate(obj);
             }
             else

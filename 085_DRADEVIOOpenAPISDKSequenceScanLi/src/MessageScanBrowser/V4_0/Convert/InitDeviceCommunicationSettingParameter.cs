@@ -46,14 +46,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
             // were null, this line would throw NullReferenceException.
             if (input.SendSetting != null)
             {
-                result.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                result.SendSetting.SslProtocolType = (MessageScanBrowser4_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
 
             // The same handling applies to ReceiveSetting. A null input section is skipped, so the
             // result keeps whatever the copy left there.
             if (input.ReceiveSetting != null)
             {
-                result.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                result.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_0Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return result;

@@ -25,13 +25,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 			// is checked for null before this assignment.
 			if (input.SendSetting != null)
 			{
-				deviceCommunicationSetting.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+				deviceCommunicationSetting.SendSetting.SslProtocolType = (MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
 			}
 			// The same assignment is made for the receive side. The assignment is skipped when the
 			// source's ReceiveSetting is null.
 			if (input.ReceiveSetting != null)
 			{
-				deviceCommunicationSetting.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+				deviceCommunicationSetting.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
 			}
 			return deviceCommunicationSetting;
 		}

@@ -29,11 +29,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
             // the assignment throws.
             if (input.SendSetting != null)
             {
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageScanBrowser4_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if (input.ReceiveSetting != null)
             {
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return output;

@@ -60,13 +60,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         {
             // This line assumes the copy created output.SendSetting whenever input.SendSetting is
             // non-null. Otherwise it throws a NullReferenceException.
-            output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+            output.SendSetting.SslProtocolType = (MessageScanBrowser4_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
         }
             // A null ReceiveSetting is skipped, so its protocol type stays at its default.
             if (input.ReceiveSetting != null)
             {
                 // The same precondition applies: output.ReceiveSetting must exist after the copy.
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
             return output;
         }

@@ -122,7 +122,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                 {
                     sArray[2] = SEQUENCE_HEADER;
                 }
-                else if( sArray[2].Equals( SEQUENCE_HEADER ) )
+                else if( sArray[2].Equals( SEQUENCE_HEADER ) || sArray[2].Equals( "SequenceGeneralBrowserLibrary" ) || sArray[2].Equals( "SequenceJobLibrary" ) )
                 {
                     sArray[2] = MESSAGE_HEADER;
                 }

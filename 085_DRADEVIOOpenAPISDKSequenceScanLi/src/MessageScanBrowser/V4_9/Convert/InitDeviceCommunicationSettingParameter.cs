@@ -10,12 +10,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Conver
     {
         public static DeviceCommunicationSetting ToMessage(ML input)
         {
-            // The path strings come from property-name constants on each side instead of literals,
-            // so this table uses CopyTo2.
+            // The path strings come from the message library's property-name constants (the sequence
+            // class has the same property names) instead of literals, so this table uses CopyTo2.
             string[,] commonRefObject = {
-                { DeviceCommunicationSettingPropertyNames.SendSetting, ML.DeviceCommunicationSettingPropertyNames.SendSetting },
-                { DeviceCommunicationSettingPropertyNames.ReceiveSetting, ML.DeviceCommunicationSettingPropertyNames.ReceiveSetting },
-                { DeviceCommunicationSettingPropertyNames.FunctionVersionSetting, ML.DeviceCommunicationSettingPropertyNames.FunctionVersionSetting }
+                { DeviceCommunicationSettingPropertyNames.SendSetting, DeviceCommunicationSettingPropertyNames.SendSetting },
+                { DeviceCommunicationSettingPropertyNames.ReceiveSetting, DeviceCommunicationSettingPropertyNames.ReceiveSetting },
+                { DeviceCommunicationSettingPropertyNames.FunctionVersionSetting, DeviceCommunicationSettingPropertyNames.FunctionVersionSetting }
             };
             DeviceCommunicationSetting output = new DeviceCommunicationSetting();
             new CopyValue().CopyTo2(true, commonRefObject, input, output);
@@ -23,13 +23,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Conver
             // not null, this assumes output.SendSetting was filled in by the copy.
             if (input.SendSetting != null)
             {
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageScanBrowser4_9Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             // The same rule applies to the receive setting. When the input part is null, nothing
             // is assigned and the copy step alone decides output.ReceiveSetting.
             if (input.ReceiveSetting != null)
             {
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_9Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
             return output;
         }

@@ -879,8 +879,16 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevReqExtGetScreen
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevResExtAuthenticateNS
 {
-    public class DevResExtAuthenticate : DataModelsBase<DevResExtAuthenticate> { public Common.ResultNS.Result Result { get; set; } public User User { get; set; } }
+    public class DevResExtAuthenticate : DataModelsBase<DevResExtAuthenticate>
+    {
+        public Common.ResultNS.Result Result { get; set; }
+        public User User { get; set; }
+        public string Message { get; set; }
+        public string Track { get; set; }
+        public UserInformation UserInformation { get; set; }
+    }
     public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class UserInformation : DataModelsBase<UserInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.DevResExtCloseScreenNS

@@ -925,8 +925,12 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.DevResExtAuthenti
         public User User { get; set; }
         public string RequestInfo { get; set; }
         public string GUID { get; set; }
+        public string Message { get; set; }
+        public string Track { get; set; }
+        public UserInformation UserInformation { get; set; }
     }
     public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class UserInformation : DataModelsBase<UserInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_10Library.IF.DevResExtCloseScreenNS

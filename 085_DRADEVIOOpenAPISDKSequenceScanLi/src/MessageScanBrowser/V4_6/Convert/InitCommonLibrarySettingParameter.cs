@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(IFSDKSequenceScan.CommonLibrarySettingNS.CommonLibrarySetting
+        static public IFSDKMessageScanBrowser46.CommonLibrarySettingNS.CommonLibrarySetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.CommonLibrarySettingNS.CommonLibrarySetting
             input)
         {
             // Both sides use the same type name, so each row maps a field to its namesake.
@@ -42,7 +42,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         /// </summary>
         /// <param name="input">変換するパラメータ</param>
         /// <returns>SDKMessageのパラメータ</returns>
-        static public IFSDKMessageScanBrowser46.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(IFSDKSequenceScan.DeviceCommunicationSettingNS.DeviceCommunicationSetting
+        static public IFSDKMessageScanBrowser46.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting
             input)
         {
             // The SSL protocol type is not in these rows. It is set by hand after the copy.
@@ -60,13 +60,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Conver
         {
             // This line assumes the copy created output.SendSetting whenever input.SendSetting is
             // non-null. Otherwise it throws a NullReferenceException.
-            output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+            output.SendSetting.SslProtocolType = (MessageScanBrowser4_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
         }
             // A null ReceiveSetting is skipped, so its protocol type stays at its default.
             if (input.ReceiveSetting != null)
             {
                 // The same precondition applies: output.ReceiveSetting must exist after the copy.
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_6Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
             return output;
         }

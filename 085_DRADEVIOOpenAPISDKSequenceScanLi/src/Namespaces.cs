@@ -17,7 +17,6 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Start { }
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Validation { }
 namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.ErrorNS { }
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.ID { }
-namespace DRADEVIO.OpenAPISDK.MessageScanLibrary { }
 namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Facade.MainControl { }
 namespace DRADEVIO.OpenAPISDK.SequenceCommonLibrary.FileExport { }
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.MainControl { }

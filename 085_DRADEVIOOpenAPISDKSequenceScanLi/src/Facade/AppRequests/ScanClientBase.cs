@@ -43,7 +43,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
             m_RequestSetting.SessionSetting = new GeneralBrowserIF.DeviceCommunicationSettingNS.SessionSetting();
             m_RequestSetting.SessionSetting.AutoNumberSetting = true;
             m_RequestSetting.SessionSetting.ConfirmSessionTimer = 0;
-            SetClientProtocol(new OpenAPIClientProtocol());
         }
 
         public string IPAddress

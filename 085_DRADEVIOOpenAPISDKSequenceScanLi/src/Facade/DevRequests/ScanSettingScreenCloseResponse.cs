@@ -1,7 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
-using DRADEVIO.OpenAPISDK.MessageScanLibrary;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseScreenNS;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResCloseScreenNS;

@@ -12,13 +12,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Sequence
         /// <summary>
         /// sdk set値を保持するクラス
         /// </summary>
-        private MessageScan2_0Library.MainControlManager m_Main;
+        private MainControlManager m_Main;
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="main">デバイスとの通信を制御するクラス</param>
-        public Sequence(MessageScan2_0Library.MainControlManager main)
+        public Sequence(MainControlManager main)
         {
             // The device calls and the FunctionVersion read in both public methods go through this
             // instance, so it must be set before either method is called.

@@ -16,9 +16,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
     /// </summary>
     internal class Sequence: SequenceManager
     {
-        private MessageScan3_0Library.MainControlManager m_Main;
+        private MainControlManager m_Main;
 
-        public Sequence(MessageScan3_0Library.MainControlManager main)
+        public Sequence(MainControlManager main)
         {
             this.m_Main = main;
         }

@@ -17,9 +17,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
     /// </summary>
     class Sequence : SequenceManager
     {
-        MessageScan3_1Library.MainControlManager m_Main;
+        MainControlManager m_Main;
 
-        public Sequence(MessageScan3_1Library.MainControlManager main)
+        public Sequence(MainControlManager main)
         {
             m_Main = main;
         }

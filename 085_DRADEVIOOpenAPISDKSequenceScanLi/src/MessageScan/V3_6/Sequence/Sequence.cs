@@ -28,7 +28,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         /// <summary>
         /// MessageScan External I/F クラス
         /// </summary>
-        private MessageScan3_6Library.MainControlManager m_Main;
+        private MainControlManager m_Main;
 
         #endregion
 
@@ -38,7 +38,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         /// コンストラクタ
         /// </summary>
         /// <param name="main">External I/F クラス</param>
-        public Sequence(MessageScan3_6Library.MainControlManager main)
+        public Sequence(MainControlManager main)
         {
             // The main control object is held, not copied; every request and its function version
             // go through it.

@@ -25,14 +25,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
         /// <summary>
         /// MessageManagerのメンバ
         /// </summary>
-        private MessageScan4_0Library.MainControlManager m_Main;
+        private MainControlManager m_Main;
 
         /// <summary>
         /// Sequenceクラスのコンストラクタ
         /// 通信のメインとなるメッセージのマネージャクラスを設定する
         /// </summary>
         /// <param name="main">MessageManager</param>
-        public Sequence(MessageScan4_0Library.MainControlManager main)
+        public Sequence(MainControlManager main)
         {
             // The manager supplies the function version stamped on every request and performs the
             // device exchanges.

@@ -152,7 +152,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Receive
             JobStatusEventArgs args = new JobStatusEventArgs();
             args.IPAddress = e.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Report = new Convert.EventJobStatusParameter().ToRptSdkIF(e.Report);
+            args.Report = Convert.EventJobStatusParameter.ToRptSdkIF(e.Report);
             OnEventJobStatus(this, args);
         }
 

@@ -31,7 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
         /// <summary>
         /// Main Control Manager
         /// </summary>
-        private MessageScan4_10Library.MainControlManager m_Main;
+        private MainControlManager m_Main;
         #endregion
 
         #region Constructor
@@ -44,7 +44,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
         /// Create a  instance of the Sequence class.
         /// </remarks>
         public Sequence(
-            MessageScan4_10Library.MainControlManager main)
+            MainControlManager main)
         {
             // Every request in this class goes through this manager and reads its function version
             // setting, so it must be set before any public method is called.

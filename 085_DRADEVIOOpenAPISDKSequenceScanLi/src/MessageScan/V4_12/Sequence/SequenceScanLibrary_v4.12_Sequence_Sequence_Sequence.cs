@@ -12,8 +12,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
     using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan4_12Library.MainControlManager;
     class Sequence : SequenceManager
     {
-        MessageScan4_12Library.MainControlManager m_Main;
-        public Sequence(MessageScan4_12Library.MainControlManager main)
+        MainControlManager m_Main;
+        public Sequence(MainControlManager main)
         {
             m_Main = main;
         }

@@ -19,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Sequence
         /// <summary>
         /// メインクラス
         /// </summary>
-        private MessageScan4_5Library.MainControlManager m_Main = null;
+        private MainControlManager m_Main = null;
 
         /// <summary>
         /// コンストラクタ情報
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Sequence
         /// 以下はバージョン4.5のため、バージョン4.5のインスタンスを生成するクラスを指定している。
         /// </summary>
         /// <param name="main">バージョン別のインスタンスを生成するクラス</param>
-        public Sequence(MessageScan4_5Library.MainControlManager main)
+        public Sequence(MainControlManager main)
         {
             m_Main = main;
         }

@@ -9,6 +9,7 @@ using MessageScanLibrary = DRADEVIO.OpenAPISDK.MessageScan4_9Library;
 
 //**********Auto-Generation Block Start. Don't edit!!**********
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
+    using MessageScanLibrary = DRADEVIO.OpenAPISDK.MessageScan4_9Library;
 //**********Auto-Generation Block End. Don't edit!!**********
     //**********Auto-Generation Block Start. Don't edit!!**********
     class Sequence : SequenceManager

@@ -102,12 +102,13 @@ namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.Common.ValueListListNS
 
 namespace DRADEVIO.OpenAPISDK.MessageScan3_6Library.IF.AppReqExtChangeScreenNS
 {
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string No { get; set; } public string ID { get; set; } }
     public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
     public class OptionalMessageInfo : DataModelsBase<OptionalMessageInfo> { public string Type { get; set; } public string ID { get; set; } }
     public class AppReqExtChangeScreen : DataModelsBase<AppReqExtChangeScreen>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
         public Screen Screen { get; set; }
         public OptionalMessageInfo OptionalMessageInfo { get; set; }
     }

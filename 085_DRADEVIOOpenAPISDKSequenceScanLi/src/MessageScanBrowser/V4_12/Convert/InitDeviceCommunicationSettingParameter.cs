@@ -1,4 +1,4 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS;
 using DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.DeviceCommunicationSettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Convert
@@ -9,7 +9,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Conve
     class InitDeviceCommunicationSettingParameter
     {
         public static DRADEVIO.OpenAPISDK.MessageScanBrowser4_12Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
         {
             // SslProtocolType is not among the rows and is assigned separately below.
             string[,] settingList = {
@@ -28,13 +28,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Conve
             {
                 // Assumes result.SendSetting exists whenever input.SendSetting does. If it is null
                 // here, this line throws NullReferenceException.
-                result.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                result.SendSetting.SslProtocolType = (MessageScanBrowser4_12Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if (input.ReceiveSetting != null)
             {
                 // Same assumption for ReceiveSetting. A null input setting is simply skipped,
                 // leaving the result's value as CopyTo left it.
-                result.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                result.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_12Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return result;

@@ -41,7 +41,8 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.Common.FunctionVer
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_0Library.IF.Common.ResultNS
 {
-    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } }
+    public class InvalidCombination : DataModelsBase<InvalidCombination> { public string Combination1 { get; set; } public string Combination2 { get; set; } }
+    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } public InvalidCombination InvalidCombination { get; set; } }
     public class Result : DataModelsBase<Result> { public string ResultInfo { get; set; } public ErrorInfo ErrorInfo { get; set; } }
 }
 

@@ -11,13 +11,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
     /// </summary>
     internal class Sequence : SequenceManager
     {
-        private MessageScanBrowser4_0Library.MainControlManager m_Main;
+        private MainControlManager m_Main;
 
         /// <summary>
         /// 初期化を行います。
         /// </summary>
         /// <param name="main">MainControlManagerクラスのインスタンス</param>
-        public Sequence(MessageScanBrowser4_0Library.MainControlManager main)
+        public Sequence(MainControlManager main)
             :base()
         {
             m_Main = main;

@@ -34,14 +34,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
     /// </summary>
     internal class Sequence : SequenceManager
     {
-        private MessageScanBrowser4_10Library.MainControlManager m_Main;
+        private MainControlManager m_Main;
 
 
         /// <summary>
         /// Set the MEssageScanLibrary class that is passed from the application.
         /// </summary>
         /// <param name="main">MainControlManagerClass Object.</param>
-        public Sequence(MessageScanBrowser4_10Library.MainControlManager main)
+        public Sequence(MainControlManager main)
         {
             m_Main = main;
         }

@@ -19,9 +19,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Sequen
     /// Main control that sends each message and supplies the function version stamped on every
     /// request.
     /// </summary>
-    private MessageScanBrowser4_6Library.MainControlManager m_Main;
+    private MainControlManager m_Main;
 
-    public Sequence(MessageScanBrowser4_6Library.MainControlManager main)
+    public Sequence(MainControlManager main)
     {
       m_Main = main;
     }

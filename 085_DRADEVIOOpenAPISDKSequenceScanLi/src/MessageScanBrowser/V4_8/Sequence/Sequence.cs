@@ -36,13 +36,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         /// once in the constructor and also supplies the function version stamped on each outgoing
         /// message.
         /// </summary>
-        private MessageScanBrowser4_8Library.MainControlManager m_Main;
+        private MainControlManager m_Main;
 
         #region Constructor/Destructor
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public Sequence(MessageScanBrowser4_8Library.MainControlManager main)
+        public Sequence(MainControlManager main)
         {
             this.m_Main = main;
         }

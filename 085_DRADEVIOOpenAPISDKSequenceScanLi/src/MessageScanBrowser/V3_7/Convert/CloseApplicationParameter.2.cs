@@ -17,7 +17,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// </summary>
         /// <param name="input">入力</param>
         /// <returns>出力値</returns>
-        public static DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
+        public static DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtCloseApplicationNS.AppReqExtCloseApplication ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqCloseApplicationNS.ReqCloseApplication input)
         {
             // Only the registration and session are carried over. A closing request needs nothing
             // else from the SDK object.

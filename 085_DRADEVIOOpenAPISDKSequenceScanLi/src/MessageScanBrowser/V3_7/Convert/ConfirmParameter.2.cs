@@ -26,7 +26,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// </summary>
         /// <param name="input">入力</param>
         /// <returns>出力値</returns>
-        public static DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm input)
+        public static DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppReqExtConfirmNS.AppReqExtConfirm ToReqMessage(DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqConfirmNS.ReqConfirm input)
         {
             // The first column names the message field and the second the SDK field. Rows are
             // listed per field, so the order of rows carries no meaning.
@@ -63,7 +63,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
         /// </summary>
         /// <param name="input">入力</param>
         /// <returns>出力値</returns>
-        public static DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
+        public static DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm ToResSdkIF(DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.AppResExtConfirmNS.AppResExtConfirm input)
         {
             // The response map runs the other way: the message path comes first and the ResConfirm
             // path second. Only Result and Item are carried back.
@@ -74,7 +74,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
                         };
 
             //変数初期化処理
-            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm();
+            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm output = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ResConfirmNS.ResConfirm();
 
             //変換処理
             DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Convert.CopyValue copy = new CopyValue();

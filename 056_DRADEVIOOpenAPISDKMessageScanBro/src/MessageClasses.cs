@@ -68,8 +68,14 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.FunctionVer
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.ResultNS
 {
-    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } }
+    public class InvalidCombination : DataModelsBase<InvalidCombination> { public string Combination1 { get; set; } public string Combination2 { get; set; } }
+    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } public InvalidCombination InvalidCombination { get; set; } }
     public class Result : DataModelsBase<Result> { public string ResultInfo { get; set; } public ErrorInfo ErrorInfo { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.ScreenNS
+{
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.Common.SessionNS
@@ -505,7 +511,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_7Library.IF.DevResExtGetScreen
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
-        public Common.EventInfoNS.Screen Screen { get; set; }
+        public Common.ScreenNS.Screen Screen { get; set; }
     }
 }
 

@@ -66,101 +66,101 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Receiv
         private void OnEventConnect(object sender, MessageScanBrowser3_6Library.DevExtConnectEventArgs e)
         {
             ConnectEventArgs args = new ConnectEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.ConnectDataArgs.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Request = Convert.EventConnectParameter.ToReqSdkIF(e.Request);
+            args.Request = Convert.EventConnectParameter.ToReqSdkIF(e.ConnectDataArgs.Request);
             OnEventConnect(this, args);
-            e.Response = Convert.EventConnectParameter.ToResMessage(args.Response);
+            e.ConnectDataArgs.Response = Convert.EventConnectParameter.ToResMessage(args.Response);
         }
 
         private void OnEventAuthenticate(object sender, MessageScanBrowser3_6Library.DevExtAuthenticateEventArgs e)
         {
             AuthenticateEventArgs args = new AuthenticateEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.Data.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Request = Convert.EventAuthenticateParameter.ToReqSdkIF(e.Request);
+            args.Request = Convert.EventAuthenticateParameter.ToReqSdkIF(e.Data.Request);
             OnEventAuthenticate(this, args);
-            e.Response = Convert.EventAuthenticateParameter.ToResMessage(args.Response);
+            e.Data.Response = Convert.EventAuthenticateParameter.ToResMessage(args.Response);
         }
 
         private void OnEventGetScreen(object sender, MessageScanBrowser3_6Library.DevExtGetScreenEventArgs e)
         {
             GetScreenEventArgs args = new GetScreenEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.Data.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Request = Convert.EventGetScreenParameter.ToReqSdkIF(e.Request);
+            args.Request = Convert.EventGetScreenParameter.ToReqSdkIF(e.Data.Request);
             OnEventGetScreen(this, args);
-            e.Response = Convert.EventGetScreenParameter.ToResMessage(args.Response);
+            e.Data.Response = Convert.EventGetScreenParameter.ToResMessage(args.Response);
         }
 
         private void OnEventGetData(object sender, MessageScanBrowser3_6Library.DevExtGetDataEventArgs e)
         {
             GetDataEventArgs args = new GetDataEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.GetData.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Request = Convert.EventGetDataParameter.ToReqSdkIF(e.Request);
+            args.Request = Convert.EventGetDataParameter.ToReqSdkIF(e.GetData.Request);
             OnEventGetData(this, args);
-            e.Response = Convert.EventGetDataParameter.ToResMessage(args.Response);
+            e.GetData.Response = Convert.EventGetDataParameter.ToResMessage(args.Response);
         }
 
         private void OnEventCloseScreen(object sender, MessageScanBrowser3_6Library.DevExtCloseScreenEventArgs e)
         {
             CloseScreenEventArgs args = new CloseScreenEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.Data.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Request = Convert.EventCloseScreenParameter.ToReqSdkIF(e.Request);
+            args.Request = Convert.EventCloseScreenParameter.ToReqSdkIF(e.Data.Request);
             OnEventCloseScreen(this, args);
-            e.Response = Convert.EventCloseScreenParameter.ToResMessage(args.Response);
+            e.Data.Response = Convert.EventCloseScreenParameter.ToResMessage(args.Response);
         }
 
         private void OnEventConfirmStartJob(object sender, MessageScanBrowser3_6Library.DevExtConfirmStartJobEventArgs e)
         {
             ConfirmStartJobEventArgs args = new ConfirmStartJobEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.Data.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Request = Convert.EventConfirmStartJobParameter.ToReqSdkIF(e.Request);
+            args.Request = Convert.EventConfirmStartJobParameter.ToReqSdkIF(e.Data.Request);
             OnEventConfirmStartJob(this, args);
-            e.Response = Convert.EventConfirmStartJobParameter.ToResMessage(args.Response);
+            e.Data.Response = Convert.EventConfirmStartJobParameter.ToResMessage(args.Response);
         }
 
         private void OnEventJobStatus(object sender, MessageScanBrowser3_6Library.DevExtJobStatusEventArgs e)
         {
             JobStatusEventArgs args = new JobStatusEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.Data.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Report = Convert.EventJobStatusParameter.ToRptSdkIF(e.Report);
+            args.Report = Convert.EventJobStatusParameter.ToRptSdkIF(e.Data.Report);
             OnEventJobStatus(this, args);
         }
 
         private void OnEventNotifyCloseScreen(object sender, MessageScanBrowser3_6Library.DevExtNotifyCloseScreenEventArgs e)
         {
             NotifyCloseScreenEventArgs args = new NotifyCloseScreenEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.Data.IPAddress;
             args.FunctionVersion = FunctionVersion;
-            args.Report = Convert.EventNotifyCloseScreenParameter.ToRptSdkIF(e.Report);
+            args.Report = Convert.EventNotifyCloseScreenParameter.ToRptSdkIF(e.Data.Report);
             OnEventNotifyCloseScreen(this, args);
         }
 
         private void OnEventDisconnect(object sender, MessageScanBrowser3_6Library.DevExtDisconnectEventArgs e)
         {
             DisconnectEventArgs args = new DisconnectEventArgs();
-            args.IPAddress = e.IPAddress;
+            args.IPAddress = e.Data.IPAddress;
             args.FunctionVersion = FunctionVersion;
             args.Report = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS.RptDisconnect();
-            if (e.Report.Session != null)
+            if (e.Data.Report.Session != null)
             {
                 args.Report.Session = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.SessionNS.Session();
-                args.Report.Session.ID = e.Report.Session.ID;
+                args.Report.Session.ID = e.Data.Report.Session.ID;
             }
-            if (e.Report.DeviceInformation != null)
+            if (e.Data.Report.DeviceInformation != null)
             {
                 args.Report.DeviceInformation = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS.DeviceInformation();
-                args.Report.DeviceInformation.DeviceID = e.Report.DeviceInformation.DeviceID;
+                args.Report.DeviceInformation.DeviceID = e.Data.Report.DeviceInformation.DeviceID;
             }
-            if (e.Report.ApplicationRegistration != null)
+            if (e.Data.Report.ApplicationRegistration != null)
             {
                 args.Report.ApplicationRegistration = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS.ApplicationRegistration();
-                args.Report.ApplicationRegistration.Node = e.Report.ApplicationRegistration.Node;
+                args.Report.ApplicationRegistration.Node = e.Data.Report.ApplicationRegistration.Node;
             }
             OnEventDisconnect(this, args);
         }

@@ -102,7 +102,16 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtAuthentic
         public string Node { get; set; }
         public string No { get; set; }
     }
+    public class DevReqExtAuthenticate : DataModelsBase<DevReqExtAuthenticate>
+    {
+        public Common.SessionNS.Session Session { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public User User { get; set; }
+        public LoginInfo LoginInfo { get; set; }
+    }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class LoginInfo : DataModelsBase<LoginInfo> { public string ID { get; set; } }
     public class User : DataModelsBase<User>
     {
         public string ID { get; set; }
@@ -112,139 +121,54 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtAuthentic
         public string ServerInfo { get; set; }
         public string External { get; set; }
     }
-    public class AuthenticationDevice : DataModelsBase<AuthenticationDevice>
-    {
-        public string Product { get; set; }
-        public string Manufacturer { get; set; }
-        public string SerialNum { get; set; }
-        public string FwVersion { get; set; }
-        public string CardType { get; set; }
-    }
-    public class LoginInfo : DataModelsBase<LoginInfo> { public string ID { get; set; } }
-    public class ExtUserAttributeInfo : DataModelsBase<ExtUserAttributeInfo>
-    {
-        public string EmployeeId { get; set; }
-        public string UserName { get; set; }
-        public string DivisionName { get; set; }
-        public string CompanyName { get; set; }
-        public string MailAddress { get; set; }
-        public string PhoneNumber { get; set; }
-    }
-    public class DevReqExtAuthenticate : DataModelsBase<DevReqExtAuthenticate>
-    {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public Common.SessionNS.Session Session { get; set; }
-        public ApplicationRegistration ApplicationRegistration { get; set; }
-        public DeviceInformation DeviceInformation { get; set; }
-        public User User { get; set; }
-        public AuthenticationDevice AuthenticationDevice { get; set; }
-        public string FileName { get; set; }
-        public string theSignedForm { get; set; }
-        [XmlIgnore] public System.IO.Stream FileStream { get; set; }
-        public Common.AnyParameterListNS.AnyParameterList AnyParameterList { get; set; }
-        public LoginInfo LoginInfo { get; set; }
-        public ExtUserAttributeInfo ExtUserAttributeInfo { get; set; }
-        public string AuthenticationType { get; set; }
-    }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtCloseScreenNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
-    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
-    public class Screen : DataModelsBase<Screen> { public string Type { get; set; } }
-    public class Copies : DataModelsBase<Copies> { public string Value { get; set; } }
-    public class Duplex : DataModelsBase<Duplex> { public string Value { get; set; } }
-    public class Color : DataModelsBase<Color> { public string Value { get; set; } }
-    public class Bind : DataModelsBase<Bind> { public string Value { get; set; } }
-    public class Staple : DataModelsBase<Staple> { public string Value { get; set; } }
-    public class Punch : DataModelsBase<Punch> { public string Value { get; set; } }
-    public class Assortment : DataModelsBase<Assortment> { public string Value { get; set; } }
-    public class DateStampOn : DataModelsBase<DateStampOn> { public string Value { get; set; } }
-    public class DateKind : DataModelsBase<DateKind> { public string Value { get; set; } }
-    public class TimeKind : DataModelsBase<TimeKind> { public string Value { get; set; } }
-    public class DatePosition : DataModelsBase<DatePosition> { public string Value { get; set; } }
-    public class DateOnlyFirstPage : DataModelsBase<DateOnlyFirstPage> { public string Value { get; set; } }
-    public class DateColor : DataModelsBase<DateColor> { public string Value { get; set; } }
-    public class DateStamp : DataModelsBase<DateStamp>
-    {
-        public DateStampOn DateStampOn { get; set; }
-        public DateKind DateKind { get; set; }
-        public TimeKind TimeKind { get; set; }
-        public DatePosition DatePosition { get; set; }
-        public DateOnlyFirstPage DateOnlyFirstPage { get; set; }
-        public DateColor DateColor { get; set; }
-    }
-    public class JimonBackground : DataModelsBase<JimonBackground> { public string Value { get; set; } }
-    public class JimonAngle : DataModelsBase<JimonAngle> { public string Value { get; set; } }
-    public class JimonColor : DataModelsBase<JimonColor> { public string Value { get; set; } }
-    public class JimonComposition : DataModelsBase<JimonComposition> { public string Value { get; set; } }
-    public class CopyGuard : DataModelsBase<CopyGuard> { public string Value { get; set; } }
-    public class Jimon : DataModelsBase<Jimon>
-    {
-        public JimonBackground JimonBackground { get; set; }
-        public JimonAngle JimonAngle { get; set; }
-        public JimonColor JimonColor { get; set; }
-        public JimonComposition JimonComposition { get; set; }
-        public CopyGuard CopyGuard { get; set; }
-    }
-    public class PrintSetting : DataModelsBase<PrintSetting>
-    {
-        public Copies Copies { get; set; }
-        public Duplex Duplex { get; set; }
-        public Color Color { get; set; }
-        public Bind Bind { get; set; }
-        public Staple Staple { get; set; }
-        public Punch Punch { get; set; }
-        public Assortment Assortment { get; set; }
-        public DateStamp DateStamp { get; set; }
-        public Jimon Jimon { get; set; }
-    }
-    public class PageSetting : DataModelsBase<PageSetting> { public string Value { get; set; } public string SeparationNumber { get; set; } }
-    public class EncryptionLevelSetting : DataModelsBase<EncryptionLevelSetting> { public string Value { get; set; } }
-    public class PrintingAllowedLevelSetting : DataModelsBase<PrintingAllowedLevelSetting> { public string Value { get; set; } }
-    public class Extraction : DataModelsBase<Extraction> { public string Value { get; set; } }
-    public class EncryptionTarget : DataModelsBase<EncryptionTarget> { public string Value { get; set; } }
-    public class ChangePermissionLevelSetting : DataModelsBase<ChangePermissionLevelSetting> { public string Value { get; set; } }
-    public class Password : DataModelsBase<Password> { public string EncryptedPassword { get; set; } public string DocumentPermissionPassword { get; set; } }
-    public class EncryptionType : DataModelsBase<EncryptionType> { public Password Password { get; set; } }
-    public class PdfEncryption : DataModelsBase<PdfEncryption>
+    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting>
     {
         public string Value { get; set; }
-        public EncryptionLevelSetting EncryptionLevelSetting { get; set; }
-        public PrintingAllowedLevelSetting PrintingAllowedLevelSetting { get; set; }
-        public Extraction Extraction { get; set; }
-        public EncryptionTarget EncryptionTarget { get; set; }
-        public ChangePermissionLevelSetting ChangePermissionLevelSetting { get; set; }
-        public EncryptionType EncryptionType { get; set; }
+        public string RemovalLevel { get; set; }
+        public BackgroundRemovalType BackgroundRemovalType { get; set; }
     }
-    public class Signature : DataModelsBase<Signature> { public string Value { get; set; } public string Type { get; set; } }
-    public class OutlinePdf : DataModelsBase<OutlinePdf> { public string Value { get; set; } }
-    public class PdfViewModeSetting : DataModelsBase<PdfViewModeSetting> { public string Value { get; set; } public string ViewMode { get; set; } }
-    public class PdfWebOptimization : DataModelsBase<PdfWebOptimization> { public string Value { get; set; } }
-    public class SearchablePDF : DataModelsBase<SearchablePDF>
+    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType> { public string Value { get; set; } }
+    public class BindingPositionSetting : DataModelsBase<BindingPositionSetting> { public string Value { get; set; } }
+    public class BlankPageRemoval : DataModelsBase<BlankPageRemoval> { public string Value { get; set; } }
+    public class BookOriginal : DataModelsBase<BookOriginal>
     {
         public string Value { get; set; }
-        public string LanguageSelection { get; set; }
-        public string AdjustRotation { get; set; }
-        public string DocumentNameAutoExtraction { get; set; }
-    }
-    public class PDFDocumentProperties : DataModelsBase<PDFDocumentProperties>
-    {
-        public string FileNameSetToTitle { get; set; }
-        public string Title { get; set; }
-        public string CreatedBy { get; set; }
-        public string SubTitle { get; set; }
-        public string Keyword { get; set; }
-    }
-    public class OcrSetting : DataModelsBase<OcrSetting>
-    {
-        public string Value { get; set; }
-        public string LanguageSelection { get; set; }
-        public string AdjustRotation { get; set; }
         public string OutputMethod { get; set; }
+        public string OpeningMethod { get; set; }
+        public FrameErase FrameErase { get; set; }
+        public CenterErase CenterErase { get; set; }
     }
+    public class Bottom : DataModelsBase<Bottom> { public string Value { get; set; } public string EraseAmount { get; set; } }
+    public class CenterErase : DataModelsBase<CenterErase> { public string Value { get; set; } public string EraseWidth { get; set; } }
+    public class ChangePermissionLevelSetting : DataModelsBase<ChangePermissionLevelSetting> { public string Value { get; set; } }
+    public class ColorSetting : DataModelsBase<ColorSetting> { public string Value { get; set; } }
+    public class CustomSize : DataModelsBase<CustomSize> { public string X { get; set; } public string Y { get; set; } }
+    public class DeleteBlankPageSetting : DataModelsBase<DeleteBlankPageSetting> { public string Value { get; set; } }
+    public class DensitySetting : DataModelsBase<DensitySetting> { public string Value { get; set; } public string DensityLevel { get; set; } }
+    public class Despeckle : DataModelsBase<Despeckle> { public string Value { get; set; } }
+    public class DevReqExtCloseScreen : DataModelsBase<DevReqExtCloseScreen>
+    {
+        public Common.SessionNS.Session Session { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public User User { get; set; }
+        public Screen Screen { get; set; }
+        public ScanSetting ScanSetting { get; set; }
+        public Common.BoxSettingNS.BoxSetting BoxSetting { get; set; }
+    }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class DirectionSetting : DataModelsBase<DirectionSetting> { public string Value { get; set; } }
+    public class Duplex : DataModelsBase<Duplex> { public string Value { get; set; } }
+    public class EncryptionLevelSetting : DataModelsBase<EncryptionLevelSetting> { public string Value { get; set; } }
+    public class EncryptionTarget : DataModelsBase<EncryptionTarget> { public string Value { get; set; } }
+    public class EncryptionType : DataModelsBase<EncryptionType> { public Password Password { get; set; } }
+    public class EntireFrame : DataModelsBase<EntireFrame> { public string EraseAmount { get; set; } }
+    public class Extraction : DataModelsBase<Extraction> { public string Value { get; set; } }
     public class FileTypeSetting : DataModelsBase<FileTypeSetting>
     {
         public string Value { get; set; }
@@ -258,50 +182,6 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtCloseScre
         public PDFDocumentProperties PDFDocumentProperties { get; set; }
         public OcrSetting OcrSetting { get; set; }
     }
-    public class ResolutionSetting : DataModelsBase<ResolutionSetting> { public string Value { get; set; } }
-    public class ColorSetting : DataModelsBase<ColorSetting> { public string Value { get; set; } }
-    public class CustomSize : DataModelsBase<CustomSize> { public string X { get; set; } public string Y { get; set; } }
-    public class ScanSizeSetting : DataModelsBase<ScanSizeSetting>
-    {
-        public string Value { get; set; }
-        public string FixedFormSize { get; set; }
-        public CustomSize CustomSize { get; set; }
-        public string PhotoSize { get; set; }
-    }
-    public class DirectionSetting : DataModelsBase<DirectionSetting> { public string Value { get; set; } }
-    public class BindingPositionSetting : DataModelsBase<BindingPositionSetting> { public string Value { get; set; } }
-    public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting> { public string Value { get; set; } public string PhotoType { get; set; } }
-    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType> { public string Value { get; set; } }
-    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting>
-    {
-        public string Value { get; set; }
-        public string RemovalLevel { get; set; }
-        public BackgroundRemovalType BackgroundRemovalType { get; set; }
-    }
-    public class DensitySetting : DataModelsBase<DensitySetting> { public string Value { get; set; } public string DensityLevel { get; set; } }
-    public class Sharpness : DataModelsBase<Sharpness> { public string Value { get; set; } }
-    public class SettingDetails : DataModelsBase<SettingDetails>
-    {
-        public string MixedOriginal { get; set; }
-        public string ThinPaperOriginal { get; set; }
-        public string ZFoldedOriginal { get; set; }
-        public string LongOriginal { get; set; }
-    }
-    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { public SettingDetails SettingDetails { get; set; } }
-    public class Despeckle : DataModelsBase<Despeckle> { public string Value { get; set; } }
-    public class BlankPageRemoval : DataModelsBase<BlankPageRemoval> { public string Value { get; set; } }
-    public class EntireFrame : DataModelsBase<EntireFrame> { public string EraseAmount { get; set; } }
-    public class Top : DataModelsBase<Top> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Bottom : DataModelsBase<Bottom> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Left : DataModelsBase<Left> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Right : DataModelsBase<Right> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Separate : DataModelsBase<Separate>
-    {
-        public Top Top { get; set; }
-        public Bottom Bottom { get; set; }
-        public Left Left { get; set; }
-        public Right Right { get; set; }
-    }
     public class FrameErase : DataModelsBase<FrameErase>
     {
         public string Value { get; set; }
@@ -309,17 +189,42 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtCloseScre
         public EntireFrame EntireFrame { get; set; }
         public Separate Separate { get; set; }
     }
-    public class CenterErase : DataModelsBase<CenterErase> { public string Value { get; set; } public string EraseWidth { get; set; } }
-    public class BookOriginal : DataModelsBase<BookOriginal>
+    public class Left : DataModelsBase<Left> { public string Value { get; set; } public string EraseAmount { get; set; } }
+    public class OcrSetting : DataModelsBase<OcrSetting>
     {
         public string Value { get; set; }
+        public string LanguageSelection { get; set; }
+        public string AdjustRotation { get; set; }
         public string OutputMethod { get; set; }
-        public string OpeningMethod { get; set; }
-        public FrameErase FrameErase { get; set; }
-        public CenterErase CenterErase { get; set; }
     }
-    public class SeparateScan : DataModelsBase<SeparateScan> { public string Value { get; set; } }
-    public class DeleteBlankPageSetting : DataModelsBase<DeleteBlankPageSetting> { public string Value { get; set; } }
+    public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting> { public string Value { get; set; } public string PhotoType { get; set; } }
+    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { public SettingDetails SettingDetails { get; set; } }
+    public class OutlinePdf : DataModelsBase<OutlinePdf> { public string Value { get; set; } }
+    public class PDFDocumentProperties : DataModelsBase<PDFDocumentProperties>
+    {
+        public string FileNameSetToTitle { get; set; }
+        public string Title { get; set; }
+        public string CreatedBy { get; set; }
+        public string SubTitle { get; set; }
+        public string Keyword { get; set; }
+    }
+    public class PageSetting : DataModelsBase<PageSetting> { public string Value { get; set; } public string SeparationNumber { get; set; } }
+    public class Password : DataModelsBase<Password> { public string EncryptedPassword { get; set; } public string DocumentPermissionPassword { get; set; } }
+    public class PdfEncryption : DataModelsBase<PdfEncryption>
+    {
+        public string Value { get; set; }
+        public EncryptionLevelSetting EncryptionLevelSetting { get; set; }
+        public PrintingAllowedLevelSetting PrintingAllowedLevelSetting { get; set; }
+        public Extraction Extraction { get; set; }
+        public EncryptionTarget EncryptionTarget { get; set; }
+        public ChangePermissionLevelSetting ChangePermissionLevelSetting { get; set; }
+        public EncryptionType EncryptionType { get; set; }
+    }
+    public class PdfViewModeSetting : DataModelsBase<PdfViewModeSetting> { public string Value { get; set; } public string ViewMode { get; set; } }
+    public class PdfWebOptimization : DataModelsBase<PdfWebOptimization> { public string Value { get; set; } }
+    public class PrintingAllowedLevelSetting : DataModelsBase<PrintingAllowedLevelSetting> { public string Value { get; set; } }
+    public class ResolutionSetting : DataModelsBase<ResolutionSetting> { public string Value { get; set; } }
+    public class Right : DataModelsBase<Right> { public string Value { get; set; } public string EraseAmount { get; set; } }
     public class ScanSetting : DataModelsBase<ScanSetting>
     {
         public FileTypeSetting FileTypeSetting { get; set; }
@@ -340,35 +245,55 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtCloseScre
         public SeparateScan SeparateScan { get; set; }
         public DeleteBlankPageSetting DeleteBlankPageSetting { get; set; }
     }
-    public class DevReqExtCloseScreen : DataModelsBase<DevReqExtCloseScreen>
+    public class ScanSizeSetting : DataModelsBase<ScanSizeSetting>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public Common.SessionNS.Session Session { get; set; }
-        public ApplicationRegistration ApplicationRegistration { get; set; }
-        public DeviceInformation DeviceInformation { get; set; }
-        public User User { get; set; }
-        public Screen Screen { get; set; }
-        public PrintSetting PrintSetting { get; set; }
-        public ScanSetting ScanSetting { get; set; }
-        public Common.BoxSettingNS.BoxSetting BoxSetting { get; set; }
+        public string Value { get; set; }
+        public string FixedFormSize { get; set; }
+        public CustomSize CustomSize { get; set; }
+        public string PhotoSize { get; set; }
     }
+    public class Screen : DataModelsBase<Screen> { public string Type { get; set; } }
+    public class SearchablePDF : DataModelsBase<SearchablePDF>
+    {
+        public string Value { get; set; }
+        public string LanguageSelection { get; set; }
+        public string AdjustRotation { get; set; }
+        public string DocumentNameAutoExtraction { get; set; }
+    }
+    public class Separate : DataModelsBase<Separate>
+    {
+        public Top Top { get; set; }
+        public Bottom Bottom { get; set; }
+        public Left Left { get; set; }
+        public Right Right { get; set; }
+    }
+    public class SeparateScan : DataModelsBase<SeparateScan> { public string Value { get; set; } }
+    public class SettingDetails : DataModelsBase<SettingDetails>
+    {
+        public string MixedOriginal { get; set; }
+        public string ThinPaperOriginal { get; set; }
+        public string ZFoldedOriginal { get; set; }
+        public string LongOriginal { get; set; }
+    }
+    public class Sharpness : DataModelsBase<Sharpness> { public string Value { get; set; } }
+    public class Signature : DataModelsBase<Signature> { public string Value { get; set; } public string Type { get; set; } }
+    public class Top : DataModelsBase<Top> { public string Value { get; set; } public string EraseAmount { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtConfirmStartJobNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
-    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
     public class DevReqExtConfirmStartJob : DataModelsBase<DevReqExtConfirmStartJob>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
         public Common.SessionNS.Session Session { get; set; }
         public string Preview { get; set; }
-        public string JobType { get; set; }
     }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtConnectNS
@@ -379,32 +304,20 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtConnectNS
         public string Node { get; set; }
         public string No { get; set; }
     }
-    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
     public class DevReqExtConnect : DataModelsBase<DevReqExtConnect>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public string Langcode { get; set; }
-        public Common.SessionNS.Session Session { get; set; }
     }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtGetDataNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
-    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User>
-    {
-        public string ID { get; set; }
-        public string Name { get; set; }
-        public string ServerName { get; set; }
-        public string ServerInfo { get; set; }
-    }
-    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
     public class DevReqExtGetData : DataModelsBase<DevReqExtGetData>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public Common.SessionNS.Session Session { get; set; }
@@ -412,11 +325,29 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtGetDataNS
         public Screen Screen { get; set; }
         public string Langcode { get; set; }
     }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
+    public class User : DataModelsBase<User>
+    {
+        public string ID { get; set; }
+        public string Name { get; set; }
+        public string ServerName { get; set; }
+        public string ServerInfo { get; set; }
+    }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtGetScreenNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class DevReqExtGetScreen : DataModelsBase<DevReqExtGetScreen>
+    {
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
+        public User User { get; set; }
+        public Common.EventInfoNS.EventInfo EventInfo { get; set; }
+        public string Langcode { get; set; }
+    }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
     public class User : DataModelsBase<User>
     {
@@ -425,40 +356,26 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevReqExtGetScreen
         public string ServerName { get; set; }
         public string ServerInfo { get; set; }
     }
-    public class DevReqExtGetScreen : DataModelsBase<DevReqExtGetScreen>
-    {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public ApplicationRegistration ApplicationRegistration { get; set; }
-        public DeviceInformation DeviceInformation { get; set; }
-        public Common.SessionNS.Session Session { get; set; }
-        public User User { get; set; }
-        public Common.EventInfoNS.EventInfo EventInfo { get; set; }
-        public string Langcode { get; set; }
-    }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtAuthenticateNS
 {
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
-    public class UserInformation : DataModelsBase<UserInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
     public class DevResExtAuthenticate : DataModelsBase<DevResExtAuthenticate>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
         public User User { get; set; }
-        public string RequestInfo { get; set; }
-        public string GUID { get; set; }
         public string Message { get; set; }
         public string Track { get; set; }
         public UserInformation UserInformation { get; set; }
     }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
+    public class UserInformation : DataModelsBase<UserInformation> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtCloseScreenNS
 {
     public class DevResExtCloseScreen : DataModelsBase<DevResExtCloseScreen>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
         public string DisplayError { get; set; }
     }
@@ -468,7 +385,6 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtConfirmSt
 {
     public class DevResExtConfirmStartJob : DataModelsBase<DevResExtConfirmStartJob>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
         public string DisplayError { get; set; }
     }
@@ -478,30 +394,31 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtConnectNS
 {
     public class DevResExtConnect : DataModelsBase<DevResExtConnect>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
         public Common.SessionNS.Session Session { get; set; }
-        [XmlIgnore] public Hashtable SessionInfoData { get; set; }
     }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtGetDataNS
 {
+    public class DevResExtGetData : DataModelsBase<DevResExtGetData>
+    {
+        public Common.ResultNS.Result Result { get; set; }
+        public string Type { get; set; }
+        public OptionalMessageData OptionalMessageData { get; set; }
+    }
     public class Icon : DataModelsBase<Icon> { public string No { get; set; } }
     public class MessageButton : DataModelsBase<MessageButton> { public string Name { get; set; } public string ID { get; set; } }
-    public class OptionalMessageList : DataModelsBase<OptionalMessageList> { public string ArraySize { get; set; } [XmlElement("MessageButton")] public MessageButton[] MessageButton { get; set; } }
     public class OptionalMessageData : DataModelsBase<OptionalMessageData>
     {
         public string Value { get; set; }
         public Icon Icon { get; set; }
         public OptionalMessageList OptionalMessageList { get; set; }
     }
-    public class DevResExtGetData : DataModelsBase<DevResExtGetData>
+    public class OptionalMessageList : DataModelsBase<OptionalMessageList>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public Common.ResultNS.Result Result { get; set; }
-        public string Type { get; set; }
-        public OptionalMessageData OptionalMessageData { get; set; }
+        public string ArraySize { get; set; }
+        [XmlElement("MessageButton")] public MessageButton[] MessageButton { get; set; }
     }
 }
 
@@ -509,7 +426,6 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtGetScreen
 {
     public class DevResExtGetScreen : DataModelsBase<DevResExtGetScreen>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
         public Common.ScreenNS.Screen Screen { get; set; }
     }
@@ -518,21 +434,18 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevResExtGetScreen
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevRptExtDisconnectNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
-    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
     public class DevRptExtDisconnect : DataModelsBase<DevRptExtDisconnect>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public Common.SessionNS.Session Session { get; set; }
     }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevRptExtJobStatusNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
-    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
     public class BasicInformation : DataModelsBase<BasicInformation> { public string JobID { get; set; } public string DriverJobID { get; set; } }
     public class Configuration : DataModelsBase<Configuration>
     {
@@ -542,7 +455,15 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevRptExtJobStatus
         public string ResultInformation { get; set; }
         public string StoppedState { get; set; }
     }
-    public class OriginalInformation : DataModelsBase<OriginalInformation> { public string NoOfStes { get; set; } public string NoOfOriginals { get; set; } }
+    public class DevRptExtJobStatus : DataModelsBase<DevRptExtJobStatus>
+    {
+        public Common.SessionNS.Session Session { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
+        public DeviceInformation DeviceInformation { get; set; }
+        public User User { get; set; }
+        public JobInformation JobInformation { get; set; }
+    }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
     public class JobInformation : DataModelsBase<JobInformation>
     {
         public BasicInformation BasicInformation { get; set; }
@@ -550,34 +471,26 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevRptExtJobStatus
         public OriginalInformation OriginalInformation { get; set; }
         public string JobType { get; set; }
     }
-    public class DevRptExtJobStatus : DataModelsBase<DevRptExtJobStatus>
-    {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
-        public Common.SessionNS.Session Session { get; set; }
-        public ApplicationRegistration ApplicationRegistration { get; set; }
-        public DeviceInformation DeviceInformation { get; set; }
-        public User User { get; set; }
-        public JobInformation JobInformation { get; set; }
-    }
+    public class OriginalInformation : DataModelsBase<OriginalInformation> { public string NoOfStes { get; set; } public string NoOfOriginals { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DevRptExtNotifyCloseScreenNS
 {
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
-    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
-    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } }
-    public class Source : DataModelsBase<Source> { public string ID { get; set; } }
-    public class EventInfo : DataModelsBase<EventInfo> { public Screen Screen { get; set; } public Source Source { get; set; } }
     public class CloseInfo : DataModelsBase<CloseInfo> { public string Reason { get; set; } public EventInfo EventInfo { get; set; } }
     public class DevRptExtNotifyCloseScreen : DataModelsBase<DevRptExtNotifyCloseScreen>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
         public CloseInfo CloseInfo { get; set; }
     }
+    public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
+    public class EventInfo : DataModelsBase<EventInfo> { public Screen Screen { get; set; } public Source Source { get; set; } }
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } }
+    public class Source : DataModelsBase<Source> { public string ID { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser1_0Library.IF.DeviceCommunicationSettingNS

@@ -8,16 +8,42 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
 {
     public class AppReqExtChangeScreen : DataModelsBase<AppReqExtChangeScreen>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public Common.SessionNS.Session Session { get; set; }
         public Screen Screen { get; set; }
         public ScanSetting ScanSetting { get; set; }
         public string URL { get; set; }
         public OptionalMessageInfo OptionalMessageInfo { get; set; }
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
     }
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string No { get; set; } public string ID { get; set; } }
-    public class BindingPositionList : DataModelsBase<BindingPositionList> { public string ArraySize { get; set; } public string[] BindingPosition { get; set; } }
+    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public string RemovalLevel { get; set; }
+        public BackgroundRemovalType BackgroundRemovalType { get; set; }
+    }
+    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public BackgroundRemovalTypeSelectionItem BackgroundRemovalTypeSelectionItem { get; set; }
+    }
+    public class BackgroundRemovalTypeList : DataModelsBase<BackgroundRemovalTypeList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("Value")] public string[] Value { get; set; }
+    }
+    public class BackgroundRemovalTypeSelectionItem : DataModelsBase<BackgroundRemovalTypeSelectionItem>
+    {
+        public BackgroundRemovalTypeList BackgroundRemovalTypeList { get; set; }
+    }
+    public class BindingPositionList : DataModelsBase<BindingPositionList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("BindingPosition")] public string[] BindingPosition { get; set; }
+    }
     public class BindingPositionSelectionItem : DataModelsBase<BindingPositionSelectionItem> { public BindingPositionList BindingPositionList { get; set; } }
     public class BindingPositionSetting : DataModelsBase<BindingPositionSetting>
     {
@@ -36,14 +62,18 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public CenterErase CenterErase { get; set; }
         public BookOriginalSelectionItem BookOriginalSelectionItem { get; set; }
     }
-    public class BookOriginalList : DataModelsBase<BookOriginalList> { public string ArraySize { get; set; } public string[] OutputMethod { get; set; } }
+    public class BookOriginalList : DataModelsBase<BookOriginalList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("OutputMethod")] public string[] OutputMethod { get; set; }
+    }
     public class BookOriginalSelectionItem : DataModelsBase<BookOriginalSelectionItem> { public BookOriginalList BookOriginalList { get; set; } }
     public class Bottom : DataModelsBase<Bottom> { public string Value { get; set; } public string EraseAmount { get; set; } }
     public class CenterErase : DataModelsBase<CenterErase> { public string Value { get; set; } public string EraseWidth { get; set; } }
     public class ChangePermissionLevelList : DataModelsBase<ChangePermissionLevelList>
     {
         public string ArraySize { get; set; }
-        public string[] ChangePermissionLevel { get; set; }
+        [XmlElement("ChangePermissionLevel")] public string[] ChangePermissionLevel { get; set; }
     }
     public class ChangePermissionLevelSelectionItem : DataModelsBase<ChangePermissionLevelSelectionItem>
     {
@@ -65,7 +95,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
     public class DeleteBlankPageSetting : DataModelsBase<DeleteBlankPageSetting> { public string Value { get; set; } public string Protect { get; set; } }
     public class DensitySetting : DataModelsBase<DensitySetting> { public string Protect { get; set; } public string DensityLevel { get; set; } }
     public class Despeckle : DataModelsBase<Despeckle> { public string Protect { get; set; } public string Value { get; set; } }
-    public class DirectionList : DataModelsBase<DirectionList> { public string[] Direction { get; set; } }
+    public class DirectionList : DataModelsBase<DirectionList> { public string ArraySize { get; set; } [XmlElement("Direction")] public string[] Direction { get; set; } }
     public class DirectionSelectionItem : DataModelsBase<DirectionSelectionItem> { public DirectionList DirectionList { get; set; } }
     public class DirectionSetting : DataModelsBase<DirectionSetting>
     {
@@ -73,11 +103,23 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public string Protect { get; set; }
         public DirectionSelectionItem DirectionSelectionItem { get; set; }
     }
+    public class EncryptionLevelList : DataModelsBase<EncryptionLevelList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("EncryptionLevel")] public string[] EncryptionLevel { get; set; }
+    }
+    public class EncryptionLevelSelectionItem : DataModelsBase<EncryptionLevelSelectionItem> { public EncryptionLevelList EncryptionLevelList { get; set; } }
+    public class EncryptionLevelSetting : DataModelsBase<EncryptionLevelSetting>
+    {
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public EncryptionLevelSelectionItem EncryptionLevelSelectionItem { get; set; }
+    }
     public class EncryptionTarget : DataModelsBase<EncryptionTarget> { public string Protect { get; set; } public string Value { get; set; } }
     public class EncryptionType : DataModelsBase<EncryptionType> { public string Protect { get; set; } public Password Password { get; set; } }
     public class EntireFrame : DataModelsBase<EntireFrame> { public string EraseAmount { get; set; } }
     public class Extraction : DataModelsBase<Extraction> { public string Protect { get; set; } public string Value { get; set; } }
-    public class FileTypeList : DataModelsBase<FileTypeList> { public string[] FileType { get; set; } }
+    public class FileTypeList : DataModelsBase<FileTypeList> { public string ArraySize { get; set; } [XmlElement("FileType")] public string[] FileType { get; set; } }
     public class FileTypeSelectionItem : DataModelsBase<FileTypeSelectionItem> { public FileTypeList FileTypeList { get; set; } }
     public class FileTypeSetting : DataModelsBase<FileTypeSetting>
     {
@@ -94,60 +136,122 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public PDFDocumentProperties PDFDocumentProperties { get; set; }
         public OcrSetting OcrSetting { get; set; }
     }
-    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList> { }
-    public class FrameErase : DataModelsBase<FrameErase> { public EntireFrame EntireFrame { get; set; } public Separate Separate { get; set; } }
-    public class Left : DataModelsBase<Left> { public string Value { get; set; } }
-    public class OcrSelectionItem : DataModelsBase<OcrSelectionItem> { }
+    public class FixedFormSizeList : DataModelsBase<FixedFormSizeList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("FixedFormSize")] public string[] FixedFormSize { get; set; }
+    }
+    public class FrameErase : DataModelsBase<FrameErase>
+    {
+        public string Value { get; set; }
+        public string FrameEraseType { get; set; }
+        public EntireFrame EntireFrame { get; set; }
+        public Separate Separate { get; set; }
+    }
+    public class LanguageSelectionList : DataModelsBase<LanguageSelectionList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("LanguageSelection")] public string[] LanguageSelection { get; set; }
+    }
+    public class Left : DataModelsBase<Left> { public string Value { get; set; } public string EraseAmount { get; set; } }
+    public class OcrList : DataModelsBase<OcrList> { [XmlElement("OcrSettingDetails")] public OcrSettingDetails OcrSettingDetails { get; set; } }
+    public class OcrSelectionItem : DataModelsBase<OcrSelectionItem> { public OcrList OcrList { get; set; } }
     public class OcrSetting : DataModelsBase<OcrSetting>
     {
         public string Protect { get; set; }
+        public string Value { get; set; }
+        public string LanguageSelection { get; set; }
         public string AdjustRotation { get; set; }
+        public string OutputMethod { get; set; }
         public OcrSelectionItem OcrSelectionItem { get; set; }
     }
+    public class OcrSettingDetails : DataModelsBase<OcrSettingDetails>
+    {
+        public OutputMethodList OutputMethodList { get; set; }
+        public LanguageSelectionList LanguageSelectionList { get; set; }
+    }
     public class OptionalMessageInfo : DataModelsBase<OptionalMessageInfo> { public string Type { get; set; } public string ID { get; set; } }
-    public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting> { public string Protect { get; set; } }
-    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { }
-    public class OutlinePdf : DataModelsBase<OutlinePdf> { public String Protect { get; set; } public String Value { get; set; } }
+    public class OriginalTypeList : DataModelsBase<OriginalTypeList>
+    {
+        [XmlElement("OriginalTypeSettingDetails")] public OriginalTypeSettingDetails OriginalTypeSettingDetails { get; set; }
+    }
+    public class OriginalTypeSelectionItem : DataModelsBase<OriginalTypeSelectionItem> { public OriginalTypeList OriginalTypeList { get; set; } }
+    public class OriginalTypeSetting : DataModelsBase<OriginalTypeSetting>
+    {
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public string PhotoType { get; set; }
+        public OriginalTypeSelectionItem OriginalTypeSelectionItem { get; set; }
+    }
+    public class OriginalTypeSettingDetails : DataModelsBase<OriginalTypeSettingDetails>
+    {
+        public PhotoTypeList PhotoTypeList { get; set; }
+        public OriginalTypeValueList OriginalTypeValueList { get; set; }
+    }
+    public class OriginalTypeValueList : DataModelsBase<OriginalTypeValueList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("OriginalType")] public string[] OriginalType { get; set; }
+    }
+    public class OriginalsSetting : DataModelsBase<OriginalsSetting> { public string Protect { get; set; } public SettingDetails SettingDetails { get; set; } }
+    public class OriginalsSettingList : DataModelsBase<OriginalsSettingList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("MixedOriginal")] public string[] MixedOriginal { get; set; }
+    }
+    public class OriginalsSettingSelectionItem : DataModelsBase<OriginalsSettingSelectionItem> { public OriginalsSettingList OriginalsSettingList { get; set; } }
+    public class OutlinePdf : DataModelsBase<OutlinePdf> { public string Protect { get; set; } public string Value { get; set; } }
+    public class OutputMethodList : DataModelsBase<OutputMethodList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("OutputMethod")] public string[] OutputMethod { get; set; }
+    }
     public class PDFDocumentProperties : DataModelsBase<PDFDocumentProperties>
     {
-        public String Protect { get; set; }
-        public String FileNameSetToTitle { get; set; }
-        public String Title { get; set; }
-        public String CreatedBy { get; set; }
-        public String SubTitle { get; set; }
-        public String Keyword { get; set; }
+        public string Protect { get; set; }
+        public string FileNameSetToTitle { get; set; }
+        public string Title { get; set; }
+        public string CreatedBy { get; set; }
+        public string SubTitle { get; set; }
+        public string Keyword { get; set; }
     }
     public class PageSetting : DataModelsBase<PageSetting>
     {
-        public String Value { get; set; }
-        public String Protect { get; set; }
-        public String SeparationNumber { get; set; }
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public string SeparationNumber { get; set; }
     }
-    public class Password : DataModelsBase<Password> { public String EncryptedPassword { get; set; } public String DocumentPermissionPassword { get; set; } }
+    public class Password : DataModelsBase<Password> { public string EncryptedPassword { get; set; } public string DocumentPermissionPassword { get; set; } }
     public class PdfEncryption : DataModelsBase<PdfEncryption>
     {
-        public String Value { get; set; }
-        public String Protect { get; set; }
+        public string Value { get; set; }
+        public string Protect { get; set; }
+        public EncryptionLevelSetting EncryptionLevelSetting { get; set; }
         public PrintingAllowedLevelSetting PrintingAllowedLevelSetting { get; set; }
         public EncryptionTarget EncryptionTarget { get; set; }
         public Extraction Extraction { get; set; }
         public ChangePermissionLevelSetting ChangePermissionLevelSetting { get; set; }
         public EncryptionType EncryptionType { get; set; }
     }
-    public class PdfViewModeList : DataModelsBase<PdfViewModeList> { }
+    public class PdfViewModeList : DataModelsBase<PdfViewModeList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("PdfViewMode")] public string[] PdfViewMode { get; set; }
+    }
     public class PdfViewModeSelectionItem : DataModelsBase<PdfViewModeSelectionItem> { public PdfViewModeList PdfViewModeList { get; set; } }
     public class PdfViewModeSetting : DataModelsBase<PdfViewModeSetting>
     {
-        public String Protect { get; set; }
-        public String Value { get; set; }
-        public String ViewMode { get; set; }
+        public string Protect { get; set; }
+        public string Value { get; set; }
+        public string ViewMode { get; set; }
         public PdfViewModeSelectionItem PdfViewModeSelectionItem { get; set; }
     }
-    public class PdfWebOptimization : DataModelsBase<PdfWebOptimization> { public String Protect { get; set; } public String Value { get; set; } }
-    public class PhotoSizeList : DataModelsBase<PhotoSizeList> { public string[] PhotoSize { get; set; } }
+    public class PdfWebOptimization : DataModelsBase<PdfWebOptimization> { public string Protect { get; set; } public string Value { get; set; } }
+    public class PhotoSizeList : DataModelsBase<PhotoSizeList> { public string ArraySize { get; set; } [XmlElement("PhotoSize")] public string[] PhotoSize { get; set; } }
+    public class PhotoTypeList : DataModelsBase<PhotoTypeList> { [XmlElement("PhotoType")] public string[] PhotoType { get; set; } public string ArraySize { get; set; } }
     public class PrintingAllowedLevelList : DataModelsBase<PrintingAllowedLevelList>
     {
-        public string[] PrintingAllowedLevel { get; set; }
+        [XmlElement("PrintingAllowedLevel")] public string[] PrintingAllowedLevel { get; set; }
         public string ArraySize { get; set; }
     }
     public class PrintingAllowedLevelSelectionItem : DataModelsBase<PrintingAllowedLevelSelectionItem>
@@ -160,7 +264,11 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public string Protect { get; set; }
         public string Value { get; set; }
     }
-    public class ResolutionList : DataModelsBase<ResolutionList> { public string[] Resolution { get; set; } public string ArraySize { get; set; } }
+    public class ResolutionList : DataModelsBase<ResolutionList>
+    {
+        [XmlElement("Resolution")] public string[] Resolution { get; set; }
+        public string ArraySize { get; set; }
+    }
     public class ResolutionSelectionItem : DataModelsBase<ResolutionSelectionItem> { public ResolutionList ResolutionList { get; set; } }
     public class ResolutionSetting : DataModelsBase<ResolutionSetting>
     {
@@ -169,7 +277,11 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public string Protect { get; set; }
     }
     public class Right : DataModelsBase<Right> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class ScanColorModeList : DataModelsBase<ScanColorModeList> { public string[] ColorMode { get; set; } public string ArraySize { get; set; } }
+    public class ScanColorModeList : DataModelsBase<ScanColorModeList>
+    {
+        [XmlElement("ColorMode")] public string[] ColorMode { get; set; }
+        public string ArraySize { get; set; }
+    }
     public class ScanColorSelectionItem : DataModelsBase<ScanColorSelectionItem> { public ScanColorModeList ScanColorModeList { get; set; } }
     public class ScanDuplex : DataModelsBase<ScanDuplex>
     {
@@ -177,7 +289,11 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public string Value { get; set; }
         public string Protect { get; set; }
     }
-    public class ScanDuplexModeList : DataModelsBase<ScanDuplexModeList> { public string[] DuplexMode { get; set; } public string ArraySize { get; set; } }
+    public class ScanDuplexModeList : DataModelsBase<ScanDuplexModeList>
+    {
+        [XmlElement("DuplexMode")] public string[] DuplexMode { get; set; }
+        public string ArraySize { get; set; }
+    }
     public class ScanDuplexSelectionItem : DataModelsBase<ScanDuplexSelectionItem> { public ScanDuplexModeList ScanDuplexModeList { get; set; } }
     public class ScanSetting : DataModelsBase<ScanSetting>
     {
@@ -200,7 +316,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public SeparateScan SeparateScan { get; set; }
         public DeleteBlankPageSetting DeleteBlankPageSetting { get; set; }
     }
-    public class ScanSizeList : DataModelsBase<ScanSizeList> { public ScanSizeSettingDetails ScanSizeSettingDetails { get; set; } }
+    public class ScanSizeList : DataModelsBase<ScanSizeList> { [XmlElement("ScanSizeSettingDetails")] public ScanSizeSettingDetails ScanSizeSettingDetails { get; set; } }
     public class ScanSizeSelectionItem : DataModelsBase<ScanSizeSelectionItem> { public ScanSizeList ScanSizeList { get; set; } }
     public class ScanSizeSetting : DataModelsBase<ScanSizeSetting>
     {
@@ -217,7 +333,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public ScanSizeVaueList ScanSizeVaueList { get; set; }
         public PhotoSizeList PhotoSizeList { get; set; }
     }
-    public class ScanSizeVaueList : DataModelsBase<ScanSizeVaueList> { public string ArraySize { get; set; } public string[] Value { get; set; } }
+    public class ScanSizeVaueList : DataModelsBase<ScanSizeVaueList> { public string ArraySize { get; set; } [XmlElement("Value")] public string[] Value { get; set; } }
     public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
     public class SearchablePDF : DataModelsBase<SearchablePDF>
     {
@@ -228,10 +344,28 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public string DocumentNameAutoExtraction { get; set; }
         public SearchablePDFSelectionItem SearchablePDFSelectionItem { get; set; }
     }
-    public class SearchablePDFList : DataModelsBase<SearchablePDFList> { }
+    public class SearchablePDFList : DataModelsBase<SearchablePDFList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("LanguageSelection")] public string[] LanguageSelection { get; set; }
+    }
     public class SearchablePDFSelectionItem : DataModelsBase<SearchablePDFSelectionItem> { public SearchablePDFList SearchablePDFList { get; set; } }
-    public class Separate : DataModelsBase<Separate> { public Bottom Bottom { get; set; } public Left Left { get; set; } public Right Right { get; set; } }
+    public class Separate : DataModelsBase<Separate>
+    {
+        public Top Top { get; set; }
+        public Bottom Bottom { get; set; }
+        public Left Left { get; set; }
+        public Right Right { get; set; }
+    }
     public class SeparateScan : DataModelsBase<SeparateScan> { public string Protect { get; set; } public string Value { get; set; } }
+    public class SettingDetails : DataModelsBase<SettingDetails>
+    {
+        public string MixedOriginal { get; set; }
+        public string ThinPaperOriginal { get; set; }
+        public string ZFoldedOriginal { get; set; }
+        public string LongOriginal { get; set; }
+        public OriginalsSettingSelectionItem OriginalsSettingSelectionItem { get; set; }
+    }
     public class Sharpness : DataModelsBase<Sharpness> { public string Protect { get; set; } public string Value { get; set; } }
     public class Signature : DataModelsBase<Signature>
     {
@@ -240,32 +374,22 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtChangeScr
         public string Type { get; set; }
         public SignatureSelectionItem SignatureSelectionItem { get; set; }
     }
-    public class SignatureList : DataModelsBase<SignatureList> { }
+    public class SignatureList : DataModelsBase<SignatureList>
+    {
+        public string ArraySize { get; set; }
+        [XmlElement("SignatureType")] public string[] SignatureType { get; set; }
+    }
     public class SignatureSelectionItem : DataModelsBase<SignatureSelectionItem> { public SignatureList SignatureList { get; set; } }
-    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting>
-    {
-        public string Value { get; set; }
-        public string Protect { get; set; }
-        public string RemovalLevel { get; set; }
-        public BackgroundRemovalType BackgroundRemovalType { get; set; }
-    }
-    public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType>
-    {
-        public string Protect { get; set; }
-        public string Value { get; set; }
-        public BackgroundRemovalTypeSelectionItem BackgroundRemovalTypeSelectionItem { get; set; }
-    }
-    public class BackgroundRemovalTypeSelectionItem : DataModelsBase<BackgroundRemovalTypeSelectionItem> { public BackgroundRemovalTypeList BackgroundRemovalTypeList { get; set; } }
-    public class BackgroundRemovalTypeList : DataModelsBase<BackgroundRemovalTypeList> { public string ArraySize { get; set; } [XmlElement("Value")] public string[] Value { get; set; } }
+    public class Top : DataModelsBase<Top> { public string Value { get; set; } public string EraseAmount { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtCloseApplicationNS
 {
     public class AppReqExtCloseApplication : DataModelsBase<AppReqExtCloseApplication>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.SessionNS.Session Session { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
     }
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string No { get; set; } public string ID { get; set; } }
 }
@@ -274,10 +398,10 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtConfirmNS
 {
     public class AppReqExtConfirm : DataModelsBase<AppReqExtConfirm>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.SessionNS.Session Session { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public string Item { get; set; }
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
     }
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string No { get; set; } }
 }
@@ -291,10 +415,10 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtSetJobRec
 {
     public class AppReqExtSetJobReceiptState : DataModelsBase<AppReqExtSetJobReceiptState>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.SessionNS.Session Session { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public string StartKeyState { get; set; }
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
     }
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string ID { get; set; } public string No { get; set; } }
 }
@@ -303,19 +427,24 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtStartJobN
 {
     public class AppReqExtStartJob : DataModelsBase<AppReqExtStartJob>
     {
-        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
+        public Common.SessionNS.Session Session { get; set; }
         public ApplicationRegistration ApplicationRegistration { get; set; }
         public User User { get; set; }
+        public string StartJobType { get; set; }
         public string Preview { get; set; }
         public ScanSetting ScanSetting { get; set; }
         public ControlFileSetting ControlFileSetting { get; set; }
         public Common.ImageTransferProtocolSettingNS.ImageTransferProtocolSetting ImageTransferProtocolSetting { get; set; }
         public Common.BoxSettingNS.BoxSetting BoxSetting { get; set; }
-        public Common.SessionNS.Session Session { get; set; }
-        public string StartJobType { get; set; }
+        public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
     }
     public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string ID { get; set; } public string No { get; set; } }
-    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting> { public string Value { get; set; } public string RemovalLevel { get; set; } public BackgroundRemovalType BackgroundRemovalType { get; set; } }
+    public class BackgroundRemovalSetting : DataModelsBase<BackgroundRemovalSetting>
+    {
+        public string Value { get; set; }
+        public string RemovalLevel { get; set; }
+        public BackgroundRemovalType BackgroundRemovalType { get; set; }
+    }
     public class BackgroundRemovalType : DataModelsBase<BackgroundRemovalType> { public string Value { get; set; } }
     public class BindingPositionSetting : DataModelsBase<BindingPositionSetting> { public string Value { get; set; } }
     public class BlankPageRemoval : DataModelsBase<BlankPageRemoval> { public string Value { get; set; } }
@@ -327,6 +456,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtStartJobN
         public FrameErase FrameErase { get; set; }
         public CenterErase CenterErase { get; set; }
     }
+    public class Bottom : DataModelsBase<Bottom> { public string Value { get; set; } public string EraseAmount { get; set; } }
     public class CenterErase : DataModelsBase<CenterErase> { public string Value { get; set; } public string EraseWidth { get; set; } }
     public class ChangePermissionLevelSetting : DataModelsBase<ChangePermissionLevelSetting> { public string Value { get; set; } }
     public class ColorSetting : DataModelsBase<ColorSetting> { public string Value { get; set; } }
@@ -344,6 +474,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtStartJobN
     public class EncryptionLevelSetting : DataModelsBase<EncryptionLevelSetting> { public string Value { get; set; } }
     public class EncryptionTarget : DataModelsBase<EncryptionTarget> { public string Value { get; set; } }
     public class EncryptionType : DataModelsBase<EncryptionType> { public string Protect { get; set; } public Password Password { get; set; } }
+    public class EntireFrame : DataModelsBase<EntireFrame> { public string EraseAmount { get; set; } }
     public class Extraction : DataModelsBase<Extraction> { public string Value { get; set; } }
     public class FileTypeSetting : DataModelsBase<FileTypeSetting>
     {
@@ -358,6 +489,15 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtStartJobN
         public PDFDocumentProperties PDFDocumentProperties { get; set; }
         public OcrSetting OcrSetting { get; set; }
     }
+    public class FrameErase : DataModelsBase<FrameErase>
+    {
+        public string Value { get; set; }
+        public string FrameEraseType { get; set; }
+        public EntireFrame EntireFrame { get; set; }
+        public Separate Separate { get; set; }
+    }
+    public class JobTicket : DataModelsBase<JobTicket> { public string ID { get; set; } }
+    public class Left : DataModelsBase<Left> { public string Value { get; set; } public string EraseAmount { get; set; } }
     public class OcrSetting : DataModelsBase<OcrSetting>
     {
         public string Value { get; set; }
@@ -392,6 +532,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtStartJobN
     public class PdfWebOptimization : DataModelsBase<PdfWebOptimization> { public string Value { get; set; } }
     public class PrintingAllowedLevelSetting : DataModelsBase<PrintingAllowedLevelSetting> { public string Value { get; set; } }
     public class ResolutionSetting : DataModelsBase<ResolutionSetting> { public string Value { get; set; } }
+    public class Right : DataModelsBase<Right> { public string Value { get; set; } public string EraseAmount { get; set; } }
     public class ScanDuplex : DataModelsBase<ScanDuplex> { public string Value { get; set; } }
     public class ScanSetting : DataModelsBase<ScanSetting>
     {
@@ -428,6 +569,13 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtStartJobN
         public string AdjustRotation { get; set; }
         public string DocumentNameAutoExtraction { get; set; }
     }
+    public class Separate : DataModelsBase<Separate>
+    {
+        public Top Top { get; set; }
+        public Bottom Bottom { get; set; }
+        public Left Left { get; set; }
+        public Right Right { get; set; }
+    }
     public class SeparateScan : DataModelsBase<SeparateScan> { public string Value { get; set; } }
     public class SettingDetails : DataModelsBase<SettingDetails>
     {
@@ -438,21 +586,8 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppReqExtStartJobN
     }
     public class Sharpness : DataModelsBase<Sharpness> { public string Value { get; set; } }
     public class Signature : DataModelsBase<Signature> { public string Value { get; set; } public string Type { get; set; } }
-    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
-    public class JobTicket : DataModelsBase<JobTicket> { public string ID { get; set; } }
-    public class FrameErase : DataModelsBase<FrameErase>
-    {
-        public string Value { get; set; }
-        public string FrameEraseType { get; set; }
-        public EntireFrame EntireFrame { get; set; }
-        public Separate Separate { get; set; }
-    }
-    public class EntireFrame : DataModelsBase<EntireFrame> { public string EraseAmount { get; set; } }
-    public class Separate : DataModelsBase<Separate> { public Top Top { get; set; } public Bottom Bottom { get; set; } public Left Left { get; set; } public Right Right { get; set; } }
     public class Top : DataModelsBase<Top> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Bottom : DataModelsBase<Bottom> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Left : DataModelsBase<Left> { public string Value { get; set; } public string EraseAmount { get; set; } }
-    public class Right : DataModelsBase<Right> { public string Value { get; set; } public string EraseAmount { get; set; } }
+    public class User : DataModelsBase<User> { public string ID { get; set; } public string Name { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.AppResExtChangeScreenNS
@@ -563,7 +698,7 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.Authenticat
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.CustomValueNS
 {
-    public class CustomValue : DataModelsBase<CustomValue> { public String ID { get; set; } public ValueListListNS.ValueListList ValueListList { get; set; } }
+    public class CustomValue : DataModelsBase<CustomValue> { public string ID { get; set; } public Common.ValueListListNS.ValueListList ValueListList { get; set; } }
 }
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.ImageTransferProtocolSettingNS
@@ -602,11 +737,6 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.ImageTransf
     public class WebDavSslSetting : DataModelsBase<WebDavSslSetting> { public string Enable { get; set; } }
 }
 
-namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.JobTicketNS
-{
-    public class JobTicket : DataModelsBase<JobTicket> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
-}
-
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.PrintFunctionInformationNS
 {
     public class InterpreterInfo : DataModelsBase<InterpreterInfo> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
@@ -626,6 +756,15 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.PrintFuncti
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.ValueListListNS
 {
-    public class ValueList : DataModelsBase<ValueList> { public string ArraySize { get; set; } [XmlElement("Value")] public string[] Value { get; set; } }
-    public class ValueListList : DataModelsBase<ValueListList> { public string ArraySize { get; set; } [XmlElement("ValueList")] public ValueList[] ValueList { get; set; } }
+    public class ValueList : DataModelsBase<ValueList> { [XmlElement("Value")] public string[] Value { get; set; } public string ArraySize { get; set; } }
+    public class ValueListList : DataModelsBase<ValueListList>
+    {
+        [XmlElement("ValueList")] public ValueList[] ValueList { get; set; }
+        public string ArraySize { get; set; }
+    }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.Common.JobTicketNS
+{
+    public class JobTicket : DataModelsBase<JobTicket> { [XmlAnyElement] public System.Xml.XmlElement[] Any { get; set; } }
 }

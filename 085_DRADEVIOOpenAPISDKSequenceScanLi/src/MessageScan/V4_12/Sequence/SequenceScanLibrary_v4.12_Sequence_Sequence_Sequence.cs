@@ -12,14 +12,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
     using MainControlManager = DRADEVIO.OpenAPISDK.MessageScan4_12Library.MainControlManager;
     class Sequence : SequenceManager
     {
-        MessageScan4_12Library.MainControlManager m_Main;
-        public Sequence(MessageScan4_12Library.MainControlManager main)
+        MainControlManager m_Main;
+        public Sequence(MainControlManager main)
         {
             m_Main = main;
         }
 
         // レスポンスのエラー情報をシーケンスに返却するエラー情報にセットする。
-        private void AddErrorInfo(SdkMsIF.StatusInfoNS.StatusInfo messageStatusInfo, ref SdkSqIF.StatusInfoNS.StatusInfo sequenceStatusInfo)
+        private void AddErrorInfo(SdkMsIF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -33,13 +33,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
                 // Existing entries are kept. New device errors are appended after them.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
-                    sequenceStatusInfo.ErrorInfoList = new SdkSqIF.StatusInfoNS.ErrorInfoList();
+                    sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
                 foreach (SdkMsIF.StatusInfoNS.StatusErrorInfo errInfo in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object objIn = errInfo;
-                    object objOut = new SdkSqIF.StatusInfoNS.StatusErrorInfo();
+                    object objOut = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                     // An entry that fails conversion is skipped without notice. TotalStatus has
                     // still been copied, so the result can report failure with fewer errors than
@@ -48,7 +48,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
                     {
                         // The clone is stored, not the conversion target, so each list entry is
                         // its own object.
-                        SdkSqIF.StatusInfoNS.StatusErrorInfo resErrorInfo = ((SdkSqIF.StatusInfoNS.StatusErrorInfo)objOut).Clone();
+                        DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo resErrorInfo = ((DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo)objOut).Clone();
                         sequenceStatusInfo.ErrorInfoList.Add(resErrorInfo);
                     }
                 }
@@ -59,7 +59,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
         /// デバイス情報の取得を行う。
         /// </summary>
         /// <returns>ステータス情報</returns>
-        public override SdkSqIF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SdkSqIF.DeviceInfoNS.DeviceInfo deviceInfo)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref DRADEVIO.OpenAPISDK.SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -70,7 +70,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
 
             SdkMsIF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo appResExtGetDeviceInfo = new SdkMsIF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
 
-            SdkSqIF.StatusInfoNS.StatusInfo sequenceStatusInfo = new SdkSqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // The status starts as success so that a reply without errors leaves it at "1".
             // AddErrorInfo only overwrites it on failure.
             sequenceStatusInfo.TotalStatus = "1";
@@ -89,7 +89,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
         /// デバイスから送られるイベントの確認
         /// </summary>
         /// <returns>ステータス情報</returns>
-        public override SdkSqIF.StatusInfoNS.StatusInfo Confirm(SdkSqIF.ReqConfirmNS.ReqConfirm reqConfirm, ref SdkSqIF.ResConfirmNS.ResConfirm resConfirm)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo Confirm(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConfirmNS.ReqConfirm reqConfirm, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmNS.ResConfirm resConfirm)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -100,7 +100,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
 
             SdkMsIF.AppResExtConfirmNS.AppResExtConfirm appResExtConfirm = new SdkMsIF.AppResExtConfirmNS.AppResExtConfirm();
 
-            SdkSqIF.StatusInfoNS.StatusInfo sequenceStatusInfo = new SdkSqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Same rule as GetDeviceInfo: the status stays "1" unless the device reports errors.
             sequenceStatusInfo.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtConfirm(appReqExtConfirm, ref appResExtConfirm), ref sequenceStatusInfo);
@@ -119,7 +119,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
         /// 操作パネルの画面を遷移させる。
         /// </summary>
         /// <returns>ステータス情報</returns>
-        public override SdkSqIF.StatusInfoNS.StatusInfo ChangeScreen(SdkSqIF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
+        public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo ChangeScreen(DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS.ReqChangeScreen reqChangeScreen)
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
@@ -130,7 +130,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
 
             SdkMsIF.AppResExtChangeScreenNS.AppResExtChangeScreen appResExtChangeScreen = new SdkMsIF.AppResExtChangeScreenNS.AppResExtChangeScreen();
 
-            SdkSqIF.StatusInfoNS.StatusInfo sequenceStatusInfo = new SdkSqIF.StatusInfoNS.StatusInfo();
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             sequenceStatusInfo.TotalStatus = "1";
             // Only the status is returned. The reply object is filled by the call, but nothing
             // from it is converted back to the caller.

@@ -173,11 +173,12 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.DevReqExtAuthe
         public string MailAddress { get; set; }
         public string PhoneNumber { get; set; }
     }
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Name { get; set; } public string Node { get; set; } public string No { get; set; } }
     public class DevReqExtAuthenticate : DataModelsBase<DevReqExtAuthenticate>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.SessionNS.Session Session { get; set; }
-        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
         public AuthenticationDevice AuthenticationDevice { get; set; }
@@ -630,7 +631,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.DevReqExtStart
         public DeviceInformation DeviceInformation { get; set; }
         public Session Session { get; set; }
         public User User { get; set; }
-        public PrintSetting PrintSetting { get; set; }
+        public Common.PrintSettingNS.PrintSetting PrintSetting { get; set; }
         public string FileName { get; set; }
         public string theSignedForm { get; set; }
         [XmlIgnore()] public System.IO.Stream FileStream { get; set; }
@@ -705,7 +706,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.DevResExtGetSc
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
-        public Common.EventInfoNS.Screen Screen { get; set; }
+        public Common.ScreenNS.Screen Screen { get; set; }
     }
 }
 
@@ -814,6 +815,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.DeviceCommunic
         public int Timeout { get; set; }
         public int KeepAliveTimeout { get; set; }
         public SslProtocolType SslProtocolType { get; set; }
+        public bool UseProxy { get; set; }
     }
     public class FunctionVersionSetting : DataModelsBase<FunctionVersionSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
     public class DeviceCommunicationSetting : DataModelsBase<DeviceCommunicationSetting>
@@ -835,4 +837,9 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.StatusInfoNS
     }
     public class ErrorInfoList : DataModelsBase<ErrorInfoList> { [XmlElement("StatusErrorInfo")] public StatusErrorInfo[] StatusErrorInfo { get; set; } }
     public class StatusInfo : DataModelsBase<StatusInfo> { public string TotalStatus { get; set; } public ErrorInfoList ErrorInfoList { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_13Library.IF.Common.ScreenNS
+{
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
 }

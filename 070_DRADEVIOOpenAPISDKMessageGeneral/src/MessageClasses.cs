@@ -173,11 +173,12 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.DevReqExtAuthen
         public string MailAddress { get; set; }
         public string PhoneNumber { get; set; }
     }
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Name { get; set; } public string Node { get; set; } public string No { get; set; } }
     public class DevReqExtAuthenticate : DataModelsBase<DevReqExtAuthenticate>
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.SessionNS.Session Session { get; set; }
-        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
         public AuthenticationDevice AuthenticationDevice { get; set; }
@@ -631,7 +632,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.DevReqExtStartJ
         public DeviceInformation DeviceInformation { get; set; }
         public Session Session { get; set; }
         public User User { get; set; }
-        public PrintSetting PrintSetting { get; set; }
+        public Common.PrintSettingNS.PrintSetting PrintSetting { get; set; }
         public string FileName { get; set; }
         public string theSignedForm { get; set; }
         [XmlIgnore()] public System.IO.Stream FileStream { get; set; }
@@ -708,7 +709,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.DevResExtGetScr
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.ResultNS.Result Result { get; set; }
-        public Common.EventInfoNS.Screen Screen { get; set; }
+        public Common.ScreenNS.Screen Screen { get; set; }
     }
 }
 
@@ -819,6 +820,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.DeviceCommunica
         public int Timeout { get; set; }
         public int KeepAliveTimeout { get; set; }
         public SslProtocolType SslProtocolType { get; set; }
+        public bool UseProxy { get; set; }
     }
     public class FunctionVersionSetting : DataModelsBase<FunctionVersionSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
     public class DeviceCommunicationSetting : DataModelsBase<DeviceCommunicationSetting>
@@ -840,4 +842,9 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.StatusInfoNS
     }
     public class ErrorInfoList : DataModelsBase<ErrorInfoList> { [XmlElement("StatusErrorInfo")] public StatusErrorInfo[] StatusErrorInfo { get; set; } }
     public class StatusInfo : DataModelsBase<StatusInfo> { public string TotalStatus { get; set; } public ErrorInfoList ErrorInfoList { get; set; } }
+}
+
+namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.Common.ScreenNS
+{
+    public class Screen : DataModelsBase<Screen> { public string ID { get; set; } public string Type { get; set; } }
 }

@@ -71,7 +71,7 @@ namespace Mps.Client.Mfp.Host.Tests
                     e.Response.Result = true;
                 };
                 server.StartService();
-                var version = Version("1", "4", "10");
+                var version = Version("1", "4", "12");
 
                 var answer = device.Printer.SendToApplication(device.ListenPort,
                     "<DevReqExtConnect>" + version + "<ApplicationRegistration><No>1</No><Node>node-1</Node></ApplicationRegistration>" + Device + "</DevReqExtConnect>");

@@ -1,12 +1,13 @@
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.Common.FunctionVersionNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.ReqNotifyScreenDataNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.RptDisconnectNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.RptDisconnectNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.IF.ErrorNS;
 
+using FunctionVersion = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.FunctionVersionNS.FunctionVersion;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
 {
     #region クラス定義
@@ -36,7 +37,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade
         /// <param name="report">アプリケーション切断データ。</param>
         /// <param name="applicationSettingInfo">アプリケーション設定情報。</param>
         /// <since>1.3</since>
-        public SessionEndEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, RptDisconnect report, ScanApplicationSettingInfo applicationSettingInfo)
+        public SessionEndEventArgs(string ipAddress, string macAddress, FunctionVersion functionVersion, RptDisconnect report, GeneralBrowserApplicationSettingInfo applicationSettingInfo)
             : base(ipAddress, macAddress, functionVersion, applicationSettingInfo)
 
         {

@@ -41,7 +41,8 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.Common.FunctionVer
 
 namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.Common.ResultNS
 {
-    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } }
+    public class InvalidCombination : DataModelsBase<InvalidCombination> { public string Combination1 { get; set; } public string Combination2 { get; set; } }
+    public class ErrorInfo : DataModelsBase<ErrorInfo> { public string Code { get; set; } public string Description { get; set; } public InvalidCombination InvalidCombination { get; set; } }
     public class Result : DataModelsBase<Result> { public string ResultInfo { get; set; } public ErrorInfo ErrorInfo { get; set; } }
 }
 
@@ -96,6 +97,13 @@ namespace DRADEVIO.OpenAPISDK.MessageScanBrowser4_9Library.IF.DeviceCommunicatio
         public SslProtocolType SslProtocolType { get; set; }
     }
     public class FunctionVersionSetting : DataModelsBase<FunctionVersionSetting> { public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; } }
+    /// <summary>The names of DeviceCommunicationSetting's properties, for the converters' copy tables.</summary>
+    public static class DeviceCommunicationSettingPropertyNames
+    {
+        public const string SendSetting = "SendSetting";
+        public const string ReceiveSetting = "ReceiveSetting";
+        public const string FunctionVersionSetting = "FunctionVersionSetting";
+    }
     public class DeviceCommunicationSetting : DataModelsBase<DeviceCommunicationSetting>
     {
         public SendSetting SendSetting { get; set; }

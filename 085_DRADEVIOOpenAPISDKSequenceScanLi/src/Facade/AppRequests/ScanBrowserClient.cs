@@ -7,7 +7,7 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.MainControl;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.MessageNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.MessageNS.CommonNS.Setting;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.MessageNS.NotifyNS;
-using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS;
 using System.Threading;
 using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Facade.MainControl;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.Notifications;
@@ -16,6 +16,8 @@ using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DebugNS.ScanNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DebugNS.ScanBrowserNS;
 using DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.MainControl.ConnectionEventHandles;
 
+using CloseBrowserApplicationRequest = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests.CloseBrowserApplicationRequest;
+using ChangeStartKeyStatusRequest = DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests.ChangeStartKeyStatusRequest;
 namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
 {
     internal class ScanBrowserClient: ScanClientBase 

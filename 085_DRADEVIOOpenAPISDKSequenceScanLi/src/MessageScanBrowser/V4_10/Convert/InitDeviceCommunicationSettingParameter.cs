@@ -16,7 +16,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 		/// The flag is true because the message type is the target. The table copies only the three
 		/// top-level settings.
 		/// </summary>
-		public static MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
+		public static MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting ToMessage(SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input)
 		{
 			string[,] array = new string[,] { { "DeviceCommunicationSetting.SendSetting", "DeviceCommunicationSetting.SendSetting" }, { "DeviceCommunicationSetting.ReceiveSetting", "DeviceCommunicationSetting.ReceiveSetting" }, { "DeviceCommunicationSetting.FunctionVersionSetting", "DeviceCommunicationSetting.FunctionVersionSetting" } };
 			MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting deviceCommunicationSetting = new MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting();
@@ -25,13 +25,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Conve
 			// is checked for null before this assignment.
 			if (input.SendSetting != null)
 			{
-				deviceCommunicationSetting.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+				deviceCommunicationSetting.SendSetting.SslProtocolType = (MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
 			}
 			// The same assignment is made for the receive side. The assignment is skipped when the
 			// source's ReceiveSetting is null.
 			if (input.ReceiveSetting != null)
 			{
-				deviceCommunicationSetting.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+				deviceCommunicationSetting.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_10Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
 			}
 			return deviceCommunicationSetting;
 		}

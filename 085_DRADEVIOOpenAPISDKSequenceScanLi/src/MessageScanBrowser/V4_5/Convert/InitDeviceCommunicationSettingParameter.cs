@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
         }
 
         public static DeviceCommunicationSetting ToMessage(
-            DRADEVIO.OpenAPISDK.SequenceScanLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input){
+            DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.DeviceCommunicationSettingNS.DeviceCommunicationSetting input){
 
             // SslProtocolType is set separately below, after the bulk copy, so it ends up with the
             // value taken straight from input.
@@ -29,11 +29,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Conver
             // the assignment throws.
             if (input.SendSetting != null)
             {
-                output.SendSetting.SslProtocolType = input.SendSetting.SslProtocolType;
+                output.SendSetting.SslProtocolType = (MessageScanBrowser4_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.SendSetting.SslProtocolType;
             }
             if (input.ReceiveSetting != null)
             {
-                output.ReceiveSetting.SslProtocolType = input.ReceiveSetting.SslProtocolType;
+                output.ReceiveSetting.SslProtocolType = (MessageScanBrowser4_5Library.IF.DeviceCommunicationSettingNS.SslProtocolType)input.ReceiveSetting.SslProtocolType;
             }
 
             return output;

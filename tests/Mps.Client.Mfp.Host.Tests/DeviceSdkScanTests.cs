@@ -1,4 +1,3 @@
-#if SEQUENCE_SCAN // the Scan sequence library (085) joins DRADEVIO.OpenAPISDK once all of it builds; define the symbol then
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -114,4 +113,3 @@ namespace Mps.Client.Mfp.Host.Tests
         }
     }
 }
-#endif

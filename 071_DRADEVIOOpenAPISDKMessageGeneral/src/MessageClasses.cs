@@ -145,6 +145,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.CommonLibrarySe
 
 namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.DevReqExtAuthenticateNS
 {
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Name { get; set; } public string Node { get; set; } public string No { get; set; } }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
     public class User : DataModelsBase<User>
     {
@@ -177,7 +178,7 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_9Library.IF.DevReqExtAuthen
     {
         public Common.FunctionVersionNS.FunctionVersion FunctionVersion { get; set; }
         public Common.SessionNS.Session Session { get; set; }
-        public Common.ApplicationRegistrationNS.ApplicationRegistration ApplicationRegistration { get; set; }
+        public ApplicationRegistration ApplicationRegistration { get; set; }
         public DeviceInformation DeviceInformation { get; set; }
         public User User { get; set; }
         public AuthenticationDevice AuthenticationDevice { get; set; }

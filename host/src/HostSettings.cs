@@ -12,6 +12,7 @@ using Mps.Client.Mfp.Hp.AccessoriesService.Interfaces;
 using Mps.Client.Mfp.SecureJobIndexerProxy.Interfaces;
 using Mps.Client.Mfp.Service.Commons.Interfaces;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
+using Mps.Client.Mfp.Service.Commons.WebDav.Interfaces;
 using Mps.Client.Mfp.Toshiba.Deployment.Interface;
 using ElteLix.Mps.Client.Mfp.Km.Commons.Interface;
 
@@ -24,7 +25,8 @@ namespace Mps.Client.Mfp.Host
         ISecurePullPrintEnvironment, IThrottlingEnvironment, IDebuggingEnvironment, IBackChannelEnvironment, IGatewayEnvironment,
         IStatisticsEnvironment, ISessionEnvironment, ISiteServiceEnvironment, IObrefenSetting, IObrefenEnvironment,
         IToshibaEnvironment, IAuthServiceEnvironment, ITemporaryFileStorageEnvironment, IAccessoriesCallbackEndpointProvider,
-        ICardEventQueueEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment, IKmEnvironment
+        ICardEventQueueEnvironment, IBeaconCommunicationSettings, IDeploymentEnvironment, IKmEnvironment,
+        IWebDavEnvironment
     {
         private readonly NameValueCollection _settings;
 
@@ -204,6 +206,11 @@ namespace Mps.Client.Mfp.Host
         public string ScannedFileDirectory => Get("KmScannedFileDirectory");
 
         public string KmAuthBrowserProvisioningOptionsFile => Get("KmAuthBrowserProvisioningOptionsFile", "");
+
+        /// <summary>
+        /// A relative path is taken from the program's folder.
+        /// </summary>
+        public string WebDavPath => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Get("WebDavPath"));
 
         private string Get(string key, string defaultValue = null)
         {

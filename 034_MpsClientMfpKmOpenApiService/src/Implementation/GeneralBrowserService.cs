@@ -100,7 +100,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             _sessionService = sessionService;
             _webDavEnvironment = webDavEnvironment;
             _scannedDataService = scannedDataService;
-            _webDavFolderPath = _webDavEnvironment.WebDavPath + @"\" + kmEnvironment.ScannedFileDirectory;
+            _webDavFolderPath = _webDavEnvironment.WebDavPath + Path.DirectorySeparatorChar + kmEnvironment.ScannedFileDirectory;
             _customerIdResolver = customerIdResolver;
             _userMetadataCacheHandler = userMetadataCacheHandler;
             _notificationEmailHandler = notificationEmailHandler;
@@ -457,7 +457,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                 {
                     fileName = Path.GetFileNameWithoutExtension(file.Name);
                     _logger.Runtime.LogVerbose(Vendor.DradeVio, "[PullPrintService.GetScanContolFileContent]: Beginning processing for " + fileName);
-                    scanContrlFilecontent = File.ReadAllText(scannedFilePath + @"\" + fileName + ScanControlFileTwoEnd);
+                    scanContrlFilecontent = File.ReadAllText(scannedFilePath + Path.DirectorySeparatorChar + fileName + ScanControlFileTwoEnd);
                     if (XmlDocumentHelper.GetXmlDocumentAttributeValue(scanContrlFilecontent, ScanJobId) == jobId)
                     {
                         return scanContrlFilecontent;
@@ -474,9 +474,9 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
         
         private void DeleteControlFiles(string staringFileName)
         {
-            DeleteFile(_webDavFolderPath + @"\" + staringFileName + ScanControlFileOneEnd);
-            DeleteFile(_webDavFolderPath + @"\" + staringFileName + ScanControlFileTwoEnd);
-            DeleteFile(_webDavFolderPath + @"\" + staringFileName + ScanControlFileEndExtension);
+            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + staringFileName + ScanControlFileOneEnd);
+            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + staringFileName + ScanControlFileTwoEnd);
+            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + staringFileName + ScanControlFileEndExtension);
         }
 
         private void DeleteFile(string filePath)
@@ -696,7 +696,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             {
                 foreach (var scannedFile in scannedFileList)
                 {
-                    var scannedFileFullPath = _webDavFolderPath + @"\" + scannedFile;
+                    var scannedFileFullPath = _webDavFolderPath + Path.DirectorySeparatorChar + scannedFile;
                     if (File.Exists(scannedFileFullPath))
                     {
                         var fileStream = Convert.ToBase64String(File.ReadAllBytes(scannedFileFullPath));
@@ -749,7 +749,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 
             foreach (var scannedFile in scannedFileList)
             {
-                var unencryptedPath = _webDavFolderPath + @"\" + scannedFile;
+                var unencryptedPath = _webDavFolderPath + Path.DirectorySeparatorChar + scannedFile;
                 var encryptedPath = unencryptedPath + EncryptedFileExtension;
 
                 if (File.Exists(encryptedPath))

@@ -145,7 +145,6 @@ namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.CommonLibraryS
 
 namespace DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_10Library.IF.DevReqExtAuthenticateNS
 {
-    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Name { get; set; } public string Node { get; set; } public string No { get; set; } }
     public class DeviceInformation : DataModelsBase<DeviceInformation> { public string DeviceID { get; set; } }
     public class User : DataModelsBase<User>
     {

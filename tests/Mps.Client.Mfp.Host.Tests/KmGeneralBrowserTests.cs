@@ -148,7 +148,6 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal("team@example.org", (string)upload.Body["emailData"]["toAddress"]);
                 Assert.Equal("Fish & chips", (string)upload.Body["emailData"]["mailBody"]);
                 Assert.Empty(Directory.GetFiles(km.ScanFolder));
-
             }
         }
 

@@ -118,6 +118,8 @@ namespace Mps.Client.Mfp.Host
             builder.RegisterModule<CloudSettingsChangeNotificationObserverAutofacModule>();
             builder.RegisterModule<KmOpenApiServiceAutofacModule>();
             builder.Register(c => new AuthBrowserProvisioningOptionsProvider(settings.KmAuthBrowserProvisioningOptionsFile)).As<IAuthBrowserProvisioningOptionsProvider>().SingleInstance();
+            // Where the device SDK reads a KM device's description (a scan job started on the device asks for it).
+            DRADEVIO.OpenAPISDK.SequenceCommonLibrary.DeviceDescriptionManager.DescriptionUrlFormat = settings.KmDeviceDescriptionUrlFormat;
 
             return builder.Build();
         }

@@ -207,6 +207,8 @@ namespace Mps.Client.Mfp.Host
 
         public string KmAuthBrowserProvisioningOptionsFile => Get("KmAuthBrowserProvisioningOptionsFile", "");
 
+        public string KmDeviceDescriptionUrlFormat => Get("KmDeviceDescriptionUrlFormat");
+
         /// <summary>
         /// A relative path is taken from the program's folder.
         /// </summary>

@@ -12,6 +12,9 @@ using Evritro.Mfp.Services.Lib.Session;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using Mps.Client.Mfp.Km.OpenApiService.Interface;
+using Mps.Client.Mfp.Service.Commons.Scan.Implementation;
+using Mps.Client.Mfp.Service.Commons.ScanToEmail.DTOs;
+using Mps.Client.Mfp.Service.Commons.ScanToEmail.Enums;
 using Mps.Client.Mfp.Service.Commons.StreamBasedScanWorkflow.Interfaces;
 using SdkPrinter;
 using Stubs.IdentityService;
@@ -41,12 +44,14 @@ namespace Mps.Client.Mfp.Host.Tests
                 Printer = new Printer("localhost", TestHost.FreePort(), "127.0.0.1");
                 Printer.Start();
                 WebDav = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-                _host = new SignInHost(new NameValueCollection { ["KmRemoteDevicePort"] = Printer.Address.Port.ToString(), ["WebDavPath"] = WebDav });
+                _host = new SignInHost(new NameValueCollection { ["KmRemoteDevicePort"] = Printer.Address.Port.ToString(),
+                    ["KmDeviceDescriptionUrlFormat"] = "http://{0}:" + Printer.Address.Port + "/DeviceDescription.xml", ["WebDavPath"] = WebDav });
                 _host.Identity.AddUser(Grace);
                 Directory.CreateDirectory(ScanFolder);
                 Printer.Answer("AppReqExtGetDeviceInfo", "<AppResExtGetDeviceInfo>" + Ok + "<DeviceInfo><Functions>" +
                     "<Function><Name>Authentication with Browser</Name><Major>4</Major><Minor>1</Minor></Function></Functions>" +
                     "<Applications><Application><No>7</No><Name>MpsAuthentication</Name><FunctionVersion><ApplicationType>7</ApplicationType><Major>4</Major><Minor>1</Minor></FunctionVersion></Application>" +
+                    "<Application><No>9</No><Name>Secure Print</Name><FunctionVersion><ApplicationType>12</ApplicationType><Major>4</Major><Minor>6</Minor></FunctionVersion></Application>" +
                     "</Applications></DeviceInfo></AppResExtGetDeviceInfo>");
                 Printer.Answer("AppReqExtAuthenticateUser", "<AppResExtAuthenticateUser>" + Ok + "</AppResExtAuthenticateUser>");
                 Sessions.SaveSessionAsync(Sessions.CreateSession(CustomerId, AssetId)).GetAwaiter().GetResult();
@@ -168,6 +173,37 @@ namespace Mps.Client.Mfp.Host.Tests
                 km.Send(JobStatus(km.AssetId, session, "j-2", "NOTIFY_END"));
                 Assert.Empty(km.PrintData.Posted);
                 Assert.DoesNotContain(Directory.GetFiles(km.ScanFolder), f => f.EndsWith(".kmcf") || f.EndsWith(".end"));
+            }
+        }
+
+        [Fact]
+        public async Task Scan_started_on_the_printer_for_the_signed_in_user_and_a_refused_scan_gives_false()
+        {
+            using (var km = new Km())
+            {
+                await km.SignInAtThePanelAsync();
+                var device = km.Container.Resolve<Func<IKmDevice>>()();
+                device.IpAddress = "localhost";
+                var scan = new ScanConfiguration
+                {
+                    ScanAttributes = new ScanAttributes { FileType = "JPEG", MediaSizeName = "Auto", MediaOrientation = "auto", ScanResolution = "Unknown", ScanColor = "Unknown", OriginalSide = "Unknown" },
+                    DestinationType = DestinationType.SCAN_TO_EMAIL,
+                    EmailAttributes = new EmailAttributes { fromAddress = "scans@example.org", toAddress = "team@example.org", subject = "Report", mailBody = "Hello" },
+                    FileName = "report.jpg",
+                };
+                var manager = km.Container.Resolve<IKmDeviceManager>();
+                km.Printer.Answer("AppReqExtStartJob", "<AppResExtStartJob>" + Ok + "</AppResExtStartJob>");
+
+                Assert.True(await manager.StartScanning(await km.Sessions.GetSessionAsync(km.AssetId), "s-1", scan, device, km.AssetId));
+                var request = km.Printer.Received.Last(r => r.Name == "AppReqExtStartJob").Message;
+                // The scan setting (a JPEG of the original's size, the scan size sorted) and the WebDAV server the device puts the scan on.
+                Assert.Contains("<FileTypeSetting><Value>5</Value>", request);
+                Assert.Contains("<ScanSizeSetting><Value>12</Value></ScanSizeSetting>", request);
+                Assert.Contains("<Value>ToAddress</Value><Value>team@example.org</Value>", request);
+                Assert.Contains($"<Type>1</Type><WebDavConfiguration><Address>127.0.0.1</Address><PortNo>50008</PortNo><Folder>km-scans</Folder><User>{km.CustomerId}</User>", request);
+
+                km.Printer.AnswerFault("AppReqExtStartJob", "Client", "Scanner busy");
+                Assert.False(await manager.StartScanning(await km.Sessions.GetSessionAsync(km.AssetId), "s-1", scan, device, km.AssetId));
             }
         }
     }

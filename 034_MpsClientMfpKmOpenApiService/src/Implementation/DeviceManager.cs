@@ -641,64 +641,64 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
         /// FileType, ScanResolution, ScanColor, OriginalSide and a non-auto MediaSizeName must
         /// spell SDK enum member names exactly, or Enum.Parse throws.
         /// </summary>
-        private DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings.ScanSetting GetScanJobSettings(ScanConfiguration scanConfiguration)
+        private DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings.SelectedScanSetting GetScanJobSettings(ScanConfiguration scanConfiguration)
         {
-            var scanSetting = new DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings.ScanSetting();
-            scanSetting.FileType.Default = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanFileType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanFileType), scanConfiguration.ScanAttributes.FileType.ToString());
+            var scanSetting = new DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings.SelectedScanSetting();
+            scanSetting.FileType.Value = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanFileType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanFileType), scanConfiguration.ScanAttributes.FileType.ToString());
 
             // Both the orientation and the size name must contain "auto" to select the Sort size
             // type. The orientation check is case-sensitive, while the size name is lower-cased
             // first.
             if (scanConfiguration.ScanAttributes.MediaOrientation.IndexOf(ScanPaperSizeAuto) > -1 && scanConfiguration.ScanAttributes.MediaSizeName.ToLower().IndexOf(ScanPaperSizeAuto) > -1)
             {
-                scanSetting.ScanSize.Default = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanSizeType.Sort;
+                scanSetting.ScanSize.Value = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanSizeType.Sort;
             }
 
             // A JPEG holds one page per file, so a multi-page job is split every single page.
             // Other file types stay as one file.
             if (scanConfiguration.ScanAttributes.FileType.Equals(ScanJpegFileType))
             {
-                scanSetting.FileType.PageSetting.Default = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanPageSettingType.MultiPage;
+                scanSetting.FileType.PageSetting.Value = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanPageSettingType.MultiPage;
 				scanSetting.FileType.PageSetting.SeparationNumber = 1;
             }
             else
             {
-                scanSetting.FileType.PageSetting.Default = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanPageSettingType.SinglePage;
+                scanSetting.FileType.PageSetting.Value = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanPageSettingType.SinglePage;
             }
 
             if(scanConfiguration.ScanAttributes.FileType.Equals(ScanPdfFileType))
             {
-                scanSetting.FileType.OutlinePdf.Enable = false;
+                scanSetting.FileType.OutlinePdf.Value = false;
             }
             
             // Searchable PDF is switched off for both PDF and CompactPdf. Outline PDF is switched
             // off only for plain PDF.
             if (scanConfiguration.ScanAttributes.FileType.Equals(ScanPdfFileType) || scanConfiguration.ScanAttributes.FileType.Equals(ScanCompactPdfFileType))
             {
-                scanSetting.FileType.SearchablePDF.Enable = false;
+                scanSetting.FileType.SearchablePDF.Value = false;
             }
 
-            scanSetting.FileType.Ocr.Enable = false;
-            scanSetting.FileType.Signature.Enable = false;
-            scanSetting.Sharpness.Default = DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings.ScanSharpnessType.Normal;			
-            scanSetting.Resolution.Default = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanResolutionType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanResolutionType), scanConfiguration.ScanAttributes.ScanResolution.ToString());
-            scanSetting.Color.Default = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanColorType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanColorType), scanConfiguration.ScanAttributes.ScanColor.ToString());
+            scanSetting.FileType.Ocr.Value = false;
+            scanSetting.FileType.Signature.Value = false;
+            scanSetting.Sharpness.Value = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanSharpnessType.Normal;			
+            scanSetting.Resolution.Value = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanResolutionType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanResolutionType), scanConfiguration.ScanAttributes.ScanResolution.ToString());
+            scanSetting.Color.Value = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanColorType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanColorType), scanConfiguration.ScanAttributes.ScanColor.ToString());
 
             // Set the scan size if it is not auto.
             if (scanConfiguration.ScanAttributes.MediaOrientation.IndexOf(ScanPaperSizeAuto) == -1 && scanConfiguration.ScanAttributes.MediaSizeName.ToLower().IndexOf(ScanPaperSizeAuto) == -1)
             {
-                scanSetting.ScanSize.Default = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanSizeType.Standard;
+                scanSetting.ScanSize.Value = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanSizeType.Standard;
                 scanSetting.ScanSize.StandardSize = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanStandardSizeType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanStandardSizeType), scanConfiguration.ScanAttributes.MediaSizeName.ToString());
             }
 
-            scanSetting.OriginalDirection.Default = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanOriginalDirectionType.Up;
-            scanSetting.Duplex.Default = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanDuplexType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanDuplexType), scanConfiguration.ScanAttributes.OriginalSide.ToString());
-            scanSetting.SeparateScan.Default = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanSeparateType.Off;
+            scanSetting.OriginalDirection.Value = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanOriginalDirectionType.Up;
+            scanSetting.Duplex.Value = (DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanDuplexType)Enum.Parse(typeof(DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanDuplexType), scanConfiguration.ScanAttributes.OriginalSide.ToString());
+            scanSetting.SeparateScan.Value = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanSeparateType.Off;
             scanSetting.Originals.SettingDetails.LongOriginal = false;
             scanSetting.Originals.SettingDetails.ThinPaperOriginal = true;
             scanSetting.Originals.SettingDetails.ZFoldedOriginal = false;
             scanSetting.Originals.SettingDetails.MixedOriginal = DRADEVIO.OpenAPISDK.CommonLibrary.Facade.ScanMixedOriginalType.Off;
-            scanSetting.BookOriginal.Enable = false;
+            scanSetting.BookOriginal.Value = false;
             return scanSetting;
         }
 
@@ -706,9 +706,9 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
         /// The file goes to OpenApiHost, on the configured port and directory, with SSL set by
         /// configuration and no proxy.
         /// </summary>
-        private DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.ImageTransferSetting GetWebDavServerDetails(Evritro.Mfp.Services.Lib.Session.Interfaces.ISession session)
+        private DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.ImageTransferSetting GetWebDavServerDetails(Evritro.Mfp.Services.Lib.Session.Interfaces.ISession session)
         {
-            var webDavImageTransferSetting = new DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.WebDavImageTransferSetting
+            var webDavImageTransferSetting = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.WebDavImageTransferSetting
             {
                 Address = _kmEnvironment.OpenApiHost,
                 PortNo = _kmEnvironment.WebDAVPortNumber,

@@ -811,16 +811,16 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings
 
     public class SelectedScanFileTypeSetting
     {
-        public SelectedScanOcrSetting Ocr { get; set; }
-        public SelectedScanOutlinePdfSetting OutlinePdf { get; set; }
-        public SelectedScanPageSetting PageSetting { get; set; }
+        public SelectedScanOcrSetting Ocr { get; set; } = new SelectedScanOcrSetting();
+        public SelectedScanOutlinePdfSetting OutlinePdf { get; set; } = new SelectedScanOutlinePdfSetting();
+        public SelectedScanPageSetting PageSetting { get; set; } = new SelectedScanPageSetting();
         public SelectedScanPDFDocumentPropertiesSetting PDFDocumentProperties { get; set; }
         public bool PdfEncryption { get; set; }
         public SelectedScanPdfViewModeSetting PdfViewMode { get; set; }
         public SelectedScanPdfWebOptimizationSetting PdfWebOptimization { get; set; }
         public SelectedScanPdfEncryptionSetting ScanPdfEncryption { get; set; }
-        public SelectedScanSearchablePDFSetting SearchablePDF { get; set; }
-        public SelectedScanSignatureSetting Signature { get; set; }
+        public SelectedScanSearchablePDFSetting SearchablePDF { get; set; } = new SelectedScanSearchablePDFSetting();
+        public SelectedScanSignatureSetting Signature { get; set; } = new SelectedScanSignatureSetting();
         public ScanFileType Value { get; set; }
     }
 
@@ -910,7 +910,7 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings
 
     public class SelectedScanOriginalsSetting
     {
-        public SelectedScanOriginalsSettingDetails SettingDetails { get; set; }
+        public SelectedScanOriginalsSettingDetails SettingDetails { get; set; } = new SelectedScanOriginalsSettingDetails();
     }
 
     public class SelectedScanOriginalsSettingDetails
@@ -937,20 +937,20 @@ namespace DRADEVIO.OpenAPISDK.SequencePanelLibrary.IF.Controls.ScanSettings
         public SelectedScanBackgroundRemovalSetting BackgroundRemoval { get; set; }
         public SelectedScanBindingPositionSetting BindingPosition { get; set; }
         public SelectedScanBlankPageRemovalSetting BlankPageRemoval { get; set; }
-        public SelectedScanBookOriginalSetting BookOriginal { get; set; }
-        public SelectedScanColorSetting Color { get; set; }
+        public SelectedScanBookOriginalSetting BookOriginal { get; set; } = new SelectedScanBookOriginalSetting();
+        public SelectedScanColorSetting Color { get; set; } = new SelectedScanColorSetting();
         public SelectedScanDeleteBlankPageSetting DeleteBlankPage { get; set; }
         public SelectedScanDensitySetting Density { get; set; }
         public SelectedScanDespeckleSetting Despeckle { get; set; }
-        public SelectedScanDuplexSetting Duplex { get; set; }
-        public SelectedScanFileTypeSetting FileType { get; set; }
-        public SelectedScanOriginalDirectionSetting OriginalDirection { get; set; }
-        public SelectedScanOriginalsSetting Originals { get; set; }
+        public SelectedScanDuplexSetting Duplex { get; set; } = new SelectedScanDuplexSetting();
+        public SelectedScanFileTypeSetting FileType { get; set; } = new SelectedScanFileTypeSetting();
+        public SelectedScanOriginalDirectionSetting OriginalDirection { get; set; } = new SelectedScanOriginalDirectionSetting();
+        public SelectedScanOriginalsSetting Originals { get; set; } = new SelectedScanOriginalsSetting();
         public SelectedScanOriginalTypeSetting OriginalType { get; set; }
-        public SelectedScanResolutionSetting Resolution { get; set; }
-        public SelectedScanSizeSetting ScanSize { get; set; }
-        public SelectedScanSeparateSetting SeparateScan { get; set; }
-        public SelectedScanSharpnessSetting Sharpness { get; set; }
+        public SelectedScanResolutionSetting Resolution { get; set; } = new SelectedScanResolutionSetting();
+        public SelectedScanSizeSetting ScanSize { get; set; } = new SelectedScanSizeSetting();
+        public SelectedScanSeparateSetting SeparateScan { get; set; } = new SelectedScanSeparateSetting();
+        public SelectedScanSharpnessSetting Sharpness { get; set; } = new SelectedScanSharpnessSetting();
     }
 
     public class SelectedScanSizeSetting

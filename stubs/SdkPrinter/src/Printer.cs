@@ -4,6 +4,7 @@
 //   name (Answer), with a SOAP Fault (AnswerFault), or not at all within the client's timeout (Silence).
 // - SendToApplication posts a device request or report (DevReqExt*, DevRptExt*) to the program's listening port and
 //   returns the message the program answered with.
+// - A GET is answered with the device's description: its OpenAPI port (this listener's) without SSL.
 // - StartRawPort opens a raw print port (the port print data is streamed to); each connection's bytes are one job.
 using System;
 using System.Collections.Concurrent;
@@ -158,6 +159,14 @@ namespace SdkPrinter
 
         private void Handle(HttpListenerContext context)
         {
+            if (context.Request.HttpMethod == "GET")
+            {
+                var description = Encoding.UTF8.GetBytes($"<root><Configuration><OpenApiConfiguration><PortNo>{Address.Port}</PortNo><Ssl>false</Ssl></OpenApiConfiguration></Configuration></root>");
+                context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.OutputStream.Write(description, 0, description.Length);
+                context.Response.Close();
+                return;
+            }
             string message = BodyElement(Read(context.Request.InputStream));
             string name = MessageName(message);
             lock (_received)

@@ -110,6 +110,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
     public enum ScanMixedOriginalType
     {
         Invalid = -1,
+        Off = 0,
     }
 
     public enum ScanOcrOutputMethodType
@@ -129,6 +130,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
     public enum ScanOriginalDirectionType
     {
         Unknown = 0,
+        Up = 1,
     }
 
     public enum ScanOriginalType
@@ -148,6 +150,8 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         MultiPageTIFF = 2,
         PerXpage = 3,
         TurnOverOO = 4,
+        MultiPage = 5,
+        SinglePage = 6,
     }
 
     public enum ScanPdfViewModeType
@@ -180,11 +184,13 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
     public enum ScanSeparateType
     {
         Invalid = -1,
+        Off = 0,
     }
 
     public enum ScanSharpnessType
     {
         Unknown = 0,
+        Normal = 1,
     }
 
     public enum ScanSignatureType
@@ -208,6 +214,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
         StandardSize = 9,
         Unknown = 10,
         UserDefineSize = 11,
+        Sort = 12,
     }
 
     public enum ScanStandardSizeType

@@ -13,7 +13,6 @@ using DeviceStandIn;
 using Evritro.Mfp.Services.Lib.Session;
 using Evritro.Mfp.Services.Lib.Session.Interfaces;
 using Evritro.Rest;
-using Mps.Client.Mfp.Service.Commons.Interfaces;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.MpsClientMfpClientAuthCommon.Interface;
 using Mps.Client.Mfp.Toshiba.Common.Implementation;
@@ -77,18 +76,21 @@ namespace Mps.Client.Mfp.Host.Tests
             using (var host = new SignInHost(_settings))
             using (var client = new HttpClient())
             {
-                await AccountingTests.SignInAsync(host, null);
-                var sessions = host.Resolve<ISessionService>();
-                var session = await sessions.GetSessionAsync(host.AssetId);
-                session.User.EmailAddress = "ada@example.org";
-                await sessions.SaveSessionAsync(session);
-                await host.Resolve<IEnumerable<IVendorSpecificUserMetadataProvider>>().First(p => p.SupportsVendor("Toshiba")).GetVendorSpecificHandler().SaveUserMetadataInfo(host.AssetId);
                 var scan = host.BaseUrl + "toshiba/api/scan/initialize-scan?assetId=" + host.AssetId;
                 var configuration = JsonConvert.SerializeObject(new
                 {
                     ScanAttributes = new { FileType = "PDF", Resolution = "300" }, DestinationType = "SCAN_TO_EMAIL", FileName = "scan",
                     Credentials = new { EmailAddress = "ada@example.org" }
                 });
+                var sessions = host.Resolve<ISessionService>();
+                await sessions.SaveSessionAsync(sessions.CreateSession(host.CustomerId, host.AssetId));
+                Assert.Equal(HttpStatusCode.OK, (await client.PostAsync(scan, new StringContent(JsonConvert.SerializeObject(configuration), Encoding.UTF8, "application/json"))).StatusCode);
+                Assert.Empty(host.PrintData.Posted);
+
+                await AccountingTests.SignInAsync(host, null);
+                var session = await sessions.GetSessionAsync(host.AssetId);
+                session.User.EmailAddress = "ada@example.org";
+                await sessions.SaveSessionAsync(session);
 
                 var reply = await client.PostAsync(scan, new StringContent(JsonConvert.SerializeObject(configuration), Encoding.UTF8, "application/json"));
 

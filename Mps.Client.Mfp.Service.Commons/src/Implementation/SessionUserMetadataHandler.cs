@@ -37,7 +37,9 @@ namespace Mps.Client.Mfp.Service.Commons.Implementation
         /// <summary>
         /// Adds or refreshes the entry of the user signed in at the asset; no signed-in user, nothing kept.
         /// </summary>
-        public async Task SaveUserMetadataInfo(Guid assetId)
+        public Task SaveUserMetadataInfo(Guid assetId) => SaveUserEntry(assetId, null);
+
+        private async Task SaveUserEntry(Guid assetId, string jobId)
         {
             var session = Convert(await _sessionService.GetSessionAsync(assetId));
             var user = session.User;
@@ -48,12 +50,18 @@ namespace Mps.Client.Mfp.Service.Commons.Implementation
 
             var expires = user.AccessTokenTtl != default(DateTime) ? user.AccessTokenTtl : DateTime.UtcNow.AddSeconds(user.AccessToken.ExpiresIn);
             var metadata = session.GetUserMetaDataInformation() ?? new ConcurrentDictionary<string, ConcurrentDictionary<string, string>>();
-            metadata[UserKey(user)] = new ConcurrentDictionary<string, string>
+            var entry = new ConcurrentDictionary<string, string>
             {
                 [AccessTokenKey] = user.AccessToken.AccessToken,
                 [EmailAddressKey] = user.EmailAddress ?? string.Empty,
                 [ExpiresKey] = expires.ToString("o", CultureInfo.InvariantCulture)
             };
+            if (jobId != null)
+            {
+                entry[JobIdKey] = jobId;
+            }
+
+            metadata[UserKey(user)] = entry;
             session.SetUserMetaDataInformation(metadata);
             await _sessionService.SaveSessionAsync(session);
         }
@@ -92,22 +100,10 @@ namespace Mps.Client.Mfp.Service.Commons.Implementation
         }
 
         /// <summary>
-        /// Notes the device's job id in the entry of the user signed in at the metadata's asset.
+        /// Adds or refreshes, as SaveUserMetadataInfo does, the entry of the user signed in at the
+        /// metadata's asset, with the device's job id.
         /// </summary>
-        public async Task SaveUserMetadataInfoInSession(UserAccountingMetadata userMetadata)
-        {
-            var session = Convert(await _sessionService.GetSessionAsync(userMetadata.AssetId));
-            var metadata = session.GetUserMetaDataInformation();
-            var userKey = session.User == null ? null : UserKey(session.User);
-            if (metadata == null || userKey == null || !metadata.TryGetValue(userKey, out var entry))
-            {
-                return;
-            }
-
-            entry[JobIdKey] = userMetadata.JobId;
-            session.SetUserMetaDataInformation(metadata);
-            await _sessionService.SaveSessionAsync(session);
-        }
+        public Task SaveUserMetadataInfoInSession(UserAccountingMetadata userMetadata) => SaveUserEntry(userMetadata.AssetId, userMetadata.JobId);
 
         private static bool IsValid(ConcurrentDictionary<string, string> entry)
         {

@@ -37,9 +37,6 @@ namespace Mps.Client.Mfp.Host.Tests
         {
             var settings = TestHost.Settings();
             settings["HpDeviceUrlFormat"] = "http://{0}:" + _printer.Port;
-            settings["AuthenticationServiceAddress"] = settings["BaseUrl"] + "hp/authentication/";
-            settings["AuthorizationServiceAddress"] = settings["BaseUrl"] + "hp/authorization/";
-            settings["AuthSessionAddress"] = settings["BaseUrl"] + "hp/authsession";
             return settings;
         }
 
@@ -96,6 +93,10 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal(new[] { "authentication", "authorization", "button", "callback", "statistics" },
                     _printer.Agents.Keys.Select(k => k.Split(':')[0]).OrderBy(k => k));
                 Assert.Single(_printer.OwnedAccessories);
+                // The sign-in button opens the HP app's auth session.
+                var button = _printer.Agents.Values.OfType<OXPd.Service.UIConfiguration.TopLevelButtonRecord>().Single();
+                Assert.Equal(_container.Resolve<Mps.Client.Mfp.Hp.Auth.WebApi.Interfaces.IHpWebEnvironment>().WebAddress + "authsession",
+                    button.browserTarget.webApplication.uri);
 
                 var installed = Deployment(address, d => d.IsInstalled(new IsInstalledRequest { setupDetails = setup }).checkInstallResult);
                 Assert.True(installed.IsInstalled, installed.Error);
@@ -186,29 +187,39 @@ namespace Mps.Client.Mfp.Host.Tests
         [Fact]
         public void WorkpathDeployment_InstallAndUninstall_SecureAndUnsecureThePrinter()
         {
-            var workpath = _container.Resolve<IEnumerable<IVendorSpecificSetupProvider>>().Single(p => p.SupportsVendor("HpWorkpath")).GetVendorSpecificHandler();
-            var setup = Setup();
-            setup["CardReaderSupported"] = "{\"vid\":3111,\"pid\":15140}";
-            setup["WorkflowCard"] = "On";
-            setup["WorkflowCredentials"] = "Off";
-            setup["WorkflowSmartCard"] = "Off";
+            using (var runner = new ServiceRunner(_container))
+            {
+                runner.Start();
+                var address = _container.Resolve<IDeploymentEnvironment>().DeploymentServiceAddress;
+                Dictionary<string, string> Workpath(string password = null)
+                {
+                    var setup = Setup(password);
+                    setup["DeviceMake"] = "HpWorkpath";
+                    setup["CardReaderSupported"] = "{\"vid\":3111,\"pid\":15140}";
+                    setup["WorkflowCard"] = "On";
+                    setup["WorkflowCredentials"] = "Off";
+                    setup["WorkflowSmartCard"] = "Off";
+                    return setup;
+                }
 
-            workpath.Install(setup, out var install);
-            Assert.True(install.IsInstalled, install.Error);
-            var secured = JObject.Parse(_printer.LastWorkpathRequest);
-            Assert.Equal("secure", (string)secured["Action"]);
-            Assert.Equal("Card", (string)secured["Workflow"]);
-            Assert.Equal(setup["DeviceId"], (string)secured["DeviceId"]);
-            Assert.EndsWith("/hpworkpath/", (string)secured["BaseUrl"]);
-            Assert.Equal(15140, (int)secured["CardReaderSupported"]["pid"]);
+                var install = Deployment(address, d => d.Install(new InstallRequest { setupDetails = Workpath() }).installResult);
+                Assert.True(install.IsInstalled, install.Error);
+                var secured = JObject.Parse(_printer.LastWorkpathRequest);
+                Assert.Equal("secure", (string)secured["Action"]);
+                Assert.Equal("Card", (string)secured["Workflow"]);
+                Assert.Equal(Setup()["DeviceId"], (string)secured["DeviceId"]);
+                // The printer is handed the program's Workpath app, at the host and port of its HP sign-in address.
+                Assert.Equal("https://" + new Uri(_container.Resolve<IWebServiceEnvironment>().BaseUrl).Authority + "/hpworkpath/", (string)secured["BaseUrl"]);
+                Assert.Equal(15140, (int)secured["CardReaderSupported"]["pid"]);
 
-            workpath.Uninstall(Setup("not-the-password"), out var refused);
-            Assert.False(refused.IsUninstalled);
-            Assert.StartsWith("Either the device password is not set", refused.Error);
+                var refused = Deployment(address, d => d.Uninstall(new UninstallRequest { setupDetails = Workpath("not-the-password") }).uninstallResult);
+                Assert.False(refused.IsUninstalled);
+                Assert.StartsWith("Either the device password is not set", refused.Error);
 
-            workpath.Uninstall(Setup(), out var uninstall);
-            Assert.True(uninstall.IsUninstalled, uninstall.Error);
-            Assert.Equal("unsecure", (string)JObject.Parse(_printer.LastWorkpathRequest)["Action"]);
+                var uninstall = Deployment(address, d => d.Uninstall(new UninstallRequest { setupDetails = Workpath() }).uninstallResult);
+                Assert.True(uninstall.IsUninstalled, uninstall.Error);
+                Assert.Equal("unsecure", (string)JObject.Parse(_printer.LastWorkpathRequest)["Action"]);
+            }
         }
     }
 }

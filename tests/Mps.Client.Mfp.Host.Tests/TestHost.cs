@@ -24,6 +24,8 @@ namespace Mps.Client.Mfp.Host.Tests
                 settings[(string)setting.Attribute("key")] = (string)setting.Attribute("value");
 
             settings["BaseUrl"] = $"http://127.0.0.1:{FreePort()}/";
+            // The HP auth session of the configuration file, under the tests' base address.
+            settings["AuthSessionAddress"] = settings["BaseUrl"] + new Uri(settings["AuthSessionAddress"]).AbsolutePath.TrimStart('/');
             settings["StatisticsServiceAddress"] = $"http://127.0.0.1:{FreePort()}/hp/statistics/";
             settings["AccountingServiceAddress"] = $"http://127.0.0.1:{FreePort()}/accounting/";
             settings["ToshibaEventServiceAddress"] = $"http://127.0.0.1:{FreePort()}/toshiba/";

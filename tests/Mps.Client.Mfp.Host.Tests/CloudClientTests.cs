@@ -171,8 +171,7 @@ namespace Mps.Client.Mfp.Host.Tests
             {
                 var client = container.Resolve<SppSecureReleaseSettingsClient>();
                 Assert.Equal(HealthStatus.Healthy, await client.GetHealthReadyAsync());
-                var login = await client.UpdateLoginSettings(_customerId, new LoginSettingsUpdateRequest { LogoutAfterMinutes = 5, LogoutAfterNumberOfAttempts = 3 });
-                Assert.Equal(3, login.LogoutAfterNumberOfAttempts);
+                await client.UpdateLoginSettings(_customerId, new LoginSettingsUpdateRequest { LogoutAfterMinutes = 5 });
                 await client.UpdateIMFPSettings(_customerId, new IMFPSettings
                 {
                     EnablePullPrint = true, ScanToEnabled = true, ScanToEmailSettings = new ScanToEmailSettings { SmtpServer = "127.0.0.1" },
@@ -183,6 +182,9 @@ namespace Mps.Client.Mfp.Host.Tests
 
                 var settings = container.Resolve<ISppSettingsService>();
                 Assert.Equal(300, await settings.GetUserAuthTtlAsync(_customerId));
+                var login = await client.GetLoginSettings(_customerId);
+                Assert.Equal(5, login.LogoutAfterMinutes);
+                Assert.Equal(0, login.LogoutAfterNumberOfAttempts);
                 Assert.True(await settings.GetPullPrintEnabledAsync(_customerId, "Hp", Guid.Empty));
                 Assert.True(await settings.GetScanToEnabledAsync(_customerId, "Hp", Guid.Empty));
                 Assert.Equal("127.0.0.1", (await settings.GetScanToEmailSettingsAsync(_customerId, Guid.Empty)).SmtpServer);

@@ -65,6 +65,8 @@ namespace CloudServices
             if (document == null)
                 _settings[customerId] = document = new JObject();
             var body = request.Json;
+            // A field an update leaves null is not changed: it is not kept, so one never given reads as the default.
+            (body as JContainer)?.Descendants().OfType<JProperty>().Where(field => field.Value.Type == JTokenType.Null).ToList().ForEach(field => field.Remove());
             if (route.Length == 1 && (name == "SecureReleaseSettings" || name == "CustomerSettings"))
             {
                 document.Merge(body, Merge);

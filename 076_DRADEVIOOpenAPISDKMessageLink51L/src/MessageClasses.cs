@@ -12,7 +12,7 @@ namespace DRADEVIO.OpenAPISDK.MessageLink5_1Library.IF.AddressInfoNS
 
 namespace DRADEVIO.OpenAPISDK.MessageLink5_1Library.IF.AppReqExtSetApplicationInfoNS
 {
-    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string Node { get; set; } }
+    public class ApplicationRegistration : DataModelsBase<ApplicationRegistration> { public string No { get; set; } }
     public class User : DataModelsBase<User> { public string Name { get; set; } public string GUID { get; set; } }
     public class SetOperationRequest : DataModelsBase<SetOperationRequest> { public string Value { get; set; } }
     public class AppReqExtSetApplicationInfo : DataModelsBase<AppReqExtSetApplicationInfo>

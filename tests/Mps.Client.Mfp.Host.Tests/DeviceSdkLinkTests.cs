@@ -11,9 +11,9 @@ namespace Mps.Client.Mfp.Host.Tests
     {
         private const string Version = "<FunctionVersion><ApplicationType>13</ApplicationType><Major>4</Major><Minor>12</Minor></FunctionVersion>";
 
-        private static StoreWebServiceAccessInfo Request(int major, int minor)
+        private static StoreWebServiceAccessInfo Request(int major, int minor, int applicationNo = 3)
         {
-            var request = new StoreWebServiceAccessInfo { ApplicationNo = 3, UserName = "alice" };
+            var request = new StoreWebServiceAccessInfo { ApplicationNo = applicationNo, UserName = "alice" };
             request.ClientProtocol.FunctionVersion.Major = major;
             request.ClientProtocol.FunctionVersion.Minor = minor;
             return request;
@@ -32,6 +32,7 @@ namespace Mps.Client.Mfp.Host.Tests
                 var received = device.Printer.Received.Single();
                 Assert.Equal("AppReqExtSetApplicationInfo", received.Name);
                 Assert.Contains("<Name>alice</Name>", received.Message);
+                Assert.Contains("<ApplicationRegistration><No>3</No></ApplicationRegistration>", received.Message);
                 Assert.Contains("<Value>2</Value>", received.Message);
             }
         }
@@ -43,8 +44,9 @@ namespace Mps.Client.Mfp.Host.Tests
             {
                 device.Printer.Answer("AppReqExtSetApplicationInfo",
                     "<AppResExtSetApplicationInfo><Result><ResultInfo>2</ResultInfo><ErrorInfo><Code>5</Code><Description>busy</Description></ErrorInfo></Result></AppResExtSetApplicationInfo>");
-                var nacked = Request(4, 12);
+                var nacked = Request(4, 12, applicationNo: 4);
                 Assert.False(nacked.Send("127.0.0.1", "admin"));
+                Assert.Contains("<ApplicationRegistration><No>4</No></ApplicationRegistration>", device.Printer.Received.Single().Message);
                 Assert.True(nacked.HasNackError);
                 Assert.Equal("5", nacked.NackError.Code);
                 Assert.Equal("busy", nacked.NackError.Description);

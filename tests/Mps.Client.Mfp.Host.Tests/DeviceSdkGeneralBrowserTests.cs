@@ -7,6 +7,7 @@ using System.Threading;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests;
+using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.PrintSettings;
 using DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResStartPrintJobNS;
 using Xunit;
 
@@ -105,6 +106,47 @@ namespace Mps.Client.Mfp.Host.Tests
 
                 Assert.Throws<SDKLibraryNotSupportedException>(() => Confirm(9, 9).Send("127.0.0.1"));
             }
+        }
+
+        [Fact]
+        public void Start_print_job_reaches_the_printer_with_the_callers_values_and_its_NACK_comes_back()
+        {
+            using (var device = new DeviceSdkPrinter())
+            {
+                device.Printer.Answer("AppReqExtStartJob",
+                    "<AppResExtStartJob><Result><ResultInfo>1</ResultInfo></Result></AppResExtStartJob>");
+
+                Assert.True(StartPrint("s-1", "u-1", 2, PrintDuplexType.Simplex).Send("127.0.0.1"));
+                Assert.True(StartPrint("s-2", "u-2", 5, PrintDuplexType.Duplex).Send("127.0.0.1"));
+
+                var received = device.Printer.Received;
+                Assert.Equal(new[] { "AppReqExtStartJob", "AppReqExtStartJob" }, received.Select(r => r.Name));
+                Assert.Contains("<Session><ID>s-1</ID></Session>", received[0].Message);
+                Assert.Contains("<User><ID>u-1</ID></User>", received[0].Message);
+                Assert.Contains("<Copies><Value>2</Value></Copies>", received[0].Message);
+                Assert.Contains("<Duplex><Value>1</Value></Duplex>", received[0].Message);
+                Assert.Contains("<Session><ID>s-2</ID></Session>", received[1].Message);
+                Assert.Contains("<User><ID>u-2</ID></User>", received[1].Message);
+                Assert.Contains("<Copies><Value>5</Value></Copies>", received[1].Message);
+                Assert.Contains("<Duplex><Value>2</Value></Duplex>", received[1].Message);
+
+                device.Printer.Answer("AppReqExtStartJob",
+                    "<AppResExtStartJob><Result><ResultInfo>2</ResultInfo><ErrorInfo><Code>7</Code><Description>no paper</Description></ErrorInfo></Result></AppResExtStartJob>");
+                var nacked = StartPrint("s-3", "u-3", 1, PrintDuplexType.Simplex);
+                Assert.False(nacked.Send("127.0.0.1"));
+                Assert.True(nacked.HasNackError);
+                Assert.Equal("7", nacked.NackError.Code);
+            }
+        }
+
+        private static StartPrintJobRequest StartPrint(string session, string user, int copies, PrintDuplexType duplex)
+        {
+            var request = new StartPrintJobRequest { SessionID = session, UserID = user };
+            request.ClientProtocol.FunctionVersion.Major = 4;
+            request.ClientProtocol.FunctionVersion.Minor = 6;
+            request.PrintSetting.Copies = copies;
+            request.PrintSetting.Duplex.Value = duplex;
+            return request;
         }
 
         [Fact]

@@ -149,7 +149,7 @@ namespace Mps.Client.Mfp.Host.Tests
             {
                 if (up)
                 {
-                    // It guards its job data route only; it has no controller, so the rest is not found.
+                    // It guards its job data route only; other routes are not found.
                     Assert.Equal(HttpStatusCode.Unauthorized, (await _client.GetAsync(Workpath + "tracking/jobData")).StatusCode);
                     var reply = await _client.GetAsync(Workpath + "tracking/other");
                     Assert.Equal(HttpStatusCode.NotFound, reply.StatusCode);

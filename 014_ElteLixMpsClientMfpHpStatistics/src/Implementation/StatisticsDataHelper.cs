@@ -102,10 +102,18 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
             }
         }
 
+        private DocumentTransactionCounts Summarize(List<Page> pages, string methodName, out bool duplex, out string paperSize)
+        {
+            var counts = Count(pages, out duplex, out paperSize);
+            _logger.Runtime.LogVerbose(Vendor.HP,
+                $"[StatisticsDataHelper.{methodName}] jobId: {_endOfJobNotification?.JobId} Pages: {counts.Pages} PagesBW: {counts.PagesBW} PagesColor: {counts.PagesColor} Sheets: {counts.Sheets} Duplex: {duplex} PaperSize: {paperSize}");
+            return counts;
+        }
+
         /// <summary>
         /// Duplex pages come in pairs, one sheet per pair; the paper size is the first page's.
         /// </summary>
-        private DocumentTransactionCounts Summarize(List<Page> pages, string methodName, out bool duplex, out string paperSize)
+        public static DocumentTransactionCounts Count(List<Page> pages, out bool duplex, out string paperSize)
         {
             var pagesColor = pages.Count(p => p.Color == Page.COLOR);
             var duplexPages = pages.Count(p => p.Plex == Page.DUPLEX);
@@ -119,18 +127,15 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
             };
             duplex = duplexPages > 0;
             paperSize = pages.FirstOrDefault()?.Size ?? string.Empty;
-
-            _logger.Runtime.LogVerbose(Vendor.HP,
-                $"[StatisticsDataHelper.{methodName}] jobId: {_endOfJobNotification?.JobId} Pages: {counts.Pages} PagesBW: {counts.PagesBW} PagesColor: {counts.PagesColor} Sheets: {counts.Sheets} Duplex: {duplex} PaperSize: {paperSize}");
             return counts;
         }
 
-        private static int ToColor(ImpressionClassification impressionClassification)
+        public static int ToColor(ImpressionClassification impressionClassification)
         {
             return impressionClassification == ImpressionClassification.Color ? Page.COLOR : Page.MONO;
         }
 
-        private static int ToPlex(Plex plex)
+        public static int ToPlex(Plex plex)
         {
             return plex == Plex.Duplex ? Page.DUPLEX : Page.SIMPLEX;
         }

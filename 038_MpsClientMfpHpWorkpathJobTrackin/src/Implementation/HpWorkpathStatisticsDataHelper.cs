@@ -6,6 +6,7 @@ using ElteLix.Mps.Client.Mfp.Interfaces;
 using Evritro.Mps.SecurePullPrint.iMFP.DataService.Models;
 using Mps.Client.Mfp.HpWorkpath.JobTracking.Interfaces;
 using Mps.Client.Mfp.HpWorkpath.JobTracking.Model;
+using StatisticsDataHelper = ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation.StatisticsDataHelper;
 
 namespace Mps.Client.Mfp.HpWorkpath.JobTracking.Implementation
 {
@@ -34,9 +35,9 @@ namespace Mps.Client.Mfp.HpWorkpath.JobTracking.Implementation
             {
                 for (var i = 0; i < set.Count; i++)
                 {
-                    copyJob.AddPage(new Page(set.MediaSizeId.ToString(), ToColor(set.FrontImpressionClassification), ToPlex(set.Plex)));
+                    copyJob.AddPage(new Page(set.MediaSizeId.ToString(), StatisticsDataHelper.ToColor(set.FrontImpressionClassification), StatisticsDataHelper.ToPlex(set.Plex)));
                     if (set.Plex == Plex.Duplex)
-                        copyJob.AddPage(new Page(set.MediaSizeId.ToString(), ToColor(set.BackImpressionClassification), Page.DUPLEX));
+                        copyJob.AddPage(new Page(set.MediaSizeId.ToString(), StatisticsDataHelper.ToColor(set.BackImpressionClassification), Page.DUPLEX));
                 }
             }
 
@@ -76,43 +77,18 @@ namespace Mps.Client.Mfp.HpWorkpath.JobTracking.Implementation
             foreach (var set in Data?.ScanInfo?.ScannedSheetInfo?.ScannedSheetSets ?? Enumerable.Empty<ScannedSheetSets>())
             {
                 var sides = set.Plex == Plex.Duplex ? 2 : 1;
-                var plex = asFaxPages ? Page.SIMPLEX : ToPlex(set.Plex);
+                var plex = asFaxPages ? Page.SIMPLEX : StatisticsDataHelper.ToPlex(set.Plex);
                 for (long i = 0; i < set.Count * sides; i++)
                     addPage(new Page(set.MediaSizeId.ToString(), Page.MONO, plex));
             }
         }
 
-        /// <summary>
-        /// Duplex pages come in pairs, one sheet per pair; the paper size is the first page's.
-        /// </summary>
         private DocumentTransactionCounts Summarize(List<Page> pages, string methodName, out bool duplex, out string paperSize)
         {
-            var pagesColor = pages.Count(p => p.Color == Page.COLOR);
-            var duplexPages = pages.Count(p => p.Plex == Page.DUPLEX);
-            var counts = new DocumentTransactionCounts
-            {
-                Pages = pages.Count,
-                PagesColor = pagesColor,
-                PagesBW = pages.Count - pagesColor,
-                Sheets = pages.Count - duplexPages + (duplexPages + 1) / 2,
-                Copies = 1
-            };
-            duplex = duplexPages > 0;
-            paperSize = pages.FirstOrDefault()?.Size ?? string.Empty;
-
+            var counts = StatisticsDataHelper.Count(pages, out duplex, out paperSize);
             _logger.Runtime.LogVerbose(Vendor.HpWorkpath,
                 $"[HpWorkpathStatisticsDataHelper.{methodName}] device: {_jobEvent?.DeviceId} jobId: {Data?.JobId} Pages: {counts.Pages} PagesBW: {counts.PagesBW} PagesColor: {counts.PagesColor} Sheets: {counts.Sheets} Duplex: {duplex} PaperSize: {paperSize}");
             return counts;
-        }
-
-        private static int ToColor(ImpressionClassification impressionClassification)
-        {
-            return impressionClassification == ImpressionClassification.Color ? Page.COLOR : Page.MONO;
-        }
-
-        private static int ToPlex(Plex plex)
-        {
-            return plex == Plex.Duplex ? Page.DUPLEX : Page.SIMPLEX;
         }
     }
 }

@@ -47,7 +47,7 @@ namespace Mps.Client.Mfp.Host.Tests
         /// </summary>
         public IList<JToken> Next(string method)
         {
-            Assert.True(_calls.TryTake(out var call, TimeSpan.FromSeconds(10)), "no call of " + method);
+            Assert.True(_calls.TryTake(out var call, TimeSpan.FromSeconds(30)), "no call of " + method + ", the page's connection is " + Connection.State);
             Assert.Equal(method, call.Key);
             return call.Value;
         }

@@ -105,7 +105,7 @@ namespace Mps.Client.Mfp.Host.Tests
 
             _printer.PostHidReports(Address, ServerContextId, null, commonReaderVendor, commonReaderProduct, read("00FF"));
             Thread.Sleep(3000);
-            Assert.Null(WaitForSession(s => false)?.User?.CardId);
+            Assert.Null(_host.Resolve<ISessionService>().GetSessionAsync(_host.AssetId).GetAwaiter().GetResult()?.User?.CardId);
 
             // The default 26-bit decoding: facility 2, id 37248.
             _printer.PostHidReports(Address, ServerContextId, null, commonReaderVendor, commonReaderProduct, read("0001"));

@@ -47,7 +47,11 @@ namespace Mps.Client.Mfp.Host.Tests
         /// </summary>
         public IList<JToken> Next(string method)
         {
-            Assert.True(_calls.TryTake(out var call, TimeSpan.FromSeconds(30)), "no call of " + method + ", the page's connection is " + Connection.State);
+            KeyValuePair<string, IList<JToken>> call;
+            // The hub announces the version again on each reconnect, which a loaded machine now and then makes.
+            do
+                Assert.True(_calls.TryTake(out call, TimeSpan.FromSeconds(30)), "no call of " + method + ", the page's connection is " + Connection.State);
+            while (call.Key == ClientMethods.ProcessApplicationVersion && method != ClientMethods.ProcessApplicationVersion);
             Assert.Equal(method, call.Key);
             return call.Value;
         }

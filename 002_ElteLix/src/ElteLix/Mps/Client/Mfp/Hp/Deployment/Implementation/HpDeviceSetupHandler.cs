@@ -338,7 +338,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
             }
             catch (Exception e)
             {
-                _logger.Deployment.LogError(Vendor, e, $"Exception caught in [{nameof(HpDeviceSetupHandler)}.{nameof(Install)}] for device {_hpDeviceSetupDetails.DeviceId}");
+                _logger.Deployment.LogError(Vendor, e, $"Exception caught in [{nameof(HpDeviceSetupHandler)}.{nameof(Install)}] for device {_hpDeviceSetupDetails?.DeviceId}");
                 // Any unexpected exception collapses to the generic "Error", so the success metric
                 // records a failure.
                 result.Error = "Error";

@@ -163,7 +163,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
 						dui = DeviceUserInterface.CSeries;
 						deviceManagerResult.Success = true;
 					}
-					else
+					else if (!deviceManagerResult.Success)
 					{
 						LastError = action + " failed on " + HpDeviceSetupDetails.DeviceAddress + " because the device touchscreen size could not be determined.";
 						Exception = deviceManagerResult.Exception;

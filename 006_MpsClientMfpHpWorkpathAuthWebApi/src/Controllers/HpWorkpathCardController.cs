@@ -76,8 +76,8 @@ namespace Mps.Client.Mfp.HpWorkpath.Auth.WebApi.Controllers
             }
 
             // The card id delivered by the device SDK may carry characters such as '[', ']', '"' and spaces around it,
-            // so leading and trailing whitespace is trimmed from the translated id.
-            var accessControl = _cardIdTranslator.GetCardId(assetId, customerId, hidReportEventData.VendorId, hidReportEventData.ProductId, fullCardId).Trim();
+            // so those characters and whitespace are trimmed from both ends of the translated id.
+            var accessControl = _cardIdTranslator.GetCardId(assetId, customerId, hidReportEventData.VendorId, hidReportEventData.ProductId, fullCardId).Trim('[', ']', '"', ' ', '\t', '\r', '\n');
 
             return Request.CreateResponse(HttpStatusCode.OK, accessControl);
         }

@@ -17,7 +17,7 @@ namespace ElteLix.Mps.Client.Mfp.Web.Commons.Standard.Implementation
             }
 
             // A missing header throws instead of returning an empty list, so
-            // TryRetrieveTokenFromHeader can throw despite its name.
+            // TryRetrieveTokenFromHeader checks for the header first.
             throw new ApplicationException("Could not find ServerContextId in Authorization header.");
         }
 
@@ -49,6 +49,11 @@ namespace ElteLix.Mps.Client.Mfp.Web.Commons.Standard.Implementation
 
         public string TryRetrieveTokenFromHeader(HttpRequestHeaders requestHeaders)
         {
+            if (!requestHeaders.TryGetValues("Authorization", out _))
+            {
+                return null;
+            }
+
             var authHeaders = GetAuthorizationHeader(requestHeaders);
             return TryRetrieveToken(authHeaders);
         }

@@ -29,10 +29,9 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
                     XmlNodeList faxCallsNodes = element.GetElementsByTagName("jasi:FaxCalls");
                     foreach (XmlNode parentNode in faxCallsNodes)
                     {
-                        // The FaxCall search runs on the outer element, not parentNode, so with
-                        // more than one FaxCalls element every call is added once per FaxCalls
-                        // element.
-                        XmlNodeList faxCallChildNodes = element.GetElementsByTagName("jasi:FaxCall");
+                        // The FaxCall search runs on each FaxCalls element, so every call is
+                        // added once.
+                        XmlNodeList faxCallChildNodes = ((XmlElement)parentNode).GetElementsByTagName("jasi:FaxCall");
                         foreach (XmlNode faxCallChildNode in faxCallChildNodes)
                         {
                             FaxCall faxCall = new FaxCall();

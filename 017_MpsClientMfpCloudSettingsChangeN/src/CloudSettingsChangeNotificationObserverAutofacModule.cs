@@ -33,7 +33,7 @@ namespace Mps.Client.Mfp.CloudSettingsChangeNotificationObserver
 
             // A factory lets the service resolve the subscriber, and with it the bus and config,
             // only when needed.
-            builder.Register(c => { return new Func<IMpsEventSubscriber>(() => c.Resolve<IMpsEventSubscriber>()); });
+            builder.Register(c => { var context = c.Resolve<IComponentContext>(); return new Func<IMpsEventSubscriber>(() => context.Resolve<IMpsEventSubscriber>()); });
 
             builder.RegisterType<CloudSettingsChangeNotificationObserverService>().As<ElteLix.Mps.Client.Mfp.Interfaces.IChildService>().SingleInstance();
         }

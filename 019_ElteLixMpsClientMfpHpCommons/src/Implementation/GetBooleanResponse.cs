@@ -10,8 +10,8 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Commons.Implementation
     public class GetBooleanResponse
     {
         /// <summary>
-        /// Set only by the factory methods; an instance made any other way has null here, and the
-        /// status properties then throw.
+        /// Set by the factory methods and on deserialization; an instance made any other way has
+        /// null here, and the status properties then throw.
         /// </summary>
         private GenericResponse _genericResponse;
 
@@ -37,6 +37,12 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Commons.Implementation
         {
             get => _genericResponse.TransactionId;
             set => _genericResponse.TransactionId = value;
+        }
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            _genericResponse = (GenericResponse)FormatterServices.GetUninitializedObject(typeof(GenericResponse));
         }
 
         public static GetBooleanResponse CreateSuccessResponse(bool result, string transactionId = null)

@@ -92,12 +92,13 @@ namespace Mps.Client.Mfp.Toshiba.Auth.WebApi.Controllers
                     return response;
                 }
                 // Every failure path reaches the client with the ReplyTo header. An exception
-                // leaves the default status of 200 with no body.
+                // returns 400 with no body.
                 response.StatusCode = HttpStatusCode.BadRequest;
             }
             catch (Exception ex)
             {
                 _logger.Runtime.LogError(ElteLix.Mps.Client.Mfp.Constants.Vendor.Toshiba, "[" + methodName + "] exception in GetCapabilities : " + ex.Message);
+                response.StatusCode = HttpStatusCode.BadRequest;
             }
 
             return response;
@@ -425,12 +426,16 @@ namespace Mps.Client.Mfp.Toshiba.Auth.WebApi.Controllers
 
         private async Task SendFile(string assetId, string scanConfiguration)
         {
-            // If either client fails to open, this returns without sending anything, and
-            // InitializeScan still reports success.
+            // If either client fails to open, this throws without sending anything, so
+            // InitializeScan reports failure.
             if (OpenSubscriptionManagerClient() && OpenScannerServiceTypeClient())
             {
                 List<byte[]> byteArrayList = _toshibaSdkService.RetrieveScannedFile();
                 await ScannedFile(scanConfiguration, byteArrayList, assetId);
+            }
+            else
+            {
+                throw new InvalidOperationException("Failed to open Toshiba SDK clients.");
             }
         }
 

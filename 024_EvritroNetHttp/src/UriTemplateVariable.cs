@@ -41,13 +41,15 @@ namespace Evritro.Net.Http {
         public string Resolve(IDictionary<string, object> parameters) {
             OperatorConfiguration op = OperatorConfiguration.GetOperatorConfiguration(Operator);
             StringBuilder results = new StringBuilder();
+            bool any = false;
             foreach (var spec in Segments) {
                 var result = spec.Resolve(op, parameters);
                 // A missing or null value, or an empty list or dictionary, is skipped entirely,
                 // adding neither a leader nor a separator.
                 if (result == null) continue;
                 // We have a result, append the separator (if appropriate)
-                results.Append(results.Length > 0 ? op.Separator : op.Leader);
+                results.Append(any ? op.Separator : op.Leader);
+                any = true;
                 results.Append(result);
             }
             return results.ToString();

@@ -124,7 +124,7 @@ namespace Evritro.Net.Http {
             return string.Join(Explode ? operatorConfiguration.Separator : ",", dict);
         }
 
-        private static string AppendValue(object value, int maxLength, bool allowReserved) => AppendValue(value.ToString(), maxLength, allowReserved);
+        private static string AppendValue(object value, int maxLength, bool allowReserved) => AppendValue(value?.ToString() ?? string.Empty, maxLength, allowReserved);
 
         private static string AppendValue(string value, int maxLength, bool allowReserved) {
             // Truncation counts UTF-16 chars before encoding, e.g. "{x:3}" with "hello" gives
@@ -135,7 +135,8 @@ namespace Evritro.Net.Http {
 
         private static string Encode(string value, bool allowReserved) {
             var result = new StringBuilder();
-            foreach (char c in value) {
+            for (int i = 0; i < value.Length; i++) {
+                char c = value[i];
                 if (c >= 'A' && c <= 'Z' || c >= 'a' && c <= 'z' || char.IsDigit(c) || UriUnreservedSymbols.IndexOf(c) != -1 || allowReserved && UriReservedSymbols.IndexOf(c) != -1) {
                     result.Append(c);
                 }
@@ -143,7 +144,8 @@ namespace Evritro.Net.Http {
                     // Each non-allowed char is UTF-8 encoded then written as uppercase hex
                     // triplets, e.g. a space gives "%20" and "é" gives "%C3%A9"; a lone surrogate
                     // is encoded on its own.
-                    result.Append(Encoding.UTF8.GetBytes(new[] { c }).Aggregate("", (agg, val) => agg + '%' + val.ToString("X2")));
+                    var chars = char.IsHighSurrogate(c) && i + 1 < value.Length && char.IsLowSurrogate(value[i + 1]) ? new[] { c, value[++i] } : new[] { c };
+                    result.Append(Encoding.UTF8.GetBytes(chars).Aggregate("", (agg, val) => agg + '%' + val.ToString("X2")));
                 }
             }
             return result.ToString();

@@ -23,7 +23,7 @@ namespace OXPd.Common {
         /// <exception cref="IOException">File errors.</exception>
         public static T FromFile(String filename)  {
             // Allocate the serializer, deserialize the object, and return.
-            using (Stream fileReader = new FileStream(filename, FileMode.Open)) {
+            using (Stream fileReader = new FileStream(filename, FileMode.Open, FileAccess.Read)) {
                 // FileMode.Open throws if the file is missing; the stream is closed even when
                 // deserialization fails.
                 XmlSerializer serializer = new XmlSerializer(typeof(T));

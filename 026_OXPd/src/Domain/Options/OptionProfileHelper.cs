@@ -533,10 +533,10 @@ namespace OXPd.Domain.Options
             {
                 if (invalidValueRule.optionValues != null)
                 {
-                    // InvalidValues rules are also intersected rather than combined. A value is
-                    // excluded only when every active InvalidValues rule lists it: {A,B} and {B}
-                    // exclude only B.
-                    invalidValues = invalidValues != null ? invalidValues.Intersect(invalidValueRule.optionValues).ToList() : invalidValueRule.optionValues.ToList();
+                    // InvalidValues rules are combined rather than intersected. A value is
+                    // excluded when any active InvalidValues rule lists it: {A,B} and {B}
+                    // exclude A and B.
+                    invalidValues = invalidValues != null ? invalidValues.Union(invalidValueRule.optionValues).ToList() : invalidValueRule.optionValues.ToList();
                 }
             }
             // Matching here is case-sensitive, even though the evaluation of ValidValues rules
@@ -591,7 +591,7 @@ namespace OXPd.Domain.Options
             {
                 if (invalidValueRule.optionValues != null)
                 {
-                    invalidValues = invalidValues != null ? invalidValues.Intersect(invalidValueRule.optionValues).ToList() : invalidValueRule.optionValues.ToList();
+                    invalidValues = invalidValues != null ? invalidValues.Union(invalidValueRule.optionValues).ToList() : invalidValueRule.optionValues.ToList();
                 }
             }
 

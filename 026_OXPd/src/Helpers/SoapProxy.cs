@@ -230,7 +230,7 @@ namespace OXPd.Helpers
       public override string ToString()
       {
          return "[" +
-                GetServiceName() + " SoapProxy,hostname=" + hostname + ",uri=" + serviceUri + ",adminPassword=" + adminPassword + "]";
+                GetServiceName() + " SoapProxy,hostname=" + hostname + ",uri=" + serviceUri + "]";
       }
 
       public void Close()

@@ -6,8 +6,7 @@ using OpenFeature.Model;
 namespace Evritro.FeatureFlags;
 
 /// <summary>
-/// Compares OpenFeature values structurally. Lists and structures are compared element by element
-/// through their hashes.
+/// Compares OpenFeature values structurally. Lists and structures are compared element by element.
 /// </summary>
 public class ValueEqualityComparer : EqualityComparer<Value>
 {
@@ -16,9 +15,33 @@ public class ValueEqualityComparer : EqualityComparer<Value>
         if (ReferenceEquals(x, y)) return true;
         if (x is null) return false;
         if (y is null) return false;
-        // Equality is decided only by hash equality, so two different values whose hashes collide
-        // compare as equal.
-        return GetHashCode(x) == GetHashCode(y);
+        // Lists are compared in order, structures key by key and scalars through AsObject.
+        if (x.IsList || y.IsList)
+        {
+            if (!x.IsList || !y.IsList) return false;
+            var xs = x.AsList!;
+            var ys = y.AsList!;
+            if (xs.Count != ys.Count) return false;
+            for (var i = 0; i < xs.Count; i++)
+            {
+                if (!Equals(xs[i], ys[i])) return false;
+            }
+            return true;
+        }
+        if (x.IsStructure || y.IsStructure)
+        {
+            if (!x.IsStructure || !y.IsStructure) return false;
+            var xStruct = x.AsStructure!;
+            var yStruct = y.AsStructure!;
+            if (xStruct.Count != yStruct.Count) return false;
+            foreach (var pair in xStruct)
+            {
+                if (!yStruct.TryGetValue(pair.Key, out var other)) return false;
+                if (!Equals(pair.Value, other)) return false;
+            }
+            return true;
+        }
+        return object.Equals(x.AsObject, y.AsObject);
     }
 
     public override int GetHashCode(Value? value)

@@ -14,6 +14,10 @@ namespace OpenFeature.Model
             _attributes = ImmutableDictionary.CreateRange(attributes);
         }
 
+        public int Count => _attributes.Count;
+
+        public bool TryGetValue(string key, out Value value) => _attributes.TryGetValue(key, out value);
+
         public IEnumerator<KeyValuePair<string, Value>> GetEnumerator() => _attributes.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -37,7 +37,9 @@ namespace Evritro.IdentityModel.Client
         private static readonly HashSet<string> SensitiveHeaderFields = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "Authorization",
-            "Proxy-Authorization"
+            "Proxy-Authorization",
+            "Cookie",
+            "Set-Cookie"
         };
 
         /// <summary>

@@ -168,10 +168,9 @@ namespace Evritro.IdentityModel.Extensions
 
         public static TokenRequest RequestResourceOwnerPasswordAsync(this TokenRequest request, string userName, string password, string scope = null, object extra = null)
         {
-            // GrantType is set to "scope" while the password grant type is also sent as a
-            // grant_type parameter; which one reaches the server depends on how IdentityModel
-            // merges them.
-            request.GrantType = "scope";
+            // GrantType is set to the password grant type, which is also sent as a
+            // grant_type parameter.
+            request.GrantType = OidcConstants.GrantTypes.Password;
             request.Parameters = request.Parameters.Merge(new Parameters
             {
                 {OidcConstants.TokenRequest.GrantType, OidcConstants.GrantTypes.Password},

@@ -219,15 +219,18 @@ namespace Mps.Client.Mfp.Canon.Auth.WebApi.Controllers
                         accessToken = await _authenticationService.AuthenticateUserCredentialsAsync(credentials, customerId, assetId);
                     }
 
-                    // The session is written after the service returns, even when the token is
-                    // null, so a failed sign-in still stores the user into the device session.
-                    await GetAndUpdateSessionAsync(assetId, credentials, accessToken);
+                    // The session is written only when the service returns a token, so a failed
+                    // sign-in leaves the device session untouched.
+                    if (accessToken != null)
+                    {
+                        await GetAndUpdateSessionAsync(assetId, credentials, accessToken);
 
-                    // Reloaded after the save so the accounting metadata is built from the stored
-                    // session rather than a local copy.
-                    var session = await _sessionService.GetSessionAsync(assetId);
+                        // Reloaded after the save so the accounting metadata is built from the stored
+                        // session rather than a local copy.
+                        var session = await _sessionService.GetSessionAsync(assetId);
 
-                    _userMetadataCacheHandler.SaveUserAccountingMetadata(session, accessToken, credentials.Username);
+                        _userMetadataCacheHandler.SaveUserAccountingMetadata(session, accessToken, credentials.Username);
+                    }
 
                     return ResolveAuthenticationRequest( accessToken, credentials, null);
                 }
@@ -263,7 +266,10 @@ namespace Mps.Client.Mfp.Canon.Auth.WebApi.Controllers
                         accessToken = await _authenticationService.RegisterCardAsync(credentials, customerId, assetId);
                     }
 
-                    await GetAndUpdateSessionAsync(assetId, credentials, accessToken);
+                    if (accessToken != null)
+                    {
+                        await GetAndUpdateSessionAsync(assetId, credentials, accessToken);
+                    }
 
                     return ResolveAuthenticationRequest(accessToken, credentials, null);
                 }

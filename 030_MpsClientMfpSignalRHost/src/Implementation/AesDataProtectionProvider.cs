@@ -43,7 +43,7 @@ namespace Mps.Client.Mfp.SignalRHost.Implementation
                 ms.Write(aes.IV, 0, aes.IV.Length);
                 using (var enc = aes.CreateEncryptor())
                 using (var cs = new CryptoStream(ms, enc, CryptoStreamMode.Write))
-                using (var hmac = SHA256.Create())
+                using (var hmac = new HMACSHA256(_key))
                 {
                     var hash = hmac.ComputeHash(userData);
                     cs.Write(hash, 0, hmac.HashSize / 8);
@@ -62,7 +62,7 @@ namespace Mps.Client.Mfp.SignalRHost.Implementation
                 aes.Key = _key;
                 using (var dec = aes.CreateDecryptor())
                 using (var cs = new CryptoStream(ms, dec, CryptoStreamMode.Read))
-                using (var hmac = SHA256.Create())
+                using (var hmac = new HMACSHA256(_key))
                 {
                     var hashLength = hmac.HashSize / 8;
                     var hash = ReadOrThrow(cs, hashLength);

@@ -54,9 +54,12 @@ namespace Mps.Client.Mfp.SignalRHost.Implementation
                 return Enumerable.Empty<string>();
             }
 
-            return _connections.TryGetValue(key, out var connections)
-                ? connections
-                : Enumerable.Empty<string>();
+            lock (_connections)
+            {
+                return _connections.TryGetValue(key, out var connections)
+                    ? connections.ToList()
+                    : Enumerable.Empty<string>();
+            }
         }
 
         /// <summary>

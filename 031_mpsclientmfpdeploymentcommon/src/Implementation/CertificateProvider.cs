@@ -109,8 +109,8 @@ namespace mps.client.mfp.deployment.common.Implementation
         }
 
         /// <summary>
-        /// Import failures are logged here and never rethrown, so the caller always gets a
-        /// certificate object even when nothing was imported.
+        /// Import failures are logged here and rethrown, so the caller can skip a file that
+        /// could not be imported.
         /// </summary>
         private X509Certificate2 ReadCertificateFromDisk(string path)
         {
@@ -124,18 +124,22 @@ namespace mps.client.mfp.deployment.common.Implementation
             catch (DirectoryNotFoundException e)
             {
                 _logger.Deployment.LogError(Vendor.LogCentral, e, $"Exception caught in [CertificateProvider.ReadCertificateFromDisk] The directory specified could not be found.");
+                throw;
             }
             catch (IOException e)
             {
                 _logger.Deployment.LogError(Vendor.LogCentral, e, $"Exception caught in [CertificateProvider.ReadCertificateFromDisk] A file in the directory could not be accessed.");
+                throw;
             }
             catch (NullReferenceException e)
             {
                 _logger.Deployment.LogError(Vendor.LogCentral, e, $"Exception caught in [CertificateProvider.ReadCertificateFromDisk] Installer does not have access to that type of file.");
+                throw;
             }
             catch (Exception e)
             {
                 _logger.Deployment.LogError(Vendor.LogCentral, e, $"Exception caught in [CertificateProvider.ReadCertificateFromDisk] Installer does not have access to that type of file.");
+                throw;
             }
 
             return certObj;

@@ -169,9 +169,8 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             e.Response.FunctionLimitation.AllowMobileReception = functionOptions.AllowMobileReception;
             e.Response.FunctionLimitation.AllowMonochromePrint = functionOptions.AllowPublicUserMonochromePrint;
             e.Response.FunctionLimitation.AllowPrint = functionOptions.AllowPrint;
-            // This later assignment replaces the AllowPublicUserColorPrint value set above, so
-            // true is what the device receives.
-            e.Response.FunctionLimitation.AllowColorPrint = true;           
+            // This later assignment repeats the AllowPublicUserColorPrint value set above.
+            e.Response.FunctionLimitation.AllowColorPrint = functionOptions.AllowPublicUserColorPrint;           
             e.Response.FunctionLimitation.AllowPrintSend = functionOptions.AllowPrintSend;
             e.Response.FunctionLimitation.AllowScan = functionOptions.AllowScan;
             e.Response.FunctionLimitation.AllowScanToUsb = functionOptions.AllowScanToUsb;
@@ -209,12 +208,23 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             _logger.Runtime.LogVerbose(Vendor.Km, $"[AuthBrowserService.OnStartupRequest] from {e.IPAddress}");
 
             e.Response.Result = true;
-            // Guid.Parse throws FormatException on a malformed MfpNode. The other handlers use
-            // TryParse instead.
-            var sessionId = Guid.Parse(e.Request.MfpNode);
+            // A malformed MfpNode or a missing session returns false to the device, as in the
+            // logout handler.
+            if (!Guid.TryParse(e.Request.MfpNode, out var sessionId))
+            {
+                _logger.Runtime.LogError(Vendor.Km, $"[AuthBrowserService.OnStartupRequest] MfpNode value is not valid assetId.");
+                e.Response.Result = false;
+                return;
+            }
             // The SDK event is synchronous, so the async session lookup is blocked on until it
             // completes.
             var session = _sessionService.GetSessionAsync(sessionId).GetAwaiter().GetResult();
+            if (session == null)
+            {
+                _logger.Runtime.LogError(Vendor.Km, $"[AuthBrowserService.OnStartupRequest] Session not found.");
+                e.Response.Result = false;
+                return;
+            }
 
             // Any failure in the auth-to-home lookup is treated as disabled, so startup falls
             // through to the scan-to check.

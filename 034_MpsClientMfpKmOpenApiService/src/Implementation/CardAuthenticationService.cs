@@ -354,7 +354,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                     int[] i = new int[8];
                     for (int k = 0; k < 8; k++)
                     {
-                        i[k] = (int)stream.ReadByte();
+                        i[k] = Math.Max(0, stream.ReadByte());
                         strCardId += i[k].ToString("X2");
                     }
 

@@ -140,9 +140,13 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                     // A failed installed-apps read here is only logged. The provider is still
                     // cached below, so later calls return it without retrying the read.
                     ApplicationInfoCollection installedApps;
-                    if (!_deviceInfoProviderFactory(device).GetInstalledApps(true, out installedApps).Success)
+                    if (!deviceInfoProvider.GetInstalledApps(true, out installedApps).Success)
                     {
                         _logger.Runtime.LogError(ElteLix.Mps.Client.Mfp.Constants.Vendor.Konica, "[DeviceManager.GetDeviceInfoProvider] Unable to get DeviceInfoProvider for " + device.IpAddress);
+                    }
+                    else
+                    {
+                        deviceInfoProvider.Device.InstalledApplications = installedApps;
                     }
                     _deviceInfoProviders[deviceInfoProvider.Device.IpAddress] = deviceInfoProvider;
                 }
@@ -193,9 +197,12 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
         {
             // Drops the cached provider so that SetupUnlock below builds a new one and re-reads
             // the function versions and app list for this sign-in.
-            if (_deviceInfoProviders.ContainsKey(device.IpAddress))
+            lock (DeviceInfoProviderLock)
             {
-                _deviceInfoProviders.Remove(device.IpAddress);
+                if (_deviceInfoProviders.ContainsKey(device.IpAddress))
+                {
+                    _deviceInfoProviders.Remove(device.IpAddress);
+                }
             }
             // The request is built first because the accounting metadata needs the device-side
             // user id it carries.
@@ -269,9 +276,9 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
         }
 
         /// <summary>
-        /// Signs the user out through the authentication-browser app. Only the result of Send
-        /// decides success here. The NACK is read only on the failure path, to pick the log
-        /// message.
+        /// Signs the user out through the authentication-browser app. Success requires both that
+        /// the send went through and that the device did not answer with a NACK. On the failure
+        /// path the NACK also picks the log message.
         /// </summary>
         public async Task<bool> Lock(IKmDevice device, Guid AssetId, bool clearUserDataOnLockFailure = true)
         {
@@ -285,7 +292,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             disconnectAuthenticationApp.ClientProtocol.FunctionVersion.Major = deviceInfoProvider.Device.AuthBrowserFunctionVersion.MajorFunctionVersion;
             disconnectAuthenticationApp.ClientProtocol.FunctionVersion.Minor = deviceInfoProvider.Device.AuthBrowserFunctionVersion.MinorFunctionVersion;
 
-            if (disconnectAuthenticationApp.Send(device.IpAddress))
+            if (disconnectAuthenticationApp.Send(device.IpAddress) && !disconnectAuthenticationApp.HasNackError)
             {
                 _logger.Runtime.Log(ElteLix.Mps.Client.Mfp.Constants.Vendor.Konica, "APP > MFP ({0}): Sending LogoutUserRequest request - SUCCEEDED", device.IpAddress);
                 _profilingService.RecordCheckpointAndFlush(assetId.ToString(), Category.DeviceUnlock, ElteLix.Mps.Client.Mfp.Constants.Vendor.Konica, "[DeviceManager.lock] Finished locking the device");

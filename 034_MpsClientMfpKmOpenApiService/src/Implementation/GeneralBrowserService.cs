@@ -311,7 +311,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                 var scannedFileList = GetScannedFileList(controlFileName, scanConfiguration.FileName.ToString());
                 authorizedToken = GetAccessToken(assetId, userAuthorizedData.AccessToken);
 
-                if (_tempFileEnvironment != null && _tempFileEnvironment.UseTemporaryFileStorage.Value)
+                if (_tempFileEnvironment != null && _tempFileEnvironment.UseTemporaryFileStorage == true)
                 {
                     _tempFileService.CleanupOldFiles(TimeSpan.FromHours(MaxDirectoryAgeInHours));
                     
@@ -365,7 +365,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                 // Phase 1: Locate encrypted files directly from WebDAV folder
                 foreach (var file in scannedFileList)
                 {
-                    // scannedFileList contains relative tokens such as "1_FileName".
+                    // scannedFileList contains relative tokens such as "<id>_1_FileName".
                     // Normalize to local WebDAV paths for both encrypted and unencrypted variants.
                     var basePath = Path.Combine(_webDavFolderPath, file);
                     var encryptedCandidatePath = basePath + EncryptedFileExtension;
@@ -463,6 +463,8 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                         return scanContrlFilecontent;
                     }
                 }
+                scanContrlFilecontent = "";
+                fileName = "";
             }
             else
             {
@@ -521,7 +523,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             {
                 if (!IsMetadataFile(file.Name))
                 {
-                    var destinationFile = $"{iCount++}_{renameFileName}";
+                    var destinationFile = $"{Guid.NewGuid():N}_{iCount++}_{renameFileName}";
                     var sourceFilePath = Path.Combine(_webDavFolderPath, file.Name);
                     var destinationFilePath = Path.Combine(_webDavFolderPath, destinationFile);
 

@@ -95,7 +95,7 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                         if (str.EndsWith(cardIdDelimiter.ToString()))
                         {
                             strBuild.Clear();
-                            isBad = false;
+                            isBad = fragments[i + 1].Ordinal != ord + 1;
                             cameFromMiddle = true;
                             _logger.Runtime.LogVerbose(Vendor.HP, string.Format("[{0}] Delimiter in the end of the str, clearing the buffer ({1})", loggerName, i));
                         }
@@ -104,7 +104,7 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                             var parts = str.Split(cardIdDelimiter);
                             strBuild.Clear();
                             strBuild.Append(parts[parts.Length - 1]);
-                            isBad = false;
+                            isBad = fragments[i + 1].Ordinal != ord + 1;
                             cameFromMiddle = true;
                             _logger.Runtime.LogVerbose(Vendor.HP, string.Format("[{0}] Delimiter in the middle of the str, keeping what's after the delimiter ({1})", loggerName, i));
                         }

@@ -153,8 +153,12 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                 desiredConfiguration = tempSettings;
             }
 
-            // When no setting matches, desiredConfiguration stays null and DecodeData fails on its
-            // first use of the settings.
+            // When no setting matches, the card cannot be decoded and a CardReaderException is raised.
+            if (desiredConfiguration == null)
+            {
+                throw new CardReaderException($"No card decode settings found for card type: {ccrReader.readCardType}");
+            }
+
             return DecodeData(ccrReader.readDataASCII, ccrReader.numBitsRead, desiredConfiguration);
         }
 

@@ -162,9 +162,9 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                 }
 
                 // Types 1 and 2 are joined into the 8 characters of the SS0 type field, and types
-                // 3 and 4 into the SS1 type field. Blank types contribute nothing to the join.
+                // 3 and 4 into the SS1 type field. Blank types 3 and 4 are joined as "0000".
                 string configCardTypes12 = (suppliedCardType1 + suppliedCardType2);
-                string configCardTypes34 = (suppliedCardType3 + suppliedCardType4);
+                string configCardTypes34 = ((suppliedCardType3 == "" ? "0000" : suppliedCardType3) + (suppliedCardType4 == "" ? "0000" : suppliedCardType4));
 
                 var helperConfiguration = CheckInitialConfiguration(accessoryContextId, suppliedCardType1, suppliedCardType2, suppliedCardType3, suppliedCardType4, accessoriesProxy);
 
@@ -297,15 +297,16 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
 
                 #region Checking the card types for Legic compatibility and will return negetive result
 
-                // This checks the card types currently read from the device, not the supplied
-                // ones. It passes only when all four are one of the two Legic type codes.
-                if (IsUnsupportedCardTypeForLegicReader(helperConfiguration.CardType1, helperConfiguration.CardType2, helperConfiguration.CardType3, helperConfiguration.CardType4))
+                // This checks the card types supplied by the administrator. It passes only when
+                // each type the reader holds (four, or two on a two-type reader) is one of the two
+                // Legic type codes.
+                if (IsUnsupportedCardTypeForLegicReader(suppliedCardType1, suppliedCardType2, suppliedCardType3, suppliedCardType4, helperConfiguration.SupportsExtendedConfiguration))
                 {
                     _logger.Runtime.LogError(Constants.Vendor.Hp,
                         "[Mfp24CardReaderHelper.CheckInitialConfiguration] Unsupported card types entered by the administrator while selecting the card reader. Please add only the hex values of the supported card types for Legic Card Reader.");
 
                     _logger.Runtime.LogError(Constants.Vendor.Hp,
-                        "[Mfp24CardReaderHelper.CheckInitialConfiguration] Unsupported card types for Legic Reader: [" + helperConfiguration.CardType1 + ", " + helperConfiguration.CardType2 + ", " + helperConfiguration.CardType3 + ", " + helperConfiguration.CardType4 + "]");
+                        "[Mfp24CardReaderHelper.CheckInitialConfiguration] Unsupported card types for Legic Reader: [" + suppliedCardType1 + ", " + suppliedCardType2 + ", " + suppliedCardType3 + ", " + suppliedCardType4 + "]");
 
                     return null;
                 }
@@ -598,8 +599,7 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                 "[Mfp24CardReaderHelper.ConfigureCardReaderBlock2] Block 2 requires reconfiguration from '" + configuration.CardType3 + configuration.CardType4 + "' to '" + suppliedCardTypes34 + "'");
 
             // The command is "SS1" + 8 type characters + 12 zeros + "\r", which is 24 characters.
-            // Blank types 3 and 4 leave the string shorter, and the command shrinks by the same
-            // amount.
+            // Blank types 3 and 4 arrive here as "0000", so the length stays the same.
             string cmd = (SetExtendedSettingsCmd + suppliedCardTypes34 + ZeroPad12) + CarriageReturn;
 
             _logger.Runtime.LogVerbose(Constants.Vendor.Hp,
@@ -613,8 +613,8 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
             //Verify for configuration
             Mfp24CardReaderHelperConfiguration updatedConfiguration = GetExtendedConfiguration(accessoryContextId, configuration, accessoriesProxy);
 
-            // Substring(0, 4) and Substring(4, 4) need at least 8 characters in the supplied
-            // string. A shorter string throws ArgumentOutOfRangeException.
+            // Substring(0, 4) and Substring(4, 4) need 8 characters in the supplied string, which
+            // blank types joined as "0000" always give.
             string expectedCardTypes34First4 = suppliedCardTypes34.Substring(0, 4) == "" ? "0000" : suppliedCardTypes34.Substring(0, 4);
             string expectedCardTypes34Second4 = suppliedCardTypes34.Substring(4, 4) == "" ? "0000" : suppliedCardTypes34.Substring(4, 4);
 
@@ -855,16 +855,17 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
         /// <param name="suppliedCardType2">second cardtype to check</param>
         /// <param name="suppliedCardType3">third cardtype to check</param>
         /// <param name="suppliedCardType4">Fourth cardtype to check</param>
+        /// <param name="supportsExtendedConfiguration">Whether the reader holds four card types; a two-type reader has no types 3 and 4 to check</param>
         /// <returns>true if any supplied cardtype is unsupported, otherwise false</returns>
-        private bool IsUnsupportedCardTypeForLegicReader(string suppliedCardType1, string suppliedCardType2, string suppliedCardType3, string suppliedCardType4)
+        private bool IsUnsupportedCardTypeForLegicReader(string suppliedCardType1, string suppliedCardType2, string suppliedCardType3, string suppliedCardType4, bool supportsExtendedConfiguration)
         {
             _logger.Runtime.LogVerbose(Constants.Vendor.Hp,
                                        $"[{nameof(Mfp24CardReaderHelper)}.{nameof(IsUnsupportedCardTypeForLegicReader)}] Legic compatibility analysis - TypeLegicFlags=[{IsLegicCard(suppliedCardType1)}, {IsLegicCard(suppliedCardType2)}, {IsLegicCard(suppliedCardType3)}, {IsLegicCard(suppliedCardType4)}], HasUnsupported={!IsLegicCard(suppliedCardType1) || !IsLegicCard(suppliedCardType2) || !IsLegicCard(suppliedCardType3) || !IsLegicCard(suppliedCardType4)}");
 
-            // Every one of the four values must be a Legic type for this to return false. An empty
-            // type 3 or 4, as set for a two-type reader, makes it return true.
+            // Types 1 and 2, and on a four-type reader types 3 and 4 too, must be Legic types for
+            // this to return false.
             return (!IsLegicCard(suppliedCardType1) || !IsLegicCard(suppliedCardType2)) ||
-                   (!IsLegicCard(suppliedCardType3) || !IsLegicCard(suppliedCardType4));
+                   (supportsExtendedConfiguration && (!IsLegicCard(suppliedCardType3) || !IsLegicCard(suppliedCardType4)));
         }
 
         /// <summary>

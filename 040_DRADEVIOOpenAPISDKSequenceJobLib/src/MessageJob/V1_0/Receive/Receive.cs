@@ -189,8 +189,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V1_0.Receive
 
                 base.OnEventConnect(this, ev);
 
-                // When the application leaves the response null, e.Response stays as it was and
-                // only the finally block touches it.
+                // When the application leaves the response null, the device gets the error result.
                 if ( ev.Response != null )
                 {
                     // The response is rebuilt field by field into the message type rather than
@@ -222,6 +221,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V1_0.Receive
                         e.Response.Session.ID = ev.Response.Session.ID;
                     }
                 }
+                else
+                {
+                    e.Response = new DRADEVIO.OpenAPISDK.MessageJob1_0Library.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = new DRADEVIO.OpenAPISDK.MessageJob1_0Library.IF.Common.ResultNS.Result();
+                    e.Response.Result.ResultInfo = "2";
+                    e.Response.Result.ErrorInfo = new DRADEVIO.OpenAPISDK.MessageJob1_0Library.IF.Common.ResultNS.ErrorInfo();
+                    e.Response.Result.ErrorInfo.Code = ERR_NOT_TAG;
+                    e.Response.Result.ErrorInfo.Description = "Internal exception.\\:Connect Event";
+                }
             }
             catch (Exception ex)
             {
@@ -249,8 +257,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V1_0.Receive
             }
             finally
             {
-                // Runs on every path, but throws if e.Response is still null, which happens when
-                // the application set no response and nothing threw.
+                // Runs on every path; e.Response is set on each of them.
                 e.Response.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             }
 

@@ -521,6 +521,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Convert
                 }
 
                 object pobj = pinfo.GetValue(metaObjectList[i - 1], null);
+                if (pobj == null)
+                {
+                    return false;
+                }
 
                 metaObjectList.Add(pobj);
             }

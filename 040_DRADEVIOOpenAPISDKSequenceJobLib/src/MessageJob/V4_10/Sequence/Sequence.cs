@@ -33,6 +33,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Sequence
         {
             m_Main = mainControlManager;
             m_Authkey = string.Empty;
+            if (deviceLoginSetting == null)
+            {
+                return;
+            }
             m_AppReqExtLogin = new MessageJob4_10Library.IF.AppReqExtLoginNS.AppReqExtLogin();
             m_AppReqExtLogin.DeviceLock = deviceLoginSetting.DeviceLock;
             // Without operator info the login request is left without it, so a later login throws
@@ -94,9 +98,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Sequence
             StatusInfo_IF.StatusInfo statusInfo = new StatusInfo_IF.StatusInfo();
             statusInfo.TotalStatus = "1";
 
-            // Stays null while a session login is held, so the request then carries a null auth
-            // key and the finally block sends no logout.
-            string authKey = null;
+            // Holds the session key while a session login is held, so the request carries it and
+            // the finally block sends no logout.
+            string authKey = IsLogin ? m_Authkey : null;
             try
             {
                 if (!IsLogin)
@@ -136,7 +140,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Sequence
         {
             StatusInfo_IF.StatusInfo statusInfo = new StatusInfo_IF.StatusInfo();
             statusInfo.TotalStatus = "1";
-            string authKey = null;
+            string authKey = IsLogin ? m_Authkey : null;
             try
             {
                 if (!IsLogin)
@@ -175,7 +179,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Sequence
         {
             StatusInfo_IF.StatusInfo statusInfo = new StatusInfo_IF.StatusInfo();
             statusInfo.TotalStatus = "1";
-            string authKey = null;
+            string authKey = IsLogin ? m_Authkey : null;
             try
             {
                 if (!IsLogin)
@@ -328,8 +332,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Sequence
         }
 
         /// <summary>
-        /// Merges a message-layer status into the sequence status. Only a failing status that has
-        /// an error list changes TotalStatus, so a failure with no error entries leaves "1".
+        /// Merges a message-layer status into the sequence status. Any failing status changes
+        /// TotalStatus; error entries are added only when an error list is present.
         /// Entries that CopyValue cannot copy are dropped.
         /// </summary>
         private void AddErrorInfo(MessageJob4_10Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref StatusInfo_IF.StatusInfo sequenceStatusInfo)
@@ -338,11 +342,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Sequence
             {
                 if (messageStatusInfo.TotalStatus != "1")
                 {
+                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     if (messageStatusInfo.ErrorInfoList != null)
                     {
                         if (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                         {
-                            sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                             if (sequenceStatusInfo.ErrorInfoList == null)
                             {
                                 sequenceStatusInfo.ErrorInfoList = new StatusInfo_IF.ErrorInfoList();

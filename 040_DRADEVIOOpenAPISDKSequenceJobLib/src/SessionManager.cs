@@ -31,6 +31,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary
         private long m_IntervalTime;
         private Timer m_Timer;
         private string m_LastSessionID;
+        private readonly object m_SessionIDLock = new object();
 
         //-------------------------------------------------------------------------
         //　publicメソッド
@@ -72,12 +73,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary
         /// </summary>
         public string CreateSessionID()
         {
-            // Locks on a string field that this method replaces, so calls that begin after a
-            // change lock a different object.
-            lock (m_LastSessionID)
+            // Locks on a dedicated object so that every call shares the same lock.
+            lock (m_SessionIDLock)
             {
                 DateTime now = DateTime.Now;
                 StringBuilder sessionIDRoot = new StringBuilder(now.ToString("MMddHHmmssfff"), 16);
+                if (String.Compare(sessionIDRoot.ToString() + "999", m_LastSessionID, false, CultureInfo.InvariantCulture) <= 0)
+                {
+                    m_LastSessionID = (Int64.Parse(m_LastSessionID, CultureInfo.InvariantCulture) + 1L).ToString("0000000000000000", CultureInfo.InvariantCulture);
+                    return m_LastSessionID;
+                }
                 int number = 1;
                 while(true)
                 {

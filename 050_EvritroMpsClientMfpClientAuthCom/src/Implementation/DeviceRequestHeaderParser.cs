@@ -138,7 +138,8 @@ namespace Evritro.MpsClientMfpClientAuthCommon.Implementation
         private string ExtractIdFromReferrerQuery(IDictionary<string, IEnumerable<string>> headers, string id)
         {
             string value = null;
-            if (headers.TryGetValue("Referrer", out var referrers) && referrers != null && referrers.Count() > 0)
+            var referrerKey = headers.Keys.FirstOrDefault(k => k.Equals("Referer", StringComparison.OrdinalIgnoreCase) || k.Equals("Referrer", StringComparison.OrdinalIgnoreCase));
+            if (referrerKey != null && headers.TryGetValue(referrerKey, out var referrers) && referrers != null && referrers.Count() > 0)
             {
                 var urlParts = referrers.First().Split('?');
                 if (urlParts.Count() > 1)

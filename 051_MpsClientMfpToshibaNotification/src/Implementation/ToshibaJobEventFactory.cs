@@ -178,13 +178,13 @@ namespace Mps.Client.Mfp.Toshiba.Notification.Implementation
             jobEvent.AccessToken = accessToken;
             IList<PageEvent> pageEvents = new List<PageEvent>();
 
-            // The loop runs once per printed page, yet each event's Count carries OriginalPages,
-            // so the total page count is PrintedPages times OriginalPages.
+            // The loop runs once per printed page and each event's Count is 1, so the total page
+            // count is PrintedPages.
             for (int i = 0; i < copyLogEntry.PrintedPages; ++i)
             {
                 var pageEvent = _pageEventFactory();
                 pageEvent.ColorMode = copyLogEntry.ColorMode[0].ToString();
-                pageEvent.Count = copyLogEntry.OriginalPages;
+                pageEvent.Count = 1;
                 pageEvent.CountType = 0;
                 pageEvent.DuplexMode = copyLogEntry.DuplexMode[0].ToString();
                 pageEvent.PaperKind = copyLogEntry.PaperType[0];

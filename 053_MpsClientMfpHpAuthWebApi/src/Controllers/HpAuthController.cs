@@ -58,9 +58,13 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
             // GetValues throws if the header is absent, and Guid.Parse throws if it is not a valid
             // Guid. Either way the request fails after authentication has already run.
             var assetId = Request.Headers.GetValues("X-Evritro-AssetId")?.FirstOrDefault();
-            // Throws a NullReferenceException if no HP metadata provider is registered, because
+            // Skipped if no HP metadata provider is registered, because
             // GetUserMetadataHandler returns null.
-            await GetUserMetadataHandler(assetId ).SaveUserMetadataInfo(Guid.Parse(assetId));
+            var userMetadataHandler = GetUserMetadataHandler(assetId);
+            if (userMetadataHandler != null)
+            {
+                await userMetadataHandler.SaveUserMetadataInfo(Guid.Parse(assetId));
+            }
             return authenticationResponse;
         }
 
@@ -112,7 +116,7 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
             var userMetadataHandler = GetUserMetadataHandler(assetId);
             // This null check does not cover a missing header, because GetValues throws before it
             // is reached.
-            if (assetId != null)
+            if (assetId != null && userMetadataHandler != null)
             {
                 // Saving comes before removing expired entries, so the current session's metadata
                 // is written before any cleanup.
@@ -129,8 +133,8 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
         }
         
         /// <summary>
-        /// Uses the first provider that supports HP; returns null when none does, and callers other
-        /// than ClearSession do not check for that.
+        /// Uses the first provider that supports HP; returns null when none does, and not every
+        /// caller checks for that.
         /// </summary>
         private IVendorSpecificUserMetadataHandler GetUserMetadataHandler(string assetId)
         {

@@ -251,8 +251,20 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
             }
 
             // The old session is not returned, so markers written to it by HandleDeviceHomeSignOut
-            // stay only on that old object.
-            return _sessionService.CreateSession(customerId, assetId);
+            // are copied onto the new session.
+            ISession newSession = _sessionService.CreateSession(customerId, assetId);
+            if (session != null)
+            {
+                foreach (var key in new[] { "DeviceHomeSignOutDetected", "SignOutResetTimestamp" })
+                {
+                    if (session.AdditionalInfo.TryGetValue(key, out var value))
+                    {
+                        newSession.AdditionalInfo[key] = value;
+                    }
+                }
+            }
+
+            return newSession;
         }
 
         /// <summary>

@@ -229,9 +229,10 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
             }
             catch (Exception ex)
             {
-                // Errors in the in-memory flow are logged and swallowed here, so the caller sees
-                // this task complete normally even when nothing was delivered.
+                // Errors in the in-memory flow are logged and rethrown here, so the caller sees
+                // the failure when nothing was delivered.
                 _logger.Runtime.LogError(Vendor.HP, $"[{nameof(HpScannedDataController)}.{nameof(ProcessLegacyInMemory)}] exception in ProcessLegacyInMemory : {ex}");
+                throw;
             }
         }
 

@@ -472,15 +472,17 @@ namespace Evritro.Image.Utils.Implementation
                     result.Error = GlobalResource.IMAGE_PATH_NOT_PROVIDED;
                     return result;
                 }
-                var image = System.Drawing.Image.FromFile(filePath);
-                var ms = new System.IO.MemoryStream();
-                image.Save(ms, ImageFormat.Gif);
-                // The buffer length is cast to int, so this assumes the encoded GIF is under 2 GB.
-                var byt = new byte[ms.Length];
-                // Save leaves the stream position at the end, so it must be rewound before Read.
-                ms.Position = 0;
-                ms.Read(byt, 0, (int)ms.Length);
-                imageAsByteArray = byt;
+                using (var image = System.Drawing.Image.FromFile(filePath))
+                using (var ms = new System.IO.MemoryStream())
+                {
+                    image.Save(ms, ImageFormat.Gif);
+                    // The buffer length is cast to int, so this assumes the encoded GIF is under 2 GB.
+                    var byt = new byte[ms.Length];
+                    // Save leaves the stream position at the end, so it must be rewound before Read.
+                    ms.Position = 0;
+                    ms.Read(byt, 0, (int)ms.Length);
+                    imageAsByteArray = byt;
+                }
 
                 result.Success = true;
             }

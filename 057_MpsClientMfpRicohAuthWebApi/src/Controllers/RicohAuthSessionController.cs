@@ -156,7 +156,7 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Controllers
                         }
                     }
                 }
-                else if (Guid.TryParse(assetIdString = this.ControllerContext.Request.Headers.GetValues("assetid").FirstOrDefault(), out var assetId))
+                else if (this.ControllerContext.Request.Headers.TryGetValues("assetid", out var assetIdValues) && Guid.TryParse(assetIdString = assetIdValues.FirstOrDefault(), out var assetId))
                 {
                     awaRedirectData = this.CreateAwaRedirectData(assetId);
                 }

@@ -139,16 +139,16 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation
                 }
 
                 // A printed-copies value of 0 falls through to the page-based estimate below.
-                // Unlike scan and fax, copy does this so it never records zero sheets from a
+                // Unlike fax, copy does this so it never records zero sheets from a
                 // present but zero count.
                 if (jobEvent.JobData != null && jobEvent.JobData.data.printingInfo.printedCopies != 0)
                 {
                     copyJob.CopyJobCounts.Copies = jobEvent.JobData.data.printingInfo.printedCopies;
                     if (copyJob.Duplex)
                     {
-                        // Integer division drops an odd page. For example, 5 scanned pages with
-                        // duplex and 2 copies gives 5/2 = 2, then 2 * 2 = 4 sheets.
-                        copyJob.CopyJobCounts.Sheets = jobEvent.JobData.data.scanningInfo.scannedCount /2 * copyJob.CopyJobCounts.Copies;
+                        // Rounds up. For example, 5 scanned pages with duplex and 2 copies gives
+                        // (5+1)/2 = 3, then 3 * 2 = 6 sheets.
+                        copyJob.CopyJobCounts.Sheets = (jobEvent.JobData.data.scanningInfo.scannedCount + 1) /2 * copyJob.CopyJobCounts.Copies;
                     }
                     else
                     {
@@ -282,15 +282,15 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation
                     }
                 }
 
-                // Unlike the copy path, a present JobData with printedCopies of 0 gives Copies = 0
-                // and Sheets = 0.
-                if (jobEvent.JobData != null)
+                // As in the copy path, a printed-copies value of 0 falls through to the page-based
+                // estimate below.
+                if (jobEvent.JobData != null && jobEvent.JobData.data.printingInfo.printedCopies != 0)
                 {
                     // Scan and fax jobs take their copies from printingInfo.
                     scanJob.ScanJobCounts.Copies = jobEvent.JobData.data.printingInfo.printedCopies;
                     if (scanJob.Duplex)
                     {
-                        scanJob.ScanJobCounts.Sheets = jobEvent.JobData.data.scanningInfo.scannedCount/ 2 * scanJob.ScanJobCounts.Copies;
+                        scanJob.ScanJobCounts.Sheets = (jobEvent.JobData.data.scanningInfo.scannedCount + 1)/ 2 * scanJob.ScanJobCounts.Copies;
                     }
                     else
                     {
@@ -387,9 +387,9 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation
                     faxSendJob.ScanJobCounts.Copies = jobEvent.JobData.data.printingInfo.printedCopies;
                     if (faxSendJob.Duplex)
                     {
-                        // Integer division again. For example, 3 scanned pages with duplex and 1
-                        // copy gives 1 sheet.
-                        faxSendJob.ScanJobCounts.Sheets = jobEvent.JobData.data.scanningInfo.scannedCount/ 2 * faxSendJob.ScanJobCounts.Copies;
+                        // Rounds up. For example, 3 scanned pages with duplex and 1
+                        // copy gives 2 sheets.
+                        faxSendJob.ScanJobCounts.Sheets = (jobEvent.JobData.data.scanningInfo.scannedCount + 1)/ 2 * faxSendJob.ScanJobCounts.Copies;
                     }
                     else
                     {

@@ -11,7 +11,7 @@ namespace Mps.Client.Mfp.MessageQueue.Implementation
     {
         public Task Listen(CancellationToken token)
         {
-            return null;
+            return Task.CompletedTask;
         }
 
         public void Write(CardReaderEvent cardReaderEvent)

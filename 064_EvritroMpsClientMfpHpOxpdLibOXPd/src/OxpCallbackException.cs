@@ -8,7 +8,7 @@ namespace Evritro.MpsClientMfpHpOxpdLib.OXPd.Service.CallbackOperation {
 
         /// <summary>
         /// The settable Message is assigned in the constructor, and the base Exception is
-        /// constructed without a message.
+        /// constructed with the same message.
         /// </summary>
         public string Message { 
             get; 
@@ -20,7 +20,7 @@ namespace Evritro.MpsClientMfpHpOxpdLib.OXPd.Service.CallbackOperation {
             set;
         }
 
-        public OxpCallbackException(string message, ExceptionCodes exceptionCode) {
+        public OxpCallbackException(string message, ExceptionCodes exceptionCode) : base(message) {
             Message = message;
             // Stored as the enum member name, for example "InvalidParameter". Renaming a member
             // therefore changes the stored code.

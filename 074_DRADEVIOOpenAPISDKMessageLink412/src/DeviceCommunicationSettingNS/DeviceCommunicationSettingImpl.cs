@@ -503,6 +503,8 @@ namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.DeviceCommunicationSetti
                 if (!string.IsNullOrEmpty(m_Credentials.UserName)) tmp.Credentials.UserName = m_Credentials.UserName;
                 // Same rule for the password: null or empty both copy as the empty string.
                 if (!string.IsNullOrEmpty(m_Credentials.Password)) tmp.Credentials.Password = m_Credentials.Password;
+                // Same rule for the domain.
+                if (!string.IsNullOrEmpty(m_Credentials.Domain)) tmp.Credentials.Domain = m_Credentials.Domain;
             }
             return tmp;
         }
@@ -551,9 +553,8 @@ namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.DeviceCommunicationSetti
                 //★obj.Credentials
                 if (m_Credentials != null && obj.Credentials != null){
 					// Static string.Equals tolerates null on either side: two nulls match, null
-					// against a value does not. Only UserName and Password are compared; Domain is
-					// not part of equality or of the copy.
-					if(!(string.Equals(obj.Credentials.UserName, m_Credentials.UserName) && string.Equals(obj.Credentials.Password, m_Credentials.Password))){
+					// against a value does not. UserName, Password and Domain are compared.
+					if(!(string.Equals(obj.Credentials.UserName, m_Credentials.UserName) && string.Equals(obj.Credentials.Password, m_Credentials.Password) && string.Equals(obj.Credentials.Domain, m_Credentials.Domain))){
 						return false;
 					}
 				}
@@ -930,7 +931,7 @@ namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.DeviceCommunicationSetti
                 }
                 if (m_ProxySetting != null && obj.ProxySetting != null)
                 {
-                    // Proxy equality covers Enable, address and credential name and password.
+                    // Proxy equality covers Enable, address and credential name, password and domain.
                     if (!(obj.ProxySetting.Equals(m_ProxySetting)))
                     {
                         return false;

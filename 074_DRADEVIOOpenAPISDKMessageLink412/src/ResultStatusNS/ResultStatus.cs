@@ -5,8 +5,8 @@ using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
 namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.ResultStatusNS
 {
     /// <summary>
-    /// An error entry with a Code and a Description. Its Equals is looser than the other types'
-    /// equality checks here.
+    /// An error entry with a Code and a Description. Its Equals matches null only with null,
+    /// like the other types' equality checks here.
     /// </summary>
     public class ErrorInfo
     {
@@ -42,20 +42,19 @@ namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.ResultStatusNS
             {
                 return false;
             }
-            // Only non-null members of the argument are checked. A null Code or Description on obj
-            // matches any value here. The result is therefore not symmetric: a.Equals(b) can be
-            // true while b.Equals(a) is false.
-            if (obj.Code != null)
+            // Each member is compared on both sides; null matches only null, so the result is
+            // symmetric.
+            if (obj.Code != null || m_Code != null)
             {
                 // If obj.Code is set and this Code is null, Equals returns false.
-                if (!obj.Code.Equals(m_Code))
+                if (!string.Equals(obj.Code, m_Code))
                 {
                     return false;
                 }
             }
-            if (obj.Description != null)
+            if (obj.Description != null || m_Description != null)
             {
-                if (!obj.Description.Equals(m_Description))
+                if (!string.Equals(obj.Description, m_Description))
                 {
                     return false;
                 }
@@ -178,7 +177,7 @@ namespace DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.ResultStatusNS
             if (m_ErrorInfo != null && obj.ErrorInfo != null)
             {
                 // This delegates to ErrorInfo.Equals with this instance's ErrorInfo as the
-                // argument. Null members in it are therefore treated as wildcards.
+                // argument. Null members in it match only null.
                 if (!obj.ErrorInfo.Equals(m_ErrorInfo))
                 {
                     return false;

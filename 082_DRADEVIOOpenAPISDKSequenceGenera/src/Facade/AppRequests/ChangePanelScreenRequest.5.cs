@@ -471,9 +471,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                 if (source.PdfEncryption.EncryptionTarget != null)
                 {
                     // EncryptionTarget / Value
-                    if (source.PdfEncryption.EncryptionTarget != null)
+                    if (source.PdfEncryption.EncryptionTarget.Value != null)
                     {
-                        if (int.TryParse(source.Value, out iWork))
+                        if (int.TryParse(source.PdfEncryption.EncryptionTarget.Value, out iWork))
                         {
                             if (!Enum.IsDefined(typeof(ScanEncryptionTargetType), iWork))
                             {
@@ -672,10 +672,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                     // converted by ONOFF.
                     ret.Signature.Enable = OAPConvert.ONOFF(source.Signature.Value);
                 }
-                // Signature / Value
-                if (source.Signature.Value != null)
+                // Signature / Type
+                if (source.Signature.Type != null)
                 {
-                    if (int.TryParse(source.Value, out iWork))
+                    if (int.TryParse(source.Signature.Type, out iWork))
                     {
                         if (!Enum.IsDefined(typeof(ScanSignatureType), iWork))
                         {
@@ -789,10 +789,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                     // separately from the PdfViewMode type.
                     ret.PdfViewMode.Default = OAPConvert.ONOFF(source.PdfViewModeSetting.Value);
                 }
-                // PdfViewModeSetting / Value
-                if (source.PdfViewModeSetting.Value != null)
+                // PdfViewModeSetting / ViewMode
+                if (source.PdfViewModeSetting.ViewMode != null)
                 {
-                    if (int.TryParse(source.Value, out iWork))
+                    if (int.TryParse(source.PdfViewModeSetting.ViewMode, out iWork))
                     {
                         if (!Enum.IsDefined(typeof(ScanPdfViewModeType), iWork))
                         {

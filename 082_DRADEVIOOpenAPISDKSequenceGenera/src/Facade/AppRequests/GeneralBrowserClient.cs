@@ -201,7 +201,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                 ((StartPrintJobResponseEventHandler)stateArr[2]).Invoke(this, args);
             }
 
-            m_Timers.Remove((Timer)stateArr[3]);
+            lock (m_Timers)
+            {
+                m_Timers.Remove((Timer)stateArr[3]);
+            }
 
         }
 
@@ -240,7 +243,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                 ((StartScanJobResponseEventHandler)stateArr[2]).Invoke(this, args);
             }
 
-            m_Timers.Remove((Timer)stateArr[3]);
+            lock (m_Timers)
+            {
+                m_Timers.Remove((Timer)stateArr[3]);
+            }
 
         }
 
@@ -325,9 +331,17 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
             while (true)
             {
                 // get the job in the queue and handle it respectively
-                while (m_PrintJobs.Count > 0)
+                while (true)
                 {
-                    PrintJob printJob = m_PrintJobs.Dequeue();
+                    PrintJob printJob;
+                    lock (m_PrintJobs)
+                    {
+                        if (m_PrintJobs.Count == 0)
+                        {
+                            break;
+                        }
+                        printJob = m_PrintJobs.Dequeue();
+                    }
 
                     SendToRawResultEventArgs args = new SendToRawResultEventArgs(printJob.Setting);
                     try
@@ -345,6 +359,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                             jobFileStream = new FileStream(printJob.Setting.FilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                         }
 
+                        using (printJob.FileStream == null ? jobFileStream : null)
                         using (Stream pjlFileStream = printJob.Setting.PjlCommands.GetPjlStream())
                         {
                             SequenceGeneralBrowserLibraryIF.ResultStatusNS.ResultStatus resultStatus;
@@ -406,10 +421,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                 // wait untill new job come
                 lock (m_LockObject)
                 {
-                    // The worker sleeps here until one of the SendToRaw overloads pulses
-                    // m_LockObject. After it wakes, the outer loop goes back and drains whatever
-                    // is queued before it waits again.
-                    Monitor.Wait(m_LockObject);
+                    // If the queue is empty, the worker sleeps here until one of the SendToRaw
+                    // overloads pulses m_LockObject. After it wakes, the outer loop goes back and
+                    // drains whatever is queued before it waits again.
+                    if (m_PrintJobs.Count == 0)
+                    {
+                        Monitor.Wait(m_LockObject);
+                    }
                 }
             }
         }
@@ -631,7 +649,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
             // before BackGroundPrintThread runs on a thread-pool thread. The timer is stored both
             // in the state array and in m_Timers, so a reference to it is held until it fires.
             state[3] = new Timer(new TimerCallback(BackGroundPrintThread), state, dueTime, Timeout.Infinite);
-            m_Timers.AddLast((Timer)state[3]);
+            lock (m_Timers)
+            {
+                m_Timers.AddLast((Timer)state[3]);
+            }
         }
 
         /// <summary>
@@ -678,7 +699,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
             // The scan timer works like the print timer: it fires once after dueTime milliseconds
             // and is held in m_Timers.
             state[3] = new Timer(new TimerCallback(BackGroundScanThread), state, dueTime, Timeout.Infinite);
-            m_Timers.AddLast((Timer)state[3]);
+            lock (m_Timers)
+            {
+                m_Timers.AddLast((Timer)state[3]);
+            }
         }
 
         /// <summary>

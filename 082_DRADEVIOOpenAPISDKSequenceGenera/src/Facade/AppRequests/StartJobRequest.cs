@@ -1820,8 +1820,27 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
 
             IBasePnl.SelectedScanDensitySetting result = new IBasePnl.SelectedScanDensitySetting();
 
-            // Only DensityLevel is read back here. The mode Value is not converted, so the result
-            // keeps its default mode.
+            int convValue;
+            // A missing mode Value keeps the default mode. Unparsable or unknown text gives -1.
+            if (source.Value != null)
+            {
+                if (int.TryParse(source.Value, out convValue))
+                {
+                    if (false == Enum.IsDefined(typeof(CommonLibrary.Facade.ScanDensityType), convValue))
+                    {
+                        result.Value = (CommonLibrary.Facade.ScanDensityType)(-1);
+                    }
+                    else
+                    {
+                        result.Value = (CommonLibrary.Facade.ScanDensityType)convValue;
+                    }
+                }
+                else
+                {
+                    result.Value = (CommonLibrary.Facade.ScanDensityType)(-1);
+                }
+            }
+
             if (source.DensityLevel != null)
             {
                 // int.Parse throws on non-numeric text.

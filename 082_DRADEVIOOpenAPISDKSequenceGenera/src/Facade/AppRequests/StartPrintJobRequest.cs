@@ -331,10 +331,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                 request.PrintSetting.Jimon.JimonPattern.JimonPatternValueList.Add(((int)item).ToString());
             }
 
-            request.PrintSetting.Jimon.JimonPatternIndex = new JimonPatternIndex();
-            request.PrintSetting.Jimon.JimonPatternIndex.JimonPatternIndexValueList = new JimonPatternIndexValueList();
-            // Only the preset stamp value is written here, as a single entry.
-            request.PrintSetting.Jimon.JimonPatternIndex.JimonPatternIndexValueList.Add(((int)(m_PrintSetting.CopyProtect.Pattern.PresetStamp.Value)).ToString());
+            // The preset stamp code and any user-registered indexes are written here.
+            request.PrintSetting.Jimon.JimonPatternIndex = ToJimonPatternIndex(m_PrintSetting.CopyProtect.Pattern.PresetStamp);
 
             request.PrintSetting.Jimon.JimonDateKind = new JimonDateKind();
             request.PrintSetting.Jimon.JimonDateKind.Value = ((int)m_PrintSetting.CopyProtect.Pattern.DateFormat).ToString();

@@ -186,9 +186,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests
             ret.PrintSetting.Paperfold.PaperfoldValue.Value = ((int)m_PrintSetting.PaperFold.ZFold).ToString();
             ret.PrintSetting.OutTray = new IF.Common.PrintSettingNS.OutTray();
             ret.PrintSetting.OutTray.Value = ((int)m_PrintSetting.OutputTray.Value).ToString();
-            // The PJL stream is rebuilt from the parsed command collection and not copied from
-            // BaseObject, so any edits made through PjlCommands are included in the output.
-            ret.FileStream = m_PjlCommands.GetPjlStream();
+            // The PJL stream is rebuilt from the parsed command collection when there is one, so
+            // any edits made through PjlCommands are included in the output. Otherwise the stream
+            // of BaseObject is passed as received.
+            if(m_PjlCommands != null) {
+                ret.FileStream = m_PjlCommands.GetPjlStream();
+            }
+            else {
+                ret.FileStream = m_BaseObject.FileStream;
+            }
             return ret;
         }
 
@@ -662,6 +668,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests
                                 m_PrintSetting.CopyProtect.Detail.Color = PrintCopyProtectColorType.Undefined;
                             }
                         }
+                    }
                         if(source.PrintSetting.Jimon.JimonStyle != null) {
                             if(source.PrintSetting.Jimon.JimonStyle.Value != null) {
                                 if(int.TryParse(source.PrintSetting.Jimon.JimonStyle.Value, out byteData)) {
@@ -789,10 +796,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests
                             }
                         }
                     }
-                }
                 // The PJL collection is built only when PrintSetting is present. A request without
                 // PrintSetting leaves m_PjlCommands as it was, which is null on a new instance,
-                // and ToReqStartJob reads it unconditionally.
+                // and ToReqStartJob then passes the stream of BaseObject as received.
                 m_PjlCommands = new PjlItemCollection(source.FileStream);
             }
         }

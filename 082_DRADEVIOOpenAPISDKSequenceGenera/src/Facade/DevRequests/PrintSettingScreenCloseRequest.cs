@@ -329,10 +329,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests
             {
                 request.PrintSetting.Jimon.JimonPattern.JimonPatternValueList.Add(((int)patternType).ToString());
             }
-            // The preset and user stamp index list is created empty here. A request built by this
-            // method therefore carries no stamp index entries.
-            request.PrintSetting.Jimon.JimonPatternIndex = new JimonPatternIndex();
-            request.PrintSetting.Jimon.JimonPatternIndex.JimonPatternIndexValueList = new JimonPatternIndexValueList();
+            // The preset and user stamp index list is built from the preset stamp setting.
+            request.PrintSetting.Jimon.JimonPatternIndex = ToJimonPatternIndex(m_PrintSetting.CopyProtect.Pattern.PresetStamp);
             request.PrintSetting.Jimon.JimonDateKind = new JimonDateKind();
             request.PrintSetting.Jimon.JimonDateKind.Value = ((int)m_PrintSetting.CopyProtect.Pattern.DateFormat).ToString();
             request.PrintSetting.Jimon.JimonTimeKind = new JimonTimeKind();

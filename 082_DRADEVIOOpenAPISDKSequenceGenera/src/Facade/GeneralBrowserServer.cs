@@ -475,6 +475,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
 					e.Request,
 					GetApplicationSettingInfo( e.Request.Session.ID ) );
 
+				if( BoxJobStartConfirm == null )
+				{
+					e.Response = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob();
+					e.Response.Result = GeneralBrowserDevResponse.GetNackResultByApplicationError( "The event handler is not registered.\\:BoxJobStartConfirm event", "130" );
+					return;
+				}
 				BoxJobStartConfirm( this, boxConfirmEventArgs );
                 if (boxConfirmEventArgs.Response.BaseObject != null)
                 {
@@ -495,6 +501,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
 					e.Request,
 					GetApplicationSettingInfo( e.Request.Session.ID ) );
 
+				if( PrintJobStartConfirm == null )
+				{
+					e.Response = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob();
+					e.Response.Result = GeneralBrowserDevResponse.GetNackResultByApplicationError( "The event handler is not registered.\\:PrintJobStartConfirm event", "130" );
+					return;
+				}
 				PrintJobStartConfirm( this, printConfirmEventArgs );
                 if (printConfirmEventArgs.Response.BaseObject != null)
                 {
@@ -515,6 +527,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
 					e.Request,
 					GetApplicationSettingInfo( e.Request.Session.ID ) );
 
+				if( ScanJobStartConfirm == null )
+				{
+					e.Response = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResConfirmStartJobNS.ResConfirmStartJob();
+					e.Response.Result = GeneralBrowserDevResponse.GetNackResultByApplicationError( "The event handler is not registered.\\:ScanJobStartConfirm event", "130" );
+					return;
+				}
 				ScanJobStartConfirm( this, scanConfirmEventArgs );
                 if (scanConfirmEventArgs.Response.BaseObject != null)
                 {

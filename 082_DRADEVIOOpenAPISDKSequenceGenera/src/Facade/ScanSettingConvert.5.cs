@@ -530,10 +530,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
                 }
                 if (source.PdfEncryption.EncryptionTarget != null)
                 {
-                    if (source.PdfEncryption.EncryptionTarget != null)
+                    if (source.PdfEncryption.EncryptionTarget.Value != null)
                     {
                         int d;
-                        if (Int32.TryParse(source.Value, out d))
+                        if (Int32.TryParse(source.PdfEncryption.EncryptionTarget.Value, out d))
                         {
                             if (!Enum.IsDefined(typeof(ScanEncryptionTargetType), d))
                             {
@@ -761,10 +761,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
                     ret.Signature.Enable = OAPConvert.ONOFF(source.Signature.Value);
                 }
 
-                if (source.Signature.Value != null)
+                if (source.Signature.Type != null)
                 {
                     int d;
-                    if (Int32.TryParse(source.Value, out d))
+                    if (Int32.TryParse(source.Signature.Type, out d))
                     {
                         if (!Enum.IsDefined(typeof(ScanSignatureType), d))
                         {
@@ -899,10 +899,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
                     ret.PdfViewMode.Default = OAPConvert.ONOFF(source.PdfViewModeSetting.Value);
                 }
 
-                if (source.PdfViewModeSetting.Value != null)
+                if (source.PdfViewModeSetting.ViewMode != null)
                 {
                     int d;
-                    if (Int32.TryParse(source.Value, out d))
+                    if (Int32.TryParse(source.PdfViewModeSetting.ViewMode, out d))
                     {
                         if (!Enum.IsDefined(typeof(ScanPdfViewModeType), d))
                         {

@@ -83,6 +83,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqConnectNS
             }
             // Langcode is an immutable string, so copying the reference is enough.
             clone.Langcode = this.m_Langcode;
+            if (m_Session != null)
+            {
+                clone.Session = this.m_Session.Clone();
+            }
             return clone;
         }
 

@@ -71,6 +71,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqStartPrintJobN
             if (m_DeviceInformation != null) { o.DeviceInformation = m_DeviceInformation.Clone(); }
             if (m_Session != null) { o.Session = m_Session.Clone(); }
             if (m_User != null) { o.User = m_User.Clone(); }
+            if (m_PrintSetting != null) { o.PrintSetting = m_PrintSetting.Clone(); }
             o.FileName = m_FileName;
             o.theSignedForm = m_theSignedForm;
             // The Stream is not copied: clone and original refer to the same stream. Reading from

@@ -36,6 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResStartPrintJobN
                 // Clone returns object. Sharing the immutable ID is harmless.
                 aPrintData.DriverJobID = (string)m_DriverJobID.Clone();
             }
+            aPrintData.PrintStream = m_PrintStream;
             return aPrintData;
         }
 

@@ -22,9 +22,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ResultStatusNS {
 		public bool Equals(ErrorInfo obj)
 		{
  			if (obj != null) {
+ 				if((m_Code==null && obj.Code!=null) || (m_Code!=null && obj.Code==null)) return(false);
  				if(obj.Code!=null) {
 					if(!obj.Code.Equals(m_Code)) return(false);
 				}
+ 				if((m_Description==null && obj.Description!=null) || (m_Description!=null && obj.Description==null)) return(false);
  				if(obj.Description!=null) {
 					if(!obj.Description.Equals(m_Description)) return(false);
 				}

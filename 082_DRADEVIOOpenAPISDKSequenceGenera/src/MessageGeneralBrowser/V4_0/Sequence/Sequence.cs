@@ -34,6 +34,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_0Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             //判定
+            if (messageStatusInfo != null && "1" != messageStatusInfo.TotalStatus)
+            {
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+            }
             if (messageStatusInfo != null && "1" != messageStatusInfo.TotalStatus &&
                 messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
             {
@@ -94,7 +98,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo returnValue = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             // "1" is the success value that AddErrorInfo leaves in place; only a reply with a
-            // different total status and an error list overwrites it.
+            // different total status overwrites it.
             returnValue.TotalStatus = "1";
 
             //メッセージメソッド送信
@@ -132,8 +136,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_0Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen messageResChangeScreen = new OpenAPISDK.MessageGeneralBrowser4_0Library.IF.AppResExtChangeScreenNS.AppResExtChangeScreen();
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo returnValue = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
-            // Starts as success, and AddErrorInfo replaces it only when the device reports an
-            // error list.
+            // Starts as success, and AddErrorInfo replaces it only when the device reports a
+            // different total status.
             returnValue.TotalStatus = "1";
 
             //メッセージメソッド送信
@@ -223,7 +227,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo returnValue = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
             // Defaults to success and is overwritten with the device's total status only when
-            // errors are present.
+            // it is not success.
             returnValue.TotalStatus = "1";
 
             //メッセージメソッド送信

@@ -403,10 +403,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     Object info2 = info.GetValue(objArray[n - 1], null);
                     if (info2 == null)
                     {
-                        /* データがない場合こちらのため特になにもしない */
+                        /* データがない場合は設定先がないため失敗とする */
+                        return false;
                     }
-                    // A null intermediate is still added so indexes stay aligned; the next GetType
-                    // call on it would throw.
+                    // A null intermediate stops the walk and returns false, so the row is not
+                    // written.
                     objArray.Add(info2);
                 }
             }

@@ -57,15 +57,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 messageStatusInfo,
             ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Only a message status other than "1" that carries an error list is merged; a null
-            // status, a "1" status or one without errors leaves the sequence status untouched.
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" &&
-                messageStatusInfo.ErrorInfoList != null &&
-                messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // Only a message status other than "1" is merged; a null or "1" status leaves the
+            // sequence status untouched, and errors are copied only when an error list is present.
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The sequence total status takes the device value, so callers testing for "1" see
                 // the failure even if no entry below copies.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null ||
+                    messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
                     // The list is created lazily so that errors from several calls could share one
@@ -126,7 +129,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             StatusInfo statusInfo = new StatusInfo
             {TotalStatus = "1"};
             // The status starts at "1" and only AddErrorInfo can change it, so a device call that
-            // returns no errors leaves the sequence reported as succeeded.
+            // returns a "1" status leaves the sequence reported as succeeded.
             AddErrorInfo(this.m_Main.AppReqExtConfirm(reqMessage,
                 ref resExtConfirmRes),
                 ref statusInfo);

@@ -136,8 +136,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                             break;
                         }
                     }
-                    // If every element is null, obj stays null and this line throws
-                    // NullReferenceException.
+                    // If every element is null, obj stays null and null is returned.
+                    if (obj == null) return null;
                     switch (obj.GetType().FullName)
                     {
                         case "System.String":

@@ -613,10 +613,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         {
             // Only a result whose ResultInfo is "2" is changed. Any other result comes back as it
             // is, ErrorInfo included.
-            if (result.ResultInfo == "2")
+            if (result != null && result.ResultInfo == "2")
             {
                 //アプリはコードとしてApplcationエラー、エラーコードとしてシーケンス内で発生したエラーの場合 
-                if (result.ErrorInfo.Code != "1")
+                if (result.ErrorInfo != null && result.ErrorInfo.Code != "1")
                 {
                     // The code is forced to "1", the same code GetNackResultByApplicationError
                     // uses, so every failure reported by the application goes to the device under

@@ -55,18 +55,22 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
         /// <summary>
         /// Folds a message-layer status into the sequence-layer status. Nothing changes when the
-        /// message status is null, equals "1", or has no error list, so the caller's "1" stands.
+        /// message status is null or equals "1", so the caller's "1" stands.
         /// </summary>
         private void AddErrorInfo(MessageGeneralBrowser4_5Library.IF.StatusInfoNS.StatusInfo messageStatusInfo
             , ref IFStatusInfo sequenceStatusInfo)
         {
             if (messageStatusInfo != null
-                && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null
-                && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+                && messageStatusInfo.TotalStatus != "1")
             {
-                // The sequence total status takes the message value whenever errors are present.
+                // The sequence total status takes the message value whenever it is not "1".
                 // Callers test it against "1" to decide whether the response is still usable.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null
+                    || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 // A status may arrive without a list. It is created on first use so that errors
                 // from one call can be appended.
                 if (sequenceStatusInfo.ErrorInfoList == null)

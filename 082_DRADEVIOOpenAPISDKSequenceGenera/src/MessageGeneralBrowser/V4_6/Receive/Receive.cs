@@ -208,8 +208,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
                 base.OnEventConnect(this, eventArgs);
 
-                // When the app leaves Response null, this block is skipped and no reply object is
-                // built here.
+                // When the app leaves Response null, this block is skipped and the reply holds the
+                // standard application-error NACK.
                 if (null != eventArgs.Response)
                 {
                     e.Response = new DevResExtConnect();
@@ -236,6 +236,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     }
 
                     e.Response.Result = this.CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:Connect Event");
                 }
             }
             catch (Exception ex)
@@ -411,8 +416,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 eventArgs.Request.FileStream = e.Request.FileStream;
 
                 base.OnEventStartPrintJob(this, eventArgs);
-                // As with Connect, the reply is built only when the app set a Response, and only
-                // its Result is carried back.
+                // As with Connect, only the Result of the app's Response is carried back, and a
+                // missing Response gets the standard application-error NACK.
                 if (null != eventArgs.Response)
                 {
                     e.Response = new DevResExtStartJob();
@@ -429,6 +434,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                         }
                     }
                     e.Response.Result = this.CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:StartJob Event");
                 }
             }
             catch (Exception ex)

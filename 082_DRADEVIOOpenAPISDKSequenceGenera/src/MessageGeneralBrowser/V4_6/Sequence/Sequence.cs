@@ -48,14 +48,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="sequenceStatusInfo">ステータス情報(シーケンス)</param>
         private void AddErrorInfo(MessageGeneralBrowserIF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceGeneralBrowserIFCommon.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Errors are merged only when the message status is present, is not "1", and carries
-            // an error list; a null status or a "1" status leaves the sequence status untouched,
-            // still "1".
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // A message status that is present and not "1" is copied, and its errors are merged
+            // when it carries an error list; a null status or a "1" status leaves the sequence
+            // status untouched, still "1".
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The sequence status takes the message status value, so any value other than "1"
                 // marks the request as failed for the caller.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
                     // The list is created lazily so that a successful status carries no empty
@@ -108,7 +112,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
             // The response is converted only on "1"; on any other status the caller's resConfirm
             // keeps whatever it held before the call.
-            if (statusInfo.TotalStatus.Equals("1"))
+            if (statusInfo.TotalStatus == "1")
             {
                 resConfirm = MessageGeneralBrowserConvert.ConfirmParameter.ToResSdkIF(appResExtConfirm);
             }

@@ -194,6 +194,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                         break;
                     }
                 }
+                if (obj == null) return null;
                 // Only the element types listed here can become typed arrays; any other type falls
                 // through and yields null.
                 switch (obj.GetType().FullName)

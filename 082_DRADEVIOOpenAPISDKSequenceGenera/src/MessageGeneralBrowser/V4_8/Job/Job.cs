@@ -64,10 +64,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     printFileTypes = MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.PrintFileTypes.JPEG;
                     break;
                 case IF.ResStartPrintJobNS.PrintFileTypes.XPS:
-                    // XPS has no mapping in this path, so it is sent as the out-of-range value -1
-                    // via an unchecked cast; the device layer receives a code outside its named
-                    // members rather than XPS.
-                    printFileTypes = unchecked((MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.PrintFileTypes)(-1));
+                    // XPS is mapped to the device's own XPS member.
+                    printFileTypes = MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.PrintFileTypes.XPS;
                     break;
                 default:
                     SDKLibraryNotSupportedException serre = new SDKLibraryNotSupportedException(Job.NOT_SUPPORTED_FILETYPE);
@@ -155,9 +153,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     printFileTypes = MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.PrintFileTypes.JPEG;
                     break;
                 case IF.ResStartPrintJobNS.PrintFileTypes.XPS:
-                    // Same as the other raw overload: XPS goes to the device layer as the raw
-                    // value -1, not as its XPS member.
-                    printFileTypes = unchecked((MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.PrintFileTypes)(-1));
+                    // Same as the other raw overload: XPS goes to the device layer as its XPS
+                    // member.
+                    printFileTypes = MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.PrintFileTypes.XPS;
                     break;
                 default:
                     SDKLibraryNotSupportedException serre = new SDKLibraryNotSupportedException(Job.NOT_SUPPORTED_FILETYPE);
@@ -330,8 +328,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     printFileTypes = MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.PrintFileTypes.JPEG;
                     break;
                 case IF.ResStartPrintJobNS.PrintFileTypes.XPS:
-                    // Unlike the SendToRaw overloads, this path maps XPS to the device's own XPS
-                    // member, so the same input type yields a different device code here.
+                    // Like the SendToRaw overloads, this path maps XPS to the device's own XPS
+                    // member.
                     printFileTypes = MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.PrintFileTypes.XPS;
                     break;
                 default:

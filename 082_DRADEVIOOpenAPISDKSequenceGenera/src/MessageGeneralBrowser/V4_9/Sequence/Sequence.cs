@@ -53,15 +53,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         private void AddErrorInfo(MessageGeneralBrowser4_9Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, 
             ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Only a message status other than "1" that carries an error list is merged; a null
-            // status, a status of "1" or an error list of null leaves the sequence status as the
-            // caller set it.
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null
-                    && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // Only a message status other than "1" is merged; a null status or a status of "1"
+            // leaves the sequence status as the caller set it, and an error list of null adds no
+            // error entries.
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The message's overall status replaces the sequence status, so any value other
                 // than "1" reaches the caller even when no error entry is copied.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 // The list is created on first use so that a sequence status with no errors keeps
                 // ErrorInfoList at null.
                 if (sequenceStatusInfo.ErrorInfoList == null)

@@ -145,14 +145,19 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
         public string CreateSessionID()
         {
             string createdID;
-            // The lock is taken on the string object that m_LastSessionID refers to when the call
-            // starts. The field is reassigned inside the block, so a later call may lock a
-            // different object.
-            lock (m_LastSessionID)
+            // The lock is taken on this manager instance, which does not change between calls.
+            lock (this)
             {
                 // The timestamp part has 13 digits, from month down to milliseconds; the 16 passed
                 // in is only the builder's starting capacity.
                 string sessionID = new StringBuilder(DateTime.Now.ToString("MMddHHmmssfff"), 16).ToString();
+                // If no counter can follow the last ID (the clock went back, or 999 IDs in one
+                // millisecond), the last ID plus one is taken, so IDs stay unique.
+                if (String.Compare(sessionID + "999", this.m_LastSessionID, false, CultureInfo.InvariantCulture) <= 0)
+                {
+                    m_LastSessionID = (Int64.Parse(this.m_LastSessionID, CultureInfo.InvariantCulture) + 1L).ToString("0000000000000000", CultureInfo.InvariantCulture);
+                    return m_LastSessionID;
+                }
 
                 int iCount = 1;
                 while (true)
@@ -451,7 +456,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
         private SessionData() 
         {
             // This constructor is the only one that sets the access time, and the public
-            // constructor does not chain to it.
+            // constructor chains to it.
             this.m_LastAccessDateTime = System.DateTime.Now;
         }
 
@@ -461,7 +466,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary
         /// <param name="sessionID">Session ID</param>
         /// <param name="applicationNo">Application No.</param>
         /// <param name="sessionInfoData">Session information hashtable</param>
-        public SessionData(string sessionID, string applicationNo, System.Collections.Hashtable sessionInfoData)
+        public SessionData(string sessionID, string applicationNo, System.Collections.Hashtable sessionInfoData) : this()
         {
             this.m_SessionID = sessionID;
             this.m_ApplicationNo = applicationNo;

@@ -46,10 +46,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Sequence
 		/// </remarks>
 		private void AddErrorInfo(MessageLink4_11Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
 		{
-			// Copies device status errors into the sequence status, but only when TotalStatus is
-			// not "1" and an error list is present; otherwise sequenceStatusInfo is left
-			// unchanged.
+			// Copies a device TotalStatus other than "1" into the sequence status, and copies the
+			// device errors when an error list is also present.
 			Convert.CopyValue cope = new Convert.CopyValue();
+
+			if (messageStatusInfo != null &&
+				messageStatusInfo.TotalStatus != "1")
+			{
+				sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+			}
 
 			if (messageStatusInfo != null &&
 				messageStatusInfo.TotalStatus != "1" &&
@@ -58,9 +63,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Sequence
 			{
 				#region ErrorInfo の設定
 
-				// The device's TotalStatus replaces the one set by the caller only in the error
-				// case.
-				sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
 				if (sequenceStatusInfo.ErrorInfoList == null)
 				{
 					sequenceStatusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();

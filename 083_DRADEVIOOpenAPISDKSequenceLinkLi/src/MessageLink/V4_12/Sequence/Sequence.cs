@@ -40,16 +40,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_12.Sequence
             DRADEVIO.OpenAPISDK.MessageLink4_12Library.IF.StatusInfoNS.StatusInfo messageStatusInfo,
             ref DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Only a non-"1" TotalStatus that carries an error list is copied. Otherwise the
-            // caller's preset "1" stays, and a null reply or a null list leaves the sequence
+            // Any non-"1" TotalStatus is copied; its error list is copied only when present.
+            // Otherwise the caller's preset "1" stays, and a null reply leaves the sequence
             // status untouched.
             if (null != messageStatusInfo
-                && messageStatusInfo.TotalStatus != "1"
-                && null != messageStatusInfo.ErrorInfoList
-                && null != messageStatusInfo.ErrorInfoList.StatusErrorInfo)
+                && messageStatusInfo.TotalStatus != "1")
             {
                 // Messageのステータスのコピー
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (null == messageStatusInfo.ErrorInfoList || null == messageStatusInfo.ErrorInfoList.StatusErrorInfo)
+                {
+                    return;
+                }
                 
                 // The sequence list is created only when an error actually has to be added, so a
                 // success result keeps a null ErrorInfoList.

@@ -38,14 +38,19 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_13.Sequence
         /// <param name="sequenceStatusInfo">Sequenceの結果Status</param>
         private void AddErrorInfo(ParamMsg.StatusInfoNS.StatusInfo messageStatusInfo, ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
+            {
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+            }
+
             // Messageの結果Statusの内容確認します
             if (messageStatusInfo != null &&
                 messageStatusInfo.TotalStatus != "1" &&
                 messageStatusInfo.ErrorInfoList != null &&
                 messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
             {
-                // The message TotalStatus overwrites the sequence value only when errors are
-                // copied.
+                // The message TotalStatus overwrites the sequence value whenever it is not
+                // success.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
 
                 if (sequenceStatusInfo.ErrorInfoList == null)

@@ -41,11 +41,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence
         private void AddErrorInfo(StatusInfo messageStatusInfo, ref SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
 
-            // Errors are copied only when the device status exists, is not "1", and holds an error
-            // list; otherwise the caller's status is left as is.
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // The status is copied when the device status exists and is not "1", its errors when
+            // it also holds an error list; otherwise the caller's status is left as is.
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
 
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
@@ -85,8 +89,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence
 
             AppResExtSetApplicationInfo appResSetApplicationInfo = new AppResExtSetApplicationInfo();
             SequenceIF.StatusInfoNS.StatusInfo statusInfo = new SequenceIF.StatusInfoNS.StatusInfo();
-            // Starts as "1" and changes only if AddErrorInfo finds device errors, so "1" is
-            // returned when the device reports none.
+            // Starts as "1" and changes only if AddErrorInfo finds a device status other than "1".
             statusInfo.TotalStatus = "1";
 
             AddErrorInfo(m_Main.AppReqExtSetApplicationInfo(objReqSetApplicationInfo, ref appResSetApplicationInfo), ref statusInfo);

@@ -320,6 +320,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 				else
 				{
 					object o = t_pro.GetValue(ar[i - 1], null);
+					if (o == null)
+						return false;
 					ar.Add(o);
 				}
 			}

@@ -26,18 +26,22 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Sequence
         private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             // TotalStatus "1" is treated as success, so nothing is copied and the caller's status
-            // stays untouched; a null or error-less status likewise leaves it as is.
+            // stays untouched; a null status likewise leaves it as is.
             if (messageStatusInfo == null ||
-                messageStatusInfo.TotalStatus == "1" ||
-                messageStatusInfo.ErrorInfoList == null ||
-                messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                messageStatusInfo.TotalStatus == "1")
             {
                 return;
             }
 
-            // The failing status is copied only once at least an error list exists, so a success
+            // The failing status is copied before the error list is checked, so a success
             // result never overwrites the caller's value.
             sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+
+            if (messageStatusInfo.ErrorInfoList == null ||
+                messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+            {
+                return;
+            }
 
             if (sequenceStatusInfo.ErrorInfoList == null)
             {

@@ -182,7 +182,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_8.Convert
                 }
                 // Only string and the two StatusErrorInfo element types are rebuilt as typed
                 // arrays. Any other type yields null.
-                switch (objType.GetType().FullName)
+                switch (objType == null ? null : objType.GetType().FullName)
                 {
                     // A character string to the array of the character string
                     case "System.String":
@@ -343,6 +343,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_8.Convert
                     break;
                 }
                 object getObj = info.GetValue(objAry[i-1], null);
+                if (getObj == null) return false;
                 objAry.Add(getObj);
             }
             return true;

@@ -32,13 +32,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_8.Sequence
         /// <param name="sequenceStatusInfo">Sequence StatusInfo</param>
         private void AddErrorInfo(MessageLink4_8Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Error details are taken only when the device status is not "1" and an error list is
-            // present; otherwise the caller's StatusInfo is left as it was.
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // The device status is taken when it is not "1"; error details are added only when an
+            // error list is present.
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The device's total status overrides the "1" the caller set, so any non-"1"
                 // result reaches the SDK side.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null) return;
                 // Created on demand so that a status without errors keeps a null list.
                 if (sequenceStatusInfo.ErrorInfoList == null) sequenceStatusInfo.ErrorInfoList = new SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList();
 
@@ -77,8 +78,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_8.Sequence
             //メッセージ取得(肯定応答)
             AppResExtSetApplicationInfo resSetApplicationInfo = new AppResExtSetApplicationInfo();
             SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo ret = new SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo();
-            // Starts as "1"; AddErrorInfo replaces it only when the device reports another status
-            // with error details.
+            // Starts as "1"; AddErrorInfo replaces it when the device reports another status.
             ret.TotalStatus = "1";
             // The response object is filled by the call, but only the returned status is passed
             // back to the caller.

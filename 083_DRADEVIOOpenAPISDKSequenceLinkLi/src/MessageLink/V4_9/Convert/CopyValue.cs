@@ -175,6 +175,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_9.Convert
                     }
                 }
 
+                if (obj == null)
+                {
+                    return null;
+                }
                 string type = obj.GetType().FullName;
 
                 switch (type)
@@ -348,6 +352,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_9.Convert
                 }else
                 {
                     object child = info.GetValue(ar[i - 1], null);
+                    if (child == null)
+                    {
+                        return false;
+                    }
                     ar.Add(child);
                 }
 

@@ -47,13 +47,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_9.Sequence
         /// <param name="sequenceStatusInfo"></param>
         private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageLink4_9Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref StatusInfo sequenceStatusInfo)
         {
-            // Nothing is copied when the device status is missing, normal ("1") or has no error
-            // list. The caller's status then stays as it was.
-            if (messageStatusInfo != null && "1" != messageStatusInfo.TotalStatus && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // Nothing is copied when the device status is missing or normal ("1"). The caller's
+            // status then stays as it was.
+            if (messageStatusInfo != null && "1" != messageStatusInfo.TotalStatus)
             {
                 // A non-normal device status replaces the caller's total status, even if error
-                // entries later fail to copy.
+                // entries are absent or later fail to copy.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
 
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
@@ -111,7 +116,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_9.Sequence
 
             //応答に含まれるステータス情報
             StatusInfo sequenceStatusInfo = new StatusInfo();
-            // Stays "1" unless AddErrorInfo finds a non-normal device status with an error list.
+            // Stays "1" unless AddErrorInfo finds a non-normal device status.
             sequenceStatusInfo.TotalStatus = "1"; // 正常
 
             //MFP制御

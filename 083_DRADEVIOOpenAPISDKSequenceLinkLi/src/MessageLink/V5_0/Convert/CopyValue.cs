@@ -302,7 +302,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_0.Convert
 
             PropertyInfo pInfo = null;
             // All segments except the last are read to walk down to the parent object, and the
-            // last segment is written. A null intermediate value throws at the next GetType call.
+            // last segment is written. A null intermediate value gives false and nothing is written.
             for (int i = 1; i < str.Length; i++)
             {
                 pInfo = tmp[i - 1].GetType().GetProperty(str[i]);
@@ -317,6 +317,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_0.Convert
                 else
                 {
                     object t = pInfo.GetValue(tmp[i - 1], null);
+                    if (t == null)
+                        return false;
                     tmp.Add(t);
                 }
             }

@@ -35,8 +35,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_0.Sequence
         /// <param name="sequenceStatusInfo">Sequence transmission status information.</param>
         private void AddErrorInfo(MessageLink5_0Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Only a non-success status with a non-null error list is copied; on a null status or
-            // TotalStatus "1" the caller's result keeps whatever it already held.
+            // A non-success status is always copied, and its error list only when non-null; on a null
+            // status or TotalStatus "1" the caller's result keeps whatever it already held.
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
+            {
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+            }
             if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
             {
                 // The sequence result takes the device's overall status so a failure reported by

@@ -45,17 +45,19 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V1_0.Sequence
         /// <param name="statusInfo">シーケンスのステータス情報</param>
         private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageOtherA1_0Library.IF.StatusInfoNS.StatusInfo errorInfo, ref DRADEVIO.OpenAPISDK.SequenceOtherALibrary.IF.StatusInfoNS.StatusInfo statusInfo)
         {
-            // "1" is treated as success throughout this class. Success, null status, and a status
-            // without an error list all leave statusInfo untouched, so TotalStatus stays "1"
+            // "1" is treated as success throughout this class. Success and null status leave
+            // statusInfo untouched, so TotalStatus stays "1"
             // unless an earlier call already changed it.
             if (errorInfo != null 
-                && errorInfo.TotalStatus != "1"
-                && errorInfo.ErrorInfoList != null
-                && errorInfo.ErrorInfoList.StatusErrorInfo != null)
+                && errorInfo.TotalStatus != "1")
             {
                 // A later failure overwrites the TotalStatus from an earlier one, so the last
                 // failing step decides the code. The error lists accumulate from every step.
                 statusInfo.TotalStatus = errorInfo.TotalStatus;
+                if (errorInfo.ErrorInfoList == null || errorInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 if (statusInfo.ErrorInfoList == null)
                 {
                     statusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceOtherALibrary.IF.StatusInfoNS.ErrorInfoList();

@@ -419,7 +419,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V3_5.Convert
 
 		/// <summary>
 		/// Sets the property at the end of a dotted path, skipping the root segment as
-		/// GetTargetObject does; returns false only when a property name is not found.
+		/// GetTargetObject does; returns false when a property name is not found or an
+		/// intermediate object on the path is null.
 		/// </summary>
 		private bool SetValue(object obj, string[] str, object Value)
 		{
@@ -443,6 +444,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V3_5.Convert
 				else
 				{
 					object tmpObj = info.GetValue(arObject[i - 1], null);
+					if (tmpObj == null)
+					{
+						return false;
+					}
 					arObject.Add(tmpObj);
 				}
 			}

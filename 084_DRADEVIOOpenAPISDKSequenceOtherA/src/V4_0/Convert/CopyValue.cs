@@ -431,6 +431,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V4_0.Convert
                     continue;
                 }
                 object obj2 = info.GetValue(list[i - 1], null);
+                if (obj2 == null)
+                {
+                    return false;
+                }
                 list.Add(obj2);
             }
             return true;

@@ -278,10 +278,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
       Int32 value;
       {
         if ((source.OpeningMethod != null)) {
-          // Both the opening method and the output method below are parsed from the element's
-          // Value string. The presence of the OpeningMethod and OutputMethod elements only decides
+          // The opening method and the output method below are each parsed from their own
+          // element. The presence of the OpeningMethod and OutputMethod elements only decides
           // whether they are assigned at all.
-          if (Int32.TryParse(source.Value, out value) == true) {
+          if (Int32.TryParse(source.OpeningMethod, out value) == true) {
             if (Enum.IsDefined(typeof(LibraryFacade.ScanOpeningMethodType), value) == false) {
               target.OpeningMethod = LibraryFacade.ScanOpeningMethodType.Invalid;
             } else {
@@ -295,7 +295,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
         // output_method
         {
           if ((source.OutputMethod != null)) {
-            if (Int32.TryParse(source.Value, out value) == true) {
+            if (Int32.TryParse(source.OutputMethod, out value) == true) {
               if (Enum.IsDefined(typeof(LibraryFacade.ScanBookOriginalOutputMethodType), value) == false) {
                 target.OutputMethod = LibraryFacade.ScanBookOriginalOutputMethodType.Invalid;
               } else {

@@ -68,7 +68,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
              }
              // Removal comes after the callback returns; if the callback throws, this line is
              // skipped and the timer stays in the list.
-             m_Timers.Remove( (Timer)result[3]);
+             lock (m_Timers)
+             {
+                 m_Timers.Remove( (Timer)result[3]);
+             }
          }
         /// <summary>
         /// Synchronous start; a prebuilt BaseObject on the request takes precedence over one
@@ -108,7 +111,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
             state[3] = new Timer(BackGroundThread, state, dueTime, -1);
 
 
-            m_Timers.AddLast((Timer)state[3]);
+            lock (m_Timers)
+            {
+                m_Timers.AddLast((Timer)state[3]);
+            }
 
         }
         #endregion

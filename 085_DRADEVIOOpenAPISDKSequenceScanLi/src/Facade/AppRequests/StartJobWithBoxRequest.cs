@@ -54,6 +54,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.Facade.AppRequests
 			{
 				throw new ArgumentNullException("source");
 			}
+			base.Parse(source);
 			// Without a box setting, both IDs keep their current values. Int32.Parse throws on a
 			// null, non-numeric or out-of-range ID.
 			if (source.BoxSetting != null)

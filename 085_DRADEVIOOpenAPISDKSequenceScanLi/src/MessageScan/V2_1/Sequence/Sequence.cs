@@ -25,10 +25,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Sequence
 
         private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.StatusInfoNS.StatusInfo errorInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo)
         {
-            // Only a failing status with a non-null error list is merged; a null errorInfo, a
-            // status of "1" or a missing list leaves statusInfo as it was, so the caller's preset
-            // "1" means success.
-            if ((errorInfo != null) && (errorInfo.TotalStatus != "1") && ((errorInfo.ErrorInfoList != null) && (errorInfo.ErrorInfoList.StatusErrorInfo != null)))
+            // Only a failing status is merged; a null errorInfo or a status of "1" leaves
+            // statusInfo as it was, so the caller's preset "1" means success.
+            if ((errorInfo != null) && (errorInfo.TotalStatus != "1"))
             {
                 // The device's status replaces the combined one, so after several merges the last
                 // failing call's status wins.
@@ -37,6 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_1.Sequence
                 {
                     statusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
+                if ((errorInfo.ErrorInfoList != null) && (errorInfo.ErrorInfoList.StatusErrorInfo != null))
                 foreach (DRADEVIO.OpenAPISDK.MessageScan2_1Library.IF.StatusInfoNS.StatusErrorInfo info in errorInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object objB = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();

@@ -38,9 +38,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_5.Sequence
             SDKTrace.Trace("Call " + METHOD_NAME + " Method", m_MFPLogInfo);
 
 
-            // Only a non-"1" status that carries an error list is merged, so a success, a null
-            // status or a failure with no error list leaves the sequence status at whatever the
-            // caller had set.
+            // Any non-"1" status is copied to the sequence status, and only one that carries an
+            // error list also has its errors merged, so a success or a null status leaves the
+            // sequence status at whatever the caller had set.
+            if ((messageStatusInfo != null) && (messageStatusInfo.TotalStatus != "1"))
+            {
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+            }
             if ((messageStatusInfo != null)
                 && (messageStatusInfo.TotalStatus != "1") 
                 && (messageStatusInfo.ErrorInfoList != null)

@@ -593,6 +593,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Convert
                 else
                 {
                     object obj2 = pro.GetValue(Work[i - 1], null);
+                    if (null == obj2)
+                    {
+                        return false;
+                    }
                     Work.Add(obj2);
                 }
             }

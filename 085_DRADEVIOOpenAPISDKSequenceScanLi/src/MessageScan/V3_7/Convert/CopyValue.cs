@@ -562,6 +562,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Convert
                 else
                 {
                     object gd = pi.GetValue(ar[i - 1], null);
+                    if (gd == null)
+                    {
+                        return false;
+                    }
                     ar.Add(gd);
                 }
             }

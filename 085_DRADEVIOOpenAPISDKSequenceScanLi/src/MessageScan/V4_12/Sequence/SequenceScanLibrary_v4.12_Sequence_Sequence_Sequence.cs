@@ -23,10 +23,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
-            // A TotalStatus of "1" counts as success. Errors are merged only when the reply
-            // exists, is not "1" and carries an error list. Otherwise the caller's status keeps
-            // its "1".
-            if ((messageStatusInfo != null) && (messageStatusInfo.TotalStatus != "1") && (messageStatusInfo.ErrorInfoList != null) && (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null))
+            // A TotalStatus of "1" counts as success. The status is copied when the reply
+            // exists and is not "1"; its error list is merged when present. Otherwise the caller's
+            // status keeps its "1".
+            if ((messageStatusInfo != null) && (messageStatusInfo.TotalStatus != "1"))
             {
                 // TotalStatusの設定。
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
@@ -36,6 +36,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Sequence
                     sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
+                if ((messageStatusInfo.ErrorInfoList != null) && (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null))
                 foreach (SdkMsIF.StatusInfoNS.StatusErrorInfo errInfo in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object objIn = errInfo;

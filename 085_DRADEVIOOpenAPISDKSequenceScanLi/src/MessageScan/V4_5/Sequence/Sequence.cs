@@ -40,11 +40,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Sequence
         private void AddErrorInfo(MessageScan4_5Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref StatusInfo sequenceStatusInfo)
         {
             // Errors are merged only when a status exists, its TotalStatus is not "1" and an error
-            // list is present; otherwise sequenceStatusInfo is left as the caller set it.
+            // list is present; a missing status or a TotalStatus other than "1" always replaces the
+            // caller's TotalStatus.
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
             // エラー情報付加
             // エラー情報がある場合は、エラー情報を付加
+            if (messageStatusInfo == null || messageStatusInfo.TotalStatus != "1")
+            {
+                sequenceStatusInfo.TotalStatus = (messageStatusInfo != null && messageStatusInfo.TotalStatus != null) ? messageStatusInfo.TotalStatus : string.Empty;
+            }
             if (messageStatusInfo != null &&
                 messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null &&
                 messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
@@ -99,7 +104,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Sequence
             // it by reference.
             MessageScan4_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo resGetDevice = new MessageScan4_5Library.IF.AppResExtGetDeviceInfoNS.AppResExtGetDeviceInfo();
             StatusInfo statusInfo = new StatusInfo();
-            // Success is assumed as "1" and only replaced if AddErrorInfo finds error details.
+            // Success is assumed as "1" and only replaced if AddErrorInfo finds a failing status.
             statusInfo.TotalStatus = "1";
             AddErrorInfo(this.m_Main.AppReqExtGetDeviceInfo(reqGetDevice, ref resGetDevice), ref statusInfo);
             // deviceInfo is replaced only on success; on failure the caller's value stays as it

@@ -189,6 +189,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
                 {
                     if (ar[i] != null) { v = ar[i]; break; }
                 }
+                if (v == null) { return null; }
                 // Each library type appears in its own case because the target array type must be
                 // known at compile time. A new array element type has to be added here for both
                 // libraries, or its arrays will not be copied.

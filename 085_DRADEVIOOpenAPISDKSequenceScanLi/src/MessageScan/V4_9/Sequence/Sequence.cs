@@ -38,12 +38,17 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
             //**********Auto-Generation Block Start. Don't edit!!**********
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodInfo.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
             //**********Auto-Generation Block End. Don't edit!!**********
+            // A missing status object or a device status other than "1" is a failure, with or
+            // without an error list.
+            if (messageStatusInfo == null || messageStatusInfo.TotalStatus != "1") {
+                sequenceStatusInfo.TotalStatus = messageStatusInfo == null ? string.Empty : messageStatusInfo.TotalStatus;
+            }
             if (messageStatusInfo != null &&
                 messageStatusInfo.TotalStatus != "1" &&
                 messageStatusInfo.ErrorInfoList != null &&
                 messageStatusInfo.ErrorInfoList.StatusErrorInfo != null) {
-                // Status and errors are copied only when the device status is not "1" and an error
-                // list is present; otherwise the caller's "1" stays.
+                // Errors are copied only when the device status is not "1" and an error list is
+                // present.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                 // Created only when needed, so errors already in the result are kept and new ones
                 // are appended.
@@ -89,8 +94,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo =
                     new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
 
-            // "1" is the success value; AddErrorInfo only overwrites it with a device status other
-            // than "1".
+            // "1" is the success value; AddErrorInfo overwrites it when the device status is missing
+            // or other than "1".
             sequenceStatusInfo.TotalStatus = "1";
 
             // The device call fills appResExtGetDeviceInfo through ref before its status is merged

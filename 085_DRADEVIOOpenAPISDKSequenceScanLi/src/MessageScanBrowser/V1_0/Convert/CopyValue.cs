@@ -604,6 +604,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Conver
 				else
 				{
 					object   obj2 = target.GetValue(ar[i-1],null);
+					if(obj2 == null)
+					{
+						return false;
+					}
 					ar.Add(obj2);
 				}
 			}

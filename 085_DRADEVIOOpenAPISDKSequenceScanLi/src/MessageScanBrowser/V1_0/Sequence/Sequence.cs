@@ -61,9 +61,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
 
             // メッセージレイヤからエラーが通知された
             if ((messageStatusInfo != null)
-                && messageStatusInfo.TotalStatus != "1"
-                && messageStatusInfo.ErrorInfoList != null
-                && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+                && messageStatusInfo.TotalStatus != "1")
             {
                 // Copying the message layer's TotalStatus is what makes callers see the failure,
                 // since they test TotalStatus against "1" after this returns.
@@ -75,6 +73,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_0.Sequen
                     sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
                 }
 
+                if (messageStatusInfo.ErrorInfoList != null
+                    && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                 foreach (StatusErrorInfo info in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     object status = info;

@@ -78,10 +78,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequen
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodInfo.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
-            // Only a status other than "1" with a non-null error list is merged; a null status, a
-            // "1" status or a missing list leaves the caller's status untouched, so it stays "1".
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null &&
-                messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // Only a status other than "1" is merged; a null status or a "1" status leaves the
+            // caller's status untouched, so it stays "1".
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The device status overwrites the caller's, so any value other than "1" makes the
                 // caller skip the reply conversion.
@@ -94,6 +93,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_5.Sequen
                 }
 
                 // エラーリストを登録
+                if (messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                 foreach (DRADEVIO.OpenAPISDK.MessageScanBrowser3_5Library.IF.StatusInfoNS.StatusErrorInfo se in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
                     //型変換用の処理

@@ -49,16 +49,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
         /// </summary>
         private void AddErrorInfo(MessageScanBrowser3_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Status "1" is treated as normal; only a non-normal status that carries a non-null
-            // error list is merged, so a failed status without an error list leaves the caller's
-            // status at "1".
+            // Status "1" is treated as normal; a non-normal total status is always copied, and its
+            // error list is merged when one is present.
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
             //ステータスがNormalでない場合は、エラー情報追加処理開始
-            if ((object)messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" &&
-                (object)messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            if ((object)messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 //トータルステータス情報セット
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if ((object)messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 //エラー情報リストを初期化
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
@@ -118,8 +120,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_6.Sequen
 
             //ステータス作成
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo status = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
-            // The status starts as "1" and stays so unless the reply reports a non-normal status
-            // with errors.
+            // The status starts as "1" and stays so unless the reply reports a non-normal status.
             status.TotalStatus = "1";
 
             //画面回復の状態チェック(画面回復確認コマンド送信)

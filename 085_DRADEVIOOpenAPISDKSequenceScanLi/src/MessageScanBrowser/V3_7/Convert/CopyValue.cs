@@ -471,6 +471,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Conver
                 {
                     object o = pi.GetValue((object)Obj[i - 1], null);
 
+                    //対象がない場合は設定失敗
+                    if (o == null)
+                    {
+                        return false;
+                    }
+
                     //オブジェクトの設定
                     Obj.Add(o);
                 }

@@ -30,19 +30,22 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Sequen
         /// <param name="sequenceStatusInfo">エラー情報</param>
         private void AddErrorInfo(MessageScanBrowser4_0Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Copies the device's error details into the caller's status only when the device
-            // reports a total status other than "1" and sends an error list. Otherwise the
-            // caller's status is left untouched, so a status the caller set to "1" stays "1".
+            // Copies the device's total status into the caller's status when the device reports
+            // a total status other than "1", and its error details when it sends an error list.
+            // Otherwise the caller's status is left untouched, so a status the caller set to "1" stays "1".
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
-            // A null status, a status of "1", a missing error list or a null entry array all skip
-            // the whole copy, including the total status.
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" &&
-                messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // A null status or a status of "1" skips the whole copy. A missing error list or a null
+            // entry array skips only the copy of the entries.
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The device's total status replaces the caller's, so any value other than "1"
                 // reaches the caller even if no entry below converts.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 // An error list the caller already holds is kept and appended to, not replaced.
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {

@@ -71,8 +71,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
 
         /// <summary>
         /// Merges a message-layer status into the sequence status. Nothing changes when the message
-        /// status is null, reports "1", or has no error list, so the caller's preset "1" then
-        /// stands as success.
+        /// status is null or reports "1", so the caller's preset "1" then stands as success; error
+        /// entries are copied only when an error list is present.
         /// </summary>
         private void AddErrorInfo(StatusInfoNS.StatusInfo messageStatusInfo,
             ref StatusInfo sequenceStatusInfo)
@@ -82,6 +82,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
             SDKTrace.Trace(method, m_MFPLogInfo);
 
             // Messageの戻り値がSuccess以外のとき
+            if ((messageStatusInfo != null) && (messageStatusInfo.TotalStatus != "1"))
+            {
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+            }
             if ((messageStatusInfo != null) && (messageStatusInfo.TotalStatus != "1")
                 && (messageStatusInfo.ErrorInfoList != null)
                 && (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null))

@@ -34,14 +34,17 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
     {
       SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
-      // A null status, a status of "1" or a missing error list leaves the caller's status
+      // A null status or a status of "1" leaves the caller's status
       // untouched, so the caller's preset "1" stands as success.
-      if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1"
-        && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+      if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
       {
         // Any status other than "1" is copied through, so the caller sees the device's own failure
         // code rather than a generic one.
         sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+        if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+        {
+          return;
+        }
         if (sequenceStatusInfo.ErrorInfoList == null)
         {
           // Created lazily so a caller-supplied list keeps its existing entries and new ones are
@@ -89,7 +92,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_5.Sequen
 
       //ステータス情報の変換
       SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
-      // Preset to success; only a failing reply carrying error details changes it.
+      // Preset to success; only a failing reply changes it.
       statusInfo.TotalStatus = "1";
 
       this.AddErrorInfo(this.m_Main.AppReqExtConfirm(argReqMessage, ref resMessage), ref statusInfo);

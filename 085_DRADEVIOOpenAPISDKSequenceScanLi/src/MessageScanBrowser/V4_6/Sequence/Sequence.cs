@@ -27,13 +27,17 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_6.Sequen
     }
 
     /// <summary>
-    /// Copies error details from a message status into the sequence status, but only when the
-    /// message status is not "1" and carries an error list; otherwise the sequence status is left
-    /// untouched, so a caller's preset "1" survives.
+    /// Copies a message status that is not "1" into the sequence status, and its error details
+    /// when it carries an error list; otherwise the sequence status is left untouched, so a
+    /// caller's preset "1" survives.
     /// </summary>
     private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageScanBrowser4_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
     {
       SDKTrace.Trace("Call " + GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
+      if (messageStatusInfo != null && messageStatusInfo.TotalStatus != null && messageStatusInfo.TotalStatus != "1")
+      {
+        sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+      }
       if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
       {
         // Overwrites the caller's status with the message status, so any non-"1" reply makes the

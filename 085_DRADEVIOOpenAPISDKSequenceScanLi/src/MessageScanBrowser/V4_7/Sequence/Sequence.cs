@@ -53,10 +53,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_7.Sequen
 				// Only a status other than "1" is merged; "1" means success throughout this class.
 				if(messageStatusInfo.TotalStatus != "1")
 				{
+					sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
 					if(messageStatusInfo.ErrorInfoList != null)
 					{
-						// A failing status with no error list leaves the caller's status
-						// unchanged, so the call still reads as success.
+						// A failing status with no error list still sets the caller's status
+						// but adds no error entries.
 						if(messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
 						{
 							// The overall status is overwritten with the device value, so a later

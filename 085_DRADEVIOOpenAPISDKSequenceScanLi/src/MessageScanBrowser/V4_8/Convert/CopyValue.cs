@@ -716,6 +716,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Conver
                 {
                     object obj2 = pInfo.GetValue( retList[i - 1] , null );
 
+                    if( obj2 == null )
+                    {
+                        return false;
+                    }
+
                     retList.Add( obj2 );
                 }
             }

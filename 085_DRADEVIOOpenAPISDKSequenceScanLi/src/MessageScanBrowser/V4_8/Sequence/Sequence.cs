@@ -56,6 +56,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
+            // A device status other than "1" is always passed on, even when no error list comes with it.
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1") {
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+            }
             // Errors are copied only when the device status exists, is not "1" (success), and
             // carries an error list; a null status or a "1" status leaves the caller's success
             // value untouched.

@@ -201,6 +201,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
 			if ((sessionID == null) || (sessionID.Length == 0)) {
 				throw new SDKLibraryException(SESSIONID_IS_INVALID);
 			}
+			lock(((ICollection)m_SessionDataDictionary).SyncRoot) {
 			if (Exists(sessionID) == true) {
 				throw new SDKLibraryException(SESSIONID_IS_ALREADY_REGIST);
 			}
@@ -208,6 +209,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
 			// The timer starts only on the transition from zero to one session.
 			if (m_SessionDataDictionary.Count == 1) {
 				StartSessionTimer();
+			}
 			}
 		}
 
@@ -291,6 +293,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary
 		}
 
 		public SessionData(string sessionID, string applicationNo, Hashtable sessionInfoData) 
+			: this()
 		{
 			m_SessionID = sessionID;
 			m_ApplicationNo = applicationNo;

@@ -337,8 +337,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
 			PropertyInfo param = null;
 
-			// Intermediate objects are read but not created, so a null intermediate value makes
-			// the next GetType throw.
+			// Intermediate objects are read but not created, so a null intermediate value gives
+			// false and nothing is written.
 			for (int i = 1; i < str.Length; i++)
 			{
 				param = objs[i - 1].GetType().GetProperty(str[i]);
@@ -353,6 +353,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 				else
 				{
 					object o = param.GetValue(objs[i - 1], null);
+					if (o == null)
+					{
+						return false;
+					}
 					objs.Add(o);
 				}
 			}

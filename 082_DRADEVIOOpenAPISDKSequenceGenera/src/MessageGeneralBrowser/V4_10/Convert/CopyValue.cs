@@ -400,10 +400,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 }
                 else
                 {
-                    // An intermediate value that is null is added as it is. The next GetType call
-                    // on it throws NullReferenceException, so intermediate objects must already
-                    // exist.
+                    // An intermediate value that is null gives false, so nothing is written.
                     object get_obj = pi.GetValue(al[i - 1], null);
+                    if (get_obj == null)
+                    {
+                        return false;
+                    }
                     al.Add(get_obj);
                 }
             }

@@ -429,8 +429,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 {
                     //親階層のプロパティを取得する
                     Object o = info.GetValue(list[i - 1], null);
-                    // A null intermediate value is added without a check, so the next GetType call
-                    // on it would throw.
+                    // A null intermediate value gives false, so nothing is written.
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     list.Add(o);
                 }
             }

@@ -288,7 +288,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
         /// <summary>
         /// Intermediate objects are read and only the final property is set. A null intermediate
-        /// value makes the next GetType call throw.
+        /// value gives false and nothing is set.
         /// </summary>
         private bool SetValue(Object obj, string[] str , Object Value)
         {
@@ -314,6 +314,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     else
                     {
                         Object tmp = pi.GetValue(objAr[i - 1], null);
+                        if (tmp == null)
+                        {
+                            return false;
+                        }
                         objAr.Add(tmp);
                     }
                 }

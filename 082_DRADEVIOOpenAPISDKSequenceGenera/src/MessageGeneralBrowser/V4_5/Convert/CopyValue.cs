@@ -311,12 +311,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 if (i + 1 == str.Length) //When it is the last route, allot new value.
                 {
                     // This writes to the object reached through the path. A null intermediate
-                    // object makes this throw rather than return false.
+                    // object gives false before this is reached.
                     property.SetValue(list[list.Count - 1], Value, null);
                 }
                 else
                 {
                     object obj2 = property.GetValue(list[i-1], null);
+                    if (obj2 == null)
+                    {
+                        return false;
+                    }
                     list.Add(obj2);
                 }
             }

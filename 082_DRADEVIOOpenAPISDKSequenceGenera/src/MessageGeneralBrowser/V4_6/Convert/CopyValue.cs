@@ -392,9 +392,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 }
                 else
                 {
-                    // A null intermediate value is added as is, so the next GetType call throws
-                    // NullReferenceException instead of returning false.
+                    // A null intermediate value gives false, so nothing is written.
                     object obj2 = prop.GetValue(objs[i - 1], null);
+                    if (obj2 == null)
+                    {
+                        return false;
+                    }
                     objs.Add(obj2);
                 }
             }

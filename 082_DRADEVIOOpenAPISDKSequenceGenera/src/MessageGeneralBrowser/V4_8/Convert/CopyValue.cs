@@ -387,6 +387,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 else
                 {
                     object obj1 = property.GetValue(o[i - 1], null);
+                    if (obj1 == null)
+                    {
+                        return false;
+                    }
                     o.Add(obj1);
                 }
 

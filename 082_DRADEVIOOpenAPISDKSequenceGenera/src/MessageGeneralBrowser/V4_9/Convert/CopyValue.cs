@@ -355,6 +355,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 else
                 {
                     object o = p.GetValue(SetArray[i - 1], null);
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     SetArray.Add(o);
                 }
             }

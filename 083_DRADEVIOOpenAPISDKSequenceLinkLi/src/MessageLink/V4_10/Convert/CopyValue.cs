@@ -355,6 +355,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_10.Convert
                     //内部的に参照する値の取り出し
                     object o = pInfo.GetValue(al[i - 1], null);
 
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     al.Add(o);
                 }
             }

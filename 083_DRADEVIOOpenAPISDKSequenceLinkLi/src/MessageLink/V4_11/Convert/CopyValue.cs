@@ -500,7 +500,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Convert
             // intermediate properties are read, and only the last is assigned.
             ArrayList al = new ArrayList();
             al.Add(obj);
-            // Each intermediate object must be non-null. The shown callers use one-level paths, so
+            // A null intermediate object gives false. The shown callers use one-level paths, so
             // the loop sets the property straight on obj.
             PropertyInfo propInfo = null;
             for (int i = 1; i < str.Length; i++)
@@ -521,6 +521,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Convert
                 else
                 {
                     object o = propInfo.GetValue(al[i - 1], null);
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     al.Add(o);
                 }
             }

@@ -325,7 +325,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_12.Convert
                     return false;
 
                 // Only the last segment is assigned; earlier segments are read, and a null
-                // intermediate value makes the next GetType call throw.
+                // intermediate value gives false.
                 if ((i + 1) == str.Length)
                 {
                     pObj.SetValue(retObj[retObj.Count - 1], Value, null);
@@ -333,6 +333,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_12.Convert
                 else
                 {
                     object p = pObj.GetValue(retObj[i - 1], null);
+                    if (p == null)
+                    {
+                        return false;
+                    }
                     retObj.Add(p);
                 }
             }

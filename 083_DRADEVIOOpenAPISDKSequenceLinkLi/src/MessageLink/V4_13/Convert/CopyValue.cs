@@ -350,7 +350,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_13.Convert
 		private bool SetValue(object obj, string [] str, object Value)
 		{
 			// Walks the parent chain like GetTargetObject, then sets the last segment. An
-			// intermediate null makes the next GetType call throw.
+			// intermediate null gives false and nothing is set.
 			ArrayList list = new ArrayList();
 			PropertyInfo childInfo;
 
@@ -380,6 +380,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_13.Convert
 					object child = childInfo.GetValue(list[i - 1], null);
 
 					// Setterの親階層を追加
+					if (child == null)
+					{
+						return false;
+					}
 					list.Add(child);
 				}
 			}

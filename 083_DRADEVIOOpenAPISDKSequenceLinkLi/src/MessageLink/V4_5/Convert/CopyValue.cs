@@ -295,6 +295,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert
                 {
                     object wk = p.GetValue(obj_array[i - 1], null);
 
+                    if (wk == null)
+                    {
+                        return false;
+                    }
                     obj_array.Add(wk);
                 }
             }

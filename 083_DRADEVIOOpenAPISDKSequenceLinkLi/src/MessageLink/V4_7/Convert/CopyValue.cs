@@ -263,7 +263,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
 
         /// <summary>
         /// Assigns Value at the last path segment. Intermediate objects are read, not created, so a
-        /// null along the path throws on the next GetType.
+        /// null along the path gives false.
         /// </summary>
         private bool SetValue(object obj, string[] str, object Value)
         {
@@ -288,6 +288,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
                     //終端でない場合はSetValueへの移動処理を飛ばす
                     //元データが正常かどうかはチェックしない。
                     object o = p.GetValue(al[i - 1], null);
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     al.Add(o);
                 }
             }

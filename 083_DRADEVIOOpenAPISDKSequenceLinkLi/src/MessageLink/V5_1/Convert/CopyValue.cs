@@ -391,7 +391,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_1.Convert
                 {
                     // Object acquisition not final.
                     object buffer = pi.GetValue(objArray[i - 1], null);
-                    // A null intermediate value makes the next step throw when reading its type.
+                    // A null intermediate value gives false, so nothing is written.
+                    if (buffer == null)
+                    {
+                        return false;
+                    }
                     objArray.Add(buffer);
                 }
             }

@@ -434,7 +434,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V1_0.Convert
             PropertyInfo p = null;
             
             // Walks the same path as GetTargetObject but sets the last segment instead of reading
-            // it. Returns false only when a segment names no property.
+            // it. Returns false when a segment names no property or a parent on the path is null.
             for (int i = 1; i < str.Length; ++i)
             {
                 p = arObject[i-1].GetType().GetProperty(str[i]);
@@ -450,9 +450,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V1_0.Convert
                 }
                 else
                 {
-                    // An intermediate value is not checked for null; a null parent makes the next
-                    // GetType call throw NullReferenceException.
+                    // A null parent on the path gives false, so nothing is written.
                     object oTmp = p.GetValue(arObject[i-1], null);
+                    if (oTmp == null)
+                    {
+                        return false;
+                    }
                     arObject.Add(oTmp);
                 }
             }

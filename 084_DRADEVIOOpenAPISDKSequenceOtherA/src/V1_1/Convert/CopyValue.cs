@@ -432,9 +432,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V1_1.Convert
                 }
                 else
                 {
-                    // An intermediate value that is null will fail on the next GetType call, so
-                    // every parent object on the path must already exist.
+                    // An intermediate value that is null gives false, so nothing is written.
                     object o = pi.GetValue(list[i - 1], null);
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     list.Add(o);
                 }
             }

@@ -770,6 +770,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Convert
                 else
                 {
                     object objItem = property.GetValue(list[n - 1], null);
+                    if (objItem == null)
+                    {
+                        return false;
+                    }
                     list.Add(objItem);
                 }
             }

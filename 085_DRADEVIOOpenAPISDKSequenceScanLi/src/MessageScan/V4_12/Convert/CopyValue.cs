@@ -628,6 +628,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_12.Convert
                 else
                 {
                     object o = pi.GetValue(ar[i - 1], null);
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     ar.Add(o);
                 }
             }

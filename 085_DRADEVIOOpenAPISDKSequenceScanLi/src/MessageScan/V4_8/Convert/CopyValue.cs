@@ -438,6 +438,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Convert
                 else
                 {
                     object o = p.GetValue(ar[i - 1], null);
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     ar.Add(o);
                 }
             }

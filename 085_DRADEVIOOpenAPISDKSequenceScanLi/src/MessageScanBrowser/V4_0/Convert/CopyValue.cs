@@ -532,9 +532,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_0.Conver
                 }
                 else
                 {
-                    // Intermediate objects must already exist. A null here makes the next GetType
-                    // call throw rather than return false.
+                    // Intermediate objects are not created. A null here gives false, so nothing is
+                    // written.
                     object o = pi.GetValue(list[i - 1], null);
+                    if (o == null)
+                    {
+                        return false;
+                    }
                     list.Add(o);
                 }
             }

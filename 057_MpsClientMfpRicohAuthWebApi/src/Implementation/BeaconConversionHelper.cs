@@ -138,9 +138,8 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation
                     }
                 }
 
-                // A printed-copies value of 0 falls through to the page-based estimate below.
-                // Unlike fax, copy does this so it never records zero sheets from a
-                // present but zero count.
+                // A printed-copies value of 0 falls through to the page-based estimate below, so
+                // a present but zero count never records zero sheets.
                 if (jobEvent.JobData != null && jobEvent.JobData.data.printingInfo.printedCopies != 0)
                 {
                     copyJob.CopyJobCounts.Copies = jobEvent.JobData.data.printingInfo.printedCopies;
@@ -382,7 +381,7 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation
                     }
                 }
 
-                if (jobEvent.JobData != null)
+                if (jobEvent.JobData != null && jobEvent.JobData.data.printingInfo.printedCopies != 0)
                 {
                     faxSendJob.ScanJobCounts.Copies = jobEvent.JobData.data.printingInfo.printedCopies;
                     if (faxSendJob.Duplex)

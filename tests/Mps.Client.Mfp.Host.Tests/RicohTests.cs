@@ -27,6 +27,15 @@ namespace Mps.Client.Mfp.Host.Tests
                 var reply = await PostAsync(client, host, "", new { Username = "ada", Password = "analytical" });
                 Assert.Equal(HttpStatusCode.OK, reply.StatusCode);
                 Assert.Equal("ada", (await host.Resolve<ISessionService>().GetSessionAsync(host.AssetId)).User.Username);
+
+                // A device that names its asset only in the query of the page it signs in from.
+                var fromPage = new HttpRequestMessage(HttpMethod.Post, host.BaseUrl + "ricoh/api/auth/")
+                {
+                    Content = new StringContent(JsonConvert.SerializeObject(Convert.ToBase64String(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { Username = "ada", Password = "analytical" })))), Encoding.UTF8, "application/json")
+                };
+                fromPage.Headers.Referrer = new Uri(host.BaseUrl + "ricoh/?deviceid=" + host.AssetId);
+                fromPage.Headers.Add("X-Evritro-CustomerId", host.CustomerId.ToString());
+                Assert.Equal(HttpStatusCode.OK, (await client.SendAsync(fromPage)).StatusCode);
                 Assert.Equal(HttpStatusCode.OK, (await PostAsync(client, host, "register", new { Username = "ada", Password = "analytical", CardId = "RICOH01" })).StatusCode);
                 Assert.Equal(HttpStatusCode.OK, (await PostAsync(client, host, "auth-using-pin", new { PinCode = host.Ada.PinCode })).StatusCode);
                 Assert.Equal(HttpStatusCode.OK, (await PostAsync(client, host, "register-using-pin", new { PinCode = host.Ada.PinCode, CardId = "RICOH02" })).StatusCode);
@@ -72,6 +81,7 @@ namespace Mps.Client.Mfp.Host.Tests
                 var unsigned = new HttpRequestMessage(HttpMethod.Get, host.BaseUrl + "ricoh/api/authSession?token=&cardId=&workflow=card");
                 unsigned.Headers.Add("assetid", Guid.NewGuid().ToString());
                 Assert.Equal(HttpStatusCode.Unauthorized, (await client.SendAsync(unsigned)).StatusCode);
+                Assert.Equal(HttpStatusCode.Unauthorized, (await client.GetAsync(host.BaseUrl + "ricoh/api/authSession?token=&cardId=&workflow=card")).StatusCode);
 
                 // The debug mock route answers only when mocks are enabled.
                 Assert.Equal(HttpStatusCode.NotFound, (await client.GetAsync(host.BaseUrl + "ricoh/mock?deviceId=" + host.AssetId)).StatusCode);

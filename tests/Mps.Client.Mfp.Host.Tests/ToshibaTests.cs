@@ -62,6 +62,10 @@ namespace Mps.Client.Mfp.Host.Tests
 
                 var notATicket = new StringContent(JsonConvert.SerializeObject("not a ticket"), Encoding.UTF8, "application/json");
                 Assert.Equal(HttpStatusCode.BadRequest, (await client.PostAsync(scan + "validate-scanTicket?assetId=" + Guid.NewGuid(), notATicket)).StatusCode);
+
+                // A printer that no longer answers gives no capabilities.
+                _printer.Dispose();
+                Assert.Equal(HttpStatusCode.BadRequest, (await client.GetAsync(scan + "capabilities")).StatusCode);
                 runner.Stop();
             }
         }
@@ -195,7 +199,7 @@ namespace Mps.Client.Mfp.Host.Tests
                         {
                             new copyLogEntryType
                             {
-                                Id = 7, RegisteredTime = DateTime.UtcNow, BasicInfo = new basicInfoType(), OriginalPages = 2, PrintedPages = 1, Sets = 1, TotalPapers = 2,
+                                Id = 7, RegisteredTime = DateTime.UtcNow, BasicInfo = new basicInfoType(), OriginalPages = 2, PrintedPages = 2, Sets = 1, TotalPapers = 2,
                                 ColorMode = new[] { "Monochrome" }, DuplexMode = new[] { "Simplex" }, PaperType = new[] { "Plain" }, PaperSize = new[] { "A4" }
                             }
                         }

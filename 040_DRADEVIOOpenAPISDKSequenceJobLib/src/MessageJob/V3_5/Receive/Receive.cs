@@ -168,8 +168,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_5.Receive
                 // 呼び出し元にイベント通知
                 base.OnEventConnect(this, args);
 
-                // When the handler sets no Response, e.Response stays unset, and the finally block
-                // then dereferences it.
+                // When the handler sets no Response, the device gets the error result.
                 if(null != args.Response)
                 {
                     e.Response = new DevResExtConnect();
@@ -193,6 +192,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_5.Receive
                         e.Response.Session = new DRADEVIO.OpenAPISDK.MessageJob3_5Library.IF.Common.SessionNS.Session();
                         e.Response.Session.ID = args.Response.Session.ID;
                     }
+                }
+                else
+                {
+                    e.Response = new DevResExtConnect();
+                    e.Response.Result = new Result();
+                    e.Response.Result.ResultInfo = "2";
+                    e.Response.Result.ErrorInfo = new ErrorInfo();
+                    e.Response.Result.ErrorInfo.Code = "1";
+                    e.Response.Result.ErrorInfo.Description = "Internal exception.\\:Connect Event";
                 }
             }
             catch (System.Exception ex)

@@ -164,8 +164,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_6.Receive
                 parameter.Request.Langcode = e.Request.Langcode;
 
                 // The application fills parameter.Response during this call. If it leaves Response
-                // null, e.Response is still null when the finally block runs, and the finally
-                // block dereferences it.
+                // null, the device gets the error result.
                 base.OnEventConnect(this, parameter);
 
                 if (parameter.Response != null)
@@ -188,6 +187,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V3_6.Receive
                         e.Response.Session = new MessageJobV36.IF.Common.SessionNS.Session();
                         e.Response.Session.ID = parameter.Response.Session.ID;
                     }
+                }
+                else
+                {
+                    e.Response = new MessageJobV36.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = new MessageJobV36.IF.Common.ResultNS.Result();
+                    e.Response.Result.ResultInfo = "2";
+                    e.Response.Result.ErrorInfo = new MessageJobV36.IF.Common.ResultNS.ErrorInfo();
+                    e.Response.Result.ErrorInfo.Code = ERR_NOT_TAG;
+                    e.Response.Result.ErrorInfo.Description = "Internal exception.\\:Connect Event";
                 }
             }
             catch (Exception ex)

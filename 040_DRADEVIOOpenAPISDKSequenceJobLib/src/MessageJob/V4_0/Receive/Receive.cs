@@ -195,8 +195,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_0.Receive
 
                 // OnEventConnectイベントを通知する処理を読んでいる。(イベント通知する側)
                 base.OnEventConnect(this, eventArgs);
-                // If the SDK subscriber sets no Response, e.Response stays as it was, and the
-                // finally block then dereferences it.
+                // If the SDK subscriber sets no Response, the device gets the error result.
                 if (eventArgs.Response != null)
                 {
                     e.Response = new MessageIF.IF.DevResExtConnectNS.DevResExtConnect();
@@ -216,6 +215,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_0.Receive
                         e.Response.Session = new MessageSessionIF.Session();
                         e.Response.Session.ID = eventArgs.Response.Session.ID;
                     }
+                }
+                else
+                {
+                    e.Response = new MessageIF.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = new MessageSetIF.Result();
+                    e.Response.Result.ResultInfo = "2";
+                    e.Response.Result.ErrorInfo = new MessageSetIF.ErrorInfo();
+                    e.Response.Result.ErrorInfo.Code = "1";
+                    e.Response.Result.ErrorInfo.Description = "Internal exception.\\:Connect Event";
                 }
             }
             catch (System.Exception ex)

@@ -203,8 +203,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Receive
                 //Call the event.
                 base.OnEventConnect(this, args);
 
-                // If the application leaves Response null, e.Response is not assigned here and the
-                // finally block depends on it having a value already.
+                // If the application leaves Response null, the device gets the error result.
                 if (args.Response != null)
                 {
                     e.Response = new DevResExtConnectNS.DevResExtConnect();
@@ -226,6 +225,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Receive
                         e.Response.Session = new MsgCommon.SessionNS.Session();
                         e.Response.Session.ID = args.Response.Session.ID;
                     }
+                }
+                else
+                {
+                    e.Response = new DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = new MsgCommon.ResultNS.Result();
+                    e.Response.Result.ResultInfo = "2";
+                    e.Response.Result.ErrorInfo = new MsgCommon.ResultNS.ErrorInfo();
+                    e.Response.Result.ErrorInfo.Code = ERR_NOT_TAG;
+                    e.Response.Result.ErrorInfo.Description = "Internal exception.\\:Connect Event";
                 }
             }
             catch (System.Exception ex)
@@ -252,7 +260,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary.MessageJob.V4_10.Receive
             finally
             {
                 // Runs on both paths so the response always carries the configured function
-                // version; it throws if e.Response is still null.
+                // version.
                 e.Response.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             }
         }

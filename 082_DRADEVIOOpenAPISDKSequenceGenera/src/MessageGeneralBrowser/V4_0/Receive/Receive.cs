@@ -197,9 +197,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
                 //社数販のオンメソッドを呼び出す
                 base.OnEventConnect(this, _event);
-                // When the application leaves Response null, e.Response is left as it arrived from
-                // the lower layer. Unlike the handlers that use a converter, this handler does not
-                // build a reply here.
+                // When the application leaves Response null, the reply holds the standard
+                // application-error NACK. Unlike the handlers that use a converter, this handler
+                // builds the reply here.
                 if (_event.Response != null)
                 {
                     //sessionID格納
@@ -225,6 +225,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     // Normalization runs after the Session is copied, so a NACK still returns any
                     // session ID the application supplied.
                     e.Response.Result = this.CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_0Library.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:Connect Event");
                 }
             }
             catch (Exception ex)
@@ -430,6 +435,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     // Normalization is applied to the copied result, even when the application
                     // returned no Result.
                     e.Response.Result = this.CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_0Library.IF.DevResExtStartJobNS.DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:StartJob Event");
                 }
             }
             catch (Exception ex)

@@ -181,9 +181,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 evtConArgs.Request.Langcode = e.Request.Langcode;
                 //Execute event control of SDKAPI.
                 base.OnEventConnect(this, evtConArgs);
-                // When the handler leaves Response null, no reply object is built here. The
-                // finally block and the NACK check then depend on whatever e.Response already
-                // held.
+                // When the handler leaves Response null, the reply holds the standard
+                // application-error NACK.
                 if (evtConArgs.Response != null)
                 {
                     e.Response = new MessageGeneralBrowser4_1Library.IF.DevResExtConnectNS.DevResExtConnect();
@@ -209,6 +208,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     // lands on the outgoing message object and not on the application's own
                     // result.
                     e.Response.Result = this.CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_1Library.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError(@"Internal exception.\:Connect Event");
                 }
             }
             catch (Exception error)
@@ -411,6 +415,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                         }
                     }
                     e.Response.Result = this.CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_1Library.IF.DevResExtStartJobNS.DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError(@"Internal exception.\:StartJob Event");
                 }
             }
 

@@ -185,7 +185,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
                 base.OnEventConnect(this, arg);
 
-                // When the handler leaves Response null, no reply object is built here.
+                // When the handler leaves Response null, the reply holds the standard
+                // application-error NACK.
                 if (arg.Response != null)
                 {
                     e.Response = new MessageGeneralBrowser4_10Library.IF.DevResExtConnectNS.DevResExtConnect();
@@ -208,6 +209,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     // The result is normalised after the copy, so a rejection from the application
                     // gets the same error code as other rejections.
                     e.Response.Result = CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_10Library.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\" + ":Connect Event");
                 }
             }
             // アプリケーション処理で例外が発生した場合
@@ -392,6 +398,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                         
                     }
                     e.Response.Result = CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_10Library.IF.DevResExtStartJobNS.DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\" + ":StartJob Event");
                 }
             }
             // アプリケーション処理で例外が発生した場合

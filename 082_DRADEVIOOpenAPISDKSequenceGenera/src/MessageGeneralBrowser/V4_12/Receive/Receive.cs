@@ -159,7 +159,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 // The Connect response is built by hand instead of through a Convert class. A part
                 // is created only when the application filled it, so a null Result, ErrorInfo or
                 // Session in evt.Response stays absent in e.Response. If the application leaves
-                // evt.Response null, this block does not assign e.Response.
+                // evt.Response null, the reply holds the standard application-error NACK.
                 if (evt.Response != null)
                 {
                     e.Response = new MessageGeneralBrowser4_12Library.IF.DevResExtConnectNS.DevResExtConnect();
@@ -179,6 +179,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                         e.Response.Session = new MessageGeneralBrowser4_12Library.IF.Common.SessionNS.Session();
                         e.Response.Session.ID = evt.Response.Session.ID;
                     }
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_12Library.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception." + @"\" + @":Connect Event", "129");
                 }
             }
             catch (Exception ex)
@@ -360,6 +365,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                             e.Response.Result.ErrorInfo.Description = evt.Response.Result.ErrorInfo.Description;
                         }
                     }
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_12Library.IF.DevResExtStartJobNS.DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception." + @"\" + @":StartJob Event", "129");
                 }
             }
             catch (Exception ex)

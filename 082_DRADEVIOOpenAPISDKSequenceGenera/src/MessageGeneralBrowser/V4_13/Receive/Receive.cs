@@ -299,8 +299,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 #endregion
 
                 #region Connectイベント結果判定、レスポンス返却
-                // When the application gives no response, e.Response is not assigned here and
-                // keeps whatever the device event data already held.
+                // When the application gives no response, the reply holds the standard
+                // application-error NACK.
                 if (connRsv.Response != null)
                 {		        
 			        //Response作成
@@ -330,6 +330,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     }
 
 		        }
+                else
+                {
+                    e.Response = new DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:Connect Event","129");
+                }
 
 		        #endregion
             }
@@ -363,8 +368,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             }
             finally
             {
-                // This runs even when the application left connRsv.Response null, because this
-                // finally block always assigns to e.Response.
+                // This runs on every path; e.Response is set on each of them.
                 e.Response.FunctionVersion = this.m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             }
             #endregion
@@ -623,9 +627,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
                 base.OnEventStartPrintJob(this, printRsv);
                 #region StartPrintJobイベント結果判定、レスポンス返却
-                // The reply is built by hand here. When the application gives no response,
-                // e.Response is not assigned in this block, yet the finally block still writes to
-                // it.
+                // The reply is built by hand here. When the application gives no response, the
+                // reply holds the standard application-error NACK.
                 if (printRsv.Response != null)
                 {
                     //Response作成
@@ -645,6 +648,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                             e.Response.Result.ErrorInfo.Description = printRsv.Response.Result.ErrorInfo.Description;
                         }
                     }
+                }
+                else
+                {
+                    e.Response = new DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:StartJob Event","129");
                 }
                 #endregion
             }

@@ -197,6 +197,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     // if the application left it unset.
                     e.Response.Result = CheckNackResultByApplication(e.Response.Result);
                 }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_5Library.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:Connect Event");
+                }
 
             }
             catch (Exception ex)
@@ -365,8 +370,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 startPrintJobEventArgs.Request.FileStream = e.Request.FileStream;
 
                 base.OnEventStartPrintJob(this, startPrintJobEventArgs);
-                // When the application leaves Response null, this block is skipped and e.Response
-                // is not built from it.
+                // When the application leaves Response null, the reply holds the standard
+                // application-error NACK.
                 if (startPrintJobEventArgs.Response != null)
                 {
                     e.Response = new MessageGeneralBrowser4_5Library.IF.DevResExtStartJobNS.DevResExtStartJob();
@@ -385,6 +390,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     // The code is normalized only after the application's result has been copied
                     // into the device reply.
                     e.Response.Result = CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new MessageGeneralBrowser4_5Library.IF.DevResExtStartJobNS.DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:StartJob Event");
                 }
             }
             catch (Exception ex)

@@ -180,8 +180,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 
                 this.OnEventConnect(this, eG);
 
-                // When the application leaves Response null, nothing is copied here and e.Response
-                // keeps whatever value it already had before the finally block runs.
+                // When the application leaves Response null, the reply holds the standard
+                // application-error NACK.
                 if(eG.Response != null) 
                 {
                     e.Response = new DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtConnectNS.DevResExtConnect();
@@ -204,6 +204,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                         e.Response.Session.ID = eG.Response.Session.ID;
                     }
                     e.Response.Result = CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtConnectNS.DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:Connect Event");
                 }
             }
             catch (Exception ex)
@@ -344,8 +349,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 eG.Request.FileStream = e.Request.FileStream;
 
                 this.OnEventStartPrintJob(this, eG);
-                // When the application leaves Response null, nothing is copied here and e.Response
-                // keeps whatever value it already had before the finally block runs.
+                // When the application leaves Response null, the reply holds the standard
+                // application-error NACK.
                 if (eG.Response != null){
                     e.Response = new DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.DevResExtStartJob();
                     if (eG.Response.Result != null)
@@ -360,6 +365,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                         }
                     }
                     e.Response.Result = CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_8Library.IF.DevResExtStartJobNS.DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:StartJob Event");
                 }
             }
             catch (Exception ex)

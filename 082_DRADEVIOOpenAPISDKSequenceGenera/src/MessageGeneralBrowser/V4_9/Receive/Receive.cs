@@ -276,6 +276,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     // ResultでNACKが設定された場合は、エラーメッセージを詳細で設定する
                     e.Response.Result = CheckNackResultByApplication(e.Response.Result);
                 }
+                else
+                {
+                    e.Response = new DevResExtConnect();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:Connect Event");
+                }
             }
             catch (Exception ex)
             {
@@ -295,9 +300,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             }
             finally
             {
-                // In this handler the reply is only created when the application set a Response.
-                // The version stamp here depends on e.Response having been assigned on one of
-                // those paths.
+                // The reply is created on every path, so the version stamp always has a reply.
                 e.Response.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             }
         }
@@ -453,7 +456,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 base.OnEventStartPrintJob(this, args);
 
                 // Print replies are copied by hand like connect replies. When the application
-                // leaves Response null, e.Response is not assigned here.
+                // leaves Response null, the reply holds the standard application-error NACK.
                 if (args.Response != null)
                 {
                     e.Response = new DevResExtStartJob();
@@ -473,6 +476,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
                     // ResultでNACKが設定された場合は、エラーメッセージを詳細で設定する
                     e.Response.Result = CheckNackResultByApplication(e.Response.Result);
+                }
+                else
+                {
+                    e.Response = new DevResExtStartJob();
+                    e.Response.Result = GetNackResultByApplicationError("Internal exception.\\:StartJob Event");
                 }
             }
             catch (Exception ex)

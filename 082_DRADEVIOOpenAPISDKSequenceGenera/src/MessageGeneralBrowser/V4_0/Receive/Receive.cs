@@ -687,9 +687,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         protected MessageGeneralBrowser4_0Library.IF.Common.ResultNS.Result CheckNackResultByApplication(MessageGeneralBrowser4_0Library.IF.Common.ResultNS.Result result)
         {
             // Only a result whose ResultInfo is "2" is treated as a NACK here; any other value
-            // passes through unchanged. The result must not be null, because ResultInfo is read
-            // before any check.
-            if (result.ResultInfo == "2")
+            // passes through unchanged, as does a null result or a NACK without ErrorInfo.
+            if (result != null && result.ResultInfo == "2" && result.ErrorInfo != null)
             {
                 // 注）上位層がユーザアプリケーション用画面アドインの場合、NACKで通知できるエラーは、ErrCode12のみで、
                 //     アプリケーションからキャンセルボタンを押下する行為と、混ざって通知される動作が結合テスト時に発生したための対策。

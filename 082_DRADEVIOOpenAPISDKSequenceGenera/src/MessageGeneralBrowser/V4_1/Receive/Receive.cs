@@ -661,10 +661,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // A result of "2" is treated as a NACK. Whatever code the application set is replaced
             // with "1", so the device always gets the same error code for an application rejection
             // while the application's own description is kept.
-            if (result.ResultInfo == "2")
+            if (result != null && result.ResultInfo == "2" && result.ErrorInfo != null)
             {
-                // This writes through ErrorInfo, so a NACK result must carry an ErrorInfo object
-                // when it reaches this point.
                 result.ErrorInfo.Code = "1";
             }
             return result;

@@ -622,9 +622,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // The application's reply is compared against "2", the same ResultInfo value this
             // class writes into its own error replies. When they match, the error code is forced
             // to "1", so an application-raised rejection carries the same code as an SDK-generated
-            // one. This step dereferences both the result and its ErrorInfo, so a handler that
-            // returns "2" must also fill ErrorInfo.
-            if (result.ResultInfo == "2")
+            // one. A null result or a NACK without ErrorInfo passes through unchanged.
+            if (result != null && result.ResultInfo == "2" && result.ErrorInfo != null)
             {
                 result.ErrorInfo.Code = "1";
             }

@@ -672,10 +672,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         protected DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.Common.ResultNS.Result CheckNackResultByApplication(DRADEVIO.OpenAPISDK.MessageGeneralBrowser4_6Library.IF.Common.ResultNS.Result result)
         {
             //NackだったらApplicationErrorを返却する。
-            if ("2".Equals(result.ResultInfo))
+            if (result != null && "2".Equals(result.ResultInfo) && result.ErrorInfo != null)
             {
-                // This expects ErrorInfo to be set whenever ResultInfo is "2". Only the code is
-                // replaced, so the description written by the app still reaches the device.
+                // Only the code is replaced, so the description written by the app still reaches
+                // the device.
                 result.ErrorInfo.Code = "1";//Application Error固定
             }
             // Any non-NACK result is returned unchanged, and the same object is returned in both

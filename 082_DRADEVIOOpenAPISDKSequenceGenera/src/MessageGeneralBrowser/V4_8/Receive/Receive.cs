@@ -577,7 +577,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // with "1", so the device only ever sees that single application-error code on a Nack.
             // Any other ResultInfo value passes through unchanged, with its ErrorInfo left as the
             // application set it.
-            if (result.ResultInfo == "2")//Nack,
+            if (result != null && result.ResultInfo == "2" && result.ErrorInfo != null)//Nack,
             {
                 result.ErrorInfo.Code = "1";
             }

@@ -721,11 +721,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // A ResultInfo of "2" is the value this class treats as a NACK; it is the same value
             // the error replies in this class put in ResultInfo, so an application refusal and an
             // internal failure both reach the device with ErrorInfo.Code "1".
-            if (result.ResultInfo == "2")
+            if (result != null && result.ResultInfo == "2" && result.ErrorInfo != null)
             {
                 // Only the code is overwritten. The application's own Description is kept, so its
-                // message still reaches the device. ErrorInfo is read without a null check, so a
-                // NACK result must always carry an ErrorInfo.
+                // message still reaches the device.
                 result.ErrorInfo.Code = "1";
             }
             // The same instance is returned, not a copy. Callers assign it back to the response

@@ -102,10 +102,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     }
                 case PrintFileTypes.XPS:
                     {
-                        // XPS is passed on as the device enum cast from -1, not as a named member.
-                        // CreatePJLStream maps XPS to the named XPS member instead, so the two
-                        // paths send different values for the same request.
-                        str = unchecked((MessageGeneralBrowser4_6Library.IF.DevResExtStartJobNS.PrintFileTypes)(-1));
+                        // XPS is passed on as the device's XPS member, as in CreatePJLStream.
+                        str = MessageGeneralBrowser4_6Library.IF.DevResExtStartJobNS.PrintFileTypes.XPS;
                         break;
                     }
                 default:
@@ -231,10 +229,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                     }
                 case PrintFileTypes.XPS:
                     {
-                        // XPS is passed on as the device enum cast from -1, the same as in the
-                        // longer overload. Keep both SendToRaw overloads in step when this mapping
-                        // changes.
-                        str = unchecked((MessageGeneralBrowser4_6Library.IF.DevResExtStartJobNS.PrintFileTypes)(-1));
+                        // XPS is passed on as the device's XPS member, the same as in the longer
+                        // overload. Keep both SendToRaw overloads in step when this mapping changes.
+                        str = MessageGeneralBrowser4_6Library.IF.DevResExtStartJobNS.PrintFileTypes.XPS;
                         break;
                     }
                 default:

@@ -183,5 +183,23 @@ namespace Mps.Client.Mfp.Host.Tests
             }
             return result;
         }
+
+        [Fact]
+        public void Start_print_job_sends_the_preset_stamp_and_the_user_registered_stamps()
+        {
+            using (var device = new DeviceSdkPrinter())
+            {
+                device.Printer.Answer("AppReqExtStartJob",
+                    "<AppResExtStartJob><Result><ResultInfo>1</ResultInfo></Result></AppResExtStartJob>");
+                var request = StartPrint("s-1", "u-1", 1, PrintDuplexType.Simplex);
+                request.PrintSetting.CopyProtect.Pattern.PresetStamp.Value = PrintCopyProtectPresetStampType.Copy;
+                request.PrintSetting.CopyProtect.Pattern.PresetStamp.UserRegisteredStampIndex = new[] { 11, 12 };
+
+                Assert.True(request.Send("127.0.0.1"));
+
+                var index = Regex.Match(device.Printer.Received.Single().Message, "<JimonPatternIndex>.*?</JimonPatternIndex>").Value;
+                Assert.Equal(new[] { "2", "11", "12" }, Regex.Matches(index, "<string>([^<]*)</string>").Cast<Match>().Select(m => m.Groups[1].Value));
+            }
+        }
     }
 }

@@ -19,11 +19,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary
         }
 
         /// <summary>
-        /// This constructor does not chain to the private one, so the last access time stays at
-        /// DateTime.MinValue until Touch. An untouched session therefore counts as idle on the
-        /// first timer pass.
+        /// Chains to the private constructor, so the last access time starts at creation.
         /// </summary>
         public SessionData(string sessionID, string applicationNo, Hashtable sessionInfoData)
+            : this()
         {
             m_SessionID = sessionID;
             m_ApplicationNo = applicationNo;

@@ -35,14 +35,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         /// <param name="sequenceStatusInfo">戻り値のステータス情報格納先</param>
         private void AddErrorInfo(AppRes.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Errors are merged only when the device status is present, is not "1", and carries an
-            // error list; a null status or a "1" status leaves the caller's status untouched, so
-            // it stays "1".
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // The status is merged when the device status is present and is not "1", its errors
+            // when it also carries an error list; a null status or a "1" status leaves the
+            // caller's status untouched, so it stays "1".
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The device's total status overwrites the caller's, so after a failing call the
                 // returned status is the device's value rather than "1".
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 // The caller's list is created lazily, so a status with no errors keeps a null
                 // ErrorInfoList.
                 if (sequenceStatusInfo.ErrorInfoList == null)

@@ -67,14 +67,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
                 // sequence result keeps its "1".
                 if (messageStatusInfo.TotalStatus != "1")
                 {
-                    // A failed message with no error list is ignored here, so the sequence result
-                    // still reports "1" for it.
+                    // The message's failing status replaces the "1" the caller set, even without
+                    // an error list, which is what the caller later tests to decide whether to map
+                    // a response.
+                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     if (messageStatusInfo.ErrorInfoList != null
                         && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                     {
-                        // The message's failing status replaces the "1" the caller set, which is
-                        // what the caller later tests to decide whether to map a response.
-                        sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                         // The list is created only when first needed, so a result with no errors
                         // keeps whatever list it started with.
                         if (sequenceStatusInfo.ErrorInfoList == null)
@@ -122,7 +121,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
 
             StatusInfo statusInfo = new StatusInfo();
             // The result starts as success; AddErrorInfo only overwrites it when the device
-            // reports a non-"1" status with errors.
+            // reports a non-"1" status.
             statusInfo.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtConfirm(appReqExtConfirm, ref appResExtConfirm), ref statusInfo);
 

@@ -13,16 +13,20 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
         }
 
         /// <summary>
-        /// Merges one device reply's errors into the sequence status. A null reply, a TotalStatus
-        /// of "1", or a missing error list leaves the sequence status unchanged.
+        /// Merges one device reply's status and errors into the sequence status. A null reply or a
+        /// TotalStatus of "1" leaves the sequence status unchanged.
         /// </summary>
         private void AddErrorInfo(MessageGeneralBrowser4_13Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            if ((messageStatusInfo != null) && (messageStatusInfo.TotalStatus != "1") && (messageStatusInfo.ErrorInfoList != null) && (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null))
+            if ((messageStatusInfo != null) && (messageStatusInfo.TotalStatus != "1"))
             {
                 // The device status overwrites the sequence status, so one failed reply turns the
-                // result away from "1".
+                // result away from "1", with or without an error list.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if ((messageStatusInfo.ErrorInfoList == null) || (messageStatusInfo.ErrorInfoList.StatusErrorInfo == null))
+                {
+                    return;
+                }
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
                     // Created lazily so a status with no errors keeps a null list.

@@ -34,12 +34,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.MessageGeneralBrowse
             // merged and the caller's status stays as it was.
             if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
-                // A failed status without an error list is ignored, so the result keeps its "1"
-                // even though the device did not report success.
+                // A failed status is copied even without an error list, so the result does not
+                // keep its "1" when the device did not report success.
+                //NORMALは処理対象外
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                 if (messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                 {
-                    //NORMALは処理対象外
-                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     // The list is created lazily so a successful call returns a status with no
                     // ErrorInfoList at all.
                     if (sequenceStatusInfo.ErrorInfoList == null)

@@ -17,19 +17,19 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_10.Sequence
         }
 
         /// <summary>
-        /// Copies the device's error entries into the sequence status; it returns early when there
-        /// is no status, when TotalStatus is "1", or when there is no error list, leaving the
-        /// status unchanged.
+        /// Copies the device's status and error entries into the sequence status; it returns early
+        /// when there is no status or when TotalStatus is "1", leaving the status unchanged.
         /// </summary>
         private void AddErrorInfo(StatusInfo messageStatusInfo, ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            if (messageStatusInfo == null || messageStatusInfo.TotalStatus == "1" ||
-                messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+            if (messageStatusInfo == null || messageStatusInfo.TotalStatus == "1")
                 return;
 
-            // The device total status overwrites the sequence one only when errors are about to be
-            // copied.
+            // The device total status overwrites the sequence one, even when no errors are copied.
             sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+
+            if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                return;
 
             if (sequenceStatusInfo.ErrorInfoList == null)
             {

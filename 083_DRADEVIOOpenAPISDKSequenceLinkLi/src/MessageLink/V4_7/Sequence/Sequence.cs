@@ -35,16 +35,20 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Sequence
                                     messageStatusInfo,
                                     ref IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
-            // Errors are copied only for a non-null status whose TotalStatus is not "1" and that
-            // carries an error array. Otherwise the sequence status is left as the caller set it.
+            // The status is copied for a non-null status whose TotalStatus is not "1", its errors
+            // when it also carries an error array. Otherwise the sequence status is left as the
+            // caller set it.
             if ((!ReferenceEquals(messageStatusInfo, null)) &&
-                (messageStatusInfo.TotalStatus != "1") &&
-                (!ReferenceEquals(messageStatusInfo.ErrorInfoList, null)) &&
-                (!ReferenceEquals(messageStatusInfo.ErrorInfoList.StatusErrorInfo, null)))
+                (messageStatusInfo.TotalStatus != "1"))
             {
                 // The message-layer TotalStatus replaces the caller's value, and existing errors
                 // in the list are kept while the new ones are appended.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if ((ReferenceEquals(messageStatusInfo.ErrorInfoList, null)) ||
+                    (ReferenceEquals(messageStatusInfo.ErrorInfoList.StatusErrorInfo, null)))
+                {
+                    return;
+                }
                 if (ReferenceEquals(sequenceStatusInfo.ErrorInfoList, null))
                 {
                     sequenceStatusInfo.ErrorInfoList
@@ -99,7 +103,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Sequence
             // SetApplicationInfo execute the method of the message layer
             response.TotalStatus = "1";
             // The response starts as TotalStatus "1", and it keeps that value when the device's
-            // status is null, is "1" or carries no error array.
+            // status is null or is "1".
             AddErrorInfo(m_Main.AppReqExtSetApplicationInfo(reqMessage, ref resMessage), ref response);
             return response;
         }

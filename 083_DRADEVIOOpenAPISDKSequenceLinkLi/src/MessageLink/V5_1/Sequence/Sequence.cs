@@ -37,13 +37,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_1.Sequence
 		{
 			// ステータス情報チェック
 			if (messageStatusInfo != null
-				&& messageStatusInfo.TotalStatus != "1"
-				&& messageStatusInfo.ErrorInfoList != null
-				&& messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+				&& messageStatusInfo.TotalStatus != "1")
 			{
 				// The device's total status replaces the preset one, so any non-"1" value passes
-				// through unchanged.
+				// through unchanged, with or without an error list.
 				sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+				if (messageStatusInfo.ErrorInfoList == null
+					|| messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+				{
+					return;
+				}
 				if (sequenceStatusInfo.ErrorInfoList == null)
 				{
 					sequenceStatusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();
@@ -82,8 +85,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V5_1.Sequence
 			IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new IF.StatusInfoNS.StatusInfo();
 			sequenceStatusInfo.TotalStatus = "1";
 			// The device call runs before AddErrorInfo, so the result starts as "1" and keeps it
-			// unless the device status differs from "1" and carries an error list; a null device
-			// status also leaves "1".
+			// unless the device status differs from "1"; a null device status also leaves "1".
 			this.AddErrorInfo(m_Main.AppReqExtSetApplicationInfo(reqApplication, ref resApplication), ref sequenceStatusInfo);
 			return sequenceStatusInfo;
 		}

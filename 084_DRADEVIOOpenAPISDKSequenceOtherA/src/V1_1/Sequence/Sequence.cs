@@ -65,14 +65,17 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V1_1.Sequence
 		/// <param name="statusInfo">Error informatison</param>
 		private void AddErrorInfo(Unit1.IF.StatusInfoNS.StatusInfo errorInfo, ref o_Unit10.StatusInfo statusInfo)
 		{
-			// Only a non-"1" device status with an error list is merged, so a success or a null
-			// status leaves the caller's status untouched and "1" stays in place.
+			// Only a non-"1" device status is merged, its errors when it has an error list, so a
+			// success or a null status leaves the caller's status untouched and "1" stays in place.
 			if (errorInfo != null
-				&& errorInfo.TotalStatus != "1"
-				&& errorInfo.ErrorInfoList != null
-				&& errorInfo.ErrorInfoList.StatusErrorInfo != null)
+				&& errorInfo.TotalStatus != "1")
 			{
 				statusInfo.TotalStatus = errorInfo.TotalStatus;
+				if (errorInfo.ErrorInfoList == null
+					|| errorInfo.ErrorInfoList.StatusErrorInfo == null)
+				{
+					return;
+				}
 				// The list is created on the first error only and then reused, so errors from
 				// login, request and logout build up in one list.
 				if (statusInfo.ErrorInfoList == null)

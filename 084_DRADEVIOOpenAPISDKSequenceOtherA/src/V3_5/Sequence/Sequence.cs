@@ -58,12 +58,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V3_5.Sequence
                 //正常終了以外だったら
                 if ("1" != errorInfo.TotalStatus)
                 {
+                    //エラー情報取得
+                    statusInfo.TotalStatus = errorInfo.TotalStatus;
                     if (null != errorInfo.ErrorInfoList)
                     {
                         if (null != errorInfo.ErrorInfoList.StatusErrorInfo)
                         {
-                            //エラー情報取得
-                            statusInfo.TotalStatus = errorInfo.TotalStatus;
 
                             // The list is created lazily and then appended to. Errors from several
                             // steps (login, request, logout) all accumulate in one result.

@@ -73,12 +73,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceOtherALibrary.V4_0.Sequence
         /// <param name="statusInfo">ステータス情報</param>
         private void AddErrorInfo(MessageOtherA4_0Library.IF.StatusInfoNS.StatusInfo errorInfo, ref IF.StatusInfoNS.StatusInfo statusInfo)
         {
-            // エラー情報がnullじゃない、ステータスコードが1以外、かつ、エラー情報リストがnullじゃない、かつ、エラー情報がnullじゃない場合に格納処理を実施
-            if ((errorInfo != null) && (errorInfo.TotalStatus != "1") && (errorInfo.ErrorInfoList != null) && (errorInfo.ErrorInfoList.StatusErrorInfo != null))
+            // A status other than "1" is always copied; its entries only when an error list is present.
+            if ((errorInfo != null) && (errorInfo.TotalStatus != "1"))
             {
                 // Status "1" means success; any other status copied here makes the later "1"
                 // checks in the caller skip the remaining steps.
                 statusInfo.TotalStatus = errorInfo.TotalStatus;
+                if ((errorInfo.ErrorInfoList == null) || (errorInfo.ErrorInfoList.StatusErrorInfo == null))
+                {
+                    return;
+                }
                 if (statusInfo.ErrorInfoList == null)
                 {
                     // The list is created lazily so errors from login, the request and logout

@@ -34,11 +34,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Sequence
             // it was, still "1" when set by the public methods.
             if ((errorInfo != null) && (errorInfo.TotalStatus != "1"))
             {
-                // A failing TotalStatus with no error list is not copied either, so the caller
-                // still sees "1" and goes on to convert the reply.
+                // A failing TotalStatus is copied even with no error list, so the caller does not
+                // see "1" and does not convert the reply.
+                statusInfo.TotalStatus = errorInfo.TotalStatus;
                 if ((errorInfo.ErrorInfoList != null) && (errorInfo.ErrorInfoList.StatusErrorInfo != null))
                 {
-                    statusInfo.TotalStatus = errorInfo.TotalStatus;
                     if (statusInfo.ErrorInfoList == null)
                     {
                         statusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();
@@ -71,7 +71,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_0.Sequence
             //戻り値のレスポンスを定義。
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo responce = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // Starts as "1" and is changed only by AddErrorInfo, so it stays "1" unless the device
-            // reports a status other than "1" with an error list.
+            // reports a status other than "1".
             responce.TotalStatus = "1";
 
             //内部エラー格納用。

@@ -16,9 +16,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Sequence
 
 
         /// <summary>
-        /// Merges a device-side status into the application status. A null report, a TotalStatus of
-        /// "1", or a report with no error list leaves statusInfo unchanged, so it still reads as
-        /// success.
+        /// Merges a device-side status into the application status. A null report or a TotalStatus
+        /// of "1" leaves statusInfo unchanged, so it still reads as success.
         /// </summary>
         private void AddErrorInfo(MessageScan2_2Library.IF.StatusInfoNS.StatusInfo errorInfo, ref KMSI.StatusInfo statusInfo)
         {
@@ -26,11 +25,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Sequence
             {
                 if (errorInfo.TotalStatus != "1")
                 {
+                    // A failing report overwrites the overall status, with or without an error
+                    // list. The caller later checks this value to decide whether to fill its output.
+                    statusInfo.TotalStatus = errorInfo.TotalStatus;
                     if (errorInfo.ErrorInfoList != null && errorInfo.ErrorInfoList.StatusErrorInfo != null)
                     {
-                        // Only a failing report with an error list overwrites the overall status.
-                        // The caller later checks this value to decide whether to fill its output.
-                        statusInfo.TotalStatus = errorInfo.TotalStatus;
 
                         // Create the list lazily so errors already added by earlier calls are kept
                         // rather than replaced.
@@ -69,7 +68,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V2_2.Sequence
         {
             KMSI.StatusInfo iF_StatusInfo = new KMSI.StatusInfo();
             // Start from success. AddErrorInfo changes this only when the device reports a non-"1"
-            // status with an error list.
+            // status.
             iF_StatusInfo.TotalStatus = "1";
             DRADEVIO.OpenAPISDK.MessageScan2_2Library.IF.StatusInfoNS.StatusInfo errorInfo = null;
             DRADEVIO.OpenAPISDK.MessageScan2_2Library.IF.AppReqExtGetDeviceInfoNS.AppReqExtGetDeviceInfo reqGetDeviceInfo = new DRADEVIO.OpenAPISDK.MessageScan2_2Library.IF.AppReqExtGetDeviceInfoNS.AppReqExtGetDeviceInfo();

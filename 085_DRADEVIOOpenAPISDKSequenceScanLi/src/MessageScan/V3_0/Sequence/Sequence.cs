@@ -30,14 +30,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_0.Sequence
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
             
-            // Only a non-"1" total status that carries an error list is copied; a null status, a
-            // "1" status or a missing list leaves the caller's status untouched, so it keeps the
+            // Only a non-"1" total status is copied, its errors when it carries an error list; a
+            // null status or a "1" status leaves the caller's status untouched, so it keeps the
             // "1" it was seeded with.
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The device's total status replaces the SDK's, so callers testing for "1"
                 // afterwards see the failure even if no entry converts.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
                 // The list is created lazily so errors add to any the caller already holds instead
                 // of replacing them.
                 if (sequenceStatusInfo.ErrorInfoList == null)

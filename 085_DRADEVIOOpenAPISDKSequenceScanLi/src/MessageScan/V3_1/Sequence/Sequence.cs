@@ -39,13 +39,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
             {
                 if ("1" != messageStatusInfo.TotalStatus)
                 {
+                    // TotalStatus is overwritten before the list is checked, so a non-"1" status
+                    // with no StatusErrorInfo list reads as a failure to the callers too.
+                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     if (null != messageStatusInfo.ErrorInfoList)
                     {
                         if (null != messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                         {
-                            // TotalStatus is overwritten only here, so a non-"1" status with no
-                            // StatusErrorInfo list still reads as success to the callers.
-                            sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
 
                             // Errors are appended to any list already present rather than
                             // replacing it.

@@ -59,10 +59,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
             //SDK内部トレース
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
             //エラー情報格納
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 //全体状態格納
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
 
                 //エラー情報がない場合はnew
                 if (sequenceStatusInfo.ErrorInfoList == null)
@@ -103,14 +107,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_6.Sequence
         public override DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo GetDeviceInfo(ref SequenceJobLibrary.IF.DeviceInfoNS.DeviceInfo deviceInfo)
         {
             // The status starts as "1" and stays "1" unless AddErrorInfo finds a device status
-            // that differs from "1" and carries an error list.
+            // that differs from "1".
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
             AppReqExtGetDeviceInfo reqMessage = new AppReqExtGetDeviceInfo();
             reqMessage.FunctionVersion = m_Main.DeviceCommunicationSetting.FunctionVersionSetting.FunctionVersion;
             AppResExtGetDeviceInfo resMessage = new AppResExtGetDeviceInfo();
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
-            // A device status other than "1" with no error list is not copied, so the result still
-            // reads "1" and the reply is converted.
+            // A device status other than "1" is copied, with or without an error list, so the
+            // reply is then not converted.
             statusInfo.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtGetDeviceInfo(reqMessage, ref resMessage), ref statusInfo);
             // The caller's deviceInfo is replaced only when the status is still "1"; otherwise the

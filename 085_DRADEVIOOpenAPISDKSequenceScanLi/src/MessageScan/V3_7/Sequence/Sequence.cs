@@ -45,16 +45,19 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_7.Sequence
             //--- Called Log output ---
             SDKTrace.Trace("Call " + GetType().Name + "." + MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
-            // Errors are merged only when the device reports a status other than "1" and an error
-            // list is present; a null result, a success, or a failure with no error list leaves
-            // the shared status as it was.
+            // The status is merged when the device reports a status other than "1", its errors
+            // when an error list is present; a null result or a success leaves the shared status
+            // as it was.
             if ((messageStatusInfo != null) &&
-                (messageStatusInfo.TotalStatus != "1") &&
-                (messageStatusInfo.ErrorInfoList != null) &&
-                (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null))
+                (messageStatusInfo.TotalStatus != "1"))
             {
                 // Process result status
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if ((messageStatusInfo.ErrorInfoList == null) ||
+                    (messageStatusInfo.ErrorInfoList.StatusErrorInfo == null))
+                {
+                    return;
+                }
 
                 //- Check attribute error -
                 if (sequenceStatusInfo.ErrorInfoList == null)

@@ -51,14 +51,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_0.Sequence
             //エラー時のみ処理
             if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
-                // A failing status without an error list leaves the sequence status untouched, so
-                // the caller still sees "1" and treats the call as successful.
+                // Copying TotalStatus here, with or without an error list, is what makes the
+                // callers skip converting the response.
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                 if (messageStatusInfo.ErrorInfoList != null
                     && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                 {
-                    // Copying TotalStatus here is what makes the callers skip converting the
-                    // response.
-                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
 
                     // Existing entries are kept; errors from this message are appended after them.
                     if (sequenceStatusInfo.ErrorInfoList == null)

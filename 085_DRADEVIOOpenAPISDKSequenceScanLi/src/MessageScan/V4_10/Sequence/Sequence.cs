@@ -73,14 +73,17 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_10.Sequence
             // the converted entry is cast back before it is added.
             object serverError, clientError;
 
-            // Copying happens only when the message status is present, differs from "1" and
-            // carries an error list. A non-"1" status with a null list copies nothing, so the
-            // caller's TotalStatus stays as it was.
-            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            // Copying happens only when the message status is present and differs from "1"; the
+            // errors are copied when it also carries an error list.
+            if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
                 // The message status overwrites the caller's value, so a caller that pre-sets "1"
-                // sees a different value exactly when errors were reported.
+                // sees a different value exactly when the device reported a failure.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+                if (messageStatusInfo.ErrorInfoList == null || messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
+                {
+                    return;
+                }
 
                 // Entries from this call are appended to any errors the caller's list already
                 // holds.

@@ -40,11 +40,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Sequence
             // メッセージ層の状態情報に問題がある場合
             if (messageStatusInfo != null && (messageStatusInfo.TotalStatus != "1"))
             {
+                // トータルステータスの設定
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+
                 // エラー情報がある場合
                 if (messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                 {
-                    // トータルステータスの設定
-                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
 
                     // エラー情報リストがnullの場合
                     if (sequenceStatusInfo.ErrorInfoList == null)
@@ -96,7 +97,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Sequence
             // 状態情報を初期化
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // The status starts at "1" (normal); only AddErrorInfo can change it, and only when
-            // the device reply carries a non-"1" status together with an error list.
+            // the device reply carries a non-"1" status.
             sequenceStatusInfo.TotalStatus = "1";
 
             // デバイス機能制御メッセージを送信する。
@@ -139,8 +140,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_6.Sequence
 
             // 状態情報を初期化
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
-            // This starts as success; if the device reports a failure without an error list, the
-            // status stays "1" and the reply is still converted.
+            // This starts as success; if the device reports a failure, even without an error list,
+            // the status takes it and the reply is not converted.
             sequenceStatusInfo.TotalStatus = "1";
 
             // バージョン情報整合性確認メッセージを送信する。

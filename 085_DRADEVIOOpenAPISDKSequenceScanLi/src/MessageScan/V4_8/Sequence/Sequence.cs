@@ -21,8 +21,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Sequence
 
         /// <summary>
         /// Merges a device status into the SDK status only when the device reported something other
-        /// than "1" and supplied an error list; a null status or a "1" leaves the SDK status
-        /// untouched.
+        /// than "1", its errors when it supplied an error list; a null status or a "1" leaves the
+        /// SDK status untouched.
         /// </summary>
         private void AddErrorInfo(MessageScan4_8Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
@@ -30,11 +30,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_8.Sequence
 
             if ((messageStatusInfo != null) && (messageStatusInfo.TotalStatus != "1"))
             {
+                // The device's total status overwrites the SDK one, so callers see the failure
+                // even if no error list comes or no error entry copies successfully.
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                 if ((messageStatusInfo.ErrorInfoList != null) && (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null))
                 {
-                    // The device's total status overwrites the SDK one, so callers see the failure
-                    // even if no error entry copies successfully.
-                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     if (sequenceStatusInfo.ErrorInfoList == null)
                     {
                         sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();

@@ -47,15 +47,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V1_1.Sequen
 			// status as it is, with no error entries.
 			if (messageStatusInfo == null || messageStatusInfo.TotalStatus == "1")
 				return;
-			// An error status is only copied over when it carries a non-null error list with a
-			// non-null entry array.
+			
+			// 総合ステータスをセット
+			sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+			// The error entries are only copied over when the status carries a non-null error
+			// list with a non-null entry array.
 			if (messageStatusInfo.ErrorInfoList == null)
 				return;
 			if (messageStatusInfo.ErrorInfoList.StatusErrorInfo == null)
 				return;
-			
-			// 総合ステータスをセット
-			sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
 			// エラー情報リストをセット
 			if (sequenceStatusInfo.ErrorInfoList == null)
 				sequenceStatusInfo.ErrorInfoList = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.ErrorInfoList();

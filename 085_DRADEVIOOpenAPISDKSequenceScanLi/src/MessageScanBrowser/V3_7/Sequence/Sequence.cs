@@ -35,16 +35,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V3_7.Sequen
         {
             SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
-            // Only a non-normal device status is copied across. The status is copied only when an
-            // error list is also present, so a non-normal status with no errors keeps the preset
-            // "1".
+            // Only a non-normal device status is copied across, with or without an error list;
+            // its errors are copied when an error list is present.
             if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
+                // TotalStatus is overwritten before any error is converted. The call is then
+                // reported as failed even if no entry converts.
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                 if (messageStatusInfo.ErrorInfoList != null && messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                 {
-                    // TotalStatus is overwritten before any error is converted. The call is then
-                    // reported as failed even if no entry converts.
-                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     // The list is created lazily so that existing entries on the SDK status are
                     // kept rather than replaced.
                     if (sequenceStatusInfo.ErrorInfoList == null)

@@ -38,13 +38,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Sequen
             // held in sequenceStatusInfo.
             if (messageStatusInfo != null && messageStatusInfo.TotalStatus != "1")
             {
-                // A failure reply without an error list is skipped entirely, so TotalStatus is not
-                // copied and the caller still sees "1".
+                // The device's own total status code replaces the preset "1", even without an
+                // error list, which is what callers test to decide whether to read the reply.
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                 if (null != messageStatusInfo.ErrorInfoList && null != messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
-                    // The device's own total status code replaces the preset "1", which is what
-                    // callers test to decide whether to read the reply.
-                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     // The list is created lazily so repeated merges append to one list and do not
                     // drop earlier entries.
                     if (sequenceStatusInfo.ErrorInfoList == null)
@@ -94,7 +92,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_1.Sequen
 
             DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo resStatusInfo = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusInfo();
             // The status is preset to success; AddErrorInfo changes it only when the device
-            // reports a failure with an error list.
+            // reports a failure.
             resStatusInfo.TotalStatus = "1";
 
             // Confirm conditions on the MFP whether  to allow to execute the functions of the application.

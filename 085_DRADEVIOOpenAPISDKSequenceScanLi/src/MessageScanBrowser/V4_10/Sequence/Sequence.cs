@@ -69,14 +69,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
                 // every caller here presets and later tests for.
                 if (messageStatusInfo.TotalStatus != "1")
                 {
+                    // TotalStatus is copied before the error list is checked, so a failure status
+                    // with no error entries does not leave the caller's status at "1".
+                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     if (messageStatusInfo.ErrorInfoList != null)
                     {
-                        // TotalStatus is copied only when an error list is present, so a failure
-                        // status with no error entries leaves the caller's status at "1" and the
-                        // call reads as a success.
                         if (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                         {
-                            sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                             // The error list is created lazily, so repeated calls on the same
                             // status object append to it instead of replacing it.
                             if (sequenceStatusInfo.ErrorInfoList == null)
@@ -135,7 +134,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_10.Seque
 
 
             // The status starts as success; AddErrorInfo only replaces it when the device reports
-            // a failure with errors attached.
+            // a failure.
             st.TotalStatus = "1";
             AddErrorInfo(m_Main.AppReqExtConfirm(appReqConfirm, ref appResConfirm), ref st);
 

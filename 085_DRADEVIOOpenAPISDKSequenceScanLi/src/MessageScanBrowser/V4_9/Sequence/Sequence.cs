@@ -41,13 +41,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
                 // status untouched, still holding the "1" preset by the caller.
                 if (messageStatusInfo.TotalStatus != "1")
                 {
+                    // The total status is overwritten before the error list is checked, so a
+                    // failing status with no list reads as a failure to the caller too.
+                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                     if (messageStatusInfo.ErrorInfoList != null)
                     {
-                        // The total status is overwritten only when an error list is present, so a
-                        // failing status with no list still reads as "1" to the caller.
                         if (messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
                         {
-                            sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
 
                             // Errors are appended to an existing list rather than replacing it,
                             // keeping any entries the caller already held.
@@ -101,7 +101,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_9.Sequen
             M.IF.AppResExtConfirmNS.AppResExtConfirm appResExtConfirm =new M.IF.AppResExtConfirmNS.AppResExtConfirm();
 
             // Preset to "1" before the call, because the error merge only writes the status when
-            // an error list comes back.
+            // the device reports a failure.
             statusInfo.TotalStatus = "1";
 
             this.AddErrorInfo(this.m_Main.AppReqExtConfirm(appReqExtConfirm, ref appResExtConfirm), ref statusInfo);

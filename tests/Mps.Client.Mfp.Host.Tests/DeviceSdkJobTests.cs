@@ -101,5 +101,31 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Empty(device.Printer.Received);
             }
         }
+
+        [Fact]
+        public void Without_a_login_setting_a_log_file_request_says_the_setting_is_missing()
+        {
+            using (var device = new DeviceSdkPrinter())
+            using (var main = new MainControlManager("127.0.0.1"))
+            {
+                main.InitDeviceCommunicationSetting(new DeviceCommunicationSetting
+                {
+                    SendSetting = new SendSetting
+                    {
+                        Port = device.Printer.Address.Port,
+                        Timeout = 1500,
+                        OpenAPIVersion = new OpenAPIVersion { ProtocolVersion = new ProtocolVersion { Major = "101", Minor = "0" } },
+                        OpenAPIAuthentication = new OpenAPIAuthentication(),
+                        ProxySetting = new ProxySetting()
+                    },
+                    ReceiveSetting = new ReceiveSetting { Port = device.ListenPort, Timeout = 30000, KeepAliveTimeout = 30000 },
+                    FunctionVersionSetting = new FunctionVersionSetting { FunctionVersion = Version("4", "10") }
+                });
+
+                var error = Assert.Throws<SDKLibraryInvalidOperationException>(() => main.CreateLogFile(new ReqCreateLogFile { ApplicationRegistration = new ApplicationRegistration { No = "5" } }));
+                Assert.Contains("DeviceLoginSetting is not set", error.Message);
+                Assert.Empty(device.Printer.Received);
+            }
+        }
     }
 }

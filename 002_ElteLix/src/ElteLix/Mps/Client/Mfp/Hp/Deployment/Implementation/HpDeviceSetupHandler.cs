@@ -89,7 +89,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
             catch (Exception e)
             {
                 _logger.Deployment.LogError(Constants.Vendor.HP, e, $"Exception caught in [{nameof(HpDeviceSetupHandler)}.{nameof(CheckPrerequisites)}] " +
-                                                                   $"for device {_hpDeviceSetupDetails.DeviceId}");
+                                                                   $"for device {_hpDeviceSetupDetails?.DeviceId}");
                 result.PrerequisitesMet = false;
                 // Validator text is preferred over the raw exception message, so a failure the
                 // validator already described keeps that wording.
@@ -540,7 +540,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
             }
             catch (Exception e)
             {
-                _logger.Deployment.LogError(Vendor, e, $"Exception caught in [{nameof(HpDeviceSetupHandler)}.{nameof(Uninstall)}] for device {_hpDeviceSetupDetails.DeviceId}");
+                _logger.Deployment.LogError(Vendor, e, $"Exception caught in [{nameof(HpDeviceSetupHandler)}.{nameof(Uninstall)}] for device {_hpDeviceSetupDetails?.DeviceId}");
                 result.Error = "Error";
                 result.IsUninstalled = false;
             }
@@ -586,7 +586,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
             }
             catch (Exception e)
             {
-                _logger.Deployment.LogError(Constants.Vendor.HP, e, $"Exception caught in [{nameof(HpDeviceSetupHandler)}.{nameof(CheckInstall)}] for device {_hpDeviceSetupDetails.DeviceId}");
+                _logger.Deployment.LogError(Constants.Vendor.HP, e, $"Exception caught in [{nameof(HpDeviceSetupHandler)}.{nameof(CheckInstall)}] for device {_hpDeviceSetupDetails?.DeviceId}");
                 result.Error = "Error";
                 result.IsInstalled = false;
             }

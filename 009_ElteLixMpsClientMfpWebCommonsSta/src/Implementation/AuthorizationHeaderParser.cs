@@ -60,6 +60,11 @@ namespace ElteLix.Mps.Client.Mfp.Web.Commons.Standard.Implementation
 
         public string TryRetrieveTokenFromHeader(IDictionary<string, IEnumerable<string>> requestHeaders)
         {
+            if (!requestHeaders.ContainsKey("Authorization"))
+            {
+                return null;
+            }
+
             var authHeaders = GetAuthorizationHeader(requestHeaders);
             return TryRetrieveToken(authHeaders);
         }

@@ -83,8 +83,12 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
                 await _hpAuthenticationHelper.AuthenticateUserAsync(credentials, true, Request.Headers,
                     guestPrintEnabled);
             // Metadata is saved after authentication whatever the outcome, and the saved response
-            // is returned unchanged.
-            await GetUserMetadataHandler(assetId).SaveUserMetadataInfo(Guid.Parse(assetId));
+            // is returned unchanged; skipped if no HP metadata provider is registered.
+            var userMetadataHandler = GetUserMetadataHandler(assetId);
+            if (userMetadataHandler != null)
+            {
+                await userMetadataHandler.SaveUserMetadataInfo(Guid.Parse(assetId));
+            }
             return authenticationResponse;
         }
 
@@ -133,8 +137,8 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
         }
         
         /// <summary>
-        /// Uses the first provider that supports HP; returns null when none does, and not every
-        /// caller checks for that.
+        /// Uses the first provider that supports HP; returns null when none does, which every
+        /// caller checks.
         /// </summary>
         private IVendorSpecificUserMetadataHandler GetUserMetadataHandler(string assetId)
         {

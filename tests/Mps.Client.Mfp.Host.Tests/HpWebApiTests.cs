@@ -78,6 +78,39 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
+        public async Task HpAuthSession_SignOutAtTheDevicesHomeScreen_MarksTheFreshSession()
+        {
+            var cloud = $"http://127.0.0.1:{TestHost.FreePort()}/SecureReleaseSettingsService";
+            _settings["SecureReleaseSettingsServiceAddress"] = cloud;
+            using (new JsonServer(cloud, "{\"LogoutAfterMinutes\":5}"))
+            using (Start(out var container))
+            {
+                var sessions = container.Resolve<ISessionService>();
+                var serverContextId = new ServerContextIdSerializer().Serialize(new ServerContextId
+                    { AssetId = _assetId, CustomerId = container.Resolve<IClientIdentity>().CustomerId, UiType = "Jedi", DevicePassword = "pw", DeviceAddress = "127.0.0.1" });
+                Task<HttpResponseMessage> Load(string userName, string authenticationContextId)
+                {
+                    var request = new HttpRequestMessage(HttpMethod.Post, Hp + "authsession")
+                        { Content = Json($"{{\"ServerContextId\":\"{serverContextId}\",\"AW\":\"Card_UserPassword\",\"UN\":\"{userName}\"}}") };
+                    if (authenticationContextId != null)
+                        request.Headers.Add("OXPd.AuthenticationContextId", authenticationContextId);
+                    return _client.SendAsync(request);
+                }
+
+                // The sign-in page loads, then the device comes back with Ada signed in: the session is unlocked.
+                Assert.Equal(HttpStatusCode.Found, (await Load("", "context-1")).StatusCode);
+                Assert.Equal(HttpStatusCode.Found, (await Load("ada", null)).StatusCode);
+                Assert.True(HpSession.Convert(await sessions.GetSessionAsync(_assetId)).IsUnlocked);
+
+                // Ada signs out at the device's home screen: the fresh session carries the sign-out markers.
+                Assert.Equal(HttpStatusCode.Found, (await Load("", "context-2")).StatusCode);
+                var session = await sessions.GetSessionAsync(_assetId);
+                Assert.Equal("true", session.AdditionalInfo["DeviceHomeSignOutDetected"]);
+                Assert.True(session.AdditionalInfo.ContainsKey("SignOutResetTimestamp"));
+            }
+        }
+
+        [Fact]
         public async Task HpScanJobStatus_ReadsTheCompletionOnceAndRefusesAMissingJobOrAsset()
         {
             using (Start(out var container))
@@ -238,6 +271,29 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal(Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4 page one")), (string)upload.Body["fileStreamList"][0]);
                 Assert.Equal("ada@example.org", (string)upload.Body["emailData"]["toAddress"]);
                 Assert.Empty(Directory.Exists(scans) ? Directory.GetFiles(scans, "*", SearchOption.AllDirectories) : new string[0]);
+            }
+        }
+
+        [Fact]
+        public async Task HpScanUpload_InMemory_AnswersAnErrorWhenNothingCouldBeDelivered()
+        {
+            using (var host = new SignInHost(new NameValueCollection { ["IsStreamingEncryptionEnabled"] = "false" }))
+            {
+                // The metadata names no user, so no token can be looked up and nothing is delivered.
+                var request = new HttpRequestMessage(HttpMethod.Post, host.BaseUrl + "hp/api/scan/scanned-data")
+                {
+                    Content = new MultipartFormDataContent
+                    {
+                        { Json("{\"FileName\":\"scan\",\"DestinationType\":0,\"ScanAttributes\":{\"FileType\":\"PDF\"}}"), "MetadataFile" },
+                        { new ByteArrayContent(Encoding.ASCII.GetBytes("%PDF-1.4 page one")) { Headers = { ContentType = new MediaTypeHeaderValue("application/pdf") } }, "file", "scan.pdf" }
+                    }
+                };
+                request.Headers.Add("X-Evritro-AssetId", host.AssetId.ToString());
+
+                var reply = await _client.SendAsync(request);
+
+                Assert.Equal(HttpStatusCode.InternalServerError, reply.StatusCode);
+                Assert.Empty(host.PrintData.Posted);
             }
         }
 

@@ -114,12 +114,13 @@ namespace mps.client.mfp.deployment.common.Implementation
         /// </summary>
         private X509Certificate2 ReadCertificateFromDisk(string path)
         {
-            X509Certificate2 certObj = new();
+            X509Certificate2 certObj;
 
             try
             {
                 byte[] bytes = ReadFile(path);
-                certObj.Import(bytes);
+                // Mono's X509Certificate2 is immutable (Import throws), so the bytes go to the constructor.
+                certObj = new X509Certificate2(bytes);
             }
             catch (DirectoryNotFoundException e)
             {

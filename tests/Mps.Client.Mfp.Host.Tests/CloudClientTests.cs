@@ -304,6 +304,14 @@ namespace Mps.Client.Mfp.Host.Tests
             Assert.NotEmpty(releaseIcon);
         }
 
+        [Fact]
+        public void UriTemplate_ExpandsAnEmptyFirstValue_AListWithANullItem_AndACharacterOutsideTheBasicPlane()
+        {
+            Assert.Equal(",b", Evritro.Net.Http.UriTemplate.Resolve("{x,y}", new Dictionary<string, object> { ["x"] = "", ["y"] = "b" }));
+            Assert.Equal("a,", Evritro.Net.Http.UriTemplate.Resolve("{list}", new Dictionary<string, object> { ["list"] = new object[] { "a", null } }));
+            Assert.Equal("%F0%9F%98%80", Evritro.Net.Http.UriTemplate.Resolve("{x}", new Dictionary<string, object> { ["x"] = "\U0001F600" }));
+        }
+
         private static Autofac.IContainer BuildContainer(string cloudAddress)
         {
             var settings = TestHost.Settings();

@@ -6,9 +6,12 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
 using Autofac;
+using ElteLix.Mps.Client.Mfp.Common.Implementation;
+using ElteLix.Mps.Client.Mfp.Constants;
 using ElteLix.Mps.Client.Mfp.Types;
 using Evritro.Mps.Secure.Printer.Provisioning.ClientModels;
 using Evritro.Mps.SecurePullPrint.iMFP.DataService.Models;
@@ -170,6 +173,33 @@ namespace Mps.Client.Mfp.Host.Tests
                 var pages = host.PrintData.Posted.Last(p => p.Path == "api/scanned-data").Body["fileStreamList"];
                 Assert.Equal("%PDF-2", Encoding.UTF8.GetString(Convert.FromBase64String((string)pages.Single())));
                 storage.CleanupJob("job-1", host.CustomerId);
+            }
+        }
+
+        [Fact]
+        public void CertificatesFolder_AFileThatIsNoCertificate_IsSkipped_AndTheCertificateBesideItIsRead()
+        {
+            byte[] raw;
+            using (var pfx = typeof(DeviceStandIn.AccountingPrinter).Assembly.GetManifestResourceStream("DeviceStandIn.printer.pfx"))
+            using (var bytes = new MemoryStream())
+            {
+                pfx.CopyTo(bytes);
+                raw = new X509Certificate2(bytes.ToArray(), "").RawData;
+            }
+            var folder = AppDataLocator.GetFile(Vendor.LogCentral, "Certificates");
+            Directory.CreateDirectory(folder);
+            string certificate = Path.Combine(folder, "printer.cer"), notACertificate = Path.Combine(folder, "readme.txt");
+            File.WriteAllBytes(certificate, raw);
+            File.WriteAllText(notACertificate, "not a certificate");
+            try
+            {
+                using (var container = Mps.Client.Mfp.Host.Composition.BuildContainer(TestHost.Settings()))
+                    Assert.Equal(raw, Assert.Single(container.Resolve<ICertificateProvider>().GetCertificatesFromDisk()).RawData);
+            }
+            finally
+            {
+                File.Delete(certificate);
+                File.Delete(notACertificate);
             }
         }
 

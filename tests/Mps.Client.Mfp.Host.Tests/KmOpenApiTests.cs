@@ -153,6 +153,22 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
+        public async Task Card_of_four_bytes_signs_in_the_user_of_its_id_padded_with_zeros()
+        {
+            using (var km = new Km())
+            {
+                Assert.Contains("<ResultInfo>1</ResultInfo>", km.Send(CardSwipe(km.AssetId, "HID OMNIKEY 5427 CK", new byte[] { 0x70, 0x31, 0xC4, 0x0E })));
+                ISession session = null;
+                for (var i = 0; i < 50 && session?.User?.AccessToken == null; i++)
+                {
+                    await Task.Delay(200);
+                    session = await km.Sessions.GetSessionAsync(km.AssetId);
+                }
+                Assert.NotNull(session.User.AccessToken);
+            }
+        }
+
+        [Fact]
         public void Card_requests_from_an_unknown_device_or_with_unreadable_card_data_are_refused()
         {
             using (var km = new Km())
@@ -213,6 +229,18 @@ namespace Mps.Client.Mfp.Host.Tests
                 Assert.Equal(2, posted.Count);
                 Assert.All(posted, p => Assert.Equal(km.Grace.Subject, p.Caller));
                 Assert.All(posted, p => Assert.Equal(km.AssetId.ToString(), (string)p.Body["assetId"]));
+            }
+        }
+
+        [Fact]
+        public void Colour_printing_is_limited_as_the_provisioning_options_say()
+        {
+            using (var km = new Km("<AuthBrowserProvisioningOptions><FunctionLimitations><AllowPublicUserMonochromePrint>true</AllowPublicUserMonochromePrint>" +
+                "</FunctionLimitations></AuthBrowserProvisioningOptions>"))
+            {
+                var limits = km.Send($"<DevReqExtGetFunctionLimitation>{Version}<MfpNode>{km.AssetId}</MfpNode><MacAddress>00-11-22-33-44-55</MacAddress></DevReqExtGetFunctionLimitation>");
+                Assert.Contains("<AllowMonochromePrint>true</AllowMonochromePrint>", limits);
+                Assert.Contains("<AllowColorPrint>false</AllowColorPrint>", limits);
             }
         }
 

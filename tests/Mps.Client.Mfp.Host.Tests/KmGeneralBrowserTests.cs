@@ -177,6 +177,22 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
+        public async Task End_of_a_job_whose_control_file_is_not_there_leaves_another_jobs_scan_alone()
+        {
+            using (var km = new Km())
+            {
+                await km.SignInAtThePanelAsync();
+                var answer = km.Send($"<DevReqExtConnect>{Head(km.AssetId.ToString())}</DevReqExtConnect>");
+                var session = Regex.Match(answer, "<Session><ID>([^<]+)</ID>").Groups[1].Value;
+                await km.PutScanAsync("001122334455_0003", Control("j-3", km.UserId), "%PDF-1.4 scanned page");
+
+                km.Send(JobStatus(km.AssetId, session, "j-4", "NOTIFY_END"));
+                Assert.Empty(km.PrintData.Posted);
+                Assert.Equal(4, Directory.GetFiles(km.ScanFolder).Length);
+            }
+        }
+
+        [Fact]
         public async Task Scan_started_on_the_printer_for_the_signed_in_user_and_a_refused_scan_gives_false()
         {
             using (var km = new Km())

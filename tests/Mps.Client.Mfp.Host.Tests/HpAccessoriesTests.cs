@@ -97,6 +97,22 @@ namespace Mps.Client.Mfp.Host.Tests
         }
 
         [Fact]
+        public void Accessories_CardWhoseReportAfterAnEarlierCardsEndIsMissing_IsNotSignedIn()
+        {
+            // The printer's report numbered between the two of this device goes to another device: for this one a report is
+            // missing after the first card's end, so what follows that end is no whole card, though it reads as Ada's.
+            var otherContextId = _host.Resolve<IServerContextIdSerializer>().Serialize(new ServerContextId
+            {
+                AssetId = Guid.NewGuid(), CustomerId = _host.CustomerId, UiType = "WJ27", DeviceAddress = "127.0.0.1", DevicePassword = _printer.AdminPassword
+            });
+            _printer.PostHidReports(Address, ServerContextId, null, KeyboardReaderVendor, KeyboardReaderProduct, Keys("77\r" + _host.Ada.CardId.Substring(0, 4)));
+            _printer.PostHidReports(Address, otherContextId, null, KeyboardReaderVendor, KeyboardReaderProduct, Keys("5"));
+            _printer.PostHidReports(Address, ServerContextId, null, KeyboardReaderVendor, KeyboardReaderProduct, Keys(_host.Ada.CardId.Substring(4) + "\r"));
+            Thread.Sleep(3000);
+            Assert.Null(_host.Resolve<ISessionService>().GetSessionAsync(_host.AssetId).GetAwaiter().GetResult()?.User?.CardId);
+        }
+
+        [Fact]
         public void Accessories_CardOfAnUnknownType_IsNotSignedIn()
         {
             const ushort commonReaderVendor = 3111, commonReaderProduct = 15140;

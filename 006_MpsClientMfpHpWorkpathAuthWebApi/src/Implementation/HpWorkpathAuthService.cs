@@ -78,9 +78,12 @@ namespace Mps.Client.Mfp.HpWorkpath.Auth.WebApi.Implementation
 						accessToken = await _authenticationService.AuthenticateUserCredentialsAsync(credentials, customerId, assetId);
 					}
 
-					// The session is saved before the response is built; if saving throws, the
-					// caller gets an error response instead of OK.
-					await GetAndUpdateSessionAsync(assetId, credentials, accessToken, Request);
+					// The session is saved before the response is built, and only when the service
+					// returns a token; if saving throws, the caller gets an error response instead of OK.
+					if (accessToken != null)
+					{
+						await GetAndUpdateSessionAsync(assetId, credentials, accessToken, Request);
+					}
 
 					return ResolveAuthenticationRequest(accessToken, credentials, Request);
 				}
@@ -119,7 +122,10 @@ namespace Mps.Client.Mfp.HpWorkpath.Auth.WebApi.Implementation
 						accessToken = await _authenticationService.RegisterCardAsync(credentials, customerId, assetId);
 					}
 
-					await GetAndUpdateSessionAsync(assetId, credentials, accessToken, Request);
+					if (accessToken != null)
+					{
+						await GetAndUpdateSessionAsync(assetId, credentials, accessToken, Request);
+					}
 
 					return ResolveAuthenticationRequest(accessToken, credentials, Request);
 				}

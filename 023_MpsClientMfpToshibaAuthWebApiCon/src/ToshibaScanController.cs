@@ -211,7 +211,7 @@ namespace Mps.Client.Mfp.Toshiba.Auth.WebApi.Controllers
                     if (jobStatus == ((int)global::Toshiba.Sdk.Constants.ScanJobStatus.ACCEPTED))
                     {
                     // Check if temporary file storage should be used (scalable) or legacy in-memory mode
-                    var useTemporaryStorage = _tempFileEnvironment.UseTemporaryFileStorage.Value;
+                    var useTemporaryStorage = _tempFileEnvironment.UseTemporaryFileStorage == true;
 
                     if (useTemporaryStorage)
                     {

@@ -33,7 +33,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Commons.Implementation
             try
             {
                 // FileMode.Open throws if the file does not exist; nothing is created.
-                fileStream = new FileStream(path, FileMode.Open);
+                fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
                 var xmlSerializer = new XmlSerializer(typeof(T));
                 configuration = (T)xmlSerializer.Deserialize(fileStream);
             }

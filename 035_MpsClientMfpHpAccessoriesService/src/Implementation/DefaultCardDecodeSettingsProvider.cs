@@ -102,7 +102,7 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                     "[DefaultCardDecodeSettingsProvider.SetDataDecodeDefaults] processing DataDecodeDefaults.xml");
                     // FileMode.Open throws if the file does not exist. The catch turns that into a
                     // log entry.
-                    fileStream = new FileStream(AppDataLocator.GetFile(Vendor.HP, "DataDecodeDefaults.xml"), FileMode.Open);
+                    fileStream = new FileStream(AppDataLocator.GetFile(Vendor.HP, "DataDecodeDefaults.xml"), FileMode.Open, FileAccess.Read);
                 var serializer = new XmlSerializer(typeof(DataDecodeDefaults));
                 this._dataDecodeDefaults = (DataDecodeDefaults)serializer.Deserialize(fileStream);
             }
@@ -131,7 +131,7 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
             {
                 _logger.Runtime.Log(Vendor.HP,
                     "[DefaultCardDecodeSettingsProvider.SetCommonCardReaderCardTypes] processing CardTypes.xml");
-                fs = new FileStream(AppDataLocator.GetFile(Vendor.HP, "CardTypes.xml"), FileMode.Open);
+                fs = new FileStream(AppDataLocator.GetFile(Vendor.HP, "CardTypes.xml"), FileMode.Open, FileAccess.Read);
                 var s = new XmlSerializer(typeof(CommonCardReaderCardTypes));
                 this._commonCardReaderCardTypes = (CommonCardReaderCardTypes)s.Deserialize(fs);
             }

@@ -25,7 +25,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
             {
                 SetDeploymentOverridesFilePath();
 
-                reader = new FileStream(_deploymentOverridesPath, FileMode.Open);
+                reader = new FileStream(_deploymentOverridesPath, FileMode.Open, FileAccess.Read);
 
                 var serializer = new XmlSerializer(typeof(DeploymentOverrides));
                 var settings = (DeploymentOverrides)serializer.Deserialize(reader);

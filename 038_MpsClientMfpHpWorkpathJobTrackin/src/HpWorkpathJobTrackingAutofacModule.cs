@@ -28,7 +28,7 @@ namespace Mps.Client.Mfp.HpWorkpath.JobTracking
     /// </summary>
     public class HpWorkpathJobTrackingAutofacModule : Autofac.Module
     {
-        private const string AuthSessionRoute = "/hpWorkpath/tracking/jobData";
+        private const string JobDataRoute = "/hpWorkpath/tracking/jobData";
 
         protected override void Load(ContainerBuilder builder)
         {
@@ -55,18 +55,18 @@ namespace Mps.Client.Mfp.HpWorkpath.JobTracking
                 }
 
                 var preCheckAssetTokenValidation = ctx.Resolve<IAttestationTokenValidationSettings>().PreCheckAssetTokenValidationRequirement();
-                // Required rejects requests on AuthSessionRoute without a valid token; Optional
+                // Required rejects requests on JobDataRoute without a valid token; Optional
                 // uses the conditional handler; any other value adds no token handler.
                 if (preCheckAssetTokenValidation == AttestationTokenValidationRequirement.Required)
                 {
                     var handler = ctx.Resolve<System.Func<string, IWebApiAttestationTokenHandler>>();
                     // The factory takes the route the token handler guards.
-                    handlers.Add((DelegatingHandler)handler(AuthSessionRoute));
+                    handlers.Add((DelegatingHandler)handler(JobDataRoute));
                 }
                 else if (preCheckAssetTokenValidation == AttestationTokenValidationRequirement.Optional)
                 {
                     var handler = ctx.Resolve<System.Func<string, IConditionalWebApiAttestationTokenHandler>>();
-                    handlers.Add((DelegatingHandler)handler(AuthSessionRoute));
+                    handlers.Add((DelegatingHandler)handler(JobDataRoute));
                 }
 
                 return new HpWorkpathJobTrackingStartup(handlers); })

@@ -14,7 +14,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
         /// names relative to the working directory.
         /// </summary>
         private static string _logfile = "jobsNotRecorded.log";
-        private static string _logfile1 = "jobsNotRecorded1.log";
+        private static string _previousLogfile = "jobsNotRecorded1.log";
 
         /// <summary>
         /// 51200 bytes (50 KiB). Checked only when the instance is created, so the log can grow
@@ -39,7 +39,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
                     Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"ElteLix\HP iMFP\Logs\"));
                 }
                 _logfile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"ElteLix\HP iMFP\Logs\jobsNotRecorded.log");
-                _logfile1 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"ElteLix\HP iMFP\Logs\jobsNotRecorded1.log");
+                _previousLogfile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"ElteLix\HP iMFP\Logs\jobsNotRecorded1.log");
 
                 if (File.Exists(_logfile))
                 {
@@ -47,11 +47,11 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
                     // log becomes the backup, and the next Append starts a fresh log.
                     if (new FileInfo(_logfile).Length > MaxLogSize)
                     {
-                        if (File.Exists(_logfile1))
+                        if (File.Exists(_previousLogfile))
                         {
                             try
                             {
-                                File.Delete(_logfile1);
+                                File.Delete(_previousLogfile);
                             }
                             catch (Exception)
                             {
@@ -59,7 +59,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
                         }
                         try
                         {
-                            File.Copy(_logfile, _logfile1);
+                            File.Copy(_logfile, _previousLogfile);
                             File.Delete(_logfile);
                         }
                         catch (Exception)

@@ -184,21 +184,21 @@ namespace DRADEVIO.OpenAPISDK.WSDLImportLibrary
 		/// </summary>
 		private ArrayList FileSearch(string stRootPath, string stPattern)
 		{
-			ArrayList AL = new ArrayList();
+			ArrayList files = new ArrayList();
 
 			foreach (string FileName in Directory.GetFiles(stRootPath, stPattern))
-				AL.Add(FileName);
+				files.Add(FileName);
 
-			ArrayList DA;
+			ArrayList subfolderFiles;
 
 			foreach (string DirName in Directory.GetDirectories(stRootPath))
 			{
-				DA = FileSearch(DirName, stPattern);
-				if (DA != null)
-					AL.AddRange(DA);
+				subfolderFiles = FileSearch(DirName, stPattern);
+				if (subfolderFiles != null)
+					files.AddRange(subfolderFiles);
 			}
 
-			return AL;
+			return files;
 		}
 
 		private int DirRename(string fromDir, string todir)

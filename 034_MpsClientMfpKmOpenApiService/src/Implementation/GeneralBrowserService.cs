@@ -442,7 +442,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 
         private string GetScanContolFileContent(string jobId, string assetId, string macAddress, out string  fileName)
         {
-            string scanContrlFilecontent = "";
+            string scanControlFileContent = "";
             fileName = "";
 
             _logger.Runtime.LogVerbose(Vendor.DradeVio, "[GeneralBrowserService.GetScanContolFileContent]: called.");
@@ -457,13 +457,13 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                 {
                     fileName = Path.GetFileNameWithoutExtension(file.Name);
                     _logger.Runtime.LogVerbose(Vendor.DradeVio, "[PullPrintService.GetScanContolFileContent]: Beginning processing for " + fileName);
-                    scanContrlFilecontent = File.ReadAllText(scannedFilePath + Path.DirectorySeparatorChar + fileName + ScanControlFileTwoEnd);
-                    if (XmlDocumentHelper.GetXmlDocumentAttributeValue(scanContrlFilecontent, ScanJobId) == jobId)
+                    scanControlFileContent = File.ReadAllText(scannedFilePath + Path.DirectorySeparatorChar + fileName + ScanControlFileTwoEnd);
+                    if (XmlDocumentHelper.GetXmlDocumentAttributeValue(scanControlFileContent, ScanJobId) == jobId)
                     {
-                        return scanContrlFilecontent;
+                        return scanControlFileContent;
                     }
                 }
-                scanContrlFilecontent = "";
+                scanControlFileContent = "";
                 fileName = "";
             }
             else
@@ -471,14 +471,14 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                 _logger.Runtime.LogError(Vendor.DradeVio, "[PullPrintService.ProcessJobs]: Incoming directory does not exist.");
             }
 
-            return scanContrlFilecontent;
+            return scanControlFileContent;
         }
         
-        private void DeleteControlFiles(string staringFileName)
+        private void DeleteControlFiles(string startingFileName)
         {
-            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + staringFileName + ScanControlFileOneEnd);
-            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + staringFileName + ScanControlFileTwoEnd);
-            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + staringFileName + ScanControlFileEndExtension);
+            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + startingFileName + ScanControlFileOneEnd);
+            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + startingFileName + ScanControlFileTwoEnd);
+            DeleteFile(_webDavFolderPath + Path.DirectorySeparatorChar + startingFileName + ScanControlFileEndExtension);
         }
 
         private void DeleteFile(string filePath)

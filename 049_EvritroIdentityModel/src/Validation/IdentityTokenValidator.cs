@@ -168,12 +168,12 @@ namespace Evritro.IdentityModel.Validation
                         // The kid lets the handler pick the key named in the token header. A kid
                         // matching no key raises the not-found exception that triggers the
                         // refresh.
-                        var rsaecurityKey = new RsaSecurityKey(rsaParameters)
+                        var rsaSecurityKey = new RsaSecurityKey(rsaParameters)
                         {
                             KeyId = key.Kid
                         };
 
-                        keyList.Add(rsaecurityKey);
+                        keyList.Add(rsaSecurityKey);
                     }
                 }
                 parameters.IssuerSigningKeys = keyList;

@@ -118,7 +118,7 @@ namespace Evritro.MpsClientMfpHpOxpdLib.OXPd.Service.CallbackOperation
             EndpointAddress serviceEndpointAddress = new EndpointAddress(_serviceUri);
             // The scheme check ignores case; any scheme other than https gets the plain HTTP
             // transport.
-            bool isHttpsServcie = string.Equals(serviceEndpointAddress.Uri.Scheme, "https", StringComparison.InvariantCultureIgnoreCase);
+            bool isHttpsService = string.Equals(serviceEndpointAddress.Uri.Scheme, "https", StringComparison.InvariantCultureIgnoreCase);
 			// The factory is reused across calls and rebuilt only when none exists, the last one
 			// faulted, or the credentials differ from those it was built with. The comparison is
 			// ordinal, so a change of case alone forces a rebuild.
@@ -153,7 +153,7 @@ namespace Evritro.MpsClientMfpHpOxpdLib.OXPd.Service.CallbackOperation
                 messageEncodingBindingElement.MessageVersion = MessageVersion.Soap12WSAddressingAugust2004;
 
                 // message transport binding (http or https)
-                HttpTransportBindingElement messageTransportBindingElement = isHttpsServcie ? new HttpsTransportBindingElement() : new HttpTransportBindingElement();
+                HttpTransportBindingElement messageTransportBindingElement = isHttpsService ? new HttpsTransportBindingElement() : new HttpTransportBindingElement();
                 // A null or empty username means anonymous access; any other username sends Basic
                 // credentials, even with an empty password.
                 messageTransportBindingElement.AuthenticationScheme = string.IsNullOrEmpty(_currentChannelUsername) ? AuthenticationSchemes.Anonymous : AuthenticationSchemes.Basic;

@@ -393,8 +393,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Deployment.Implementation
             // Only the button, statistics, authentication and authorization flags count, so a
             // device with just a scan proxy or callback agent registered reports false. For
             // example, a device with only statistics registered returns true.
-            var result1 = topLevelButtonInstalled | statisticsRegistered | authIsRegistered | csrRegistered;
-            return result1;
+            return topLevelButtonInstalled | statisticsRegistered | authIsRegistered | csrRegistered;
         }
 
         public bool ValidateDeviceHasNeededCertificates(IHpDeviceSetupDetails details)

@@ -246,8 +246,7 @@ namespace OXPd.Domain.Options
                 throw new Exception("No Option property with name " + propertyName);
             }
 
-            MethodInfo methodInfo = propertyInfo.GetGetMethod();
-            return methodInfo;
+            return propertyInfo.GetGetMethod();
         }
 
         /* <Summary>

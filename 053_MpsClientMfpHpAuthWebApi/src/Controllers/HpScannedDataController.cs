@@ -366,8 +366,7 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
                 // example, a 3 MB scan becomes a 4 MB string on top of the byte copies.
                 bytes = memoryStream.ToArray();
             }
-            string base64String = Convert.ToBase64String(bytes);
-            return base64String;
+            return Convert.ToBase64String(bytes);
         }
 
         /// <summary>

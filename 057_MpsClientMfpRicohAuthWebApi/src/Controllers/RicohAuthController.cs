@@ -23,15 +23,13 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Controllers
         [HttpPost, Route("")]
         public async Task<HttpResponseMessage> AuthenticateUserWithCredentials([FromBody] String base64SppCredentials)
         {
-            var result = await _ricohAuthenticationHelper.AuthenticateUserWithCredentials(base64SppCredentials, Request.Headers);
-            return result;
+            return await _ricohAuthenticationHelper.AuthenticateUserWithCredentials(base64SppCredentials, Request.Headers);
         }
 
         [HttpPost, Route("register")]
         public async Task<HttpResponseMessage> RegisterWithCredentials([FromBody] String base64SppCredentials)
         {
-            var result = await _ricohAuthenticationHelper.RegisterWithCredentials(base64SppCredentials, Request.Headers);
-            return result;
+            return await _ricohAuthenticationHelper.RegisterWithCredentials(base64SppCredentials, Request.Headers);
         }
 
 
@@ -41,8 +39,7 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Controllers
             string assetId = Request.Headers.GetValues("X-Evritro-AssetId")?.FirstOrDefault();
             string customerId = Request.Headers.GetValues("X-Evritro-CustomerId")?.FirstOrDefault();
             var guestPrintEnabled = await _sppSettingsService.GetGuestPrintEnabledAsync(Guid.Parse(customerId), Guid.Parse(assetId));
-            var result = await _ricohAuthenticationHelper.AuthenticateUserUsingPasscode(base64SppCredentials, Request.Headers, guestPrintEnabled);
-            return result;
+            return await _ricohAuthenticationHelper.AuthenticateUserUsingPasscode(base64SppCredentials, Request.Headers, guestPrintEnabled);
         }
 
         [HttpPost, Route("register-using-pin")]
@@ -51,8 +48,7 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Controllers
             string assetId = Request.Headers.GetValues("X-Evritro-AssetId")?.FirstOrDefault();
             string customerId = Request.Headers.GetValues("X-Evritro-CustomerId")?.FirstOrDefault();
             var guestPrintEnabled = await _sppSettingsService.GetGuestPrintEnabledAsync(Guid.Parse(customerId), Guid.Parse(assetId));
-            var result = await _ricohAuthenticationHelper.RegisterUsingPasscode(base64SppCredentials, Request.Headers, guestPrintEnabled);
-            return result;
+            return await _ricohAuthenticationHelper.RegisterUsingPasscode(base64SppCredentials, Request.Headers, guestPrintEnabled);
         }
     }
 }

@@ -448,8 +448,7 @@ namespace Mps.Client.Mfp.MessageQueue.Implementation
             _UIConfigurationProxy = _UIConfigurationProxyFactory.CreateProxy(_discoveryTree, deviceIpAddress /*ip*/, devicePassword);
 
             // obtain HPHome state and Screen ID (default URI)
-            var defaultUri = _UIConfigurationProxy.GetDefaultApplication();
-            return defaultUri;
+            return _UIConfigurationProxy.GetDefaultApplication();
         }
 
         /* POC:

@@ -69,8 +69,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_11.Sequence
 				}
 				foreach (MessageLink4_11Library.IF.StatusInfoNS.StatusErrorInfo stat in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
 				{
-					object objA = (object)stat;
-					object objB = (object)new IF.StatusInfoNS.StatusErrorInfo();
+					object objA = stat;
+					object objB = new IF.StatusInfoNS.StatusErrorInfo();
 
 					// Entries that fail the reflective copy are skipped, so the sequence list can
 					// end up with fewer entries than the device sent.

@@ -57,7 +57,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Sequence
                 foreach (MessageLink4_7Library.IF.StatusInfoNS.StatusErrorInfo temp
                     in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
-                    object objA = (object)temp;
+                    object objA = temp;
                     object objB = new IF.StatusInfoNS.StatusErrorInfo();
                     // An entry that CopyValue cannot convert is skipped, so the result may hold
                     // fewer errors than the device reported.

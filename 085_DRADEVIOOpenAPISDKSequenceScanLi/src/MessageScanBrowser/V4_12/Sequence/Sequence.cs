@@ -109,8 +109,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_12.Seque
                     // MessageのStatusErrorInfoクラス構造とSequenceの
                     // StatusErrorInfoクラス構造は同一なので、
                     // CopyValue.AToB()で構造を生成してから返す。
-                    object inputs = (object)messageErrorInfo;
-                    object outputs = (object)new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    object inputs = messageErrorInfo;
+                    object outputs = new DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     var operation = new Convert.CopyValue();
                     // An entry whose copy fails is skipped without any error of its own, so the
                     // returned list can be shorter than the message list.

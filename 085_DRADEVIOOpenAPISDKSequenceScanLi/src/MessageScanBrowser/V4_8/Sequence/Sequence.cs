@@ -77,8 +77,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScanBrowser.V4_8.Sequen
                     // Both sides are passed as object because AToB takes its target by ref as
                     // object; the two StatusErrorInfo types share a name but live in different
                     // namespaces.
-                    object obj1 = (object)statusErrorInfo;
-                    object obj2 = (object)new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
+                    object obj1 = statusErrorInfo;
+                    object obj2 = new SequenceGeneralBrowserLibrary.IF.StatusInfoNS.StatusErrorInfo();
                     CopyValue copyValue = new CopyValue();
                     // An entry that fails to copy is skipped silently, so the list can hold fewer
                     // errors than the device reported while TotalStatus still shows failure.

@@ -273,8 +273,8 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 		{
 			string pageSize = this.GetBeaconPageSize(chargeCopy.Size);
 			// Any PrintSide other than Simplex, not just Duplex, is treated as two-sided.
-			int plex = chargeCopy.PrintSide == PrintSideType.Simplex ? 1 : 2; //1: Simplex, 2: Duplex;
-			int color = chargeCopy.Color == ChargeColorType.Color ? 3 : 4; //3:Color, 4:Monochrome
+			int plex = chargeCopy.PrintSide == PrintSideType.Simplex ? Page.SIMPLEX : Page.DUPLEX;
+			int color = chargeCopy.Color == ChargeColorType.Color ? Page.COLOR : Page.MONO;
 
 			for (int i = 0; i < chargeCopy.DocumentCount; i++)
 			{
@@ -288,7 +288,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 				job.AddPage(page);
 				// A duplex document adds two pages for each DocumentCount, so DocumentCount 3
 				// gives 6 pages. The same Page instance is added twice.
-				if (plex == 2)
+				if (plex == Page.DUPLEX)
 				{
 					job.AddPage(page);
 				}
@@ -308,13 +308,13 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 					// Overwritten on every page, so the job ends with the last page's size. The
 					// scan and fax counters keep the first size instead.
 					job.PaperSize = page.Size;
-					if (page.Plex == 2)
+					if (page.Plex == Page.DUPLEX)
 					{
 						job.Duplex = true;
 					}
 
 					job.JobCounts.Pages++;
-					if (page.Color == 3)
+					if (page.Color == Page.COLOR)
 					{
 						job.JobCounts.PagesColor++;
 					}
@@ -396,13 +396,13 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 		/// </summary>
 		private void AddScanPage(ScanDocumentCharge chargeScan, ref MpsJob job)
 		{
-			int color = chargeScan.Color == ScanChargeColorType.Color ? 3 : 4; //3:Color, 4:Monochrome
+			int color = chargeScan.Color == ScanChargeColorType.Color ? Page.COLOR : Page.MONO;
 
 			for (int i = 0; i < chargeScan.DocumentCount; i++)
 			{
 				Page page = new Page
 				{
-					Plex = 1,
+					Plex = Page.SIMPLEX,
 					Size = "Letter",
 					Color = color
 				};
@@ -424,13 +424,13 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 					{
 						job.PaperSize = page.Size;
 					}
-					if (page.Plex == 2)
+					if (page.Plex == Page.DUPLEX)
 					{
 						job.Duplex = true;
 					}
 
 					job.JobCounts.Pages++;
-					if (page.Color == 3)
+					if (page.Color == Page.COLOR)
 					{
 						job.JobCounts.PagesColor++;
 					}
@@ -590,8 +590,8 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 		private void AddFaxPage(FaxDocumentCharge chargeFax, ref MpsJob job)
 		{
 			string pageSize = "Letter";
-			int plex = 1; //1: Simplex, 2: Duplex;
-			int color = 4; //3:Color, 4:Monochrome
+			int plex = Page.SIMPLEX;
+			int color = Page.MONO;
 
 			for (int i = 0; i < chargeFax.DocumentCount; i++)
 			{
@@ -617,13 +617,13 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 					{
 						job.PaperSize = page.Size;
 					}
-					if (page.Plex == 2)
+					if (page.Plex == Page.DUPLEX)
 					{
 						job.Duplex = true;
 					}
 
 					job.JobCounts.Pages++;
-					if (page.Color == 3)
+					if (page.Color == Page.COLOR)
 					{
 						job.JobCounts.PagesColor++;
 					}

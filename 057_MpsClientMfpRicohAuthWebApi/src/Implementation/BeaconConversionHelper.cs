@@ -121,14 +121,14 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation
                         copyJob.PaperSize = page.Size;
                     }
                     // One two-sided page is enough to mark the whole job as duplex.
-                    if (page.Plex == 2)
+                    if (page.Plex == RicohPage.DUPLEX)
                     {
                         copyJob.Duplex = true;
                     }
                     copyJob.CopyJobCounts.Pages++;
                     // Only 3 (colour) counts as colour; every other value, including the fallback
                     // 4, counts as black and white.
-                    if (page.Color == 3)
+                    if (page.Color == RicohPage.COLOR)
                     {
                         copyJob.CopyJobCounts.PagesColor++;
                     }
@@ -266,12 +266,12 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation
                     {
                         scanJob.PaperSize = page.Size;
                     }
-                    if (page.Plex == 2)
+                    if (page.Plex == RicohPage.DUPLEX)
                     {
                         scanJob.Duplex = true;
                     }
                     scanJob.ScanJobCounts.Pages++;
-                    if (page.Color == 3)
+                    if (page.Color == RicohPage.COLOR)
                     {
                         scanJob.ScanJobCounts.PagesColor++;
                     }
@@ -366,12 +366,12 @@ namespace Mps.Client.Mfp.Ricoh.Auth.WebApi.Implementation
                     {
                         faxSendJob.PaperSize = page.Size;
                     }
-                    if (page.Plex == 2)
+                    if (page.Plex == RicohPage.DUPLEX)
                     {
                         faxSendJob.Duplex = true;
                     }
                     faxSendJob.ScanJobCounts.Pages++;
-                    if (page.Color == 3)
+                    if (page.Color == RicohPage.COLOR)
                     {
                         faxSendJob.ScanJobCounts.PagesColor++;
                     }

@@ -29,7 +29,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService
             builder.RegisterType<AuthenticationBrowserService>().As<IAuthenticationBrowserService>();
             builder.RegisterType<CardAuthenticationService>().As<ICardAuthenticationService>();
             builder.RegisterType<PullPrintService>().As<IPullPrintService>();
-#if SEQUENCE_GENERAL_BROWSER // the GeneralBrowser sequence library (082) is not in the build yet
+#if SEQUENCE_GENERAL_BROWSER // the GeneralBrowser sequence library (082)
             builder.RegisterType<GeneralBrowserService>().As<IGeneralBrowserService>();
 #endif
             // A single instance keeps the in-memory mapping alive for the container's lifetime; a

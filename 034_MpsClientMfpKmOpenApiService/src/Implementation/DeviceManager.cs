@@ -550,7 +550,7 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             return (credentials.FirstName + " " + credentials.LastName);
         }
 
-#if SEQUENCE_SCAN // the scan job: the Scan sequence library (085) is not in the build yet
+#if SEQUENCE_SCAN // the scan job: the Scan sequence library (085)
         public Task<bool> StartScanning(ISession session, string sessionId, ScanConfiguration scanConfiguration, IKmDevice device, Guid assetId)
         {
             _logger.Runtime.LogVerbose(ElteLix.Mps.Client.Mfp.Constants.Vendor.Konica, "[DeviceManager.StartScanning]: Start Scanning in session " + sessionId);

@@ -243,7 +243,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary
         {
             if (version == null)
             {
-                // [0035] [0034] Nullの場合は未対応
+                // Nullの場合は未対応
                 return false;
             }
             else
@@ -270,7 +270,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary
         {
             if ((object)info == null)
             {
-                // [0035] [0034] Nullの場合は未対応
+                // Nullの場合は未対応
                 return false;
             }
             else
@@ -304,7 +304,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceJobLibrary
         {
             if (version == null)
             {
-                //  [0035] [0034] 指定なしの情報も未定義とする。
+                // 指定なしの情報も未定義とする。
                 return EnumVersion.Undefine;
             }
             //----

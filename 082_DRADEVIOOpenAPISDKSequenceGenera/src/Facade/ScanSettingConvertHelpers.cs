@@ -1,5 +1,5 @@
 // The scan setting converters that ScanSettingConvert calls, for the scan setting of the interface's common part: the
-// same conversions as the change-panel-screen request's (ChangePanelScreenRequest.7.cs) for its own scan setting.
+// same conversions as the change-panel-screen request's (ChangePanelScreenRequest.ToPanelOriginalSettings.cs) for its own scan setting.
 using System;
 using System.Globalization;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;

@@ -80,9 +80,10 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                 {
                     _logger.Runtime.LogVerbose(Vendor.HP, string.Format("[{0}] Processing (non-final) fragment {1}", loggerName, i));
 
-                    // A gap in ordinals, e.g. 4 then 6, marks the read bad until a later delimiter
-                    // starts a new card.
-                    if (fragments[i + 1].Ordinal != ord + 1)
+                    // A gap in ordinals, e.g. 4 then 6, marks the read bad; a delimiter starts a
+                    // new card, which is bad too when the gap follows it.
+                    var gapFollows = fragments[i + 1].Ordinal != ord + 1;
+                    if (gapFollows)
                     {
                         isBad = true;
                         _logger.Runtime.LogVerbose(Vendor.HP, string.Format("[{0}] This string is corrupted (out of order ordinal) ({1})", loggerName, i));
@@ -95,7 +96,7 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                         if (str.EndsWith(cardIdDelimiter.ToString()))
                         {
                             strBuild.Clear();
-                            isBad = fragments[i + 1].Ordinal != ord + 1;
+                            isBad = gapFollows;
                             cameFromMiddle = true;
                             _logger.Runtime.LogVerbose(Vendor.HP, string.Format("[{0}] Delimiter in the end of the str, clearing the buffer ({1})", loggerName, i));
                         }
@@ -104,7 +105,7 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                             var parts = str.Split(cardIdDelimiter);
                             strBuild.Clear();
                             strBuild.Append(parts[parts.Length - 1]);
-                            isBad = fragments[i + 1].Ordinal != ord + 1;
+                            isBad = gapFollows;
                             cameFromMiddle = true;
                             _logger.Runtime.LogVerbose(Vendor.HP, string.Format("[{0}] Delimiter in the middle of the str, keeping what's after the delimiter ({1})", loggerName, i));
                         }

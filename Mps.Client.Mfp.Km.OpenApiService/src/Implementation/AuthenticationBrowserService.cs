@@ -169,8 +169,6 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
             e.Response.FunctionLimitation.AllowMobileReception = functionOptions.AllowMobileReception;
             e.Response.FunctionLimitation.AllowMonochromePrint = functionOptions.AllowPublicUserMonochromePrint;
             e.Response.FunctionLimitation.AllowPrint = functionOptions.AllowPrint;
-            // This later assignment repeats the AllowPublicUserColorPrint value set above.
-            e.Response.FunctionLimitation.AllowColorPrint = functionOptions.AllowPublicUserColorPrint;           
             e.Response.FunctionLimitation.AllowPrintSend = functionOptions.AllowPrintSend;
             e.Response.FunctionLimitation.AllowScan = functionOptions.AllowScan;
             e.Response.FunctionLimitation.AllowScanToUsb = functionOptions.AllowScanToUsb;

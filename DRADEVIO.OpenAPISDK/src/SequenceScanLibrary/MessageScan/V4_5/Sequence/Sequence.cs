@@ -54,10 +54,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_5.Sequence
                 messageStatusInfo.TotalStatus != "1" && messageStatusInfo.ErrorInfoList != null &&
                 messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
             {
-                // The message layer's TotalStatus overwrites the caller's "1", so callers see
-                // failure by checking for "1" afterwards.
-                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
-
                 //エラー情報初期化
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {

@@ -49,7 +49,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V4_9.Sequence {
                 messageStatusInfo.ErrorInfoList.StatusErrorInfo != null) {
                 // Errors are copied only when the device status is not "1" and an error list is
                 // present.
-                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                 // Created only when needed, so errors already in the result are kept and new ones
                 // are appended.
                 if (sequenceStatusInfo.ErrorInfoList == null) {

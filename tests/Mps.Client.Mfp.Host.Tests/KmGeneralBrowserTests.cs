@@ -137,6 +137,7 @@ namespace Mps.Client.Mfp.Host.Tests
                 answer = km.Send($"<DevReqExtAuthenticate>{Head(km.AssetId.ToString(), session)}<User><ID>{km.UserId}</ID><Name>grace</Name></User></DevReqExtAuthenticate>");
                 Assert.Contains("<ResultInfo>1</ResultInfo>", answer);
                 Assert.Contains("<Name>TEST</Name>", answer);
+                Assert.Contains("<ResultInfo>2</ResultInfo>", km.Send($"<DevReqExtAuthenticate>{Head(Guid.NewGuid().ToString(), session)}<User><ID>{km.UserId}</ID><Name>grace</Name></User></DevReqExtAuthenticate>"));
                 Assert.Contains("<ResultInfo>1</ResultInfo>", km.Send($"<DevReqExtNotifyFunctionLimitation>{Head(km.AssetId.ToString(), session)}</DevReqExtNotifyFunctionLimitation>"));
 
                 // The scan job is made on the panel; at its end the device has put the scan and its control files on the WebDAV server.

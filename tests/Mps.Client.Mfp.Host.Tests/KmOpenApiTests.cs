@@ -252,6 +252,8 @@ namespace Mps.Client.Mfp.Host.Tests
                 var pull = $"{Version.Replace(">7<", ">9<")}<MfpNode>{km.AssetId}</MfpNode><ApplicationRegistration><No>9</No><Node>{km.AssetId}</Node></ApplicationRegistration>";
                 var answer = km.Send($"<DevReqExtAuthenticateApplication>{pull}<UserName>alice</UserName></DevReqExtAuthenticateApplication>", "KmPullPrintListeningPort");
                 Assert.Contains("<UserName>TEST</UserName>", answer);
+                // The application of a device the program does not know is refused.
+                Assert.Contains("<ResultInfo>2</ResultInfo>", km.Send($"<DevReqExtAuthenticateApplication>{pull.Replace(km.AssetId.ToString(), Guid.NewGuid().ToString())}<UserName>alice</UserName></DevReqExtAuthenticateApplication>", "KmPullPrintListeningPort"));
                 Assert.Contains("<ResultInfo>1</ResultInfo>", km.Send($"<DevReqExtNotifyPrintLimit>{pull}</DevReqExtNotifyPrintLimit>", "KmPullPrintListeningPort"));
                 Assert.Contains("<ResultInfo>1</ResultInfo>", km.Send($"<DevReqExtBeginSession>{pull}<SessionID>s-1</SessionID></DevReqExtBeginSession>", "KmPullPrintListeningPort"));
                 Assert.Equal("s-1", KmSession.Convert(await km.Sessions.GetSessionAsync(km.AssetId)).EngineSessionId);

@@ -205,8 +205,9 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
                     enablePublicUser);
             }
 
+            // Approved only for a device that the program holds a session of.
             e.Response.UserName = "TEST";
-            e.Response.Result = true;
+            e.Response.Result = assetIdParsed != Guid.Empty && _sessionService.GetSessionAsync(assetIdParsed).GetAwaiter().GetResult() != null;
         }
 
         private void OnFunctionLimitationNotify(object sender, FunctionLimitationNotifyEventArgs e)

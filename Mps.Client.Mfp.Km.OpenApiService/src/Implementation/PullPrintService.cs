@@ -173,9 +173,9 @@ namespace Mps.Client.Mfp.Km.OpenApiService.Implementation
 					_sessionService, assetId, e.Request?.UserName, e.Request?.UserID, allowEP);
 			}
 
-			// Approve all device reg requests!
+			// Approved only for a device that the program holds a session of.
 			e.Response.UserName = "TEST";
-			e.Response.Result = true;
+			e.Response.Result = assetId != Guid.Empty && _sessionService.GetSessionAsync(assetId).GetAwaiter().GetResult() != null;
 		}
 
 		private void OnPrintLimitNotify(object sender, PrintLimitNotifyEventArgs e)

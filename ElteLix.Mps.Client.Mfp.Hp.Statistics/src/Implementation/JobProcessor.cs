@@ -127,7 +127,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
                             _logger.Runtime.LogError(Vendor.HP, "No Metadata Provider found.");
                         }
 
-                        var vendorSpecificUserMetadataHandler = vendorSpecificUserMetadataProvider.GetVendorSpecificHandler();
+                        var vendorSpecificUserMetadataHandler = vendorSpecificUserMetadataProvider?.GetVendorSpecificHandler();
 
                         var session = await _sessionService.GetSessionAsync(assetId);
 
@@ -135,13 +135,14 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
 
                         var extendedUserInfoKey = hpSession.UserMetaDataInformation?.Keys.FirstOrDefault();
 
-                        // A token from the device session wins. Otherwise the vendor handler is
-                        // asked for the user's session data, keyed by the first metadata key.
+                        // A token from the device session wins. Otherwise the vendor handler, if one
+                        // is registered, is asked for the user's session data, keyed by the first
+                        // metadata key.
                         if (session?.User?.AccessToken != null)
                         {
                             accessToken = session.User.AccessToken;
                         }
-                        else
+                        else if (vendorSpecificUserMetadataHandler != null)
                         {
                             var (sessionExpireTimeString, accessTokenInfo) =
                                 await vendorSpecificUserMetadataHandler.GetValidUserSessionDataAsync(extendedUserInfoKey, assetId);
@@ -178,7 +179,7 @@ namespace ElteLix.Mps.Client.Mfp.Hp.Statistics.Implementation
                                     continue;
                                 }
 
-                                if (session?.User != null)
+                                if (session?.User != null || vendorSpecificUserMetadataHandler == null)
                                 {
                                     continue;
                                 }

@@ -120,8 +120,8 @@ namespace Mps.Client.Mfp.Host.Tests
                 container.Resolve<ISiteServiceCache>().SetValue(customerId, _assetId, "ScanJobCompleted_42", true);
                 var status = Hp + "api/scan/scan-job-status?jobId=42&assetId=" + _assetId;
 
-                Assert.Equal("{\"jobId\":\"42\",\"inProgress\":true}", await _client.GetStringAsync(status));
                 Assert.Equal("{\"jobId\":\"42\",\"inProgress\":false}", await _client.GetStringAsync(status));
+                Assert.Equal("{\"jobId\":\"42\",\"inProgress\":true}", await _client.GetStringAsync(status));
                 Assert.Equal(HttpStatusCode.BadRequest, (await _client.GetAsync(Hp + "api/scan/scan-job-status?jobId=&assetId=" + _assetId)).StatusCode);
                 Assert.Equal(HttpStatusCode.BadRequest, (await _client.GetAsync(Hp + "api/scan/scan-job-status?jobId=42&assetId=printer-1")).StatusCode);
             }

@@ -374,7 +374,7 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
         /// </summary>
         /// <param name="jobId">The job ID to check</param>
         /// <param name="assetId">The asset ID for authorization</param>
-        /// <returns>Job status (true if completed, false if in progress)</returns>
+        /// <returns>Job status (inProgress false if completed, true if in progress)</returns>
         [HttpGet]
         [Route("scan-job-status")]
         public async Task<HttpResponseMessage> GetScanJobStatus([FromUri] string jobId, [FromUri] string assetId)
@@ -414,15 +414,14 @@ namespace Mps.Client.Mfp.Hp.Auth.WebApi.Controllers
                 }
 
                 // Return the progress status
-                // True = completed, False = in progress
+                // True = in progress, False = completed
                 var result = new
                 {
                     jobId = jobId,
-                    inProgress = isJobCompleted
+                    inProgress = !isJobCompleted
                 };
 
-                // The body carries the jobId as received and the cached completion flag under the
-                // inProgress name.
+                // The body carries the jobId as received and whether the job is still in progress.
                 return Request.CreateResponse(HttpStatusCode.OK, result);
             }
             catch (Exception ex)

@@ -1,21 +1,22 @@
 // Values of the common library that the sequence libraries cast to and from the device's numbers. Members the tree
-// does not number take the next free number.
+// does not number take the next free number; those of a scan setting's original options are the codes that the
+// conversions of the device's settings read.
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Common.Enum
 {
     public enum ItemProtect
     {
-        Editable = 0,
-        Disabled = 1,
+        Hidden = 1,
         ReadOnly = 2,
-        Hidden = 3,
+        Disabled = 3,
+        Editable = 4,
     }
 
     public enum BookOriginal
     {
-        BookOriginal = 0,
-        FrontBackCover = 1,
-        FrontCover = 2,
-        Separate = 3,
+        BookOriginal = 1,
+        Separate = 2,
+        FrontCover = 3,
+        FrontBackCover = 4,
     }
 
     public enum FrameEraseType
@@ -25,24 +26,24 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Common.Enum
 
     public enum ScanOriginalType
     {
-        Manuscript_CopiedPaper = 0,
-        Manuscript_DotMatrixOriginal = 1,
-        Manuscript_PhotoOriginal = 2,
-        Manuscript_Text = 3,
-        Manuscript_TextAndPhotoOriginal = 4,
-        Manuscript_TextCompressionOriginal = 5,
+        Manuscript_Text = 1,
+        Manuscript_TextAndPhotoOriginal = 2,
+        Manuscript_PhotoOriginal = 3,
+        Manuscript_DotMatrixOriginal = 4,
+        Manuscript_CopiedPaper = 5,
+        Manuscript_TextCompressionOriginal = 6,
     }
 
     public enum PhotoType
     {
-        PhotoType_PhotoPaper = 0,
-        PhotoType_PrintedPhoto = 1,
+        PhotoType_PhotoPaper = 1,
+        PhotoType_PrintedPhoto = 2,
     }
 
     public enum ScanBackgroundRemovalType
     {
-        BleedRemoval = 0,
-        DiscolorationAdjustment = 1,
+        BleedRemoval = 1,
+        DiscolorationAdjustment = 2,
     }
 }
 

@@ -118,42 +118,43 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF
 
     namespace ReqChangeScreenNS
     {
+        // The codes that the conversions of a change-screen request back to the panel read.
         public enum Protect
         {
-            Editable = 0,
-            GrayOut = 1,
+            NotApplicable = 1,
             Uneditable = 2,
-            NotApplicable = 3,
+            GrayOut = 3,
+            Editable = 4,
         }
 
         public enum OriginalTypeValue
         {
-            CopiedPaper = 0,
-            DotMatrixOriginal = 1,
-            Photo = 2,
-            Text = 3,
-            TextAndPhoto = 4,
-            TextCompressionPriority = 5,
+            Text = 1,
+            TextAndPhoto = 2,
+            Photo = 3,
+            DotMatrixOriginal = 4,
+            CopiedPaper = 5,
+            TextCompressionPriority = 6,
         }
 
         public enum BookOriginalValue
         {
-            BookSpread = 0,
-            FrontAndBackCover = 1,
-            FrontCover = 2,
-            SeparatePages = 3,
+            BookSpread = 1,
+            SeparatePages = 2,
+            FrontCover = 3,
+            FrontAndBackCover = 4,
         }
 
         public enum BackgroundRemovalTypeValue
         {
-            BleedRemoval = 0,
-            DiscolorationAdjustment = 1,
+            BleedRemoval = 1,
+            DiscolorationAdjustment = 2,
         }
 
         public enum PhotoTypeValue
         {
-            GlossyPrintedPhoto = 0,
             PhotoPaper = 1,
+            GlossyPrintedPhoto = 2,
         }
     }
 }

@@ -261,9 +261,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
                 // default original type is not a photo type.
                 originalTypeSetting.OriginalTypeSelectionItem.OriginalTypeList.OriginalTypeSettingDetails.PhotoTypeList = new IF.ReqChangeScreenNS.PhotoTypeList();
                 if (source.PhotoTypeSelectable.PhotoPaper)
-                    originalTypeSetting.OriginalTypeSelectionItem.OriginalTypeList.OriginalTypeSettingDetails.PhotoTypeList.Add(((int)IF.ReqChangeScreenNS.PhotoTypeValue.GlossyPrintedPhoto).ToString());
-                if (source.PhotoTypeSelectable.PrintedPhoto)
                     originalTypeSetting.OriginalTypeSelectionItem.OriginalTypeList.OriginalTypeSettingDetails.PhotoTypeList.Add(((int)IF.ReqChangeScreenNS.PhotoTypeValue.PhotoPaper).ToString());
+                if (source.PhotoTypeSelectable.PrintedPhoto)
+                    originalTypeSetting.OriginalTypeSelectionItem.OriginalTypeList.OriginalTypeSettingDetails.PhotoTypeList.Add(((int)IF.ReqChangeScreenNS.PhotoTypeValue.GlossyPrintedPhoto).ToString());
             }
             else
             {

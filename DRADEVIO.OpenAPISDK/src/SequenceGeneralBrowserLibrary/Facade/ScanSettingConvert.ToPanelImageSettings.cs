@@ -370,8 +370,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
             result.PhotoSizeSelectable.StandardSef = false;
 
             int value;
-            // A numeric Value within ScanSizeType becomes the default, and any other number gives
-            // Unknown. In both cases the sub-sizes, Protect and lists below are not read.
+            // A numeric Value within ScanSizeType becomes the default, and any other value gives
+            // Unknown. The sub-sizes, Protect and lists below are read in every case.
             if (int.TryParse(source.Value, out value))
             {
                 if (!Enum.IsDefined(typeof(ScanSizeType), value))
@@ -386,326 +386,325 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
             else
             {
 
-                // The default is Unknown whenever Value is not numeric. Only the sub-size fields
-                // carry the device's choice on this path.
+                // The default is Unknown whenever Value is not numeric.
                 result.Default = ScanSizeType.Unknown;
-                // A null FixedFormSize leaves StandardSize untouched. Text that is not a defined
-                // ScanStandardSizeType gives Unknown.
-                if (source.FixedFormSize != null)
+            }
+            // A null FixedFormSize leaves StandardSize untouched. Text that is not a defined
+            // ScanStandardSizeType gives Unknown.
+            if (source.FixedFormSize != null)
+            {
+                if (int.TryParse(source.FixedFormSize, out value))
                 {
-                    if (int.TryParse(source.FixedFormSize, out value))
-                    {
-                        if (!Enum.IsDefined(typeof(ScanStandardSizeType), value))
-                        {
-                            result.StandardSize = ScanStandardSizeType.Unknown;
-                        }
-                        else
-                        {
-                            result.StandardSize = (ScanStandardSizeType)value;
-                        }
-                    }
-                    else
+                    if (!Enum.IsDefined(typeof(ScanStandardSizeType), value))
                     {
                         result.StandardSize = ScanStandardSizeType.Unknown;
                     }
-                }
-                
-                // A null PhotoSize leaves PhotoSize untouched. An unparsable or undefined code
-                // gives Unknown.
-                if (source.PhotoSize != null)
-                {
-                    if (int.TryParse(source.PhotoSize, out value))
-                    {
-                        if (!Enum.IsDefined(typeof(ScanPhotoSizeType), value))
-                        {
-                            result.PhotoSize = ScanPhotoSizeType.Unknown;
-                        }
-                        else
-                        {
-                            result.PhotoSize = (ScanPhotoSizeType)value;
-                        }
-                    }
                     else
+                    {
+                        result.StandardSize = (ScanStandardSizeType)value;
+                    }
+                }
+                else
+                {
+                    result.StandardSize = ScanStandardSizeType.Unknown;
+                }
+            }
+            
+            // A null PhotoSize leaves PhotoSize untouched. An unparsable or undefined code
+            // gives Unknown.
+            if (source.PhotoSize != null)
+            {
+                if (int.TryParse(source.PhotoSize, out value))
+                {
+                    if (!Enum.IsDefined(typeof(ScanPhotoSizeType), value))
                     {
                         result.PhotoSize = ScanPhotoSizeType.Unknown;
                     }
-                }
-                
-                // Width and height are taken separately, so one can be set while the other keeps
-                // its initial value.
-                if (source.CustomSize != null)
-                {
-                    if (source.CustomSize.X != null)
+                    else
                     {
-                        // The invariant culture means the device text always uses '.' as the
-                        // decimal point, whatever the panel's culture. For example, "210.5" parses
-                        // as 210.5, while "210,5" throws FormatException.
-                        result.CustomSize.X = Decimal.Parse(source.CustomSize.X,CultureInfo.InvariantCulture);
-                    }
-
-                    if (source.CustomSize.Y != null)
-                    {
-                        result.CustomSize.Y = Decimal.Parse(source.CustomSize.Y,CultureInfo.InvariantCulture);
+                        result.PhotoSize = (ScanPhotoSizeType)value;
                     }
                 }
-
-
-                // Protect and all three selectable lists are read only on this branch, when Value
-                // is not a number. A numeric Value sets Default and leaves access flags and every
-                // selectable flag as they were before this step.
-                if(source.Protect != null )
+                else
                 {
-                    switch (int.Parse(source.Protect))
-                    {
-                        case 1:
-                            result.AllowEdit = false;
-                            result.Visible = false;
-                            break;
-                        case 2:
-                            result.AllowEdit = false;
-                            result.Visible = true;
-                            result.GrayOut = false;
-                            break;
-                        case 3:
-                            result.AllowEdit = false;
-                            result.Visible = true;
-                            result.GrayOut = true;
-                            break;
-                        case 4:
-                            result.AllowEdit = true;
-                            result.Visible = true;
-                            break;
-                        default:
-                            break;
-                    }
+                    result.PhotoSize = ScanPhotoSizeType.Unknown;
+                }
+            }
+            
+            // Width and height are taken separately, so one can be set while the other keeps
+            // its initial value.
+            if (source.CustomSize != null)
+            {
+                if (source.CustomSize.X != null)
+                {
+                    // The invariant culture means the device text always uses '.' as the
+                    // decimal point, whatever the panel's culture. For example, "210.5" parses
+                    // as 210.5, while "210,5" throws FormatException.
+                    result.CustomSize.X = Decimal.Parse(source.CustomSize.X,CultureInfo.InvariantCulture);
                 }
 
-                // The three list containers share one parent. If any link of the chain is null, no
-                // size becomes selectable.
-                if ((source.ScanSizeSelectionItem != null) &&
-                    (source.ScanSizeSelectionItem.ScanSizeList != null) &&
-                    (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails != null))
+                if (source.CustomSize.Y != null)
                 {
+                    result.CustomSize.Y = Decimal.Parse(source.CustomSize.Y,CultureInfo.InvariantCulture);
+                }
+            }
 
-                    if ((source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList != null) &&
-                        (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList.ArraySize != "0"))
+
+            // Protect and all three selectable lists are read only on this branch, when Value
+            // is not a number. A numeric Value sets Default and leaves access flags and every
+            // selectable flag as they were before this step.
+            if(source.Protect != null )
+            {
+                switch (int.Parse(source.Protect))
+                {
+                    case 1:
+                        result.AllowEdit = false;
+                        result.Visible = false;
+                        break;
+                    case 2:
+                        result.AllowEdit = false;
+                        result.Visible = true;
+                        result.GrayOut = false;
+                        break;
+                    case 3:
+                        result.AllowEdit = false;
+                        result.Visible = true;
+                        result.GrayOut = true;
+                        break;
+                    case 4:
+                        result.AllowEdit = true;
+                        result.Visible = true;
+                        break;
+                    default:
+                        break;
+                }
+            }
+
+            // The three list containers share one parent. If any link of the chain is null, no
+            // size becomes selectable.
+            if ((source.ScanSizeSelectionItem != null) &&
+                (source.ScanSizeSelectionItem.ScanSizeList != null) &&
+                (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails != null))
+            {
+
+                if ((source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList != null) &&
+                    (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList.ArraySize != "0"))
+                {
+                    foreach (var scanSizeVaue in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList.Value)
                     {
-                        foreach (var scanSizeVaue in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList.Value)
+                        // Kind codes: 1 auto, 2 standard size, 3 photo size, 255 custom size.
+                        // Other numbers are ignored.
+                        switch (int.Parse(scanSizeVaue))
                         {
-                            // Kind codes: 1 auto, 2 standard size, 3 photo size, 255 custom size.
-                            // Other numbers are ignored.
-                            switch (int.Parse(scanSizeVaue))
-                            {
-                                case 1:
-                                    result.ScanSizeValueSelectable.Auto = true;
-                                    break;
-                                case 255:
-                                    result.ScanSizeValueSelectable.CustomSize = true;
-                                    break;
-                                case 3:
-                                    result.ScanSizeValueSelectable.PhotoSize = true;
-                                    break;
-                                case 2:
-                                    result.ScanSizeValueSelectable.StandardSize = true;
-                                    break;
-                            }
+                            case 1:
+                                result.ScanSizeValueSelectable.Auto = true;
+                                break;
+                            case 255:
+                                result.ScanSizeValueSelectable.CustomSize = true;
+                                break;
+                            case 3:
+                                result.ScanSizeValueSelectable.PhotoSize = true;
+                                break;
+                            case 2:
+                                result.ScanSizeValueSelectable.StandardSize = true;
+                                break;
                         }
                     }
-
-                    if ((source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList != null) &&
-                        (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList.ArraySize != "0"))
-                    {
-                        foreach (var fixedFormSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList.FixedFormSize)
-                        {
-                            // Each fixed-form code sets one paper-size flag. Codes not listed here
-                            // are ignored, so a new device code stays unselectable until a case is
-                            // added.
-                            switch (int.Parse(fixedFormSize))
-                            {
-                                case 1:
-                                    result.FixedFormSizeSelectable.A3Sef = true;
-                                    break;
-                                case 3:
-                                    result.FixedFormSizeSelectable.A4Lef = true;
-                                    break;
-                                case 2:
-                                    result.FixedFormSizeSelectable.A4Sef = true;
-                                    break;
-                                case 5:
-                                    result.FixedFormSizeSelectable.A5Lef = true;
-                                    break;
-                                case 4:
-                                    result.FixedFormSizeSelectable.A5Sef = true;
-                                    break;
-                                case 27:
-                                    result.FixedFormSizeSelectable.A6CardLef = true;
-                                    break;
-                                case 24:
-                                    result.FixedFormSizeSelectable.A6CardSef = true;
-                                    break;
-                                case 6:
-                                    result.FixedFormSizeSelectable.A6Sef = true;
-                                    break;
-                                case 7:
-                                    result.FixedFormSizeSelectable.B4Sef = true;
-                                    break;
-                                case 9:
-                                    result.FixedFormSizeSelectable.B5Lef = true;
-                                    break;
-                                case 8:
-                                    result.FixedFormSizeSelectable.B5Sef = true;
-                                    break;
-                                case 10:
-                                    result.FixedFormSizeSelectable.B6Sef = true;
-                                    break;
-                                case 26:
-                                    result.FixedFormSizeSelectable.EnvelopeLef = true;
-                                    break;
-                                case 23:
-                                    result.FixedFormSizeSelectable.EnvelopeSef = true;
-                                    break;
-                                case 16:
-                                    result.FixedFormSizeSelectable.ExecutiveLef = true;
-                                    break;
-                                case 15:
-                                    result.FixedFormSizeSelectable.ExecutiveSef = true;
-                                    break;
-                                case 22:
-                                    result.FixedFormSizeSelectable.FoolscapSef = true;
-                                    break;
-                                case 11:
-                                    result.FixedFormSizeSelectable.LedgerSef = true;
-                                    break;
-                                case 12:
-                                    result.FixedFormSizeSelectable.LegalSef = true;
-                                    break;
-                                case 14:
-                                    result.FixedFormSizeSelectable.LetterLef = true;
-                                    break;
-                                case 13:
-                                    result.FixedFormSizeSelectable.LetterSef = true;
-                                    break;
-                                case 28:
-                                    result.FixedFormSizeSelectable.PostCardLef = true;
-                                    break;
-                                case 25:
-                                    result.FixedFormSizeSelectable.PostCardSef = true;
-                                    break;
-                                case 21:
-                                    result.FixedFormSizeSelectable.Prc16KLef = true;
-                                    break;
-                                case 20:
-                                    result.FixedFormSizeSelectable.Prc16KSef = true;
-                                    break;
-                                case 19:
-                                    result.FixedFormSizeSelectable.Prc8KSef = true;
-                                    break;
-                                case 18:
-                                    result.FixedFormSizeSelectable.StatementLef = true;
-                                    break;
-                                case 17:
-                                    result.FixedFormSizeSelectable.StatementSef = true;
-                                    break;
-                                case 29:
-                                    result.FixedFormSizeSelectable.LetterLegalMixed = true;
-                                    break;
-                                case 30:
-                                    result.FixedFormSizeSelectable.SP_Folio = true;
-                                    break;
-                                case 31:
-                                    result.FixedFormSizeSelectable.Size_8x10Half = true;
-                                    break;
-                                case 32:
-                                    result.FixedFormSizeSelectable.Kai16 = true;
-                                    break;
-                                case 33:
-                                    result.FixedFormSizeSelectable.Kai32 = true;
-                                    break;
-                                case 34:
-                                    result.FixedFormSizeSelectable.Size_8Halfx13Half = true;
-                                    break;
-                                case 35:
-                                    result.FixedFormSizeSelectable.Size_8Halfx13 = true;
-                                    break;
-                                case 36:
-                                    result.FixedFormSizeSelectable.Folio = true;
-                                    break;
-                                case 37:
-                                    result.FixedFormSizeSelectable.Size_8OneEighthx13Quarter = true;
-                                    break;
-                                case 38:
-                                    result.FixedFormSizeSelectable.Size_8x10 = true;
-                                    break;
-                                case 39:
-                                    result.FixedFormSizeSelectable.DoublePostcard = true;
-                                    break;
-                                case 40:
-                                    result.FixedFormSizeSelectable.B5_ISO = true;
-                                    break;
-                                case 41:
-                                    result.FixedFormSizeSelectable.A6SefLef = true;
-                                    break;
-                            }
-                        }
-                    }
-
-                    if ((source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList != null) &&
-                        (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList.ArraySize != "0"))
-                    {
-                        foreach (var photoSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList.PhotoSize)
-                        {
-                            // Photo size codes come in pairs: for each size, the odd code sets the
-                            // Sef flag and the next even code sets the Lef flag. For example, 7 is
-                            // Size10x15Sef and 8 is Size10x15Lef.
-                            switch (int.Parse(photoSize))
-                            {
-                                case 4:
-                                    result.PhotoSizeSelectable.Elef = true;
-                                    break;
-                                case 3:
-                                    result.PhotoSizeSelectable.Esef = true;
-                                    break;
-                                case 2:
-                                    result.PhotoSizeSelectable.Llef = true;
-                                    break;
-                                case 1:
-                                    result.PhotoSizeSelectable.Lsef = true;
-                                    break;
-                                case 14:
-                                    result.PhotoSizeSelectable.R2Lef = true;
-                                    break;
-                                case 13:
-                                    result.PhotoSizeSelectable.R2Sef = true;
-                                    break;
-                                case 8:
-                                    result.PhotoSizeSelectable.Size10x15Lef = true;
-                                    break;
-                                case 7:
-                                    result.PhotoSizeSelectable.Size10x15Sef = true;
-                                    break;
-                                case 6:
-                                    result.PhotoSizeSelectable.Size13x18Lef = true;
-                                    break;
-                                case 5:
-                                    result.PhotoSizeSelectable.Size13x18Sef = true;
-                                    break;
-                                case 10:
-                                    result.PhotoSizeSelectable.Size9x13Lef = true;
-                                    break;
-                                case 9:
-                                    result.PhotoSizeSelectable.Size9x13Sef = true;
-                                    break;
-                                case 12:
-                                    result.PhotoSizeSelectable.StandardLef = true;
-                                    break;
-                                case 11:
-                                    result.PhotoSizeSelectable.StandardSef = true;
-                                    break;
-                            }
-                        }
-                    }
-
                 }
+
+                if ((source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList != null) &&
+                    (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList.ArraySize != "0"))
+                {
+                    foreach (var fixedFormSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList.FixedFormSize)
+                    {
+                        // Each fixed-form code sets one paper-size flag. Codes not listed here
+                        // are ignored, so a new device code stays unselectable until a case is
+                        // added.
+                        switch (int.Parse(fixedFormSize))
+                        {
+                            case 1:
+                                result.FixedFormSizeSelectable.A3Sef = true;
+                                break;
+                            case 3:
+                                result.FixedFormSizeSelectable.A4Lef = true;
+                                break;
+                            case 2:
+                                result.FixedFormSizeSelectable.A4Sef = true;
+                                break;
+                            case 5:
+                                result.FixedFormSizeSelectable.A5Lef = true;
+                                break;
+                            case 4:
+                                result.FixedFormSizeSelectable.A5Sef = true;
+                                break;
+                            case 27:
+                                result.FixedFormSizeSelectable.A6CardLef = true;
+                                break;
+                            case 24:
+                                result.FixedFormSizeSelectable.A6CardSef = true;
+                                break;
+                            case 6:
+                                result.FixedFormSizeSelectable.A6Sef = true;
+                                break;
+                            case 7:
+                                result.FixedFormSizeSelectable.B4Sef = true;
+                                break;
+                            case 9:
+                                result.FixedFormSizeSelectable.B5Lef = true;
+                                break;
+                            case 8:
+                                result.FixedFormSizeSelectable.B5Sef = true;
+                                break;
+                            case 10:
+                                result.FixedFormSizeSelectable.B6Sef = true;
+                                break;
+                            case 26:
+                                result.FixedFormSizeSelectable.EnvelopeLef = true;
+                                break;
+                            case 23:
+                                result.FixedFormSizeSelectable.EnvelopeSef = true;
+                                break;
+                            case 16:
+                                result.FixedFormSizeSelectable.ExecutiveLef = true;
+                                break;
+                            case 15:
+                                result.FixedFormSizeSelectable.ExecutiveSef = true;
+                                break;
+                            case 22:
+                                result.FixedFormSizeSelectable.FoolscapSef = true;
+                                break;
+                            case 11:
+                                result.FixedFormSizeSelectable.LedgerSef = true;
+                                break;
+                            case 12:
+                                result.FixedFormSizeSelectable.LegalSef = true;
+                                break;
+                            case 14:
+                                result.FixedFormSizeSelectable.LetterLef = true;
+                                break;
+                            case 13:
+                                result.FixedFormSizeSelectable.LetterSef = true;
+                                break;
+                            case 28:
+                                result.FixedFormSizeSelectable.PostCardLef = true;
+                                break;
+                            case 25:
+                                result.FixedFormSizeSelectable.PostCardSef = true;
+                                break;
+                            case 21:
+                                result.FixedFormSizeSelectable.Prc16KLef = true;
+                                break;
+                            case 20:
+                                result.FixedFormSizeSelectable.Prc16KSef = true;
+                                break;
+                            case 19:
+                                result.FixedFormSizeSelectable.Prc8KSef = true;
+                                break;
+                            case 18:
+                                result.FixedFormSizeSelectable.StatementLef = true;
+                                break;
+                            case 17:
+                                result.FixedFormSizeSelectable.StatementSef = true;
+                                break;
+                            case 29:
+                                result.FixedFormSizeSelectable.LetterLegalMixed = true;
+                                break;
+                            case 30:
+                                result.FixedFormSizeSelectable.SP_Folio = true;
+                                break;
+                            case 31:
+                                result.FixedFormSizeSelectable.Size_8x10Half = true;
+                                break;
+                            case 32:
+                                result.FixedFormSizeSelectable.Kai16 = true;
+                                break;
+                            case 33:
+                                result.FixedFormSizeSelectable.Kai32 = true;
+                                break;
+                            case 34:
+                                result.FixedFormSizeSelectable.Size_8Halfx13Half = true;
+                                break;
+                            case 35:
+                                result.FixedFormSizeSelectable.Size_8Halfx13 = true;
+                                break;
+                            case 36:
+                                result.FixedFormSizeSelectable.Folio = true;
+                                break;
+                            case 37:
+                                result.FixedFormSizeSelectable.Size_8OneEighthx13Quarter = true;
+                                break;
+                            case 38:
+                                result.FixedFormSizeSelectable.Size_8x10 = true;
+                                break;
+                            case 39:
+                                result.FixedFormSizeSelectable.DoublePostcard = true;
+                                break;
+                            case 40:
+                                result.FixedFormSizeSelectable.B5_ISO = true;
+                                break;
+                            case 41:
+                                result.FixedFormSizeSelectable.A6SefLef = true;
+                                break;
+                        }
+                    }
+                }
+
+                if ((source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList != null) &&
+                    (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList.ArraySize != "0"))
+                {
+                    foreach (var photoSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList.PhotoSize)
+                    {
+                        // Photo size codes come in pairs: for each size, the odd code sets the
+                        // Sef flag and the next even code sets the Lef flag. For example, 7 is
+                        // Size10x15Sef and 8 is Size10x15Lef.
+                        switch (int.Parse(photoSize))
+                        {
+                            case 4:
+                                result.PhotoSizeSelectable.Elef = true;
+                                break;
+                            case 3:
+                                result.PhotoSizeSelectable.Esef = true;
+                                break;
+                            case 2:
+                                result.PhotoSizeSelectable.Llef = true;
+                                break;
+                            case 1:
+                                result.PhotoSizeSelectable.Lsef = true;
+                                break;
+                            case 14:
+                                result.PhotoSizeSelectable.R2Lef = true;
+                                break;
+                            case 13:
+                                result.PhotoSizeSelectable.R2Sef = true;
+                                break;
+                            case 8:
+                                result.PhotoSizeSelectable.Size10x15Lef = true;
+                                break;
+                            case 7:
+                                result.PhotoSizeSelectable.Size10x15Sef = true;
+                                break;
+                            case 6:
+                                result.PhotoSizeSelectable.Size13x18Lef = true;
+                                break;
+                            case 5:
+                                result.PhotoSizeSelectable.Size13x18Sef = true;
+                                break;
+                            case 10:
+                                result.PhotoSizeSelectable.Size9x13Lef = true;
+                                break;
+                            case 9:
+                                result.PhotoSizeSelectable.Size9x13Sef = true;
+                                break;
+                            case 12:
+                                result.PhotoSizeSelectable.StandardLef = true;
+                                break;
+                            case 11:
+                                result.PhotoSizeSelectable.StandardSef = true;
+                                break;
+                        }
+                    }
+                }
+
             }
 
             return result;

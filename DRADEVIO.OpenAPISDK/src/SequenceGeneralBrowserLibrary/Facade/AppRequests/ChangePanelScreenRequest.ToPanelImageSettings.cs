@@ -351,8 +351,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
 			result.PhotoSizeSelectable.StandardLef = false;
 			result.PhotoSizeSelectable.StandardSef = false;
 			int intDefault;
-			// When Value parses as an int, only Default is set. Standard size, photo size, custom
-			// size, Protect and the option lists are read only in the else branch below.
+			// A Value that is not a defined ScanSizeType gives -1. Standard size, photo size, custom
+			// size, Protect and the option lists are read whatever Value holds.
 			if (int.TryParse(source.Value, out intDefault))
 			{
 				if (Enum.IsDefined(typeof(ScanSizeType), intDefault))
@@ -367,313 +367,313 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.AppRequests
 			else
 			{
 				result.Default = (ScanSizeType)(-1);
+			}
 
-				if (source.FixedFormSize != null)
+			if (source.FixedFormSize != null)
+			{
+				// intDefault is reused as scratch space here. Each sub-size has its own
+				// two-step gate and falls back to -1 on its own. A null FixedFormSize leaves
+				// StandardSize untouched.
+				if (int.TryParse(source.FixedFormSize, out intDefault))
 				{
-					// intDefault is reused as scratch space here. Each sub-size has its own
-					// two-step gate and falls back to -1 on its own. A null FixedFormSize leaves
-					// StandardSize untouched.
-					if (int.TryParse(source.FixedFormSize, out intDefault))
+					if (Enum.IsDefined(typeof(ScanStandardSizeType), intDefault))
 					{
-						if (Enum.IsDefined(typeof(ScanStandardSizeType), intDefault))
-						{
-							result.StandardSize = (ScanStandardSizeType)intDefault;
-						}
-						else
-						{
-							result.StandardSize = (ScanStandardSizeType)(-1);
-						}
+						result.StandardSize = (ScanStandardSizeType)intDefault;
 					}
 					else
 					{
 						result.StandardSize = (ScanStandardSizeType)(-1);
 					}
 				}
-
-				if (source.PhotoSize != null)
+				else
 				{
-					if (int.TryParse(source.PhotoSize, out intDefault))
+					result.StandardSize = (ScanStandardSizeType)(-1);
+				}
+			}
+
+			if (source.PhotoSize != null)
+			{
+				if (int.TryParse(source.PhotoSize, out intDefault))
+				{
+					if (Enum.IsDefined(typeof(ScanPhotoSizeType), intDefault))
 					{
-						if (Enum.IsDefined(typeof(ScanPhotoSizeType), intDefault))
-						{
-							result.PhotoSize = (ScanPhotoSizeType)intDefault;
-						}
-						else
-						{
-							result.PhotoSize = (ScanPhotoSizeType)(-1);
-						}
+						result.PhotoSize = (ScanPhotoSizeType)intDefault;
 					}
 					else
 					{
 						result.PhotoSize = (ScanPhotoSizeType)(-1);
 					}
 				}
-
-				if (source.CustomSize != null)
+				else
 				{
-					// Custom dimensions are parsed with the invariant culture, so "210.5" reads as
-					// 210.5 whatever the device locale is. Text that is not a number throws
-					// FormatException. A null axis keeps its constructed value.
-					if (source.CustomSize.X != null)
+					result.PhotoSize = (ScanPhotoSizeType)(-1);
+				}
+			}
+
+			if (source.CustomSize != null)
+			{
+				// Custom dimensions are parsed with the invariant culture, so "210.5" reads as
+				// 210.5 whatever the device locale is. Text that is not a number throws
+				// FormatException. A null axis keeps its constructed value.
+				if (source.CustomSize.X != null)
+				{
+					result.CustomSize.X = decimal.Parse(source.CustomSize.X, CultureInfo.InvariantCulture);
+				}
+				if (source.CustomSize.Y != null)
+				{
+					result.CustomSize.Y = decimal.Parse(source.CustomSize.Y, CultureInfo.InvariantCulture);
+				}
+			}
+
+			#region 参照
+			if (source.Protect != null)
+			{
+				switch (int.Parse(source.Protect))
+				{
+					case 1:
+						result.AllowEdit = false;
+						result.Visible = false;
+						break;
+					case 2:
+						result.AllowEdit = false;
+						result.Visible = true;
+						result.GrayOut = false;
+						break;
+					case 3:
+						result.AllowEdit = false;
+						result.Visible = true;
+						result.GrayOut = true;
+						break;
+					case 4:
+						result.AllowEdit = true;
+						result.Visible = true;
+						break;
+				}
+			}
+			#endregion
+
+			if (source.ScanSizeSelectionItem != null
+				&& source.ScanSizeSelectionItem.ScanSizeList != null
+				&& source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails != null)
+			{
+				// The list name ScanSizeVaueList is used as the request type spells it. Each
+				// of the three lists is checked for null and the text "0" on its own, so one
+				// missing list does not stop the others from being read.
+				if (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList != null
+					&& source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList.ArraySize != "0")
+				{
+					foreach (var scanSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList.Value)
 					{
-						result.CustomSize.X = decimal.Parse(source.CustomSize.X, CultureInfo.InvariantCulture);
-					}
-					if (source.CustomSize.Y != null)
-					{
-						result.CustomSize.Y = decimal.Parse(source.CustomSize.Y, CultureInfo.InvariantCulture);
+						// Value-kind codes: 1 auto, 2 standard size, 3 photo size, 255 custom
+						// size. Other numbers are ignored.
+						switch (int.Parse(scanSize))
+						{
+							case 1:
+								result.ScanSizeValueSelectable.Auto = true;
+								break;
+							case 255:
+								result.ScanSizeValueSelectable.CustomSize = true;
+								break;
+							case 3:
+								result.ScanSizeValueSelectable.PhotoSize = true;
+								break;
+							case 2:
+								result.ScanSizeValueSelectable.StandardSize = true;
+								break;
+						}
 					}
 				}
 
-				#region 参照
-				if (source.Protect != null)
+				if (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList != null
+					&& source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList.ArraySize != "0")
 				{
-					switch (int.Parse(source.Protect))
+					foreach (var fixedFormSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList.FixedFormSize)
 					{
-						case 1:
-							result.AllowEdit = false;
-							result.Visible = false;
-							break;
-						case 2:
-							result.AllowEdit = false;
-							result.Visible = true;
-							result.GrayOut = false;
-							break;
-						case 3:
-							result.AllowEdit = false;
-							result.Visible = true;
-							result.GrayOut = true;
-							break;
-						case 4:
-							result.AllowEdit = true;
-							result.Visible = true;
-							break;
+						// Fixed-form codes run from 1 to 41 and are mapped one by one to the
+						// flags of the same names. The case order follows the flag names, not
+						// the numbers, so check the number when adding a size. Unknown codes
+						// are ignored.
+						switch (int.Parse(fixedFormSize))
+						{
+							case 1:
+								result.FixedFormSizeSelectable.A3Sef = true;
+								break;
+							case 3:
+								result.FixedFormSizeSelectable.A4Lef = true;
+								break;
+							case 2:
+								result.FixedFormSizeSelectable.A4Sef = true;
+								break;
+							case 5:
+								result.FixedFormSizeSelectable.A5Lef = true;
+								break;
+							case 4:
+								result.FixedFormSizeSelectable.A5Sef = true;
+								break;
+							case 27:
+								result.FixedFormSizeSelectable.A6CardLef = true;
+								break;
+							case 24:
+								result.FixedFormSizeSelectable.A6CardSef = true;
+								break;
+							case 6:
+								result.FixedFormSizeSelectable.A6Sef = true;
+								break;
+							case 7:
+								result.FixedFormSizeSelectable.B4Sef = true;
+								break;
+							case 9:
+								result.FixedFormSizeSelectable.B5Lef = true;
+								break;
+							case 8:
+								result.FixedFormSizeSelectable.B5Sef = true;
+								break;
+							case 10:
+								result.FixedFormSizeSelectable.B6Sef = true;
+								break;
+							case 26:
+								result.FixedFormSizeSelectable.EnvelopeLef = true;
+								break;
+							case 23:
+								result.FixedFormSizeSelectable.EnvelopeSef = true;
+								break;
+							case 16:
+								result.FixedFormSizeSelectable.ExecutiveLef = true;
+								break;
+							case 15:
+								result.FixedFormSizeSelectable.ExecutiveSef = true;
+								break;
+							case 22:
+								result.FixedFormSizeSelectable.FoolscapSef = true;
+								break;
+							case 11:
+								result.FixedFormSizeSelectable.LedgerSef = true;
+								break;
+							case 12:
+								result.FixedFormSizeSelectable.LegalSef = true;
+								break;
+							case 14:
+								result.FixedFormSizeSelectable.LetterLef = true;
+								break;
+							case 13:
+								result.FixedFormSizeSelectable.LetterSef = true;
+								break;
+							case 28:
+								result.FixedFormSizeSelectable.PostCardLef = true;
+								break;
+							case 25:
+								result.FixedFormSizeSelectable.PostCardSef = true;
+								break;
+							case 21:
+								result.FixedFormSizeSelectable.Prc16KLef = true;
+								break;
+							case 20:
+								result.FixedFormSizeSelectable.Prc16KSef = true;
+								break;
+							case 19:
+								result.FixedFormSizeSelectable.Prc8KSef = true;
+								break;
+							case 18:
+								result.FixedFormSizeSelectable.StatementLef = true;
+								break;
+							case 17:
+								result.FixedFormSizeSelectable.StatementSef = true;
+								break;
+							case 29:
+								result.FixedFormSizeSelectable.LetterLegalMixed = true;
+								break;
+							case 30:
+								result.FixedFormSizeSelectable.SP_Folio = true;
+								break;
+							case 31:
+								result.FixedFormSizeSelectable.Size_8x10Half = true;
+								break;
+							case 32:
+								result.FixedFormSizeSelectable.Kai16 = true;
+								break;
+							case 33:
+								result.FixedFormSizeSelectable.Kai32 = true;
+								break;
+							case 34:
+								result.FixedFormSizeSelectable.Size_8Halfx13Half = true;
+								break;
+							case 35:
+								result.FixedFormSizeSelectable.Size_8Halfx13 = true;
+								break;
+							case 36:
+								result.FixedFormSizeSelectable.Folio = true;
+								break;
+							case 37:
+								result.FixedFormSizeSelectable.Size_8OneEighthx13Quarter = true;
+								break;
+							case 38:
+								result.FixedFormSizeSelectable.Size_8x10 = true;
+								break;
+							case 39:
+								result.FixedFormSizeSelectable.DoublePostcard = true;
+								break;
+							case 40:
+								result.FixedFormSizeSelectable.B5_ISO = true;
+								break;
+							case 41:
+								result.FixedFormSizeSelectable.A6SefLef = true;
+								break;
+						}
 					}
 				}
-				#endregion
 
-				if (source.ScanSizeSelectionItem != null
-					&& source.ScanSizeSelectionItem.ScanSizeList != null
-					&& source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails != null)
+				if (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList != null
+					&& source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList.ArraySize != "0")
 				{
-					// The list name ScanSizeVaueList is used as the request type spells it. Each
-					// of the three lists is checked for null and the text "0" on its own, so one
-					// missing list does not stop the others from being read.
-					if (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList != null
-						&& source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList.ArraySize != "0")
+					foreach (var photoSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList.PhotoSize)
 					{
-						foreach (var scanSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.ScanSizeVaueList.Value)
+						// Photo size codes run from 1 to 14. Odd codes are the Sef or first
+						// variant and even codes are the Lef variant of the same size; for
+						// example, 7 maps to Size10x15Sef and 8 to Size10x15Lef.
+						switch (int.Parse(photoSize))
 						{
-							// Value-kind codes: 1 auto, 2 standard size, 3 photo size, 255 custom
-							// size. Other numbers are ignored.
-							switch (int.Parse(scanSize))
-							{
-								case 1:
-									result.ScanSizeValueSelectable.Auto = true;
-									break;
-								case 255:
-									result.ScanSizeValueSelectable.CustomSize = true;
-									break;
-								case 3:
-									result.ScanSizeValueSelectable.PhotoSize = true;
-									break;
-								case 2:
-									result.ScanSizeValueSelectable.StandardSize = true;
-									break;
-							}
-						}
-					}
-
-					if (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList != null
-						&& source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList.ArraySize != "0")
-					{
-						foreach (var fixedFormSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.FixedFormSizeList.FixedFormSize)
-						{
-							// Fixed-form codes run from 1 to 41 and are mapped one by one to the
-							// flags of the same names. The case order follows the flag names, not
-							// the numbers, so check the number when adding a size. Unknown codes
-							// are ignored.
-							switch (int.Parse(fixedFormSize))
-							{
-								case 1:
-									result.FixedFormSizeSelectable.A3Sef = true;
-									break;
-								case 3:
-									result.FixedFormSizeSelectable.A4Lef = true;
-									break;
-								case 2:
-									result.FixedFormSizeSelectable.A4Sef = true;
-									break;
-								case 5:
-									result.FixedFormSizeSelectable.A5Lef = true;
-									break;
-								case 4:
-									result.FixedFormSizeSelectable.A5Sef = true;
-									break;
-								case 27:
-									result.FixedFormSizeSelectable.A6CardLef = true;
-									break;
-								case 24:
-									result.FixedFormSizeSelectable.A6CardSef = true;
-									break;
-								case 6:
-									result.FixedFormSizeSelectable.A6Sef = true;
-									break;
-								case 7:
-									result.FixedFormSizeSelectable.B4Sef = true;
-									break;
-								case 9:
-									result.FixedFormSizeSelectable.B5Lef = true;
-									break;
-								case 8:
-									result.FixedFormSizeSelectable.B5Sef = true;
-									break;
-								case 10:
-									result.FixedFormSizeSelectable.B6Sef = true;
-									break;
-								case 26:
-									result.FixedFormSizeSelectable.EnvelopeLef = true;
-									break;
-								case 23:
-									result.FixedFormSizeSelectable.EnvelopeSef = true;
-									break;
-								case 16:
-									result.FixedFormSizeSelectable.ExecutiveLef = true;
-									break;
-								case 15:
-									result.FixedFormSizeSelectable.ExecutiveSef = true;
-									break;
-								case 22:
-									result.FixedFormSizeSelectable.FoolscapSef = true;
-									break;
-								case 11:
-									result.FixedFormSizeSelectable.LedgerSef = true;
-									break;
-								case 12:
-									result.FixedFormSizeSelectable.LegalSef = true;
-									break;
-								case 14:
-									result.FixedFormSizeSelectable.LetterLef = true;
-									break;
-								case 13:
-									result.FixedFormSizeSelectable.LetterSef = true;
-									break;
-								case 28:
-									result.FixedFormSizeSelectable.PostCardLef = true;
-									break;
-								case 25:
-									result.FixedFormSizeSelectable.PostCardSef = true;
-									break;
-								case 21:
-									result.FixedFormSizeSelectable.Prc16KLef = true;
-									break;
-								case 20:
-									result.FixedFormSizeSelectable.Prc16KSef = true;
-									break;
-								case 19:
-									result.FixedFormSizeSelectable.Prc8KSef = true;
-									break;
-								case 18:
-									result.FixedFormSizeSelectable.StatementLef = true;
-									break;
-								case 17:
-									result.FixedFormSizeSelectable.StatementSef = true;
-									break;
-								case 29:
-									result.FixedFormSizeSelectable.LetterLegalMixed = true;
-									break;
-								case 30:
-									result.FixedFormSizeSelectable.SP_Folio = true;
-									break;
-								case 31:
-									result.FixedFormSizeSelectable.Size_8x10Half = true;
-									break;
-								case 32:
-									result.FixedFormSizeSelectable.Kai16 = true;
-									break;
-								case 33:
-									result.FixedFormSizeSelectable.Kai32 = true;
-									break;
-								case 34:
-									result.FixedFormSizeSelectable.Size_8Halfx13Half = true;
-									break;
-								case 35:
-									result.FixedFormSizeSelectable.Size_8Halfx13 = true;
-									break;
-								case 36:
-									result.FixedFormSizeSelectable.Folio = true;
-									break;
-								case 37:
-									result.FixedFormSizeSelectable.Size_8OneEighthx13Quarter = true;
-									break;
-								case 38:
-									result.FixedFormSizeSelectable.Size_8x10 = true;
-									break;
-								case 39:
-									result.FixedFormSizeSelectable.DoublePostcard = true;
-									break;
-								case 40:
-									result.FixedFormSizeSelectable.B5_ISO = true;
-									break;
-								case 41:
-									result.FixedFormSizeSelectable.A6SefLef = true;
-									break;
-							}
-						}
-					}
-
-					if (source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList != null
-						&& source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList.ArraySize != "0")
-					{
-						foreach (var photoSize in source.ScanSizeSelectionItem.ScanSizeList.ScanSizeSettingDetails.PhotoSizeList.PhotoSize)
-						{
-							// Photo size codes run from 1 to 14. Odd codes are the Sef or first
-							// variant and even codes are the Lef variant of the same size; for
-							// example, 7 maps to Size10x15Sef and 8 to Size10x15Lef.
-							switch (int.Parse(photoSize))
-							{
-								case 4:
-									result.PhotoSizeSelectable.Elef = true;
-									break;
-								case 3:
-									result.PhotoSizeSelectable.Esef = true;
-									break;
-								case 2:
-									result.PhotoSizeSelectable.Llef = true;
-									break;
-								case 1:
-									result.PhotoSizeSelectable.Lsef = true;
-									break;
-								case 14:
-									result.PhotoSizeSelectable.R2Lef = true;
-									break;
-								case 13:
-									result.PhotoSizeSelectable.R2Sef = true;
-									break;
-								case 8:
-									result.PhotoSizeSelectable.Size10x15Lef = true;
-									break;
-								case 7:
-									result.PhotoSizeSelectable.Size10x15Sef = true;
-									break;
-								case 6:
-									result.PhotoSizeSelectable.Size13x18Lef = true;
-									break;
-								case 5:
-									result.PhotoSizeSelectable.Size13x18Sef = true;
-									break;
-								case 10:
-									result.PhotoSizeSelectable.Size9x13Lef = true;
-									break;
-								case 9:
-									result.PhotoSizeSelectable.Size9x13Sef = true;
-									break;
-								case 12:
-									result.PhotoSizeSelectable.StandardLef = true;
-									break;
-								case 11:
-									result.PhotoSizeSelectable.StandardSef = true;
-									break;
-							}
+							case 4:
+								result.PhotoSizeSelectable.Elef = true;
+								break;
+							case 3:
+								result.PhotoSizeSelectable.Esef = true;
+								break;
+							case 2:
+								result.PhotoSizeSelectable.Llef = true;
+								break;
+							case 1:
+								result.PhotoSizeSelectable.Lsef = true;
+								break;
+							case 14:
+								result.PhotoSizeSelectable.R2Lef = true;
+								break;
+							case 13:
+								result.PhotoSizeSelectable.R2Sef = true;
+								break;
+							case 8:
+								result.PhotoSizeSelectable.Size10x15Lef = true;
+								break;
+							case 7:
+								result.PhotoSizeSelectable.Size10x15Sef = true;
+								break;
+							case 6:
+								result.PhotoSizeSelectable.Size13x18Lef = true;
+								break;
+							case 5:
+								result.PhotoSizeSelectable.Size13x18Sef = true;
+								break;
+							case 10:
+								result.PhotoSizeSelectable.Size9x13Lef = true;
+								break;
+							case 9:
+								result.PhotoSizeSelectable.Size9x13Sef = true;
+								break;
+							case 12:
+								result.PhotoSizeSelectable.StandardLef = true;
+								break;
+							case 11:
+								result.PhotoSizeSelectable.StandardSef = true;
+								break;
 						}
 					}
 				}

@@ -47,6 +47,24 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.ReqChangeScreenNS
             return cloneObject;
         }
 
+        /// <summary>
+        /// Equals
+        /// </summary>
+        /// <param name="obj">Object to compare</param>
+        /// <returns>True when the details are equal, or both null</returns>
+        public bool Equals(OcrList obj)
+        {
+            if (obj == null)
+            {
+                return false;
+            }
+            if (this.m_OcrSettingDetails == null || obj.OcrSettingDetails == null)
+            {
+                return this.m_OcrSettingDetails == obj.OcrSettingDetails;
+            }
+            return obj.OcrSettingDetails.Equals(this.m_OcrSettingDetails);
+        }
+
         #endregion
 
         #region Public property

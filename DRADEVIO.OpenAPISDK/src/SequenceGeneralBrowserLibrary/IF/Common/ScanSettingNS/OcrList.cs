@@ -31,6 +31,25 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.IF.Common.ScanSettin
         }
 
         /// <summary>
+        /// 指定したOcrList型の値と現在のインスタンスの値が等しい場合にtrue。そうでない場合はfalse
+        /// </summary>
+        /// <param name="obj">比較対象のOcrList型の値</param>
+        /// <returns>判定結果の真偽値</returns>
+        public bool Equals(OcrList obj)
+        {
+            // Two null details count as equal, and a null on one side only gives false.
+            if (obj == null)
+            {
+                return false;
+            }
+            if (this.m_OcrSettingDetails == null || obj.OcrSettingDetails == null)
+            {
+                return this.m_OcrSettingDetails == obj.OcrSettingDetails;
+            }
+            return obj.OcrSettingDetails.Equals(this.m_OcrSettingDetails);
+        }
+
+        /// <summary>
         /// OCR設定値
         /// </summary>
         [System.Xml.Serialization.XmlElement("OcrSettingDetails")]

@@ -315,7 +315,11 @@ namespace Mps.Client.Mfp.Toshiba.Auth.WebApi.Controllers
                 throw new InvalidOperationException("Failed to open Toshiba SDK clients.");
             }
 
-            return _toshibaSdkService.RetrieveScannedFile();
+            // The scanner client is closed once the pages are read; the SDK has no call that closes
+            // the subscription manager client.
+            List<byte[]> byteArrayList = _toshibaSdkService.RetrieveScannedFile();
+            _toshibaSdkService.CloseScannerServiceTypeClient();
+            return byteArrayList;
         }
 
         /// <summary>
@@ -431,6 +435,7 @@ namespace Mps.Client.Mfp.Toshiba.Auth.WebApi.Controllers
             if (OpenSubscriptionManagerClient() && OpenScannerServiceTypeClient())
             {
                 List<byte[]> byteArrayList = _toshibaSdkService.RetrieveScannedFile();
+                _toshibaSdkService.CloseScannerServiceTypeClient();
                 await ScannedFile(scanConfiguration, byteArrayList, assetId);
             }
             else

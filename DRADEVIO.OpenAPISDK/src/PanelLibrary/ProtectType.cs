@@ -1,11 +1,11 @@
-// Protection of a panel control as the panel library codes it.
+// Protection of a panel control as the panel library codes it: the codes that the conversions back from the device read.
 namespace DRADEVIO.OpenAPISDK.PanelLibrary.Operation
 {
     public enum ProtectType
     {
-        NoProtect = 0,
-        GrayedOut = 1,
+        Hidden = 1,
         Protected = 2,
-        Hidden = 3,
+        GrayedOut = 3,
+        NoProtect = 4,
     }
 }

@@ -2,12 +2,13 @@
 // tree does not number take the next free number.
 namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade
 {
+    // The codes that the conversions of the device's settings read.
     public enum SettingProtectType
     {
-        AllowsEdit = 0,
-        GrayOut = 1,
+        Hides = 1,
         OnlyDisplays = 2,
-        Hides = 3,
+        GrayOut = 3,
+        AllowsEdit = 4,
     }
 
     public enum PressProtectType

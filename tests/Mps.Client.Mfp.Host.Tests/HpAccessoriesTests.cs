@@ -117,13 +117,13 @@ namespace Mps.Client.Mfp.Host.Tests
         {
             const ushort commonReaderVendor = 3111, commonReaderProduct = 15140;
             // The common card reader's read reply: "R00", the card type, the number of bits (hex), the data.
-            Func<string, byte[]> read = cardType => System.Text.Encoding.ASCII.GetBytes("R00" + cardType + "1A0123456\r");
+            Func<string, byte[]> read = cardType => System.Text.Encoding.ASCII.GetBytes("R00" + cardType + "1A01230502\r");
 
             _printer.PostHidReports(Address, ServerContextId, null, commonReaderVendor, commonReaderProduct, read("00FF"));
             Thread.Sleep(3000);
             Assert.Null(_host.Resolve<ISessionService>().GetSessionAsync(_host.AssetId).GetAwaiter().GetResult()?.User?.CardId);
 
-            // The default 26-bit decoding: facility 2, id 37248.
+            // The default 26-bit decoding of a card with both parity bits set: facility 2, id 37248.
             _printer.PostHidReports(Address, ServerContextId, null, commonReaderVendor, commonReaderProduct, read("0001"));
             Assert.Equal("237248", (string)_devicePage.Next(ClientMethods.ProcessCardSwipe)[0]["CardId"]);
         }

@@ -198,8 +198,8 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
                 }
             }
 
-            // Trailing parity is stripped from the start of the string, leading parity from near
-            // the end.
+            // Trailing parity is stripped from the start of the string, leading parity from the
+            // end.
             if (decodeParms.TrailParity > 0)
             {
                 if (decodeParms.TrailParity <= decodedBinaryString.Length)
@@ -216,9 +216,9 @@ namespace Mps.Client.Mfp.Hp.AccessoriesService.Implementation
             {
                 if (decodeParms.LeadParity <= decodedBinaryString.Length)
                 {
-                    // Starts one position before the end, so the final bit is kept. With length 26
-                    // and LeadParity 1, the bit at index 24 is removed.
-                    decodedBinaryString.Remove(decodedBinaryString.Length - (decodeParms.LeadParity + 1), decodeParms.LeadParity);
+                    // The last LeadParity bits are removed. With length 25 and LeadParity 1, the
+                    // bit at index 24 is removed.
+                    decodedBinaryString.Remove(decodedBinaryString.Length - decodeParms.LeadParity, decodeParms.LeadParity);
                 }
                 else
                 {

@@ -87,6 +87,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceGeneralBrowserLibrary.Facade.DevRequests
             fl.OutputLimitation.ColorPrint = OACC.OFFON(m_AllowColorPrint); 
             fl.OutputLimitation.MonochromePrint = OACC.OFFON(m_AllowMonochromePrint); 
             fl.OutputLimitation.ColorSend = OACC.OFFON(m_AllowColorSend);                         
+            // ユーザ指定制限（色指定の詳細）フィールド
+            fl.OutputLimitation.ColorPrintDetail = new ColorPrintDetail();
+            fl.OutputLimitation.ColorPrintDetail.PrintDetail = OACC.OFFON(m_AllowColorPrintDetail);
+            fl.OutputLimitation.ColorPrintDetail.CopyDetail = OACC.OFFON(m_AllowColorPrintCopyDetail);
+            fl.OutputLimitation.ColorPrintDetail.PrintSendDetail = OACC.OFFON(m_AllowColorPrintSendDetail);
+            fl.OutputLimitation.ColorSendDetail = new ColorSendDetail();
+            fl.OutputLimitation.ColorSendDetail.ScanDetail = OACC.OFFON(m_AllowColorSendScanDetail);
+            fl.OutputLimitation.ColorSendDetail.FaxDetail = OACC.OFFON(m_AllowColorSendFaxDetail);
             return fl;
         }
 #endregion  // 一般ブラウザ側の->

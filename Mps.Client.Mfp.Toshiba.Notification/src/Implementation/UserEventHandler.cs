@@ -90,11 +90,11 @@ namespace Mps.Client.Mfp.Toshiba.Notification.Implementation
                 // for a user.
                 if (IsSecondCardSwipe(session))
                 {
-                    await HandleSecondCardSwipeAsync(session, bootUpUrl);
+                    await HandleSecondCardSwipeAsync(session, bootUpUrl, adminCredentials);
                 }
                 else
                 {
-                    await ChangeEwbUrlAsync(cardId, customerId, assetId, bootUpUrl);
+                    await ChangeEwbUrlAsync(cardId, adminCredentials, bootUpUrl);
                 }
             }
             finally
@@ -125,7 +125,7 @@ namespace Mps.Client.Mfp.Toshiba.Notification.Implementation
         /// If the device is unlocked, this logs out and clears the user. Otherwise it clears the
         /// user data and resets the web page to the bare boot-up URL with no card id.
         /// </summary>
-        private async Task HandleSecondCardSwipeAsync(ISession session, string bootUpUrl)
+        private async Task HandleSecondCardSwipeAsync(ISession session, string bootUpUrl, SecurePrinterAdminCredentials adminCredentials)
         {
             var toshibaSession = ToshibaSession.Convert(session);
 
@@ -138,7 +138,7 @@ namespace Mps.Client.Mfp.Toshiba.Notification.Implementation
             else
             {
                 await _sessionService.RemoveUserDataAndSaveSessionAsync(session);
-                await ChangeEwbUrlAsync(string.Empty, session.CustomerId, session.Device.AssetId, bootUpUrl);
+                await ChangeEwbUrlAsync(string.Empty, adminCredentials, bootUpUrl);
             }
         }
 
@@ -147,15 +147,14 @@ namespace Mps.Client.Mfp.Toshiba.Notification.Implementation
             return Task.FromResult(_toshibaSdkService.GetEwbUrl(username, password));
         }
 
-        private async Task ChangeEwbUrlAsync(string cardId, Guid customerId, Guid assetId, string bootUpUrl)
+        private Task ChangeEwbUrlAsync(string cardId, SecurePrinterAdminCredentials adminCredentials, string bootUpUrl)
         {
-            // Admin credentials are fetched again here, so the remote credentials found during the
-            // swipe are not passed through to this call.
-            var adminCredentials = await _sppSettingsService.GetDeviceAdminCredentialsAsync(customerId, assetId);
+            // The admin credentials are the ones the swipe found valid on the device.
             // The card id is appended directly to the boot-up URL, so the URL is expected to end
             // where the card id belongs.
             var ewbUrl = bootUpUrl + cardId;
             _toshibaSdkService.ChangeEwbUrl(ewbUrl, adminCredentials?.Username, adminCredentials?.Passwords?[0]);
+            return Task.CompletedTask;
         }
 
         /// <summary>

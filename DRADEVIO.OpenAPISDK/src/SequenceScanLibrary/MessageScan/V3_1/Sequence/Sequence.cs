@@ -27,9 +27,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceScanLibrary.MessageScan.V3_1.Sequence
 
         #region statusinfo
         /// <summary>
-        /// Copies error details only when the message status is present, its TotalStatus is not "1"
-        /// and it has a StatusErrorInfo list; otherwise sequenceStatusInfo keeps the "1" its caller
-        /// set.
+        /// Copies the TotalStatus when the message status is present and not "1", and its error
+        /// details when it also has a StatusErrorInfo list; otherwise sequenceStatusInfo keeps the
+        /// "1" its caller set.
         /// </summary>
         private void AddErrorInfo(MessageStatusInfo messageStatusInfo, ref SequenceStatusInfo sequenceStatusInfo)
         {
